@@ -1,0 +1,68 @@
+using System.Diagnostics;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModules.BaseAppModules;
+using CoDIA.Frameworks.Basics;
+using CoDIA.Extension.DataTypes;
+using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
+using CoDIA.Extension.Frameworks.DataObjects.Visitors;
+using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
+using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework;
+using CoDIA.Extension.Interfaces.Frameworks.DataObjects.IPs;
+using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
+using CoDIA.Extension.Frameworks.DataObjects.Commands;
+using CoDIA.Infrastructure.Resources;
+using CoDIA.Infrastructure.Logging;
+using CoDIA.Infrastructure.Localization;
+using CoDIA.Extension.Frameworks.DataObjects;
+using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Visitors;
+
+
+namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
+{
+	/// <summary>
+	///   <para>EDD Dependency MenuItemsList_GlobalDep for menu Offline_Diagnostics_862378087_0_1.</para>
+	/// </summary>
+	public class Offline_Diagnostics_862378087_0_1_MenuItemsList_GlobalDep: AttributeDependency
+	{
+		#region Public Methods
+
+		/// <summary>
+		///   <para>This method calculates the result of the dependency</para>
+		/// </summary>
+		/// <param name="calcInfo">CalcInfo object</param>
+		public override void DoCalculate(CalcInfo calcInfo)
+		{
+			//cast object on which the dependency is declared
+			EDDMenuDataObject dataObject = DataObject as EDDMenuDataObject;
+
+			//cast arguments in their right place
+			EDDBitEnumerated32DataObject LDND_0096_DeviceStatus1 = _arguments[0] as EDDBitEnumerated32DataObject;
+			// The guard is needed because the visibility of item 3 depends only on this status
+			// value.
+			calcInfo.CheckArgument(LDND_0096_DeviceStatus1);
+
+
+			Log.Debug(this, "Dependency:IsHistoROMTrendAvailable started to change menu item visibility from Offline_Diagnostics_862378087_0_1");                    
+			// Only bit 1 is tested. For example, status 7 shows item 3 and status 0 hides it.
+			if (((LDND_0096_DeviceStatus1.Value & 1)==1))
+			{
+				// Validity and printability change together.
+				dataObject.SetItemValidity(3, true);
+				dataObject.SetItemPrintability(3, true);
+			}
+			else
+			{
+				dataObject.SetItemValidity(3, false);
+				dataObject.SetItemPrintability(3, false);
+			}
+
+			// The MenuItems attribute is reported after the change so the framework refreshes the
+			// menu.
+			calcInfo.CheckAttribute(dataObject, "MenuItems");
+			Log.Debug(this, "Menu Item Visibility Dependencies of menu Diagnostics");
+
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Runtime.CompilerServices;
+using System.Diagnostics;
+using System.Linq;
+using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
+
+namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
+{
+    /// <summary>
+    /// Sets the offline Sensors menu from the measurement mode. It uses the same item indexes and
+    /// values as the online Sensors class.
+    /// </summary>
+    public  class Offline_Sensors_1828870972_2144664700_1_MenuItemsList_GlobalDep : global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.AttributeDependency
+    {
+
+
+        public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
+        {
+            global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject me = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
+            global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject p_MeasurementMode = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
+        
+            calcInfo.CheckArgument(p_MeasurementMode);
+        
+            global::CoDIA.Infrastructure.Logging.Log.Debug(this,"Dependency:IsMeasurementModeLevel started to change menu item visibility from Offline_Sensors_1828870972_2144664700_1" );
+            // Items 7 and 13 follow the same rule and are shown only when the mode is 32949.
+            if ((UInt16)p_MeasurementMode.Value == (UInt16)(32949uL))
+            {
+                me.SetItemValidity(7, true);
+                me.SetItemPrintability(7, true);
+            }
+            else
+            {
+                me.SetItemValidity(7, false);
+                me.SetItemPrintability(7, false);
+            }
+            calcInfo.CheckAttribute(me, "MenuItems");
+            global::CoDIA.Infrastructure.Logging.Log.Debug(this,"Menu Item Visibility Dependencies of menu Sensors");
+
+            global::CoDIA.Infrastructure.Logging.Log.Debug(this,"Dependency:IsMeasurementModeLevel started to change menu item visibility from Offline_Sensors_1828870972_2144664700_1" );
+            if ((UInt16)p_MeasurementMode.Value == (UInt16)(32949uL))
+            {
+                me.SetItemValidity(13, true);
+                me.SetItemPrintability(13, true);
+            }
+            else
+            {
+                me.SetItemValidity(13, false);
+                me.SetItemPrintability(13, false);
+            }
+            calcInfo.CheckAttribute(me, "MenuItems");
+            global::CoDIA.Infrastructure.Logging.Log.Debug(this,"Menu Item Visibility Dependencies of menu Sensors");
+
+            global::CoDIA.Infrastructure.Logging.Log.Debug(this,"Dependency:IsMeasurementModeInterfaceOrInterfaceWithCapacity started to change menu item visibility from Offline_Sensors_1828870972_2144664700_1" );
+            // Item 17 is shown for modes 32940 and 32938, so it is never shown together with items
+            // 7 and 13.
+            if ((UInt16)p_MeasurementMode.Value == (UInt16)(32940uL)
+                || (UInt16)p_MeasurementMode.Value == (UInt16)(32938uL))
+            {
+                me.SetItemValidity(17, true);
+                me.SetItemPrintability(17, true);
+            }
+            else
+            {
+                me.SetItemValidity(17, false);
+                me.SetItemPrintability(17, false);
+            }
+            calcInfo.CheckAttribute(me, "MenuItems");
+            global::CoDIA.Infrastructure.Logging.Log.Debug(this,"Menu Item Visibility Dependencies of menu Sensors");
+
+        }
+    
+    
+    }
+
+}

@@ -1,0 +1,56 @@
+using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
+using CoDIA.Infrastructure.DesignByContract;
+using CoDIA.Infrastructure.Localization;
+using LORVINOR.CoDIA.OCPBase.Interface.Printing;
+using LORVINOR.CoDIA.OCPBase.Printing;
+
+namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
+{
+    /// <summary>
+    /// The one click print item for the graphic.
+    /// </summary>
+    public class PrintItemGraphic : PrintItemBase
+    {
+        #region Constructor / Destructor
+
+        /// <summary>
+        /// Initializes a new instance of the PrintItemGraphic class.
+        /// </summary>
+        /// <param name="printManager">The print manager.</param>
+        public PrintItemGraphic(IPrintManagerBase printManager) : base(printManager)
+        {
+            CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: PrintItemGraphic");
+        }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Creates the OCP item.
+        /// The caller should set the Tag property to something meaningful, for instance an enumeration
+        /// value similar to level-ID. This value will be supplied later by the caller to identify
+        /// the item once it has been selected.
+        /// </summary>
+        /// <param name="config">OCP config.</param>
+        /// <param name="children">Child items if needed.</param>
+        /// <returns></returns>
+        protected override OneClickPrintCatalogService.OneClickPrintItem CreateOcpItem(OneClickPrintConfiguration config, OneClickPrintCatalogService.OneClickPrintItem[] children)
+        {
+            CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OneClickPrintItem");
+            DbC.RequireParameterNotNull(this, config);
+
+            LocalizedString itemHeader;
+            LocalizedString tooltip = null;
+	
+            #region en: prefilled text selection
+            itemHeader = BO.HistoROMBoResources.LabelsAndCaptionsGUI.TabCaptions.TabGraphic;
+            #endregion
+	
+            // No tooltip is given for this item; the header resource is also the key the print
+            // manager compares to pick the graphic job.
+            return new OneClickPrintCatalogService.OneClickPrintItem(itemHeader, tooltip, config, children);
+
+    }
+        #endregion
+    }
+}

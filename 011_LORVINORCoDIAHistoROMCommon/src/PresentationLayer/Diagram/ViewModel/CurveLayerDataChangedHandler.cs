@@ -1,0 +1,7 @@
+namespace LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram.ViewModel
+{
+  /// <summary>
+  /// Signatur für Handler der Datenänderung
+  /// </summary>
+  public delegate void CurveLayerDataChangedHandler(string property);
+}

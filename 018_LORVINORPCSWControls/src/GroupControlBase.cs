@@ -1,0 +1,51 @@
+namespace LORVINOR.PCSW.Controls
+{
+	using System;
+	using System.Windows.Forms;
+	using LORVINOR.PCSW.Interface.WinFormBase;
+	using LORVINOR.PCSW.Interface.WinFormBase.Controls;
+	using LORVINOR.PCSW.Interface.Data.Presentation;
+	using EH.PCSW.DevXPress.Utils.XtraEditors;
+
+	/// <summary>
+	/// Group box base that carries a test id and skips the standard binding-context handling.
+	/// </summary>
+	public class GroupControlBase : GroupControl, IGroupControl, ITestAutomation
+	{
+		private string automationId;
+
+		#region Implementation
+
+		protected GroupControlBase()
+		{
+		}
+
+		/// <summary>
+		/// Disables the native control from being handled by WinForm.
+		/// </summary>
+		/// <param name="e"></param>
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+		}
+		#endregion
+
+		#region ITestAutomation
+
+		/// <summary>
+		/// Mirrors the id into AccessibleName so UI test tools can locate the group box.
+		/// </summary>
+		public string AutomationID
+		{
+			set 
+			{ 
+				automationId = value;
+				this.AccessibleName = automationId;
+			}
+			get
+			{
+				return automationId;
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+using EH.PCSW.DevXPress.XtraBars;
+
+namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
+{
+	/// <summary>
+	/// Same signature as CheckEventHandler, for click events.
+	/// </summary>
+	public delegate void ClickEventHandler(object sender, ItemClickEventArgs args);
+}

@@ -1,0 +1,13 @@
+namespace PrireLin.BaseLib.CALTEZO.Prinitng
+{
+	/// <summary>
+	/// Type ot the TableItem
+	/// </summary>
+	public enum TableItemType
+	{
+		String,
+		Shape,
+		Color,
+		Image
+	}
+}

@@ -1,0 +1,70 @@
+using System.Drawing;
+using PrireLin.BaseLib.CALTEZO.DiagramBase.Common;
+using PrireLin.BaseLib.CALTEZO.DiagramBase.View;
+using PrireLin.BaseLib.CALTEZO.Diagram.ViewModel;
+
+namespace PrireLin.BaseLib.CALTEZO.Diagram.View.TankTrace
+{
+	public class TtTankTracePointLayerView : TtTankTraceLayerView
+	{
+		public TtTankTracePointLayerView(ViewBase parent, TtTankTracePointLayerViewModel viewModel)
+			:
+			base (parent, viewModel)
+		{
+			ViewModel.SymbolsChanged += new TtTankTracePointLayerViewModelSymbolsChangedHandler(HandleSymbolsChanged);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && ViewModel != null) {
+				ViewModel.SymbolsChanged -= new TtTankTracePointLayerViewModelSymbolsChangedHandler(HandleSymbolsChanged);
+			}
+			base.Dispose(disposing);
+		}
+
+		public TtTankTracePointLayerViewModel ViewModel
+		{
+			get
+			{
+				return (TtTankTracePointLayerViewModel)base.ViewModel;
+			}
+		}
+
+		protected override void DrawTankTrace(Graphics pad, Point topLeft, int indexTankTrace)
+		{
+			CoordinateMapper mapperX = MapperProvider.GetXMapper(ViewModel.ScaleManager.EchoScale);
+			CoordinateMapper mapperY = MapperProvider.GetYMapper(ViewModel.ScaleManager.LevelScale);
+			int symbolExtent = CalculateSymbolExtent();
+			Point point;
+			Color color = ViewModel.GetColor (indexTankTrace);
+			PointF[] pointArr;
+			SymbolShape symbolShape;
+
+			ViewModel.GetPointData(indexTankTrace, out pointArr, out symbolShape);
+			// A null array draws nothing.
+			if (pointArr != null) {
+				using (Pen pen = new Pen (color)) {
+					foreach (PointF point1 in pointArr) {
+						PointF point2 = ViewModel.ScaleManager.TtPosCurveToWorld(point1);
+						point = new Point (mapperX.PosWorldToPixel(point2.X) + topLeft.X,
+							(_Size.Height - mapperY.PosWorldToPixel(point2.Y)) + topLeft.Y);
+						// Symbols with a negative pixel coordinate are skipped; the content
+						// rectangle is passed along as the clip area.
+						if (point.X >= 0 && point.Y >= 0) {
+							Util.DrawMarkerShape (pad, new Rectangle(topLeft, _Size),
+								pen, point, symbolExtent, symbolShape, MarkerType.Symbol, false);
+						}
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Any symbol change leads to a full redraw.
+		/// </summary>
+		protected virtual void HandleSymbolsChanged (TtTankTracePointLayerViewModel sender, string property)
+		{
+			Redraw();
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using CoDIA.DataTypes;
+using PrireLin.DataTypes.Enumerations;
+
+namespace PrireLin.DataTypes.Implementations
+{
+    /// <summary>
+    /// This set uses the same ReadEventBuffer tag as the event list set. Equals still tells the two
+    /// apart by their runtime type.
+    /// </summary>
+    [Serializable]
+    public class CaBinaryTransferPropertySetHistoROMEvents : CaBinaryTransferPropertySet
+    {
+        public CaBinaryTransferPropertySetHistoROMEvents()
+            : base(CaTransactionIdTag.ReadEventBuffer)
+        {
+        }
+        public CaBinaryTransferPropertySetHistoROMEvents(CaBinaryTransferPropertySetHistoROMEvents other)
+            : base(other)
+        {
+        }
+    }
+}

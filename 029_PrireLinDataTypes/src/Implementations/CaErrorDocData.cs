@@ -1,0 +1,61 @@
+using System;
+
+namespace PrireLin.DataTypes.Implementations
+{
+    /// <summary>
+    /// Error documentation bytes, held in a public array.
+    /// </summary>
+    [Serializable]
+    public class CaErrorDocData :ICloneable
+    {
+        public CaErrorDocData()
+        {
+            
+        }
+        /// <summary>
+        /// Copy constructor: the copy gets its own array; a null source array stays null.
+        /// </summary>
+        public CaErrorDocData(CaErrorDocData data)
+        {
+            if (data.array != null)
+            {
+                array = new byte[data.array.Length];
+                System.Array.Copy(data.array, array, array.Length);
+            }
+        }
+
+        #region ICloneable Members
+
+        public object Clone()
+        {
+            return new CaErrorDocData(this);
+        }
+
+        #endregion
+        #region Public Data
+        public byte[] array;
+        #endregion
+
+        /// <summary>
+        /// A null array on the other side counts as equal only if this array is also null. Elements
+        /// are compared up to this array's length.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+          CaErrorDocData errorDocData = (CaErrorDocData)obj;
+          if (errorDocData.array == null)
+            return array == null;
+          for (int i = 0; i < array.Length; i++)
+          {
+            if (errorDocData.array[i] != array[i])
+              return false;
+          }
+          return true;
+        }
+        public override int GetHashCode()
+        {
+          return base.GetHashCode ();
+        }
+        
+    }
+}
