@@ -1,4 +1,4 @@
-using EH.PCSW.DevXPress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 
 namespace LORVINOR.PCSW.ComponentLayer.Data.Implementation

@@ -2,7 +2,7 @@ using System; // Serializable
 using System.Collections;        //Hashtable
 using System.Drawing;       //Icon
 
-using LANLAVAN.PCSW.DevXPress.Utils;
+using DevExpress.Utils;
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;

@@ -1,6 +1,6 @@
 using System; // Serializable
 using System.Drawing;       //Icon
-using LANLAVAN.PCSW.DevXPress.Utils;
+using DevExpress.Utils;
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;

@@ -3,7 +3,7 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Presentation
    using System.Drawing;
    using System.Windows.Forms;
 
-   using EH.PCSW.DevXPress.XtraGrid;
+   using DevExpress.XtraGrid;
 
    using LORVINOR.PCSW.Interface.General;
    using LORVINOR.PCSW.Interface.Facade;

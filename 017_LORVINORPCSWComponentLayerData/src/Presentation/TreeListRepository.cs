@@ -5,7 +5,7 @@ using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
 using LORVINOR.PCSW.Interface.Types;
 
-using LANLAVAN.PCSW.DevXPress.Utils;
+using DevExpress.Utils;
 
 
 /// <summary>

@@ -1,6 +1,6 @@
 using System.Collections;
 
-using EH.PCSW.DevXPress.Utils;
+using DevExpress.Utils;
 using LORVINOR.PCSW.Interface.WinFormBase;
 
 namespace LORVINOR.PCSW.Interface.Data.Presentation

@@ -1,4 +1,4 @@
-using EH.PCSW.DevXPress.XtraBars;
+using DevExpress.XtraBars;
 
 namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
 {

@@ -4,7 +4,7 @@ using System.Collections;
 using LORVINOR.PCSW.Interface.ComponentLayer;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 
-using EH.PCSW.DevXPress.XtraBars;
+using DevExpress.XtraBars;
 
 namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
 {

@@ -1,4 +1,4 @@
-using EH.PCSW.DevXPress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
 {

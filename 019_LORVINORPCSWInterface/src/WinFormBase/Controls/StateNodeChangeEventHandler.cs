@@ -1,4 +1,4 @@
-using EH.PCSW.DevXPress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
 {

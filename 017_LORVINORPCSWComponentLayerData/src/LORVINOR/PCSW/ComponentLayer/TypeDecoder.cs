@@ -48,17 +48,17 @@ namespace LORVINOR.PCSW.ComponentLayer
                     return new System.Drawing.Size(Convert.ToInt32(elements[0]), Convert.ToInt32(elements[1]));
                 // Names must match exactly, including case. Any other text yields Default rather
                 // than null.
-                if (conversionType == typeof(LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment))
-					if (LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Default.ToString() == value)
-						return LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Default;
-					else if (LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Center.ToString() == value)
-						return LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Center;
-					else if (LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Near.ToString() == value)
-						return LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Near;
-					else if (LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Far.ToString() == value)
-						return LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Far;
+                if (conversionType == typeof(DevExpress.Utils.HorzAlignment))
+					if (DevExpress.Utils.HorzAlignment.Default.ToString() == value)
+						return DevExpress.Utils.HorzAlignment.Default;
+					else if (DevExpress.Utils.HorzAlignment.Center.ToString() == value)
+						return DevExpress.Utils.HorzAlignment.Center;
+					else if (DevExpress.Utils.HorzAlignment.Near.ToString() == value)
+						return DevExpress.Utils.HorzAlignment.Near;
+					else if (DevExpress.Utils.HorzAlignment.Far.ToString() == value)
+						return DevExpress.Utils.HorzAlignment.Far;
 					else                        
-                        return LANLAVAN.PCSW.DevXPress.Utils.HorzAlignment.Default;
+                        return DevExpress.Utils.HorzAlignment.Default;
                 
 
                 // supported conversions of convertible types

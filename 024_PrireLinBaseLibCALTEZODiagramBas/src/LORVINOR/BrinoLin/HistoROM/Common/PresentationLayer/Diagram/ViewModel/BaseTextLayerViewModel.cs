@@ -1,7 +1,6 @@
-using LORVINOR.BrinoLin.HistoROM.Common.PresentationLayer.Diagram.CursorLayer.TextLayer;
 using System.Drawing;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
-namespace LORVINOR.BrinoLin.HistoROM.Common.PresentationLayer.Diagram.ViewModel
+namespace LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram.ViewModel
 {
   #region BaseTextLayerViewModell
   /// <summary>
