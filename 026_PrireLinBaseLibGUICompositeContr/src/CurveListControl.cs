@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.StyleFormatConditions;
 
 using System.IO;
 

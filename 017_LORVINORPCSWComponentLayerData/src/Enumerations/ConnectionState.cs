@@ -16,7 +16,9 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Enumerations
         Connected = 3,
         Disconnecting = 4,
         Disconnected = 5,
-        Disturbed = 6
+        Disturbed = 6,
+        Unconnected = 7,
+        ConnectionFailedAuthenticationFailed = 8
     }
 }
 #endregion

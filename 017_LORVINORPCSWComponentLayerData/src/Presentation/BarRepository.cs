@@ -6,7 +6,6 @@ using DevExpress.Utils;
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
-using LORVINOR.PCSW.Interface.Types;
 
 /// <summary> 
 /// Component BarRepository. Provides operations to access 

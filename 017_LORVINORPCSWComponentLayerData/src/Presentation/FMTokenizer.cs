@@ -1,7 +1,6 @@
 using System; // Serializable
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
-using LORVINOR.PCSW.Interface.Types;
 
 /// <summary> 
 /// Component FMTokenizer. Provides operations to access 
@@ -13,7 +12,7 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Presentation
     /// Provides a basic handling for a class of the ComponentLayer.
     /// </summary>
     [Serializable]
-    public sealed class FMTokenizer : IFMTokenizer
+    public sealed class FMTokenizer : IFMTokenizer, IConvertible
     {
         /// <summary>
         /// A function path must split into exactly three dot-separated parts, e.g.

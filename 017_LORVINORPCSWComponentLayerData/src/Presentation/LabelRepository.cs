@@ -1,7 +1,6 @@
 using System; // Serializable
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
-using LORVINOR.PCSW.Interface.Types;
 
 /// <summary> 
 /// Component LabelRepository. Provides operations to access 

@@ -4,7 +4,6 @@ using DevExpress.Utils;
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
-using LORVINOR.PCSW.Interface.Types;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Drawing;      //Image
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
-using LORVINOR.PCSW.Interface.Types;
 
 /// <summary> 
 /// Component ImageRepository. Provides operations to access 

@@ -5,12 +5,9 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Presentation
 
    using DevExpress.XtraGrid;
 
-   using LORVINOR.PCSW.Interface.General;
-   using LORVINOR.PCSW.Interface.Facade;
    using LORVINOR.PCSW.Interface.Data;
    using LORVINOR.PCSW.Interface.Data.Presentation;
 
-   using LORVINOR.PCSW.ComponentLayer.General;
    using LORVINOR.PCSW.ComponentLayer.Data;
 
    public class PCSWValueMessageRepository : PCSWValueTreeListRepository

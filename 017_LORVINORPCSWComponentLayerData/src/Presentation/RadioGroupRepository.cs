@@ -2,7 +2,6 @@ using System; // Serializable
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
-using LORVINOR.PCSW.Interface.Types;
 
 /// <summary>
 /// Component RadioGroupRepository. 

@@ -3,7 +3,6 @@ using System.Data;
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
-using LORVINOR.PCSW.Interface.Types;
 
 /// <summary>
 /// Component TableGridRepository. Provides operations to access a class of the ComponentLayer.

@@ -3,7 +3,6 @@ using System.Drawing;       //Icon
 
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
-using LORVINOR.PCSW.Interface.Types;
 
 using DevExpress.Utils;
 

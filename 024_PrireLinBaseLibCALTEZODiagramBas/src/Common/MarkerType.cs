@@ -19,5 +19,25 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
     /// both x and y coordinates
     /// </summary>
     XY
+      ,
+    /// <summary>
+    /// a free symbol, not bound to an edge (tank trace points)
+    /// </summary>
+    Symbol
+      ,
+    /// <summary>
+    /// echo marker: only the X (echo) coordinate, same as X
+    /// </summary>
+    Echo = X
+      ,
+    /// <summary>
+    /// amplitude marker: only the Y (amplitude) coordinate, same as Y
+    /// </summary>
+    Amplitude = Y
+      ,
+    /// <summary>
+    /// envelope curve point marker: both coordinates, same as XY
+    /// </summary>
+    EcPoint = XY
   }
 }

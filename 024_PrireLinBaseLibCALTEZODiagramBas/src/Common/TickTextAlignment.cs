@@ -16,6 +16,10 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
     /// <summary>
     /// auf der Skalenpositionslinie
     /// </summary>
-    Centered
+    Centered,
+    /// <summary>
+    /// rechts/unten an der Skalenpositionslinie, same as Far
+    /// </summary>
+    Right = Far
   }
 }//namespace

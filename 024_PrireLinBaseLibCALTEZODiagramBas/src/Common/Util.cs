@@ -401,6 +401,105 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
             // smaller Y is returned, which is neither input. Example: (0,5) and (5,0) give (0,0).
             return new Point(p1.X < p2.X ? p1.X : p2.X, p1.Y < p2.Y ? p1.Y : p2.Y);
         }
+
+        /// <summary>
+        /// Zeichnet ein Marker-Symbol: centred on position, reaching extent pixels to each side, in
+        /// the pen's colour and clipped to clipArea, so a marker on an edge of the area shows only
+        /// its inner half. The marker type does not change the shape. With filled set, closed
+        /// shapes are filled with the pen's colour.
+        /// </summary>
+        public static void DrawMarkerShape(Graphics pad, Rectangle clipArea, Pen pen, Point position,
+            int extent, SymbolShape shape, MarkerType type, bool filled)
+        {
+            if (shape == SymbolShape.None || extent <= 0)
+                return;
+
+            Rectangle r = new Rectangle(position.X - extent, position.Y - extent, 2 * extent, 2 * extent);
+            int cx = position.X;
+            int cy = position.Y;
+
+            System.Drawing.Drawing2D.GraphicsState state = pad.Save();
+            try
+            {
+                pad.SetClip(clipArea, System.Drawing.Drawing2D.CombineMode.Intersect);
+                using (Brush brush = new SolidBrush(pen.Color))
+                {
+                    Point[] polygon = null;
+                    switch (shape)
+                    {
+                        case SymbolShape.Plus:
+                        case SymbolShape.PunchedPlus:
+                            pad.DrawLine(pen, cx, r.Top, cx, r.Bottom);
+                            pad.DrawLine(pen, r.Left, cy, r.Right, cy);
+                            break;
+                        case SymbolShape.Cross:
+                        case SymbolShape.PunchedCross:
+                            pad.DrawLine(pen, r.Left, r.Top, r.Right, r.Bottom);
+                            pad.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Top);
+                            break;
+                        case SymbolShape.Star:
+                            pad.DrawLine(pen, cx, r.Top, cx, r.Bottom);
+                            pad.DrawLine(pen, r.Left, cy, r.Right, cy);
+                            pad.DrawLine(pen, r.Left, r.Top, r.Right, r.Bottom);
+                            pad.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Top);
+                            break;
+                        case SymbolShape.TriangleUp:
+                            polygon = new Point[] { new Point(cx, r.Top), new Point(r.Right, r.Bottom), new Point(r.Left, r.Bottom) };
+                            break;
+                        case SymbolShape.TriangleDown:
+                            polygon = new Point[] { new Point(r.Left, r.Top), new Point(r.Right, r.Top), new Point(cx, r.Bottom) };
+                            break;
+                        case SymbolShape.Square:
+                            polygon = new Point[] { new Point(cx, r.Top), new Point(r.Right, cy), new Point(cx, r.Bottom), new Point(r.Left, cy) };
+                            break;
+                        case SymbolShape.Rhomb:
+                            polygon = new Point[] { new Point(cx, r.Top), new Point(cx + extent / 2, cy), new Point(cx, r.Bottom), new Point(cx - extent / 2, cy) };
+                            break;
+                        case SymbolShape.VertRect:
+                            polygon = new Point[] { new Point(cx - extent / 2, r.Top), new Point(cx + extent / 2, r.Top), new Point(cx + extent / 2, r.Bottom), new Point(cx - extent / 2, r.Bottom) };
+                            break;
+                        case SymbolShape.HorzRect:
+                            polygon = new Point[] { new Point(r.Left, cy - extent / 2), new Point(r.Right, cy - extent / 2), new Point(r.Right, cy + extent / 2), new Point(r.Left, cy + extent / 2) };
+                            break;
+                        case SymbolShape.Circle:
+                            if (filled)
+                                pad.FillEllipse(brush, r);
+                            pad.DrawEllipse(pen, r);
+                            break;
+                        case SymbolShape.Dot:
+                            pad.FillEllipse(brush, cx - extent / 2, cy - extent / 2, extent, extent);
+                            break;
+                        case SymbolShape.Cursor:
+                            pad.DrawLine(pen, r.Left, r.Top, cx, cy);
+                            pad.DrawLine(pen, r.Right, r.Top, cx, cy);
+                            pad.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
+                            break;
+                        default:
+                            // Generic: a dot of the full extent.
+                            pad.FillEllipse(brush, r);
+                            break;
+                    }
+
+                    if (polygon != null)
+                    {
+                        if (filled)
+                            pad.FillPolygon(brush, polygon);
+                        pad.DrawPolygon(pen, polygon);
+                    }
+
+                    // Punched shapes get a white hole in the middle.
+                    if (shape == SymbolShape.PunchedPlus || shape == SymbolShape.PunchedCross)
+                    {
+                        int hole = Math.Max(extent / 3, 1);
+                        pad.FillRectangle(Brushes.White, cx - hole / 2, cy - hole / 2, hole, hole);
+                    }
+                }
+            }
+            finally
+            {
+                pad.Restore(state);
+            }
+        }
     }
 
     /// <summary>

@@ -20,6 +20,15 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Cursors
     /// <summary>
     /// vertical and horizontal legs are drawn
     /// </summary>
-    BothLegs = 3
+    BothLegs = 3,
+    /// <summary>
+    /// cursor placed by the user on a curve: drawn with both legs, same as BothLegs
+    /// </summary>
+    Manual = BothLegs,
+    /// <summary>
+    /// cursor marking a point in time over the whole height of the content rectangle (its
+    /// description drawn along the line): only the vertical leg, same as VerticalLegOnly
+    /// </summary>
+    Rectangle = VerticalLegOnly
   }
 }//namespace

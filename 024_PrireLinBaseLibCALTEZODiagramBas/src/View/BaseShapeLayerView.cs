@@ -168,6 +168,22 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 
     }//DoDraw
 
+    /// <summary>
+    /// Draws the selection mark: a triangle pointing down, its top edge from (x, y) to (x + width,
+    /// y) and its tip width / 2 below the middle of that edge; filled with brush, outlined with pen.
+    /// </summary>
+    //===========================================================================
+    protected virtual void DrawTriangle(Pen pen, Brush brush, Graphics pad, int x, int y, int width)
+    //===========================================================================
+    {
+      Point[] points = new Point[] {
+        new Point(x, y),
+        new Point(x + width, y),
+        new Point(x + width / 2, y + width / 2) };
+      pad.FillPolygon(brush, points);
+      pad.DrawPolygon(pen, points);
+    }//DrawTriangle
+
     private Font helperFontDisplay;
     private Font helperFontPrint;
     private SolidBrush eventBrushRed;

@@ -12,6 +12,14 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
     /// <summary>
     /// for drawing on a printer
     /// </summary>
-    Printer = 1
+    Printer = 1,
+    /// <summary>
+    /// for drawing on the screen, same as Display
+    /// </summary>
+    Screen = Display,
+    /// <summary>
+    /// for drawing on display through a bitmap buffer, same as Display
+    /// </summary>
+    Buffered = Display
   }
 }

@@ -5,8 +5,8 @@ namespace LORVINOR.CoDIA.Base.BO.Common.Data.Excel {
     using System.Text;
     using System.Data;
     using System.Data.OleDb;
-    using CoDIA.Infrastructure.Logging;
-    using CoDIA.Infrastructure.DesignByContract;
+    using global::CoDIA.Infrastructure.Logging;
+    using global::CoDIA.Infrastructure.DesignByContract;
 
     public class ExcelExport
     {

@@ -215,19 +215,19 @@ namespace LORVINOR.CoDIA.Base.BO.Common.Data.Processors
                 // Severity arrives as int, so it is compared against the enum's cast values.
                 switch (severity)
                 {
-                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.Severity.Fatal:
+                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.BoIncidentSeverity.Fatal:
                         image = resourceManager.GetImage(BaseImageResources.Icons.Tree.Fatal16);
                         break;
-                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.Severity.Error:
+                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.BoIncidentSeverity.Error:
                         image = resourceManager.GetImage(BaseImageResources.Icons.Tree.Error16);
                         break;
-                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.Severity.Warning:
+                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.BoIncidentSeverity.Warning:
                         image = resourceManager.GetImage(BaseImageResources.Icons.Tree.Warning16);
                         break;
-                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.Severity.Info:
+                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.BoIncidentSeverity.Info:
                         image = resourceManager.GetImage(BaseImageResources.Icons.Tree.Info16);
                         break;
-                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.Severity.Success:
+                    case (int)LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration.BoIncidentSeverity.Success:
                         image = resourceManager.GetImage(BaseImageResources.Icons.Tree.Success16);
                         break;
                     default:

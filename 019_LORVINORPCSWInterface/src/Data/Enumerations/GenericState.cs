@@ -8,7 +8,7 @@ namespace LORVINOR.PCSW.Interface.Data.Enumerations
 	/// Modified|Invalid is 1048576+262144=1310720.
 	/// </summary>
 	[Flags()]
-	public enum GenericState
+	public enum GenericState : long
 	{
 		/// <summary>
 		/// None is zero, so testing it with a bitwise AND never yields true.
@@ -47,6 +47,33 @@ namespace LORVINOR.PCSW.Interface.Data.Enumerations
 		Valid = 524288,
 		Modified = 1048576,
 		Dynamic1 = 2097152,
-		Dynamic2 = 4194304
+		Dynamic2 = 4194304,
+
+		/// <summary>
+		/// Display, issue and device function states of the controller state managers; they go on
+		/// with the next free bits, which is why the enum is based on long.
+		/// </summary>
+		IsNull = 8388608,
+		Hidden = 16777216,
+		IsTransparent = 33554432,
+		IsInactive = 67108864,
+		IsLocked = 134217728,
+		IsReadOnly = 268435456,
+		Disabled = 536870912,
+		IsDisabled = Disabled,
+		FlatnameIssue = 1073741824,
+		HasVisaOrRegistrationOrCommission = 2147483648,
+		CdDnrPending = 4294967296,
+		FolioHasIssue = 8589934592,
+		HasIssue = 17179869184,
+		CancelReservation = 34359738368,
+		Undefined = 68719476736,
+		Error = 137438953472,
+		NotConfigured = 274877906944,
+		EnabledInactive = 549755813888,
+		Active = 1099511627776,
+		PerformingInstantAction = 2199023255552,
+		TakingData = 4398046511104,
+		VisibilityState = 8796093022208
 	}
 }

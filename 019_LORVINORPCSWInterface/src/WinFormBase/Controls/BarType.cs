@@ -6,6 +6,7 @@ namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
 	public enum BarType
 	{
 		Unknown,
+		None = Unknown,
 		MenuBar,
 		ToolBar,
 		StatusBar

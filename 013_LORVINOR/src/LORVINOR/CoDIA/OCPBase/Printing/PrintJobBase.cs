@@ -4,9 +4,9 @@ namespace LORVINOR.CoDIA.OCPBase.Printing {
 
 	using System;
 	using System.Drawing;
-	using CoDIA.Infrastructure.DesignByContract;
-	using CoDIA.Infrastructure.Localization;
-	using CoDIA.Infrastructure.Logging;
+	using global::CoDIA.Infrastructure.DesignByContract;
+	using global::CoDIA.Infrastructure.Localization;
+	using global::CoDIA.Infrastructure.Logging;
 	using PrireLin.BaseLib.CALTEZO.DiagramBase.PresentationLayer;
 	using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 
@@ -32,7 +32,24 @@ namespace LORVINOR.CoDIA.OCPBase.Printing {
 			LegendRendered,
 			SecondLegendRendered,
 			CommentRendered,
-			ParameterRendered
+			ParameterRendered,
+			// stages named by the deriving jobs
+			None,
+			Start,
+			Title,
+			Diagram,
+			Legend,
+			LegendTankTrace,
+			Comment,
+			Parameters,
+			Header,
+			HeaderRenderDone,
+			Rendering,
+			RenderTitle,
+			RenderGraphic,
+			RenderLegend,
+			RenderParameter,
+			Finished
         }
 
         protected BaseDiagramPrinter _Diagram;

@@ -1,9 +1,9 @@
 namespace LORVINOR.CoDIA.OCPBase.Printing {
 
 	using System;
-	using CoDIA.Infrastructure.DesignByContract;
-	using CoDIA.Infrastructure.Logging;
-	using CoDIA.Infrastructure.Localization;
+	using global::CoDIA.Infrastructure.DesignByContract;
+	using global::CoDIA.Infrastructure.Logging;
+	using global::CoDIA.Infrastructure.Localization;
 	using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 
     /// <summary>

@@ -24,7 +24,18 @@ namespace LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Management.Behavi
 		ValueModifiedInvalidFormat,
 		ValueModifiedOutOfRange,
 		ValueModifiedWrong,
-		ValueModifiedWriteFailed
+		ValueModifiedWriteFailed,
+
+		Locked,
+		Hidden,
+		Inactive,
+		NoShow,
+		FlatnameIssue,
+		HasVisaOrRegistrationOrCommission,
+		CdDnrPending,
+		FolioHasIssue,
+		HasIssue,
+		CancelReservation
 	}
 
 	/// <summary>

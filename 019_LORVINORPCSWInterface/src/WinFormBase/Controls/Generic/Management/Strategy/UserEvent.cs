@@ -9,8 +9,10 @@ namespace LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Management.Strate
 		ControllerCreation = 1,
 
 		ButtonClick = 16,
+		ButtonClicked = ButtonClick,
 
 		CheckBoxCheckedChanged = 32,
+		CheckBoxClicked = CheckBoxCheckedChanged,
 
 		ComboBoxSelectedIndexChanged = 48,
 		ComboBoxEnterKeyPress,

@@ -3,14 +3,14 @@
 using System.Collections;
 using System.Drawing;
 
-using LORVINOR.QUAREVO.Interface.Data.Enumerations;
-using LORVINOR.QUAREVO.Interface.WinFormBase.Controls;
-using LORVINOR.QUAREVO.Interface.WinFormBase.Controls.Generic.Controller;
-using LORVINOR.QUAREVO.Interface.WinFormBase.Controls.Generic.Management.Behavior;
+using LORVINOR.PCSW.Interface.Data.Enumerations;
+using LORVINOR.PCSW.Interface.WinFormBase.Controls;
+using LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Controller;
+using LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Management.Behavior;
 
 #endregion
 
-namespace LORVINOR.QUAREVO.ComponentLayer.Generic.Management.Behavior {
+namespace LORVINOR.PCSW.ComponentLayer.Generic.Management.Behavior {
 
     public abstract class ControllerStateManagerBase : IControllerStateManager, System.IDisposable {
 

@@ -1,0 +1,136 @@
+// Stand-in for the DevExpress library, written from this project's callers.
+using System;
+using System.ComponentModel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Repository
+{
+	/// <summary>The settings of an editor, kept apart from the editor control so bars and grids can share them.</summary>
+	public class RepositoryItem : Component, ISupportInitialize
+	{
+		private bool readOnly;
+		private int initCount;
+		private readonly AppearanceObject appearance = new AppearanceObject();
+
+		/// <summary>Raised when a setting changes (not while between BeginInit and EndInit).</summary>
+		public event EventHandler PropertiesChanged;
+
+		public RepositoryItem()
+		{
+			appearance.Changed += delegate { OnPropertiesChanged(); };
+		}
+
+		public string Name { get; set; }
+
+		public bool ReadOnly
+		{
+			get { return readOnly; }
+			set { readOnly = value; OnPropertiesChanged(); }
+		}
+
+		public bool AutoHeight { get; set; } = true;
+
+		public AppearanceObject Appearance
+		{
+			get { return appearance; }
+		}
+
+		public void BeginInit()
+		{
+			initCount++;
+		}
+
+		public void EndInit()
+		{
+			if (initCount > 0)
+			{
+				initCount--;
+			}
+			OnPropertiesChanged();
+		}
+
+		protected bool IsLoading
+		{
+			get { return initCount > 0; }
+		}
+
+		protected void OnPropertiesChanged()
+		{
+			if (!IsLoading && PropertiesChanged != null)
+			{
+				PropertiesChanged(this, EventArgs.Empty);
+			}
+		}
+	}
+
+	/// <summary>Settings of a text editor.</summary>
+	public class RepositoryItemTextEdit : RepositoryItem
+	{
+		public int MaxLength { get; set; }
+	}
+
+	/// <summary>Settings of a text editor with side buttons.</summary>
+	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+	{
+		private readonly EditorButtonCollection buttons = new EditorButtonCollection();
+
+		public EditorButtonCollection Buttons
+		{
+			get { return buttons; }
+		}
+
+		public TextEditStyles TextEditStyle { get; set; }
+	}
+
+	/// <summary>Settings of an editor with a drop-down.</summary>
+	public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+	{
+	}
+
+	/// <summary>Settings of an editor whose drop-down is a PopupContainerControl.</summary>
+	public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
+	{
+		private PopupContainerControl popupControl;
+
+		public PopupContainerControl PopupControl
+		{
+			get { return popupControl; }
+			set { popupControl = value; OnPropertiesChanged(); }
+		}
+	}
+
+	/// <summary>Settings of a combo box whose entries carry a value and an image.</summary>
+	public class RepositoryItemImageComboBox : RepositoryItemPopupBase
+	{
+		private readonly ImageComboBoxItemCollection items = new ImageComboBoxItemCollection();
+
+		public RepositoryItemImageComboBox()
+		{
+			items.CollectionChanged += delegate { OnPropertiesChanged(); };
+		}
+
+		public ImageComboBoxItemCollection Items
+		{
+			get { return items; }
+		}
+
+		public object SmallImages { get; set; }
+	}
+
+	/// <summary>Settings of a radio group.</summary>
+	public class RepositoryItemRadioGroup : RepositoryItem
+	{
+		private readonly RadioGroupItemCollection items = new RadioGroupItemCollection();
+
+		public RepositoryItemRadioGroup()
+		{
+			items.CollectionChanged += delegate { OnPropertiesChanged(); };
+		}
+
+		public RadioGroupItemCollection Items
+		{
+			get { return items; }
+		}
+	}
+}

@@ -1,0 +1,598 @@
+// Stand-in for the DevExpress library, written from this project's callers.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+	/// <summary>What lies under a point of a tree list.</summary>
+	public enum HitInfoType
+	{
+		None,
+		Empty,
+		Row,
+		Button,
+		StateImage,
+		SelectImage,
+		Cell,
+		Column
+	}
+
+	/// <summary>Result of TreeList.CalcHitInfo.</summary>
+	public class TreeListHitInfo
+	{
+		private readonly HitInfoType hitInfoType;
+		private readonly TreeListNode node;
+		private readonly TreeListColumn column;
+
+		public TreeListHitInfo(HitInfoType hitInfoType, TreeListNode node, TreeListColumn column)
+		{
+			this.hitInfoType = hitInfoType;
+			this.node = node;
+			this.column = column;
+		}
+
+		public HitInfoType HitInfoType
+		{
+			get { return hitInfoType; }
+		}
+
+		public TreeListNode Node
+		{
+			get { return node; }
+		}
+
+		public TreeListColumn Column
+		{
+			get { return column; }
+		}
+	}
+
+	public class TreeListOptionsBehavior
+	{
+		public bool Editable = true;
+	}
+
+	public class TreeListOptionsSelection
+	{
+		public bool EnableAppearanceFocusedCell = true;
+	}
+
+	public class TreeListOptionsView
+	{
+		public bool AutoWidth = true;
+		public bool ShowButtons = true;
+		public bool ShowColumns = true;
+		public bool ShowFocusedFrame = true;
+		public bool ShowHorzLines = true;
+		public bool ShowIndentAsRowStyle;
+		public bool ShowIndicator = true;
+		public bool ShowRoot = true;
+		public bool ShowVertLines = true;
+	}
+
+	/// <summary>Asks which state image a node shows.</summary>
+	public class GetStateImageEventArgs : EventArgs
+	{
+		private readonly TreeListNode node;
+
+		public GetStateImageEventArgs(TreeListNode node, int nodeImageIndex)
+		{
+			this.node = node;
+			NodeImageIndex = nodeImageIndex;
+		}
+
+		public TreeListNode Node
+		{
+			get { return node; }
+		}
+
+		public int NodeImageIndex { get; set; }
+	}
+
+	public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
+
+	/// <summary>The node that lost and the node that got the focus.</summary>
+	public class FocusedNodeChangedEventArgs : EventArgs
+	{
+		public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node)
+		{
+			OldNode = oldNode;
+			Node = node;
+		}
+
+		public TreeListNode OldNode { get; private set; }
+		public TreeListNode Node { get; private set; }
+	}
+
+	public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+
+	/// <summary>Lets a handler draw one cell; Handled skips the default drawing.</summary>
+	public class CustomDrawNodeCellEventArgs : EventArgs
+	{
+		public CustomDrawNodeCellEventArgs(Graphics graphics, Rectangle bounds, TreeListNode node, TreeListColumn column, object cellValue, string cellText, bool focused)
+		{
+			Graphics = graphics;
+			Bounds = bounds;
+			Node = node;
+			Column = column;
+			CellValue = cellValue;
+			CellText = cellText;
+			Focused = focused;
+		}
+
+		public Graphics Graphics { get; private set; }
+		public Rectangle Bounds { get; private set; }
+		public TreeListNode Node { get; private set; }
+		public TreeListColumn Column { get; private set; }
+		public object CellValue { get; private set; }
+		public string CellText { get; set; }
+		public bool Focused { get; private set; }
+		public bool Handled { get; set; }
+	}
+
+	public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
+
+	/// <summary>
+	/// A tree whose nodes hold one value per column. Drawn row by row: indent, state image,
+	/// select image (index read from the ImageIndexFieldName value or SelectImageIndex), then the
+	/// shown columns in VisibleIndex order.
+	/// </summary>
+	public class TreeList : Control, ISupportInitialize
+	{
+		private const int IndentWidth = 18;
+		private const int ImageWidth = 18;
+		private readonly TreeListColumnCollection columns;
+		private readonly TreeListNodes nodes;
+		private readonly TreeListOptionsBehavior optionsBehavior = new TreeListOptionsBehavior();
+		private readonly TreeListOptionsSelection optionsSelection = new TreeListOptionsSelection();
+		private readonly TreeListOptionsView optionsView = new TreeListOptionsView();
+		private TreeListNode focusedNode;
+		private int topRow;
+		private int updateCount;
+
+		public event GetStateImageEventHandler GetStateImage;
+		public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
+
+		/// <summary>Raised after SetValue stored a cell value.</summary>
+		public event EventHandler CellValueChanged;
+
+		/// <summary>Raised when FocusedNode changes.</summary>
+		public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+		public TreeList()
+		{
+			columns = new TreeListColumnCollection(this);
+			nodes = new TreeListNodes(this);
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.UserPaint, true);
+			BackColor = SystemColors.Window;
+			TabStop = true;
+		}
+
+		public TreeListColumnCollection Columns
+		{
+			get { return columns; }
+		}
+
+		public TreeListNodes Nodes
+		{
+			get { return nodes; }
+		}
+
+		public TreeListOptionsBehavior OptionsBehavior
+		{
+			get { return optionsBehavior; }
+		}
+
+		public TreeListOptionsSelection OptionsSelection
+		{
+			get { return optionsSelection; }
+		}
+
+		public TreeListOptionsView OptionsView
+		{
+			get { return optionsView; }
+		}
+
+		/// <summary>Field whose value holds the select image index of a node.</summary>
+		public string ImageIndexFieldName { get; set; }
+
+		/// <summary>Images drawn left of the cells, chosen per node (an ImageList).</summary>
+		public object SelectImageList { get; set; }
+
+		/// <summary>Images drawn before the select image, chosen by GetStateImage (an ImageList).</summary>
+		public object StateImageList { get; set; }
+
+		public int RowHeight { get; set; } = 18;
+
+		public TreeListNode FocusedNode
+		{
+			get { return focusedNode; }
+			set
+			{
+				if (focusedNode == value) return;
+				TreeListNode oldNode = focusedNode;
+				focusedNode = value;
+				EnsureVisible(value);
+				if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(oldNode, value));
+				Invalidate();
+			}
+		}
+
+		/// <summary>Adds a node under parentNode (null: a root); nodeData is an object[] of values in column order, or null.</summary>
+		public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
+		{
+			TreeListNode node = new TreeListNode();
+			object[] data = nodeData as object[];
+			if (data != null)
+			{
+				for (int i = 0; i < data.Length && i < columns.Count; i++)
+				{
+					node.SetValue(columns[i], data[i]);
+				}
+			}
+			if (parentNode == null) nodes.Add(node); else parentNode.Nodes.Add(node);
+			return node;
+		}
+
+		public void DeleteNode(TreeListNode node)
+		{
+			if (node == null) return;
+			if (node.ParentNode == null) nodes.Remove(node); else node.ParentNode.Nodes.Remove(node);
+		}
+
+		public void ClearNodes()
+		{
+			nodes.Clear();
+			focusedNode = null;
+			topRow = 0;
+			Invalidate();
+		}
+
+		public void BeginUpdate()
+		{
+			updateCount++;
+		}
+
+		public void EndUpdate()
+		{
+			if (updateCount > 0) updateCount--;
+			if (updateCount == 0) Invalidate();
+		}
+
+		public void BeginUnboundLoad()
+		{
+			BeginUpdate();
+		}
+
+		public void EndUnboundLoad()
+		{
+			EndUpdate();
+		}
+
+		public void ExpandAll()
+		{
+			SetExpanded(nodes, true);
+		}
+
+		public void CollapseAll()
+		{
+			SetExpanded(nodes, false);
+		}
+
+		public void BeginInit()
+		{
+			BeginUpdate();
+		}
+
+		public void EndInit()
+		{
+			EndUpdate();
+		}
+
+		/// <summary>The nodes shown, top to bottom (children only under expanded nodes).</summary>
+		public IList GetVisibleNodes()
+		{
+			ArrayList list = new ArrayList();
+			AddVisible(nodes, list);
+			return list;
+		}
+
+		public TreeListHitInfo CalcHitInfo(Point pt)
+		{
+			int header = HeaderHeight;
+			if (pt.Y < header) return new TreeListHitInfo(HitInfoType.Column, null, ColumnAt(pt.X));
+			IList visible = GetVisibleNodes();
+			int row = topRow + (pt.Y - header) / RowHeight;
+			if (row < 0 || row >= visible.Count) return new TreeListHitInfo(HitInfoType.Empty, null, null);
+			TreeListNode node = (TreeListNode)visible[row];
+			int x = IndicatorWidth + IndentOf(node);
+			if (pt.X < x) return new TreeListHitInfo(OptionsView.ShowButtons && node.HasChildren && pt.X >= x - IndentWidth ? HitInfoType.Button : HitInfoType.Row, node, null);
+			if (StateImageList != null)
+			{
+				if (pt.X < x + ImageWidth) return new TreeListHitInfo(HitInfoType.StateImage, node, null);
+				x += ImageWidth;
+			}
+			if (SelectImageList != null)
+			{
+				if (pt.X < x + ImageWidth) return new TreeListHitInfo(HitInfoType.SelectImage, node, null);
+				x += ImageWidth;
+			}
+			TreeListColumn column = ColumnAt(pt.X);
+			return new TreeListHitInfo(column == null ? HitInfoType.Row : HitInfoType.Cell, node, column);
+		}
+
+		internal void RaiseCellValueChanged(TreeListNode node, TreeListColumn column, object value)
+		{
+			if (CellValueChanged != null) CellValueChanged(this, EventArgs.Empty);
+		}
+
+		internal void NodeRemoved(TreeListNode node)
+		{
+			if (focusedNode != null && (focusedNode == node || IsDescendant(focusedNode, node))) FocusedNode = null;
+			Invalidate();
+		}
+
+		public new void Invalidate()
+		{
+			if (updateCount == 0) base.Invalidate();
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			Focus();
+			TreeListHitInfo info = CalcHitInfo(e.Location);
+			if (info.Node != null)
+			{
+				if (info.HitInfoType == HitInfoType.Button) info.Node.Expanded = !info.Node.Expanded;
+				FocusedNode = info.Node;
+			}
+			base.OnMouseDown(e);
+		}
+
+		protected override void OnMouseDoubleClick(MouseEventArgs e)
+		{
+			TreeListHitInfo info = CalcHitInfo(e.Location);
+			if (info.Node != null && info.Node.HasChildren) info.Node.Expanded = !info.Node.Expanded;
+			base.OnMouseDoubleClick(e);
+		}
+
+		protected override void OnMouseWheel(MouseEventArgs e)
+		{
+			int max = Math.Max(0, GetVisibleNodes().Count - VisibleRowCount);
+			topRow = Math.Max(0, Math.Min(max, topRow - Math.Sign(e.Delta) * 3));
+			Invalidate();
+			base.OnMouseWheel(e);
+		}
+
+		protected override bool IsInputKey(Keys keyData)
+		{
+			switch (keyData & Keys.KeyCode)
+			{
+				case Keys.Up:
+				case Keys.Down:
+				case Keys.Left:
+				case Keys.Right:
+					return true;
+			}
+			return base.IsInputKey(keyData);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			IList visible = GetVisibleNodes();
+			int index = focusedNode == null ? -1 : visible.IndexOf(focusedNode);
+			switch (e.KeyCode)
+			{
+				case Keys.Up:
+					if (index > 0) FocusedNode = (TreeListNode)visible[index - 1];
+					break;
+				case Keys.Down:
+					if (index + 1 < visible.Count) FocusedNode = (TreeListNode)visible[index + 1];
+					break;
+				case Keys.Right:
+					if (focusedNode != null) focusedNode.Expanded = true;
+					break;
+				case Keys.Left:
+					if (focusedNode != null) focusedNode.Expanded = false;
+					break;
+			}
+			base.OnKeyDown(e);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Graphics g = e.Graphics;
+			int header = HeaderHeight;
+			ArrayList shown = ShownColumns();
+			if (header > 0)
+			{
+				int hx = IndicatorWidth + ImagesWidth + (OptionsView.ShowRoot ? IndentWidth : 0);
+				g.FillRectangle(SystemBrushes.Control, 0, 0, Width, header);
+				foreach (TreeListColumn column in shown)
+				{
+					Rectangle r = new Rectangle(hx, 0, ColumnWidth(column, shown), header);
+					TextRenderer.DrawText(g, column.Caption ?? column.FieldName, Font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+					g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+					hx += r.Width;
+				}
+			}
+			IList visible = GetVisibleNodes();
+			for (int row = topRow; row < visible.Count; row++)
+			{
+				int y = header + (row - topRow) * RowHeight;
+				if (y > Height) break;
+				TreeListNode node = (TreeListNode)visible[row];
+				bool focused = node == focusedNode;
+				if (focused && !OptionsView.ShowIndentAsRowStyle) g.FillRectangle(SystemBrushes.Highlight, 0, y, Width, RowHeight);
+				int x = IndicatorWidth + IndentOf(node);
+				if (OptionsView.ShowButtons && node.HasChildren)
+				{
+					Rectangle box = new Rectangle(x - IndentWidth + 4, y + (RowHeight - 9) / 2, 8, 8);
+					g.DrawRectangle(SystemPens.ControlDark, box);
+					g.DrawLine(SystemPens.ControlText, box.Left + 2, box.Top + 4, box.Right - 2, box.Top + 4);
+					if (!node.Expanded) g.DrawLine(SystemPens.ControlText, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
+				}
+				if (StateImageList != null)
+				{
+					GetStateImageEventArgs args = new GetStateImageEventArgs(node, node.StateImageIndex);
+					if (GetStateImage != null) GetStateImage(this, args);
+					DrawImage(g, StateImageList, args.NodeImageIndex, x, y);
+					x += ImageWidth;
+				}
+				if (SelectImageList != null)
+				{
+					DrawImage(g, SelectImageList, SelectImageIndexOf(node), x, y);
+					x += ImageWidth;
+				}
+				if (focused && OptionsView.ShowIndentAsRowStyle) g.FillRectangle(SystemBrushes.Highlight, x, y, Width - x, RowHeight);
+				foreach (TreeListColumn column in shown)
+				{
+					Rectangle bounds = new Rectangle(x, y, ColumnWidth(column, shown), RowHeight);
+					object value = node.GetValue(column);
+					CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(g, bounds, node, column, value, value == null ? string.Empty : value.ToString(), focused);
+					if (CustomDrawNodeCell != null) CustomDrawNodeCell(this, args);
+					if (!args.Handled)
+					{
+						TextRenderer.DrawText(g, args.CellText, Font, bounds, focused ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+					}
+					if (OptionsView.ShowVertLines) g.DrawLine(SystemPens.ControlLight, bounds.Right - 1, y, bounds.Right - 1, y + RowHeight);
+					x += bounds.Width;
+				}
+				if (OptionsView.ShowHorzLines) g.DrawLine(SystemPens.ControlLight, 0, y + RowHeight - 1, Width, y + RowHeight - 1);
+			}
+		}
+
+		private int HeaderHeight
+		{
+			get { return OptionsView.ShowColumns ? RowHeight + 2 : 0; }
+		}
+
+		private int IndicatorWidth
+		{
+			get { return OptionsView.ShowIndicator ? 12 : 0; }
+		}
+
+		private int ImagesWidth
+		{
+			get { return (StateImageList != null ? ImageWidth : 0) + (SelectImageList != null ? ImageWidth : 0); }
+		}
+
+		private int VisibleRowCount
+		{
+			get { return Math.Max(1, (Height - HeaderHeight) / RowHeight); }
+		}
+
+		private int IndentOf(TreeListNode node)
+		{
+			return (node.Level + (OptionsView.ShowRoot ? 1 : 0)) * IndentWidth;
+		}
+
+		private int SelectImageIndexOf(TreeListNode node)
+		{
+			if (!string.IsNullOrEmpty(ImageIndexFieldName))
+			{
+				object value = node.GetValue(ImageIndexFieldName);
+				if (value is int) return (int)value;
+			}
+			return node == focusedNode && node.SelectImageIndex >= 0 ? node.SelectImageIndex : node.ImageIndex;
+		}
+
+		private static void DrawImage(Graphics g, object images, int index, int x, int y)
+		{
+			ImageList list = images as ImageList;
+			if (list == null || index < 0 || index >= list.Images.Count) return;
+			g.DrawImage(list.Images[index], x + 1, y + 1);
+		}
+
+		private ArrayList ShownColumns()
+		{
+			ArrayList shown = new ArrayList();
+			foreach (TreeListColumn column in columns)
+			{
+				if (column.VisibleIndex >= 0) shown.Add(column);
+			}
+			shown.Sort(new VisibleIndexComparer());
+			return shown;
+		}
+
+		private int ColumnWidth(TreeListColumn column, ArrayList shown)
+		{
+			if (OptionsView.AutoWidth && shown.Count > 0 && shown[shown.Count - 1] == column)
+			{
+				int used = IndicatorWidth + ImagesWidth + (OptionsView.ShowRoot ? IndentWidth : 0);
+				foreach (TreeListColumn other in shown)
+				{
+					if (other != column) used += other.Width;
+				}
+				return Math.Max(column.MinWidth, Width - used);
+			}
+			return column.Width;
+		}
+
+		private TreeListColumn ColumnAt(int px)
+		{
+			ArrayList shown = ShownColumns();
+			int x = IndicatorWidth + ImagesWidth + (OptionsView.ShowRoot ? IndentWidth : 0);
+			foreach (TreeListColumn column in shown)
+			{
+				int w = ColumnWidth(column, shown);
+				if (px >= x && px < x + w) return column;
+				x += w;
+			}
+			return null;
+		}
+
+		private void EnsureVisible(TreeListNode node)
+		{
+			if (node == null) return;
+			for (TreeListNode parent = node.ParentNode; parent != null; parent = parent.ParentNode)
+			{
+				if (!parent.Expanded) parent.Expanded = true;
+			}
+			int index = GetVisibleNodes().IndexOf(node);
+			if (index < topRow) topRow = index;
+			else if (index >= topRow + VisibleRowCount) topRow = index - VisibleRowCount + 1;
+		}
+
+		private static void AddVisible(TreeListNodes list, ArrayList result)
+		{
+			foreach (TreeListNode node in list)
+			{
+				result.Add(node);
+				if (node.Expanded) AddVisible(node.Nodes, result);
+			}
+		}
+
+		private static void SetExpanded(TreeListNodes list, bool expanded)
+		{
+			foreach (TreeListNode node in list)
+			{
+				node.Expanded = expanded;
+				SetExpanded(node.Nodes, expanded);
+			}
+		}
+
+		private static bool IsDescendant(TreeListNode node, TreeListNode ancestor)
+		{
+			for (TreeListNode parent = node.ParentNode; parent != null; parent = parent.ParentNode)
+			{
+				if (parent == ancestor) return true;
+			}
+			return false;
+		}
+
+		private class VisibleIndexComparer : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				return ((TreeListColumn)x).VisibleIndex.CompareTo(((TreeListColumn)y).VisibleIndex);
+			}
+		}
+	}
+}
