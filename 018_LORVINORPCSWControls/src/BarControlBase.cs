@@ -18,13 +18,13 @@ using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
 using LORVINOR.PCSW.ComponentLayer;
-using EH.PCSW.DevXPress.XtraBars;
-using EH.PCSW.DevXPress.XtraEditors;
-using EH.PCSW.DevXPress.XtraEditors.Controls;
-using EH.PCSW.DevXPress.XtraEditors.ViewInfo;
-using EH.PCSW.DevXPress.XtraEditors.Drawing;
-using EH.PCSW.DevXPress.XtraEditors.Repository;
-using EH.PCSW.DevXPress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.ViewInfo;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.Utils;
 using LORVINOR.PCSW.Controls.BarComponents;
 
 namespace LORVINOR.PCSW.Controls
@@ -879,13 +879,13 @@ namespace LORVINOR.PCSW.Controls
             this.barManager.AllowCustomization = false;
             this.barManager.AllowQuickCustomization = false;
             this.barManager.AllowShowToolbarsPopup = false;
-            this.barManager.Bars.AddRange(new EH.PCSW.DevXPress.XtraBars.Bar[] {
+            this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
             this.bar});
-            this.barManager.Categories.AddRange(new EH.PCSW.DevXPress.XtraBars.BarManagerCategory[] {
-            new EH.PCSW.DevXPress.XtraBars.BarManagerCategory("Built-in Menus", new System.Guid("b1340900-e029-4178-881b-b60d8e2f3df5")),
-            new EH.PCSW.DevXPress.XtraBars.BarManagerCategory("File", new System.Guid("76d438f4-8c99-4952-923e-c28989e802ed")),
-            new EH.PCSW.DevXPress.XtraBars.BarManagerCategory("Edit", new System.Guid("f84df199-d33c-46e1-a48c-249c4b2949c7")),
-            new EH.PCSW.DevXPress.XtraBars.BarManagerCategory("Help", new System.Guid("2b8b9175-119d-4795-b137-9d2b46edfe27"))});
+            this.barManager.Categories.AddRange(new DevExpress.XtraBars.BarManagerCategory[] {
+            new DevExpress.XtraBars.BarManagerCategory("Built-in Menus", new System.Guid("b1340900-e029-4178-881b-b60d8e2f3df5")),
+            new DevExpress.XtraBars.BarManagerCategory("File", new System.Guid("76d438f4-8c99-4952-923e-c28989e802ed")),
+            new DevExpress.XtraBars.BarManagerCategory("Edit", new System.Guid("f84df199-d33c-46e1-a48c-249c4b2949c7")),
+            new DevExpress.XtraBars.BarManagerCategory("Help", new System.Guid("2b8b9175-119d-4795-b137-9d2b46edfe27"))});
             this.barManager.Controller = this.barAndDockingController;
             this.barManager.DockControls.Add(this.barDockControlTop);
             this.barManager.DockControls.Add(this.barDockControlBottom);
@@ -1124,13 +1124,13 @@ namespace LORVINOR.PCSW.Controls
                 // Only a menu bar becomes the manager's MainMenu. Any other bar type keeps its
                 // designer settings.
                 case BarType.MenuBar:
-                    this.bar.CanDockStyle = EH.PCSW.DevXPress.XtraBars.BarCanDockStyle.Top;
-                    this.bar.DockStyle = EH.PCSW.DevXPress.XtraBars.BarDockStyle.Top;
+                    this.bar.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Top;
+                    this.bar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
                     this.BarManager.MainMenu = this.bar;
                     break;
                 case BarType.ToolBar:
-                    this.bar.CanDockStyle = EH.PCSW.DevXPress.XtraBars.BarCanDockStyle.Top;
-                    this.bar.DockStyle = EH.PCSW.DevXPress.XtraBars.BarDockStyle.Top;
+                    this.bar.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Top;
+                    this.bar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
                     break;
                 default:
                     break;
@@ -1825,7 +1825,7 @@ namespace LORVINOR.PCSW.Controls
         /// Raised only for button items and only when the event has subscribers. Focus is moved to
         /// the first bar before the host is notified.
         /// </summary>
-        protected virtual void OnItemClick(object sender, EH.PCSW.DevXPress.XtraBars.ItemClickEventArgs e)
+        protected virtual void OnItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (e.Item is BarButtonItem && null != CustomClickEvent)
             {
@@ -1839,7 +1839,7 @@ namespace LORVINOR.PCSW.Controls
             }
         }
 
-        protected virtual void OnCheckChanged(object sender, EH.PCSW.DevXPress.XtraBars.ItemClickEventArgs e)
+        protected virtual void OnCheckChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (e.Item is BarCheckItem && null != CustomCheckEvent)
             {

@@ -3,7 +3,7 @@ namespace LORVINOR.PCSW.Controls
 	#region Usings
 
 		using System;
-		using LANLAVAN.PCSW.DevXPress.XtraEditors;
+		using DevExpress.XtraEditors;
 		using LORVINOR.PCSW.Interface.WinFormBase;
 		using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 

@@ -4,7 +4,7 @@ namespace LORVINOR.PCSW.Controls
 
 		using System;
 		using System.ComponentModel;
-		using LANLAVAN.PCSW.DevXPress.XtraEditors;
+		using DevExpress.XtraEditors;
 		using LORVINOR.PCSW.Interface.WinFormBase;
 		using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 		using LORVINOR.PCSW.Interface.WinFormBase.Controls.Event;

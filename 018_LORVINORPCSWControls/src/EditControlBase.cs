@@ -5,9 +5,8 @@ namespace LORVINOR.PCSW.Controls
 		using System;
 		using System.ComponentModel;
 		using System.Windows.Forms;
-		using LANLAVAN.PCSW.DevXPress.XtraEditors;
-		using LANLAVAN.PCSW.DevXPress.XtraEditors.Mask;
-		using LANLAVAN.PCSW.DevXPress.XtraEditors.ViewInfo;
+		using DevExpress.XtraEditors;
+		using DevExpress.XtraEditors.ViewInfo;
 		using LORVINOR.PCSW.Interface.WinFormBase;
 		using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 		using LORVINOR.PCSW.Interface.WinFormBase.Controls.Event;

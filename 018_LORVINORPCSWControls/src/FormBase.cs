@@ -9,13 +9,14 @@ namespace LORVINOR.PCSW.Controls
 		using System.IO;
 		using System.Windows.Forms;
 		using System.Xml;
-		using LANLAVAN.PCSW.DevXPress.XtraEditors;
-		using LANLAVAN.PCSW.DevXPress.XtraGrid.Views.Grid;
-		using LANLAVAN.PCSW.DevXPress.XtraTab;
+		using DevExpress.XtraEditors;
+		using DevExpress.XtraGrid.Views.Grid;
+		using DevExpress.XtraTab;
 		using LORVINOR.PCSW.ComponentLayer;
 		using LORVINOR.PCSW.ComponentLayer.Presentation.Dynamic;
 		using LORVINOR.PCSW.Interface.WinFormBase;
 		using LORVINOR.PCSW.Interface.WinFormBase.Controls;
+		using IButtonControl = LORVINOR.PCSW.Interface.WinFormBase.Controls.IButtonControl;
 		using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls;
 
 	#endregion

@@ -7,8 +7,8 @@ namespace LORVINOR.PCSW.Controls
 	using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 	using LORVINOR.PCSW.ComponentLayer;
 	using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
-	using EH.PCSW.DevXPress.XtraGrid;
-	using EH.PCSW.DevXPress.XtraGrid.Views.Grid;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Views.Grid;
 	using System.Runtime.CompilerServices;
 
 	/// <summary>

@@ -5,8 +5,8 @@ namespace LORVINOR.PCSW.Controls
 	using LORVINOR.PCSW.Interface.WinFormBase.Controls;	
 	using LORVINOR.PCSW.ComponentLayer;
 	using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
-	using EH.PCSW.DevXPress.XtraGrid;
-	using EH.PCSW.DevXPress.XtraGrid.Views.Grid;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Views.Grid;
 
 	/// <summary>
 	/// Grid view that only stores a test id; unlike the controls, it does not copy it into

@@ -5,7 +5,7 @@ namespace LORVINOR.PCSW.Controls
 	using LORVINOR.PCSW.Interface.WinFormBase;
 	using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 	using LORVINOR.PCSW.Interface.Data.Presentation;
-	using EH.PCSW.DevXPress.XtraEditors;
+	using DevExpress.XtraEditors;
 
 	/// <summary>
 	/// Label base that carries a test id and skips the standard binding-context handling.

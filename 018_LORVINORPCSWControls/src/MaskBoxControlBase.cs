@@ -3,7 +3,7 @@ namespace LORVINOR.PCSW.Controls
 	using System;
 	using System.Windows.Forms;
 	using LORVINOR.PCSW.Interface.WinFormBase;
-	using EH.PCSW.DevXPress.XtraEditors;
+	using DevExpress.XtraEditors;
 
 	/// <summary>
 	/// Masked text box base used inside an edit control, with a test id.

@@ -10,9 +10,9 @@ namespace LORVINOR.PCSW.Controls
 	using LORVINOR.PCSW.Interface.WinFormBase;	
 	using LORVINOR.PCSW.ComponentLayer;
 	using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
-	using EH.PCSW.DevXPress.XtraEditors;
-	using EH.PCSW.DevXPress.XtraTreeList;
-	using EH.PCSW.DevXPress.XtraTreeList.Nodes;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraTreeList;
+	using DevExpress.XtraTreeList.Nodes;
 
 	/// <summary>
 	/// Pop-up edit whose drop-down is a read-only tree list of messages. Selected rows can be
@@ -225,8 +225,8 @@ namespace LORVINOR.PCSW.Controls
 			this.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.Properties.Appearance.Options.UseBackColor = true;
 			this.Properties.Appearance.Options.UseFont = true;
-			this.Properties.Buttons.AddRange(new EH.PCSW.DevXPress.XtraEditors.Controls.EditorButton[] {
-																										  new EH.PCSW.DevXPress.XtraEditors.Controls.EditorButton()});
+			this.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+																										  new DevExpress.XtraEditors.Controls.EditorButton()});
 			this.Properties.PopupControl = this.containerPopup;
 			this.Size = new System.Drawing.Size(232, 20);
 			this.TabIndex = 0;
@@ -258,9 +258,9 @@ namespace LORVINOR.PCSW.Controls
 			this.treeList.OptionsView.ShowVertLines = false;
 			this.treeList.Size = new System.Drawing.Size(232, 64);
 			this.treeList.TabIndex = 2;
-			this.treeList.TreeLineStyle = EH.PCSW.DevXPress.XtraTreeList.LineStyle.Solid;
+			this.treeList.TreeLineStyle = DevExpress.XtraTreeList.LineStyle.Solid;
 			this.treeList.SelectionChanged += new System.EventHandler(this.OnSelectionChanged);
-			this.treeList.CustomDrawNodeCell += new EH.PCSW.DevXPress.XtraTreeList.CustomDrawNodeCellEventHandler(this.OnDrawCell);
+			this.treeList.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler(this.OnDrawCell);
 			//
 			// contextMenu
 			//

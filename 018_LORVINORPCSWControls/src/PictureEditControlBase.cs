@@ -7,7 +7,7 @@ namespace LORVINOR.PCSW.Controls
 	using LORVINOR.PCSW.Interface.WinFormBase;
 	using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 	using LORVINOR.PCSW.Interface.Data.Presentation;
-	using EH.PCSW.DevXPress.XtraEditors;
+	using DevExpress.XtraEditors;
 
 	/// <summary>
 	/// Picture edit base whose displayed image is set through an overridable hook.

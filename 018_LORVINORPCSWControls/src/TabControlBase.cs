@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using EH.PCSW.DevXPress.XtraTab;
+using DevExpress.XtraTab;
 using LORVINOR.PCSW.Interface.WinFormBase;
 using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 

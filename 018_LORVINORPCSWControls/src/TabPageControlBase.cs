@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LORVINOR.PCSW.Interface.WinFormBase;
 using LORVINOR.PCSW.Interface.WinFormBase.Controls;
-using EH.PCSW.DevXPress.XtraTab;
+using DevExpress.XtraTab;
 
 namespace LORVINOR.PCSW.Controls
 {
-    public class TabPageControlBase : EH.PCSW.DevXPress.XtraTab.XtraTabPage, ITabPageControl, ITestAutomation
+    public class TabPageControlBase : DevExpress.XtraTab.XtraTabPage, ITabPageControl, ITestAutomation
     {
         private string automationId;
 

@@ -7,11 +7,11 @@ using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase;
 using LORVINOR.PCSW.Interface.WinFormBase.Controls;
-using EH.PCSW.DevXPress.XtraTreeList;
-using EH.PCSW.DevXPress.XtraTreeList.Columns;
-using EH.PCSW.DevXPress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
 using System.Collections;
-using EH.PCSW.DevXPress.Utils;
+using DevExpress.Utils;
 
 namespace LORVINOR.PCSW.Controls
 {

@@ -29,6 +29,7 @@ namespace CoDIA.Infrastructure.DesignByContract
 
         public static void Fail(object sender) { Violation(sender, "Contract failure."); }
         public static void Fail(object sender, string message) { Violation(sender, message); }
+        public static void Fail(object sender, string message, Exception exception) { Violation(sender, exception == null ? message : message + " (" + exception.GetType().Name + ": " + exception.Message + ")"); }
 
         public static void RequireParameterNotNull(object sender, object parameter) { RequireNotNull(sender, parameter, "Parameter must not be null."); }
         public static void RequireParameterNotNull(object sender, object parameter, string message) { RequireNotNull(sender, parameter, message); }

@@ -32,8 +32,24 @@ namespace CoDIA.Infrastructure.Exceptions
             _IsSuccess = isSuccess;
         }
 
+        /// <summary>A copy of the exception: <see cref="Success"/> itself, else a shallow copy of the same type (message and inner exception shared).</summary>
+        public virtual object Clone()
+        {
+            if (_IsSuccess)
+            {
+                return this;
+            }
+            return MemberwiseClone();
+        }
+
         /// <summary>True only for <see cref="Success"/> (and its serialized copies).</summary>
         public bool IsSuccessful()
+        {
+            return _IsSuccess;
+        }
+
+        /// <summary>Same as <see cref="IsSuccessful"/>.</summary>
+        public bool IsSuccess()
         {
             return _IsSuccess;
         }

@@ -83,3 +83,63 @@ namespace CoDIA.Infrastructure.Logging
         }
     }
 }
+
+namespace CoDIA.Infrastructure.Logging
+{
+    /// <summary>
+    /// Method call tracing of the framework: entries go to <see cref="Log"/>, normal ones at Trace
+    /// level, abnormal terminations at Info level.
+    /// </summary>
+    public static class LogTrace
+    {
+        /// <summary>Tracer for method entry, invocation and termination.</summary>
+        public static readonly MethodTrace Method = new MethodTrace();
+    }
+
+    /// <summary>Writes the method trace entries of <see cref="LogTrace.Method"/>.</summary>
+    public sealed class MethodTrace
+    {
+        internal MethodTrace()
+        {
+        }
+
+        public void Enter(object sender)
+        {
+            Log.Trace(sender, "Enter");
+        }
+
+        public void Enter(object sender, string text, params object[] args)
+        {
+            Log.Trace(sender, "Enter: " + text + Join(args));
+        }
+
+        public void Invoke(object sender, string method, params object[] args)
+        {
+            Log.Trace(sender, "Invoke: " + method + Join(args));
+        }
+
+        public void Disposing(object sender)
+        {
+            Log.Trace(sender, "Disposing");
+        }
+
+        public void TerminateNormally(object sender, string method, params object[] results)
+        {
+            Log.Trace(sender, "Terminate normally: " + method + Join(results));
+        }
+
+        public void TerminateAbnormal(object sender, string method, string reason, params object[] args)
+        {
+            Log.Info(sender, "Terminate abnormally: " + method + ": " + reason + Join(args));
+        }
+
+        private static string Join(object[] args)
+        {
+            if (args == null || args.Length == 0)
+            {
+                return string.Empty;
+            }
+            return " (" + string.Join(", ", Array.ConvertAll(args, a => a == null ? "null" : a.ToString())) + ")";
+        }
+    }
+}

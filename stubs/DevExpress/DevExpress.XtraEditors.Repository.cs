@@ -70,6 +70,53 @@ namespace DevExpress.XtraEditors.Repository
 		public int MaxLength { get; set; }
 	}
 
+	/// <summary>A list of editor settings (e.g. those of a bar manager).</summary>
+	public class RepositoryItemCollection : System.Collections.CollectionBase
+	{
+		public RepositoryItem this[int index]
+		{
+			get { return (RepositoryItem)List[index]; }
+		}
+
+		public int Add(RepositoryItem item)
+		{
+			return List.Add(item);
+		}
+
+		public void AddRange(RepositoryItem[] items)
+		{
+			foreach (RepositoryItem item in items)
+			{
+				List.Add(item);
+			}
+		}
+	}
+
+	/// <summary>Settings of a multi-line text editor.</summary>
+	public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+	{
+		private bool acceptsReturn = true;
+
+		/// <summary>Whether Enter starts a new line (true) instead of going to the form.</summary>
+		public bool AcceptsReturn
+		{
+			get { return acceptsReturn; }
+			set { acceptsReturn = value; OnPropertiesChanged(); }
+		}
+	}
+
+	/// <summary>Settings of a progress bar editor: range, step, and whether the percentage is shown.</summary>
+	public class RepositoryItemProgressBar : RepositoryItem
+	{
+		public int Minimum { get; set; }
+
+		public int Maximum { get; set; } = 100;
+
+		public int Step { get; set; } = 10;
+
+		public bool ShowTitle { get; set; }
+	}
+
 	/// <summary>Settings of a text editor with side buttons.</summary>
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
 	{

@@ -26,6 +26,8 @@ namespace DevExpress.XtraTreeList.Columns
 
 		public string Caption { get; set; }
 
+		public object Tag { get; set; }
+
 		public string FieldName
 		{
 			get { return fieldName; }

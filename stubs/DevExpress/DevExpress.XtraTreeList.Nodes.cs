@@ -59,6 +59,15 @@ namespace DevExpress.XtraTreeList.Nodes
 
 		public object Tag { get; set; }
 
+		private bool visible = true;
+
+		/// <summary>Whether the node (and with it its children) is shown.</summary>
+		public bool Visible
+		{
+			get { return visible; }
+			set { visible = value; Refresh(); }
+		}
+
 		public int ImageIndex { get; set; } = -1;
 
 		public int SelectImageIndex { get; set; } = -1;

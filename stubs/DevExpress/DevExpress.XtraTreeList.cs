@@ -60,6 +60,8 @@ namespace DevExpress.XtraTreeList
 	public class TreeListOptionsSelection
 	{
 		public bool EnableAppearanceFocusedCell = true;
+		/// <summary>Whether Ctrl+click adds nodes to the selection.</summary>
+		public bool MultiSelect;
 	}
 
 	public class TreeListOptionsView
@@ -137,6 +139,56 @@ namespace DevExpress.XtraTreeList
 
 	public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 
+	/// <summary>How the lines between parent and child nodes are drawn.</summary>
+	public enum LineStyle
+	{
+		None,
+		Percent50,
+		Dark,
+		Light,
+		Wide,
+		Large,
+		Solid
+	}
+
+	/// <summary>The selected nodes of a tree list, in the order selected.</summary>
+	public class TreeListMultiSelection : ReadOnlyCollectionBase
+	{
+		public TreeListNode this[int index]
+		{
+			get { return (TreeListNode)InnerList[index]; }
+		}
+
+		public bool Contains(TreeListNode node)
+		{
+			return InnerList.Contains(node);
+		}
+
+		internal void Set(TreeListNode node)
+		{
+			InnerList.Clear();
+			if (node != null) InnerList.Add(node);
+		}
+
+		internal void Toggle(TreeListNode node)
+		{
+			if (node == null) return;
+			if (InnerList.Contains(node)) InnerList.Remove(node); else InnerList.Add(node);
+		}
+
+		internal bool Remove(TreeListNode node)
+		{
+			bool found = InnerList.Contains(node);
+			InnerList.Remove(node);
+			return found;
+		}
+
+		internal void Clear()
+		{
+			InnerList.Clear();
+		}
+	}
+
 	/// <summary>
 	/// A tree whose nodes hold one value per column. Drawn row by row: indent, state image,
 	/// select image (index read from the ImageIndexFieldName value or SelectImageIndex), then the
@@ -163,6 +215,29 @@ namespace DevExpress.XtraTreeList
 
 		/// <summary>Raised when FocusedNode changes.</summary>
 		public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+		/// <summary>Raised when nodes were added to or removed from Selection.</summary>
+		public event EventHandler SelectionChanged;
+
+		private readonly TreeListMultiSelection selection = new TreeListMultiSelection();
+
+		/// <summary>
+		/// The selected nodes: the focused node, or with OptionsSelection.MultiSelect also the nodes
+		/// Ctrl+clicked.
+		/// </summary>
+		public TreeListMultiSelection Selection
+		{
+			get { return selection; }
+		}
+
+		public LineStyle TreeLineStyle { get; set; } = LineStyle.Percent50;
+
+		private void UpdateSelection(TreeListNode node)
+		{
+			if (optionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) == Keys.Control) selection.Toggle(node);
+			else selection.Set(node);
+			if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+		}
 
 		public TreeList()
 		{
@@ -217,6 +292,7 @@ namespace DevExpress.XtraTreeList
 				if (focusedNode == value) return;
 				TreeListNode oldNode = focusedNode;
 				focusedNode = value;
+				UpdateSelection(value);
 				EnsureVisible(value);
 				if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(oldNode, value));
 				Invalidate();
@@ -249,6 +325,11 @@ namespace DevExpress.XtraTreeList
 		{
 			nodes.Clear();
 			focusedNode = null;
+			if (selection.Count > 0)
+			{
+				selection.Clear();
+				if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+			}
 			topRow = 0;
 			Invalidate();
 		}
@@ -334,6 +415,7 @@ namespace DevExpress.XtraTreeList
 		internal void NodeRemoved(TreeListNode node)
 		{
 			if (focusedNode != null && (focusedNode == node || IsDescendant(focusedNode, node))) FocusedNode = null;
+			if (selection.Remove(node) && SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
 			Invalidate();
 		}
 
@@ -428,7 +510,7 @@ namespace DevExpress.XtraTreeList
 				int y = header + (row - topRow) * RowHeight;
 				if (y > Height) break;
 				TreeListNode node = (TreeListNode)visible[row];
-				bool focused = node == focusedNode;
+				bool focused = node == focusedNode || selection.Contains(node);
 				if (focused && !OptionsView.ShowIndentAsRowStyle) g.FillRectangle(SystemBrushes.Highlight, 0, y, Width, RowHeight);
 				int x = IndicatorWidth + IndentOf(node);
 				if (OptionsView.ShowButtons && node.HasChildren)
@@ -564,6 +646,7 @@ namespace DevExpress.XtraTreeList
 		{
 			foreach (TreeListNode node in list)
 			{
+				if (!node.Visible) continue;
 				result.Add(node);
 				if (node.Expanded) AddVisible(node.Nodes, result);
 			}

@@ -73,7 +73,19 @@ namespace LORVINOR.CoDIA.Interface.Port
         ///<summary>
         ///Port has an error
         ///</summary>
-        error = 11
+        error = 11,
+
+        // Names the life-time state machine (PortLifeTimeManagement) uses for the same states.
+        NeitherInitialized = created,
+        InfrastructureEstablished = infrastructureEstablished,
+        InitializingServices = initializingServices,
+        ServicesInitialized = inactive,
+        Activating = activating,
+        Active = active,
+        Deactivating = deactivating,
+        Stopping = stopping,
+        Stopped = stopped,
+        Disposing = disposing
     }
 
     /// <summary>

@@ -1,22 +1,15 @@
 #region AutoDependency_Assemblies
-using CoDIA.Componentlayer.BasicDataTypes;
-using LORVINOR.PCSW.Interfaces.ApplicationServices;
-using LORVINOR.PCSW.Interfaces.ApplicationServices.DataTypes;
 using LORVINOR.CoDIA.Interface.Port;
 using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;
-using DiagramBase.GBO;
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using System.Diagnostics.Contracts;
 using CoDIA.Services;
-using LORVINOR.PCSW.ComponentLayer.Client.DataStateService;
-using LORVINOR.PCSW.ComponentLayer.Client.LocalStorageService;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.ApplicationServices;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using LORVINOR.PCSW.ComponentLayer.Client.DiagnoseService;
 using CoDIA.Infrastructure.Exceptions;
 #endregion
 namespace LORVINOR.CoDIA.Base.Common.Port 

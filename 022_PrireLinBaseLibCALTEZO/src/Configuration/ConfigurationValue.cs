@@ -17,7 +17,7 @@ namespace PrireLin.BaseLib.CALTEZO.Configuration
     /// </summary>
     [Serializable]
     public class ConfigurationValue
-        : ValueType
+        : CoDIA.BasicDataTypes.ValueType
     {
         #region Internal Members
 

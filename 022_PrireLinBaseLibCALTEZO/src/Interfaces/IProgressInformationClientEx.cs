@@ -14,5 +14,10 @@ namespace PrireLin.BaseLib.CALTEZO.Interfaces
 	public interface IProgressInformationClientEx : IProgressInformationClient
 	{
 		event ProgressEventHandler Progressed;
+
+		/// <summary>
+		/// Progress of the display the handle names, in percent.
+		/// </summary>
+		void ProgressNotification(ProgressInformationHandle handle, uint percent);
 	}
 }

@@ -14,9 +14,7 @@ using CoDIA.Infrastructure.DesignByContract;
 
 
 using PrireLin.BaseLib.CALTEZO.Interfaces.Ports;
-using PrireLin.BaseLib.CALTEZO.Interfaces.FunctionExecution;
 using PrireLin.BaseLib.CALTEZO.UserInteraction;
-using PrireLin.BaseLib.CALTEZO.Downloads;
 
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;

@@ -8,6 +8,7 @@ namespace PrireLin.BaseLib.CALTEZO.Prinitng {
 
     using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
     using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
+    using OneClickPrintService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintService;
 
     using PrireLin.BaseLib.CALTEZO.Interfaces.Printing;
 

@@ -1,8 +1,5 @@
 using System;
 using System.Collections;
-using CoDIA.BasicDataTypes.InformationTypes;
-using CoDIA.Frameworks.BasicDataObjects;
-using CoDIA.Frameworks.BasicDataObjects.ApplicationFunctions;
 using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;
 using PrireLin.BaseLib.CALTEZO.Interfaces;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
@@ -23,7 +20,7 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 	/// </summary>
 	public class FunctionExecutionManager : IDisposable
 	{
-		private static NamespaceDoc NameSpace = new NamespaceDoc();
+		private static CoDIA.Infrastructure.AsynchronousExecution.NamespaceDoc NameSpace = new CoDIA.Infrastructure.AsynchronousExecution.NamespaceDoc();
 
 		private Hashtable _BusinessObjects = null;
 		protected Hashtable _FunctionExecutionPorts;

@@ -1,5 +1,4 @@
 using System.Collections;
-using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules.InternalPorts;
 using CoDIA.BasicDataTypes;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Services.Implementation;

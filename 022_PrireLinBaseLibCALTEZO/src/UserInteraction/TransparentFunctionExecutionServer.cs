@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using CoDIA.Services.Implementation;
-using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules.InternalPorts;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Services.AbstractService;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using CoDIA.BasicDataTypes.InformationTypes;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 
 namespace PrireLin.BaseLib.CALTEZO.UserInteraction

@@ -9,7 +9,6 @@ using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Services;
 using CoDIA.Services.Application.UserInteraction.ProgressInformationService;
-using CoDIA.Services.Use.UserInteraction.ProgressInformationService;
 
 using CoDIA.Services.Implementation;
 

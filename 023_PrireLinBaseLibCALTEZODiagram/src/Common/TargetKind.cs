@@ -29,5 +29,15 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Common
 		/// Schichtungswert-Anforderung.
 		/// </summary>
 		Interface,
+
+		/// <summary>
+		/// Tankspur des Füllstands: same as Level.
+		/// </summary>
+		TankTrace = Level,
+
+		/// <summary>
+		/// Korrigierte Abtastlinie, die Haupttankspur (Füllstand): same as Level.
+		/// </summary>
+		CorrectedScanLine = Level,
 	}
 }

@@ -25,5 +25,10 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve
 		/// Mausknopf initiiert wird. 
 		/// </summary>
 		InteractionStarted,
+
+		/// <summary>
+		/// Maus-Doppelkick wurde vom Editor nicht behandelt, die Standardbehandlung folgt: same as UseDefault.
+		/// </summary>
+		NotProcessed = UseDefault,
 	}
 }

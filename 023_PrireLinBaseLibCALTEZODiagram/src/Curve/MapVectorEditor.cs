@@ -10,7 +10,6 @@ using PrireLin.BaseLib.CALTEZO.Diagram;
 using PrireLin.BaseLib.CALTEZO.Diagram.Cursors;
 using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Description;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Cursors;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Description;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Scales;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.View;
 
@@ -931,6 +930,23 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			AddUndo();
 			RemoveUptoTouchedNeighbors();
 			MarkPointsTouched(EditedPoints);
+			RaiseAdornmentAppearanceChanged();
+		}
+
+		/// <summary>
+		/// Starts dragging the edited points with the mouse, grabbed at the given position (content
+		/// area pixels). The offset between that position and the current point is kept while
+		/// dragging (see CalculateDragXY); untouched neighbours are trimmed only on the first real
+		/// movement (see DragEditPoints).
+		/// </summary>
+		public void BeginDragPointEditing(Point dragStartPos) {
+			_PointEditMode = PointEditMode.Drag;
+			_DragEditMovedInitially = false;
+			_DragEditStartPos = dragStartPos;
+			PointF handlerPosWorld = _Core.ScaleManager.EcPosCurveToWorld(_Curve.Points1[_CurrentPoint]);
+			Point handlerPosPixel = _Core.View.EcSection.PosWorldToPixel(handlerPosWorld);
+			_DragEditDisplacement = new Point(dragStartPos.X - handlerPosPixel.X, dragStartPos.Y - handlerPosPixel.Y);
+			AddUndo();
 			RaiseAdornmentAppearanceChanged();
 		}
 

@@ -9,7 +9,6 @@ using PrireLin.BaseLib.CALTEZO.Diagram.Data;
 using PrireLin.BaseLib.CALTEZO.Diagram.Common;
 using PrireLin.BaseLib.CALTEZO.Diagram.Model;
 using PrireLin.BaseLib.CALTEZO.Diagram.Scales;
-using PrireLin.BaseLib.CALTEZO.Diagram.Scales.RangeFinder;
 using PrireLin.BaseLib.CALTEZO.Diagram.Settings;
 using PrireLin.BaseLib.CALTEZO.Diagram.View;
 using PrireLin.BaseLib.CALTEZO.Diagram.View.EnvCurve;

@@ -6,7 +6,6 @@ using PrireLin.BaseLib.CALTEZO.Diagram.Cursors;
 using PrireLin.BaseLib.CALTEZO.Diagram.Curve;
 using PrireLin.BaseLib.CALTEZO.Diagram.Data;
 using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Description;
-using PrireLin.BaseLib.CALTEZO.Diagram.Rendering;
 using PrireLin.BaseLib.CALTEZO.Diagram.Scales;
 using PrireLin.BaseLib.CALTEZO.Diagram.ViewModel;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.PresentationLayer;

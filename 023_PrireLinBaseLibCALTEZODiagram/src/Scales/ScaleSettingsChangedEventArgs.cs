@@ -1,5 +1,4 @@
 using System;
-using PrireLin.BaseLib.CALTEZO.Diagram.Rendering;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Scales;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
 

@@ -4,7 +4,6 @@ using PrireLin.BaseLib.CALTEZO.Diagram.ViewModel;
 
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.View;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Geometry;
 
 namespace PrireLin.BaseLib.CALTEZO.Diagram.View
 {

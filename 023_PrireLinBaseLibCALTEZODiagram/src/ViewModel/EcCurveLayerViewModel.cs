@@ -2,14 +2,11 @@ using System;
 using System.Collections;
 using System.Drawing;
 
-using PrireLin.BaseLib.CALTEZO.Diagram.Calculation;
 using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content;
 using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Description;
-using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Settings;
 using PrireLin.BaseLib.CALTEZO.Diagram.Model;
 using PrireLin.BaseLib.CALTEZO.Diagram.Scales;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Shared;
 
 namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 {

@@ -7,6 +7,7 @@ using PrireLin.BaseLib.CALTEZO.Diagram.Model;
 using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content;
 using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Description;
 using PrireLin.BaseLib.CALTEZO.Diagram.Scales;
+using PrireLin.BaseLib.CALTEZO.Diagram.Common;
 
 namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 {
@@ -375,7 +376,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 
       // find the space-time-trace associated with the level
       foreach (TankTraceModel stt in record.TankTraces) {
-        if (stt.Description.Kind == TankTraceKind.Level) {
+        if (stt.Description.Kind == TargetKind.Level) {
           return stt;
         }
       }

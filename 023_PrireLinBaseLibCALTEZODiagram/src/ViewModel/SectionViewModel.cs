@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 
 
-using PrireLin.BaseLib.CoreObjects.GraphicalDesign;
 
 using PrireLin.BaseLib.CALTEZO.DiagramBase;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Scrolling;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel.Properties;
 
 using PrireLin.BaseLib.CALTEZO.Diagram.Model;
 using PrireLin.BaseLib.CALTEZO.Diagram.Scales;

@@ -29,16 +29,16 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 		
 		public TtTankTraceLayerViewModel(string uniqueId, TtContentViewModel parent) : base(uniqueId, ((BaseContentViewModel) (parent)))
 		{
-			base.Model.Content.RecordSet.RecordAdded += new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
-			base.Model.Content.RecordSet.RecordsCleared += new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
+			this.Model.Content.RecordSet.RecordAdded += new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
+			this.Model.Content.RecordSet.RecordsCleared += new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
 			this.tankTraces = new ArrayList();
 		}
 		
 		
 		public TtTankTraceLayerViewModel(TtContentViewModel parent, TtTankTraceLayerViewModel source) : base(((BaseContentViewModel) (parent)), ((BaseLayerViewModel) (source)))
 		{
-			base.Model.Content.RecordSet.RecordAdded += new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
-			base.Model.Content.RecordSet.RecordsCleared += new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
+			this.Model.Content.RecordSet.RecordAdded += new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
+			this.Model.Content.RecordSet.RecordsCleared += new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
 			this.monochromeColor = source.monochromeColor;
 			this.tankTraces = new ArrayList();
 		}
@@ -50,8 +50,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 			{
 				if ((base.Model != null))
 				{
-					base.Model.Content.RecordSet.RecordAdded -= new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
-					base.Model.Content.RecordSet.RecordsCleared -= new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
+					this.Model.Content.RecordSet.RecordAdded -= new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
+					this.Model.Content.RecordSet.RecordsCleared -= new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
 				}
 				// Sets the list to null, so after disposal TankTraces returns null and
 				// NumberTankTraceLineJobs throws.

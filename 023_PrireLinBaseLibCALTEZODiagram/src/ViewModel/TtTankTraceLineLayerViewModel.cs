@@ -4,9 +4,6 @@ using PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content;
 using PrireLin.BaseLib.CALTEZO.Diagram.ViewModel;
 
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Aspects;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Styles;
-using PrireLin.BaseLib.CALTEZO.DiagramBase.Geometry;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Scales;
 using PrireLin.BaseLib.CALTEZO.Diagram.ViewModel.EnvCurve;
 
@@ -123,6 +120,36 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 			}
 		}
 		
+		#region public interface
+
+		/// <summary>
+		/// Gets the line of one tank trace in curve coordinates: pointArr1[i] and pointArr2[i] are
+		/// the ends of its i-th segment. The line runs over the visible echo range (see
+		/// FindBorderTankTracePoints). An index past the end, an entry that is not a
+		/// TankTraceModel or a disposed layer give null arrays.
+		/// </summary>
+		public void GetLinePoints(int indexTankTrace, out PointF[] pointArr1, out PointF[] pointArr2)
+		{
+			pointArr1 = null;
+			pointArr2 = null;
+			if (tankTraces == null || indexTankTrace < 0 || indexTankTrace >= tankTraces.Count)
+				return;
+			TankTraceModel tankTrace = tankTraces[indexTankTrace] as TankTraceModel;
+			if (tankTrace == null)
+				return;
+
+			PointF leftBorder;
+			PointF rightBorder;
+			FindBorderTankTracePoints(tankTrace, out leftBorder, out rightBorder);
+			// The border points are world coordinates; the caller converts curve coordinates, so
+			// they are taken back first.
+			pointArr1 = new PointF[] { new PointF(this.ScaleManager.EchoPosWorldToCurve(leftBorder.X),
+				this.ScaleManager.EchoPosWorldToCurve(leftBorder.Y)) };
+			pointArr2 = new PointF[] { new PointF(this.ScaleManager.EchoPosWorldToCurve(rightBorder.X),
+				this.ScaleManager.EchoPosWorldToCurve(rightBorder.Y)) };
+		}
+		#endregion
+
 		#region protected and private methods
 		/// <summary>
 		/// Maps both ends of the visible echo range through the trace's linear law: curve =

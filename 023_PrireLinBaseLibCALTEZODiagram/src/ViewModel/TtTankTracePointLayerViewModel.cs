@@ -134,6 +134,27 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 		}
 		
 		
+		/// <summary>
+		/// Gets the points of one tank trace (curve coordinates: X echo, Y level) and the symbol to
+		/// mark them with. An index past the end, an entry that is not a TankTraceModel or a
+		/// disposed layer give a null array and no symbol.
+		/// </summary>
+		public void GetPointData(int indexTankTrace, out PointF[] pointArr,
+			out PrireLin.BaseLib.CALTEZO.DiagramBase.Common.SymbolShape symbolShape)
+		{
+			pointArr = null;
+			symbolShape = PrireLin.BaseLib.CALTEZO.DiagramBase.Common.SymbolShape.None;
+			if (tankTraces == null || indexTankTrace < 0 || indexTankTrace >= tankTraces.Count)
+				return;
+			PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content.TankTraceModel tankTrace =
+				tankTraces[indexTankTrace] as PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content.TankTraceModel;
+			if (tankTrace == null)
+				return;
+			pointArr = tankTrace.Points;
+			symbolShape = tankTrace.Description.Symbol;
+		}
+
+
 		protected virtual void OnSymbolsChanged(string property)
 		{
 			if ((this.SymbolsChangedEvent != null))

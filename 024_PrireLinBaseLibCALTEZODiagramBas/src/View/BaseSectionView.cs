@@ -188,6 +188,99 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View {
 		}
 		#endregion
 
+		#region Layout
+		/// <summary>
+		/// Lays the section out from the outside in: pads (when visible, their extent in pixels),
+		/// outer separators and scale groups (only where a visible group is set, the group taking
+		/// its preferred extent), inner separators, and the content in the middle. Left and right
+		/// groups span the content's height, top and bottom groups its width, so stripes line up
+		/// with the content's coordinate mapping. Child views get their new sizes, and
+		/// ContentAreaChanged is raised when the content area moved or was resized.
+		/// </summary>
+		protected override void Rethink() {
+			base.Rethink();
+
+			int width = _Size.Width;
+			int height = _Size.Height;
+
+			int leftPad = GetPadPixels(ScaleLocation.Left);
+			int rightPad = GetPadPixels(ScaleLocation.Right);
+			int topPad = GetPadPixels(ScaleLocation.Top);
+			int bottomPad = GetPadPixels(ScaleLocation.Bottom);
+
+			_LeftPadArea = new Rectangle(0, 0, leftPad, height);
+			_RightPadArea = new Rectangle(Math.Max(width - rightPad, 0), 0, rightPad, height);
+			_TopPadArea = new Rectangle(0, 0, width, topPad);
+			_BottomPadArea = new Rectangle(0, Math.Max(height - bottomPad, 0), width, bottomPad);
+			_PaddedArea = new Rectangle(leftPad, topPad, 
+				Math.Max(width - leftPad - rightPad, 0), Math.Max(height - topPad - bottomPad, 0));
+
+			bool left = IsScaleGroupShown(ViewModel.LeftScaleGroup);
+			bool right = IsScaleGroupShown(ViewModel.RightScaleGroup);
+			bool top = IsScaleGroupShown(ViewModel.TopScaleGroup);
+			bool bottom = IsScaleGroupShown(ViewModel.BottomScaleGroup);
+
+			int leftGroup = left && LeftScaleGroup != null ? LeftScaleGroup.PreferredExtent : 0;
+			int rightGroup = right && RightScaleGroup != null ? RightScaleGroup.PreferredExtent : 0;
+			int topGroup = top && TopScaleGroup != null ? TopScaleGroup.PreferredExtent : 0;
+			int bottomGroup = bottom && BottomScaleGroup != null ? BottomScaleGroup.PreferredExtent : 0;
+
+			int leftOuter = left ? ViewModel.GetSeparatorThickness(false, ScaleLocation.Left) : 0;
+			int rightOuter = right ? ViewModel.GetSeparatorThickness(false, ScaleLocation.Right) : 0;
+			int topOuter = top ? ViewModel.GetSeparatorThickness(false, ScaleLocation.Top) : 0;
+			int bottomOuter = bottom ? ViewModel.GetSeparatorThickness(false, ScaleLocation.Bottom) : 0;
+
+			int leftInner = ViewModel.GetSeparatorThickness(true, ScaleLocation.Left);
+			int rightInner = ViewModel.GetSeparatorThickness(true, ScaleLocation.Right);
+			int topInner = ViewModel.GetSeparatorThickness(true, ScaleLocation.Top);
+			int bottomInner = ViewModel.GetSeparatorThickness(true, ScaleLocation.Bottom);
+
+			int contentLeft = leftPad + leftOuter + leftGroup + leftInner;
+			int contentRight = Math.Max(width - rightPad - rightOuter - rightGroup - rightInner, contentLeft);
+			int contentTop = topPad + topOuter + topGroup + topInner;
+			int contentBottom = Math.Max(height - bottomPad - bottomOuter - bottomGroup - bottomInner, contentTop);
+
+			Rectangle oldContentArea = _ContentArea;
+			_ContentArea = Rectangle.FromLTRB(contentLeft, contentTop, contentRight, contentBottom);
+
+			_LeftScaleGroupArea = new Rectangle(leftPad + leftOuter, contentTop, leftGroup, _ContentArea.Height);
+			_RightScaleGroupArea = new Rectangle(contentRight + rightInner, contentTop, rightGroup, _ContentArea.Height);
+			_TopScaleGroupArea = new Rectangle(contentLeft, topPad + topOuter, _ContentArea.Width, topGroup);
+			_BottomScaleGroupArea = new Rectangle(contentLeft, contentBottom + bottomInner, _ContentArea.Width, bottomGroup);
+
+			if (LeftScaleGroup != null) {
+				LeftScaleGroup.Size = _LeftScaleGroupArea.Size;
+			}
+			if (RightScaleGroup != null) {
+				RightScaleGroup.Size = _RightScaleGroupArea.Size;
+			}
+			if (TopScaleGroup != null) {
+				TopScaleGroup.Size = _TopScaleGroupArea.Size;
+			}
+			if (BottomScaleGroup != null) {
+				BottomScaleGroup.Size = _BottomScaleGroupArea.Size;
+			}
+			if (Content != null) {
+				Content.Size = _ContentArea.Size;
+			}
+
+			if (_ContentArea != oldContentArea) {
+				OnContentAreaChanged();
+			}
+		}
+
+		protected virtual /* Integer */ int GetPadPixels(ScaleLocation location) {
+			if (!ViewModel.GetPadVisible(location)) {
+				return 0;
+			}
+			return Math.Max(Convert.ToInt32(ViewModel.GetPadExtent(location)), 0);
+		}
+
+		protected virtual /* Boolean */ bool IsScaleGroupShown(BaseScaleGroupViewModel scaleGroup) {
+			return scaleGroup != null && scaleGroup.IsVisible;
+		}
+		#endregion
+
 		#region Content Coordinates
 		public virtual /* Boolean */ bool IsPointInContent(Point point) {
 			if (!IsXInContent(point.X)) {

@@ -20,6 +20,10 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
     /// <summary>
     /// for drawing on display through a bitmap buffer, same as Display
     /// </summary>
-    Buffered = Display
+    Buffered = Display,
+    /// <summary>
+    /// for drawing on display through a bitmap object, same as Display
+    /// </summary>
+    BitmapObject = Display
   }
 }

@@ -128,6 +128,13 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel {
         }
 
         /// <summary>
+        /// The section this content belongs to; the same as Parent.
+        /// </summary>
+        public BaseSectionViewModel ParentSection {
+            get { return Parent; }
+        }
+
+        /// <summary>
         /// Changes the display to monochrome.
         /// </summary>
         protected override void AdaptToMonochrome() {

@@ -354,12 +354,12 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel {
         /// <para>The stripes may be modified using the <see cref="PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel.BaseScaleGroupViewModel.AddStripe">AddStripe</see> and 
         /// <see cref="PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel.BaseScaleGroupViewModel.RemoveStripe">RemoveStripe</see> methods.</para>
         /// </remarks>
-        public ArrayList Stripes {
+        public ScaleStripeViewModelList Stripes {
             // This returns a new ArrayList on each call. Adding to or removing from it does not
             // affect the group and raises no events, so callers must use AddStripe and
             // RemoveStripe.
             get {
-                return new ArrayList(_Stripes);
+                return new ScaleStripeViewModelList(_Stripes);
             }
         }
 

@@ -34,7 +34,7 @@ namespace PrireLin.BaseLib.GUI.Controls
         /// <param name="presentationLayer"></param>
         /// <param name="images"></param>
         public MenuBarStub(IPresentationBase presentationLayer, ImageCollection images)
-            : base(presentationLayer, BarType.Menu, images)
+            : base(presentationLayer, BarType.MenuBar, images)
         {
             _FocusedIndex = -1;
 

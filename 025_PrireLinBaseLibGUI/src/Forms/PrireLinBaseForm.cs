@@ -10,7 +10,6 @@ namespace PrireLin.BaseLib.GUI.Forms
   using System.Reflection;
   using System.Windows.Forms;
   using System.Xml;
-  using CoDIA.Extension.DataTypes.DataTypes;
   using CoDIA.Services;
   using CoDIA.BasicDataTypes;
   using CoDIA.Services.Application.DataAccess.DataAccessService;
@@ -28,8 +27,6 @@ namespace PrireLin.BaseLib.GUI.Forms
   using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
   using PrireLin.BaseLib.GUI.Presentation;
   using PrireLin.BaseLib.GUI.Presentation.Interfaces;
-  using PrireLin.BaseLib.GUI.Presentation.Interfaces.Announcers;
-  using PrireLin.BaseLib.GUI.Presentation.Interfaces.GuiCommon;
   using ICultureInfoDataType = CoDIA.BasicDataTypes.ICultureInfoDataType;
 
   /// <summary>

@@ -1,9 +1,5 @@
 using System;
 using PrireLin.BaseLib.CALTEZO;
-using DevExpress.Utils.Serializing.Helpers;
-using PrireLin.BaseLib.GUI.CompositeControls.SignalForms;
-using PrireLin.BaseLib.CALTEZO.GraphObjects;
-using PrireLin.BaseLib.CALTEZO.BaseObjects;
 
 namespace PrireLin.BaseLib.GUI.Helper
 {
@@ -23,6 +19,23 @@ namespace PrireLin.BaseLib.GUI.Helper
         public TypeDecoder(string Value)
         {
             value = Value;
+        }
+
+        /// <summary>
+        /// The stored text as a value of the given type: enums by name, strings as they are, any
+        /// other type through its type converter (invariant culture, e.g. "46, 146" for a Point).
+        /// </summary>
+        public object ToType(Type conversionType)
+        {
+            if (conversionType == typeof(string) || conversionType == typeof(object))
+            {
+                return value;
+            }
+            if (conversionType.IsEnum)
+            {
+                return Enum.Parse(conversionType, value, true);
+            }
+            return System.ComponentModel.TypeDescriptor.GetConverter(conversionType).ConvertFromInvariantString(value);
         }
     }
 }

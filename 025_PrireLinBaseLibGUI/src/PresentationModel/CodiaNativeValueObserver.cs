@@ -10,7 +10,6 @@ using PrireLin.BaseLib.GUI.DataAccess;
 using PrireLin.BaseLib.GUI.Interfaces;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Infrastructure.Localization;
-using CoDIA.Services.Standard;
 
 #endregion
 

@@ -6,7 +6,7 @@ namespace PrireLin.DataTypes.Implementations
 	/// Function result that carries a single string payload.
 	/// </summary>
 	[System.Serializable]
-	public class CADirectTransactionFunctionResult: FunctionExecutionService.FunctionResult
+	public class CADirectTransactionFunctionResult: FunctionResult
 	{
 	    #region constructor, destructor
 		public CADirectTransactionFunctionResult(string data)

@@ -1,5 +1,4 @@
 using System;
-using CoDIA.DataTypes;
 using PrireLin.DataTypes.Enumerations;
 
 namespace PrireLin.DataTypes.Implementations

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using CoDIA.BasicDataTypes;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.Infrastructure.Logging.Log4Net;
 
 namespace PrireLin.DataTypes.Implementations
 {

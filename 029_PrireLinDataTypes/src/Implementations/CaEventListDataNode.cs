@@ -1,5 +1,4 @@
 using System;
-using PrireLin.DataTypes.Implementations.EdcLcEnumerations;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.DesignByContract;
 

@@ -13,9 +13,17 @@ namespace PrireLin.ResultTypes.Interfaces
 		}
 
 		/// <summary>
-		/// The points of the curve.
+		/// The points (PointF) of the curve.
 		/// </summary>
-		ArrayList Points
+		ArrayList Points1
+		{
+			get;
+		}
+
+		/// <summary>
+		/// The points (PointF) of the second line of a curve drawn as a band; empty otherwise.
+		/// </summary>
+		ArrayList Points2
 		{
 			get;
 		}

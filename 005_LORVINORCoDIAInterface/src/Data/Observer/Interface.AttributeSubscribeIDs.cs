@@ -44,6 +44,16 @@ namespace LORVINOR.CoDIA.Interface.Data.Observer
         /// <summary> Data objects list node. </summary>
         DataObjectsListNode = 18,
         /// <summary> Subnodes list node. </summary>
-        SubnodesListNode = 19
+        SubnodesListNode = 19,
+
+        // Names the observers of LORVINOR.CoDIA.Base.Common use for the same attributes.
+        Data = Value,
+        DefaultValue = Default,
+        BitEnumeration = BitEnumerationList,
+        Enumeration = EnumerationList,
+        AbsMin = AbsoluteMin,
+        AbsMax = AbsoluteMax,
+        MinLength = MinStringLength,
+        MaxLength = MaxStringLength
     }
 }

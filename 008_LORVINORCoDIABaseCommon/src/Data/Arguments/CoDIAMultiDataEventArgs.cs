@@ -3,6 +3,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Arguments {
 
     using global::CoDIA.Infrastructure.Exceptions;
     using global::CoDIA.Services.Application.DataAccess;
+    using DataAccessService = global::CoDIA.Services.Application.DataAccess.DataAccessService;
     using LORVINOR.CoDIA.Interface.Data.Arguments;
 
 	[Serializable]

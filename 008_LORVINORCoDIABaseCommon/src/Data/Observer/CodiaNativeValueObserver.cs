@@ -10,10 +10,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer {
     using global::CoDIA.Infrastructure.DesignByContract;
     using global::CoDIA.Services.Application.DataAccess;
     using global::CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
-    using global::CoDIA.Services.Implementation.Application.DataAccess.BaseSubscriptionService.ClientProxies;
     using global::CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscriptionService;
-    using global::CoDIA.Services.Application.DataAccess.IntegratedBaseSubscriptionService;
-    using global::CoDIA.Services.Implementation.Application.DataAccess.BaseSubscriptionService.ClientImplementations;
     using global::CoDIA.BasicDataTypes;
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
-using CoDIA.Services.Application.UserInteraction.ProxyService.Messages;
 
 using LORVINOR.PCSW.Interface.Data.Generic;
 using LORVINOR.PCSW.Interface.Data.Presentation;

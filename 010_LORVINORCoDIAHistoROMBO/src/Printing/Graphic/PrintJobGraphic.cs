@@ -106,7 +106,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             // Stage 0: print Title
             //-------------------------------------------------------
 
-            if (RenderState == RenderState.RenderTitle && printJobInformation.TitlePrinted == false)
+            if (_RenderState == RenderState.RenderTitle && printJobInformation.TitlePrinted == false)
             {
                 // The title is printed only once per printout; the shared flag stops another job
                 // from printing it again.
@@ -116,14 +116,14 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                 Log.Debug(this, "Title rendered");
 
                 // Continue with diagram
-                this.RenderState = RenderState.RenderGraphic;
+                this._RenderState = RenderState.RenderGraphic;
                 printJobInformation.TitlePrinted = true;
             }
 
             //-------------------------------------------------------
             // Stage 1: print Diagram
             //-------------------------------------------------------
-            if (RenderState == RenderState.RenderGraphic || printJobInformation.TitlePrinted == true)
+            if (_RenderState == RenderState.RenderGraphic || printJobInformation.TitlePrinted == true)
             {
                 // The deactivation message is passed to the diagram together with the size 700 x
                 // 200.
@@ -132,7 +132,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                 Log.Debug(this, "Diagram rendered");
 
                 // Continue with legend
-                this.RenderState = RenderState.RenderLegend;
+                this._RenderState = RenderState.RenderLegend;
 
                 (businessObjctItem as IHistoROMBusinessLogic).DataManager.SetAllChangedFlags(false);
 
@@ -145,7 +145,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             // Stage 2: print Legend
             //-------------------------------------------------------
 
-            if (RenderState == RenderState.RenderLegend)
+            if (_RenderState == RenderState.RenderLegend)
             {
                 // The legend is printed whole in one pass; its result is not checked, unlike the
                 // statistic tables.
@@ -154,7 +154,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                 Log.Debug(this, "Legend completely rendered");
 
                 // Continue with params
-                this.RenderState = RenderState.RenderParameter;
+                this._RenderState = RenderState.RenderParameter;
                 ready = false;
             }
 
@@ -162,7 +162,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             // Stage 3: print Parameter
             //-------------------------------------------------------
 
-            if (RenderState == RenderState.RenderGraphic || printJobInformation.TitlePrinted == true)
+            if (_RenderState == RenderState.RenderGraphic || printJobInformation.TitlePrinted == true)
             {
                 // The channel table is printed only once the overall table is finished; if either
                 // one needs another page, false is returned and the stages are run again on the
@@ -176,7 +176,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                         Log.Debug(this, "Parameters completely rendered");
 
                         // Finish!
-                        this.RenderState = RenderState.Finished;
+                        this._RenderState = RenderState.Finished;
                     }
                 }
             }
@@ -199,7 +199,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                 }
 
                 // Rendering starts from the title stage whenever reading succeeds.
-                this.RenderState = RenderState.RenderTitle;
+                this._RenderState = RenderState.RenderTitle;
 
                 // Without the business object interface no tables or diagram are created and no
                 // page is requested, so the job never starts printing.

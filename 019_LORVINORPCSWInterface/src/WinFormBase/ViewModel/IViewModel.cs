@@ -6,6 +6,7 @@ namespace LORVINOR.PCSW.Interface.WinFormBase.ViewModel
 	/// </summary>
 	public interface IViewModel
 	{
+		string ReferenceId { get; }
 		object AccessTag { get; set; }
 		string AccessText { get; set; }
 		bool AccessEnabled { get; set; }

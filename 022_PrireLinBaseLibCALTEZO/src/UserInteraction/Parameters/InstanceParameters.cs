@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using CoDIA.Frameworks.BasicDataObjects;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
-using CoDIA.BasicDataTypes.InformationTypes;
 
 namespace PrireLin.BaseLib.CALTEZO.UserInteraction.Parameters
 {

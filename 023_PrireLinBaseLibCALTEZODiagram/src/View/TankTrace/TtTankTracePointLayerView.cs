@@ -60,6 +60,16 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.View.TankTrace
 		}
 
 		/// <summary>
+		/// The symbol extent in pixels: the layer's SymbolExtent is given in millimetres and
+		/// converted with the resolution of the measuring device, at least 1.
+		/// </summary>
+		protected virtual int CalculateSymbolExtent()
+		{
+			int extent = System.Convert.ToInt32(ViewModel.SymbolExtent * MeasureGfx.DpiY / 25.4f);
+			return System.Math.Max(extent, 1);
+		}
+
+		/// <summary>
 		/// Any symbol change leads to a full redraw.
 		/// </summary>
 		protected virtual void HandleSymbolsChanged (TtTankTracePointLayerViewModel sender, string property)

@@ -6,7 +6,6 @@ using PrireLin.ResultTypes.Interfaces;
 using CoDIA.Services;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Infrastructure.Events;
 
 #pragma warning disable MLGBO002
 

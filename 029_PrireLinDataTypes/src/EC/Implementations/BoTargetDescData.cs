@@ -4,7 +4,6 @@ using PrireLin.DataTypes.EC.Enumerations;
 using CoDIA.Services;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Infrastructure.Events;
 using System.Drawing;
 
 namespace PrireLin.DataTypes.EC.Implementations

@@ -1,6 +1,5 @@
 using System;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Infrastructure.Events;
 using System.Collections;
 
 namespace PrireLin.DataTypes.EC.Implementations

@@ -10,7 +10,6 @@ namespace PrireLin.Services.Implementations.Clients
     using System;
 
     using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
-    using CoDIA.Infrastructure.ApplicationAdministration;
     using CoDIA.Infrastructure.AsynchronousExecution;
     using CoDIA.Infrastructure.Exceptions;
     using CoDIA.Infrastructure.Logging;

@@ -11,7 +11,6 @@ namespace PrireLin.Services.Implementations.Clients
     using CoDIA.Infrastructure.Exceptions;
     using CoDIA.Infrastructure.Logging;
     using CoDIA.Infrastructure.AsynchronousExecution;
-    using CoDIA.Infrastructure.ApplicationAdministration;
     using CoDIA.Services.Implementation;
     using CoDIA.Services.Implementation.Clients;
     using CoDIA.Services.Application.Communication.TransactionManagementService;

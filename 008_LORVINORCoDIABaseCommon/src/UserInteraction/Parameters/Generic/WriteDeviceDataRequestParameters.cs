@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
-using CoDIA.Infrastructure.Id;
 
 using LORVINOR.PCSW.Interface.Data.Generic;
 using LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters;

@@ -2,7 +2,6 @@ using System;
 
 using CoDIA.BasicDataTypes;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Infrastructure.CommandExecution;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Services.Implementation;

@@ -7,6 +7,7 @@ using CoDIA.Infrastructure.AsynchronousExecution;
 using PrireLin.Services.EC.Interfaces;
 using PrireLin.DataTypes.EC;
 using PrireLin.DataTypes.EC.Enumerations;
+using PrireLin.DataTypes.EC.Implementations;
 
 
 namespace PrireLin.Services.EC.Implementations.Clients

@@ -5,6 +5,8 @@ using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Infrastructure.DesignByContract;
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
+using OneClickPrintCatalogService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
+using OneClickPrintService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintService;
 using LORVINOR.CoDIA.OCPBase.Enumerations;
 using LORVINOR.CoDIA.OCPBase.Interface.Server;
 using LORVINOR.CoDIA.OCPBase.Printing;

@@ -2,13 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LORVINOR.QUAREVO.Interface.Binding;
-using LORVINOR.QUAREVO.Interface.WinFormBase.View;
-using LORVINOR.QUAREVO.Interface.WinFormBase.ViewModel;
-using LORVINOR.QUAREVO.PresentationLayer.Binding;
+using LORVINOR.PCSW.Interface.Binding;
+using LORVINOR.PCSW.Interface.WinFormBase.View;
+using LORVINOR.PCSW.Interface.WinFormBase.ViewModel;
+using LORVINOR.PCSW.PresentationLayer.Binding;
 
 
-namespace LORVINOR.QUAREVO.PresentationLayer.WinFormBase.ViewModel {
+namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel {
     /// <summary>
     /// Links grid-view control properties to the view's model. It keeps one ObjectBindingManager
     /// per control property in the shared table and returns that table.

@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
-using LORVINOR.QUAREVO.Interface.Data.Presentation;
-using LORVINOR.QUAREVO.Interface.WinFormBase.ViewModel;
+using LORVINOR.PCSW.Interface.Data.Presentation;
+using LORVINOR.PCSW.Interface.WinFormBase.ViewModel;
 
 
-namespace LORVINOR.QUAREVO.PresentationLayer.WinFormBase.ViewModel {
+namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel {
     /// <summary>
     /// Keeps one entry per feature token id in the enabler and visibility sets. Assigning
     /// AccessEnableItem or AccessVisibleItem publishes each change.

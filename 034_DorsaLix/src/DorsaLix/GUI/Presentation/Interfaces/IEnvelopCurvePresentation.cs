@@ -24,7 +24,35 @@ namespace DorsaLix.GUI.Presentation.Interfaces
         /// <summary>Current mode is transmitting.</summary>
         Transmitting,
         /// <summary>Current mode is persitence access.</summary>
-        PersistenceAccess
+        PersistenceAccess,
+        /// <summary>Current mode is initializing (same as Initializing).</summary>
+        Init = Initializing,
+        /// <summary>Current mode is transmitting (same as Transmitting).</summary>
+        Transmit = Transmitting,
+        /// <summary>No operation is running.</summary>
+        None = PersistenceAccess + 1,
+        /// <summary>Current mode is plot analysis.</summary>
+        PlotAnalysis,
+        /// <summary>Current mode is the control's default operation.</summary>
+        ControlDefaultOperation,
+        /// <summary>Current mode is display mode.</summary>
+        DisplayMode,
+        /// <summary>Current mode is map edit mode.</summary>
+        MapEditMode,
+        /// <summary>Current mode is waiting for a message box result.</summary>
+        MessageBoxResult,
+        /// <summary>Current mode is resetting the display.</summary>
+        ResetDisplay,
+        /// <summary>Current mode is sending data.</summary>
+        SendData,
+        /// <summary>Current mode is handling a special curve.</summary>
+        SpecialCurve,
+        /// <summary>Current mode is toggling the dynamic algorithm.</summary>
+        ToggleDynAlgo,
+        /// <summary>Current mode is a write operation with extension scale.</summary>
+        WriteOperationWithExtensionScale,
+        /// <summary>Current mode is writing.</summary>
+        Writing
     }
 
     /// <summary>Represents the pop up menu actions.</summary>
@@ -33,7 +61,17 @@ namespace DorsaLix.GUI.Presentation.Interfaces
         /// <summary>Represents the Check value.</summary>
         Check,
         /// <summary>Represents the Enable value.</summary>
-        Enable
+        Enable,
+        /// <summary>Represents the Visiblity value.</summary>
+        Visiblity,
+        /// <summary>Represents the Enabled value.</summary>
+        Enabled,
+        /// <summary>Represents the Delete value.</summary>
+        Delete,
+        /// <summary>Represents the Free value.</summary>
+        Free,
+        /// <summary>Represents the CURSOR_MENU_ADD value.</summary>
+        CURSOR_MENU_ADD
     }
 
     /// <summary>Defines the envelope curve presentation interface.</summary>
@@ -293,6 +331,16 @@ namespace DorsaLix.GUI.Presentation.Interfaces
 		{
             get;
 		}
+	}
+
+    /// <summary>Defines the presentation interface of the edit parameters dialog.</summary>
+	public interface IPresentationEditParamDialog : IPresentationBaseDialog
+	{
+	}
+
+    /// <summary>Defines the presentation interface of the select curve dialog.</summary>
+	public interface IPresentationSelectCurveDialog : IPresentationBaseDialog
+	{
 	}
 
     /// <summary>Defines interface of the append customized dialog.</summary>

@@ -228,4 +228,32 @@ namespace DorsaLix.GUI.PresentationModel.Interfaces
 	/// <param name="data">The data.</param>
 	/// <param name="args">Additional arguments.</param>
 	public delegate void CyclicReadSettingsReaderEventHandler(int requestId, CoDIA.Infrastructure.Exceptions.CoDIAException result, PrireLin.DataTypes.EC.Interfaces.IBoCyclicReadSettingsValue data, params string[] args);
+
+	/// <summary>Callback delegate for handling the read settings.</summary>
+	/// <param name="requestId">The request id.</param>
+	/// <param name="result">The result.</param>
+	/// <param name="data">The data.</param>
+	/// <param name="args">Additional arguments.</param>
+	public delegate void ReadSettingsReaderEventHandler(int requestId, CoDIA.Infrastructure.Exceptions.CoDIAException result, PrireLin.DataTypes.EC.Interfaces.IBoReadSettingsValue data, params string[] args);
+
+	/// <summary>Callback delegate for handling a special record.</summary>
+	/// <param name="requestId">The request id.</param>
+	/// <param name="result">The result.</param>
+	/// <param name="data">The data.</param>
+	/// <param name="args">Additional arguments.</param>
+	public delegate void SpecialRecordsReaderEventHandler(int requestId, CoDIA.Infrastructure.Exceptions.CoDIAException result, PrireLin.DataTypes.EC.Interfaces.IBoRecordValue data, params string[] args);
+
+	/// <summary>Callback delegate for handling a sequential record.</summary>
+	/// <param name="requestId">The request id.</param>
+	/// <param name="result">The result.</param>
+	/// <param name="data">The data.</param>
+	/// <param name="args">Additional arguments.</param>
+	public delegate void SequentialRecordsReaderEventHandler(int requestId, CoDIA.Infrastructure.Exceptions.CoDIAException result, PrireLin.DataTypes.EC.Interfaces.IBoRecordValue data, params string[] args);
+
+	/// <summary>Callback delegate for handling the sequential record counters (view count, total count).</summary>
+	/// <param name="requestId">The request id.</param>
+	/// <param name="result">The result.</param>
+	/// <param name="data">The data.</param>
+	/// <param name="args">Additional arguments.</param>
+	public delegate void SequentialRecordsCounterReaderEventHandler(int requestId, CoDIA.Infrastructure.Exceptions.CoDIAException result, CoDIA.BasicDataTypes.CoDIAValue data, params string[] args);
 }

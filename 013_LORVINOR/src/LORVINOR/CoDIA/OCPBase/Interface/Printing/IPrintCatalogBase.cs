@@ -1,4 +1,5 @@
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
+using OneClickPrintCatalogService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
 
 namespace LORVINOR.CoDIA.OCPBase.Interface.Printing
 {

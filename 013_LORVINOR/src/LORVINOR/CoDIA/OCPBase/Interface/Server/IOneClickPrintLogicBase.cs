@@ -1,4 +1,6 @@
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
+using OneClickPrintCatalogService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
+using OneClickPrintService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintService;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 
 namespace LORVINOR.CoDIA.OCPBase.Interface.Server

@@ -2,8 +2,8 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
 {
 	using System;
 	using System.ComponentModel;
-	using EH.PCSW.DevXPress.XtraEditors;
-	using EH.PCSW.DevXPress.XtraEditors.Controls;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Controls;
 	using LORVINOR.PCSW.Interface.WinFormBase;
 	using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 	using LORVINOR.PCSW.Interface.Data.Presentation;

@@ -12,10 +12,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Dtm
 	using System.Drawing.Drawing2D;
 
 	using LORVINOR.PCSW.ComponentLayer.Data.Enumerations;
-	using LORVINOR.PCSW.ComponentLayer.Data.Enumerations.MultiLingualTypeValues;
 	using LORVINOR.PCSW.Interface.WinFormBase.View;
-	using LORVINOR.PCSW.ComponentLayer.Proxy.Employee;
-	using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Objects.ApplicationColors;
 	using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
 
 	public class DtmFormControl : FormControl

@@ -1,0 +1,9 @@
+namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
+{
+	/// <summary>
+	/// A group frame of a page.
+	/// </summary>
+	public interface IGroupControl : ITestAutomation
+	{
+	}
+}

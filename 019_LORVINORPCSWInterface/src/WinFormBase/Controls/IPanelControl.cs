@@ -1,0 +1,9 @@
+namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
+{
+	/// <summary>
+	/// A panel of a page.
+	/// </summary>
+	public interface IPanelControl : ITestAutomation
+	{
+	}
+}

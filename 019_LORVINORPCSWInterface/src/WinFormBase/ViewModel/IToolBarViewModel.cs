@@ -1,0 +1,9 @@
+namespace LORVINOR.PCSW.Interface.WinFormBase.ViewModel
+{
+	/// <summary>
+	/// View model of a tool bar.
+	/// </summary>
+	public interface IToolBarViewModel : IBarViewModelBase
+	{
+	}
+}

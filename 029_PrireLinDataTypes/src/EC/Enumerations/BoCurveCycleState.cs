@@ -1,0 +1,14 @@
+namespace PrireLin.DataTypes.EC.Enumerations
+{
+	/// <summary>
+	/// State of a curve read or write cycle.
+	/// </summary>
+	public enum BoCurveCycleState
+	{
+		None,
+		Started,
+		Executing,
+		Completing,
+		Canceling
+	}
+}

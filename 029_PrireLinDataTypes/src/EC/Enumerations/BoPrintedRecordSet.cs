@@ -1,0 +1,10 @@
+namespace PrireLin.DataTypes.EC.Enumerations
+{
+	/// <summary>
+	/// The records that are printed.
+	/// </summary>
+	public enum BoPrintedRecordSet
+	{
+		DisplayedRecords
+	}
+}

@@ -1,0 +1,23 @@
+namespace PrireLin.DataTypes.Enumerations
+{
+	/// <summary>
+	/// Identifies the kind of a binary transfer (the data read from or written to the device);
+	/// property sets and result data carry it so that the communication adapter picks the
+	/// matching transfer.
+	/// </summary>
+	public enum CaTransactionIdTag
+	{
+		/// <summary>No transfer: marks the end of a transfer (default of result data).</summary>
+		EndOfTransfer,
+		ReadSMData,
+		ReadRefCurve,
+		ReadMapVector,
+		WriteMapVector,
+		ReadTankTraces,
+		ReadTrendCurve,
+		ReadEventBuffer,
+		DirectTranscation,
+		DEHUpload,
+		DEHDownload
+	}
+}

@@ -1,0 +1,633 @@
+// Stand-in for the CoDIA library (CoDIA.BasicDataTypes), written from this project's callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace CoDIA.BasicDataTypes
+{
+    /// <summary>Base of every value the services carry; <see cref="BoxedValue"/> is the plain .NET value.</summary>
+    [Serializable]
+    public class CoDIAValue : ICloneable
+    {
+        /// <summary>The value as a plain object (the value object itself unless a subclass holds a simple value).</summary>
+        public virtual object BoxedValue
+        {
+            get { return this; }
+        }
+
+        public virtual object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        /// <summary>Adds the fields that identify the value; together with its type they make up its hash data.</summary>
+        protected virtual void OnGetHashData(ArrayList customHashFields)
+        {
+        }
+
+        /// <summary>The hash data of the value: its type followed by the fields <see cref="OnGetHashData"/> adds.</summary>
+        public ArrayList GetHashData()
+        {
+            ArrayList hashData = new ArrayList();
+            hashData.Add(GetType());
+            OnGetHashData(hashData);
+            return hashData;
+        }
+
+        public override string ToString()
+        {
+            object boxed = BoxedValue;
+            return ReferenceEquals(boxed, this) || boxed == null ? GetType().Name : boxed.ToString();
+        }
+    }
+
+    /// <summary>Base of the structured value types.</summary>
+    [Serializable]
+    public abstract class ValueType : CoDIAValue
+    {
+    }
+
+    /// <summary>State flags of a data object.</summary>
+    [Flags]
+    public enum EBasicDataObjectFlags
+    {
+        None = 0,
+        NONE = 0,
+        IsNotApplicable = 0x1,
+        IsInvalid = 0x2,
+        IsModified = 0x4,
+        IsReadOnly = 0x8,
+        IsDynamic = 0x10
+    }
+
+    public interface IBasicDataObjectFlagsValue
+    {
+        EBasicDataObjectFlags Value { get; }
+    }
+
+    [Serializable]
+    public class BasicDataObjectFlagsValue : CoDIAValue, IBasicDataObjectFlagsValue
+    {
+        private readonly EBasicDataObjectFlags _Value;
+
+        public BasicDataObjectFlagsValue() : this(EBasicDataObjectFlags.None) { }
+
+        public BasicDataObjectFlagsValue(EBasicDataObjectFlags value)
+        {
+            _Value = value;
+        }
+
+        public EBasicDataObjectFlags Value { get { return _Value; } }
+
+        public override object BoxedValue { get { return _Value; } }
+
+        public bool Has(EBasicDataObjectFlags flag)
+        {
+            return (_Value & flag) == flag && flag != EBasicDataObjectFlags.None;
+        }
+    }
+
+    /// <summary>
+    /// Path of a data object (a parameter, a menu, or an attribute of them): a root name and
+    /// further segments, written with '.' between them.
+    /// </summary>
+    [Serializable]
+    public class DataObjectReferenceValue : CoDIAValue
+    {
+        public const char Separator = '.';
+
+        private readonly string[] _Segments;
+
+        public DataObjectReferenceValue(string reference)
+        {
+            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : new string[] { reference };
+        }
+
+        public DataObjectReferenceValue(string root, string[] path)
+        {
+            List<string> segments = new List<string>();
+            if (!string.IsNullOrEmpty(root))
+            {
+                segments.Add(root);
+            }
+            if (path != null)
+            {
+                foreach (string segment in path)
+                {
+                    if (!string.IsNullOrEmpty(segment))
+                    {
+                        segments.Add(segment);
+                    }
+                }
+            }
+            _Segments = segments.ToArray();
+        }
+
+        /// <summary>A reference given by its path segments, root first.</summary>
+        public DataObjectReferenceValue(params string[] path)
+        {
+            _Segments = path == null ? new string[0] : (string[])path.Clone();
+        }
+
+        protected DataObjectReferenceValue(DataObjectReferenceValue other)
+        {
+            _Segments = other == null ? new string[0] : (string[])other._Segments.Clone();
+        }
+
+        /// <summary>First segment (the data object's name).</summary>
+        public string Root { get { return _Segments.Length > 0 ? _Segments[0] : string.Empty; } }
+
+        /// <summary>All segments, root first.</summary>
+        public string[] Segments { get { return (string[])_Segments.Clone(); } }
+
+        /// <summary>The path segments, root first (the array itself; callers clone it when they keep it).</summary>
+        public string[] Value { get { return _Segments; } }
+
+        /// <summary>Segments after the root (for example the attribute name).</summary>
+        public string[] Path
+        {
+            get
+            {
+                string[] path = new string[Math.Max(0, _Segments.Length - 1)];
+                Array.Copy(_Segments, 1, path, 0, path.Length);
+                return path;
+            }
+        }
+
+        /// <summary>A new reference with <paramref name="segment"/> added at the end.</summary>
+        public DataObjectReferenceValue Append(string segment)
+        {
+            string[] path = new string[_Segments.Length];
+            Array.Copy(_Segments, path, path.Length);
+            List<string> all = new List<string>(path);
+            if (!string.IsNullOrEmpty(segment))
+            {
+                all.Add(segment);
+            }
+            return new DataObjectReferenceValue(null, all.ToArray());
+        }
+
+        public override object BoxedValue { get { return ToString(); } }
+
+        public override string ToString()
+        {
+            return string.Join(Separator.ToString(), _Segments);
+        }
+
+        public override bool Equals(object obj)
+        {
+            DataObjectReferenceValue other = obj as DataObjectReferenceValue;
+            return other != null && other.ToString() == ToString();
+        }
+
+        public override int GetHashCode()
+        {
+            return ToString().GetHashCode();
+        }
+    }
+
+    public interface ILocalizedStringValue
+    {
+        string Text { get; }
+    }
+
+    /// <summary>A text value carried by the services (message titles, progress texts).</summary>
+    [Serializable]
+    public class LocalizedStringValue : CoDIAValue, ILocalizedStringValue
+    {
+        private readonly string _Text;
+
+        public LocalizedStringValue() : this(string.Empty) { }
+
+        public LocalizedStringValue(string text)
+        {
+            _Text = text ?? string.Empty;
+        }
+
+        public LocalizedStringValue(CoDIA.Infrastructure.Localization.LocalizedString text)
+            : this(text == null ? string.Empty : text.Text)
+        {
+        }
+
+        /// <summary>
+        /// A text identified by resource namespace, id and uuid, with its default text. The text
+        /// shown is <paramref name="text"/> when given, else the default text, formatted with
+        /// <paramref name="stringArgs"/>.
+        /// </summary>
+        public LocalizedStringValue(string resourceNamespace, string id, string uuid, string defaultText, string text, params object[] stringArgs)
+        {
+            _ResourceNamespace = resourceNamespace ?? string.Empty;
+            _Id = id ?? string.Empty;
+            _Uuid = uuid ?? string.Empty;
+            _DefaultText = defaultText ?? string.Empty;
+            _StringArgs = stringArgs ?? new object[0];
+            string shown = string.IsNullOrEmpty(text) ? _DefaultText : text;
+            if (_StringArgs.Length > 0)
+            {
+                try { shown = string.Format(shown, _StringArgs); }
+                catch (FormatException) { }
+            }
+            _Text = shown;
+        }
+
+        private readonly string _ResourceNamespace = string.Empty;
+        private readonly string _Id = string.Empty;
+        private readonly string _Uuid = string.Empty;
+        private readonly string _DefaultText = string.Empty;
+        private readonly object[] _StringArgs = new object[0];
+
+        /// <summary>Namespace of the resources the text is looked up in.</summary>
+        public string ResourceNamespace { get { return _ResourceNamespace; } }
+
+        public string Id { get { return _Id; } }
+
+        public string Uuid { get { return _Uuid; } }
+
+        public string DefaultText { get { return _DefaultText; } }
+
+        /// <summary>Arguments the text is formatted with.</summary>
+        public object[] StringArgs { get { return _StringArgs; } }
+
+        public string Text { get { return _Text; } }
+
+        public override object BoxedValue { get { return _Text; } }
+
+        public override string ToString()
+        {
+            return _Text;
+        }
+    }
+    /// <summary>A value holding a culture (e.g. the language of the environment, EnvironmentInformation.LanguageId).</summary>
+    public interface ICultureInfoDataType
+    {
+        System.Globalization.CultureInfo Value { get; }
+    }
+
+    /// <summary>A culture as a CoDIA value.</summary>
+    [Serializable]
+    public class CultureInfoValue : CoDIAValue, ICultureInfoDataType
+    {
+        private readonly System.Globalization.CultureInfo _Value;
+
+        public CultureInfoValue(System.Globalization.CultureInfo value)
+        {
+            _Value = value ?? System.Globalization.CultureInfo.InvariantCulture;
+        }
+
+        public System.Globalization.CultureInfo Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value.Name);
+        }
+    }
+    /// <summary>A text value.</summary>
+    [Serializable]
+    public class StringValue : CoDIAValue
+    {
+        private readonly string _Value;
+
+        public StringValue(string value)
+        {
+            _Value = value;
+        }
+
+        public string Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            StringValue other = obj as StringValue;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>A signed 8-bit value.</summary>
+    [Serializable]
+    public class I8Value : CoDIAValue
+    {
+        private readonly sbyte _Value;
+
+        public I8Value(sbyte value)
+        {
+            _Value = value;
+        }
+
+        public sbyte Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            I8Value other = obj as I8Value;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>A signed 16-bit value.</summary>
+    [Serializable]
+    public class I16Value : CoDIAValue
+    {
+        private readonly short _Value;
+
+        public I16Value(short value)
+        {
+            _Value = value;
+        }
+
+        public short Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            I16Value other = obj as I16Value;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>A signed 32-bit value.</summary>
+    [Serializable]
+    public class I32Value : CoDIAValue
+    {
+        private readonly int _Value;
+
+        public I32Value(int value)
+        {
+            _Value = value;
+        }
+
+        public int Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            I32Value other = obj as I32Value;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>An unsigned 8-bit value.</summary>
+    [Serializable]
+    public class U8Value : CoDIAValue
+    {
+        private readonly byte _Value;
+
+        public U8Value(byte value)
+        {
+            _Value = value;
+        }
+
+        public byte Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            U8Value other = obj as U8Value;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>An unsigned 16-bit value.</summary>
+    [Serializable]
+    public class U16Value : CoDIAValue
+    {
+        private readonly ushort _Value;
+
+        public U16Value(ushort value)
+        {
+            _Value = value;
+        }
+
+        public ushort Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            U16Value other = obj as U16Value;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>An unsigned 32-bit value.</summary>
+    [Serializable]
+    public class U32Value : CoDIAValue
+    {
+        private readonly uint _Value;
+
+        public U32Value(uint value)
+        {
+            _Value = value;
+        }
+
+        public uint Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            U32Value other = obj as U32Value;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>A single precision floating point value.</summary>
+    [Serializable]
+    public class FloatValue : CoDIAValue
+    {
+        private readonly float _Value;
+
+        public FloatValue(float value)
+        {
+            _Value = value;
+        }
+
+        public float Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            FloatValue other = obj as FloatValue;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>A double precision floating point value.</summary>
+    [Serializable]
+    public class DoubleValue : CoDIAValue
+    {
+        private readonly double _Value;
+
+        public DoubleValue(double value)
+        {
+            _Value = value;
+        }
+
+        public double Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            DoubleValue other = obj as DoubleValue;
+            return other != null && Equals(other._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the CoDIA library (CoDIA.Extension.DataTypes), written from this project's callers.
+namespace CoDIA.Extension.DataTypes
+{
+    /// <summary>
+    /// Connection state of the device a module works with, as the device model publishes it
+    /// (callers use several spellings; equal values mean the same state).
+    /// </summary>
+    public enum EConnectionState
+    {
+        Unknown = -1,
+        INITIAL = -1,
+
+        Disconnected = 0,
+        EConnectionState_Disconnected = 0,
+        Offline = 0,
+        Closed = 0,
+
+        Connecting = 1,
+
+        Connected = 2,
+        CONNECTED = 2,
+        connected = 2,
+        Online = 2,
+        EConnectionState_ConnectCheckingGood = 2,
+
+        OnlineCommunicating = 3,
+
+        Disconnecting = 4,
+        GoingOffline = 4,
+        Closing = 4,
+
+        DisconnectedDisturbed = 5,
+
+        Changed = 6
+    }
+}

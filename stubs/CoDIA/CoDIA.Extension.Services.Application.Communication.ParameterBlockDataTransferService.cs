@@ -1,0 +1,63 @@
+// Stand-in for the CoDIA library (CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService), written from this project's callers.
+using System;
+
+using CoDIA.Infrastructure.Exceptions;
+using CoDIA.Services.AbstractService;
+using CoDIA.Services.Application.DataAccess.DataAccessService;
+
+namespace CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService
+{
+    /// <summary>
+    /// Identifies an open block data port of the parameter block data transfer; two handles are
+    /// equal when they stand for the same port.
+    /// </summary>
+    [Serializable]
+    public class BlockDataTransferHandle
+    {
+        private readonly Guid _Id;
+
+        public BlockDataTransferHandle()
+        {
+            _Id = Guid.NewGuid();
+        }
+
+        public Guid Id
+        {
+            get { return _Id; }
+        }
+
+        public override bool Equals(object obj)
+        {
+            BlockDataTransferHandle other = obj as BlockDataTransferHandle;
+            return other != null && other._Id == _Id;
+        }
+
+        public override int GetHashCode()
+        {
+            return _Id.GetHashCode();
+        }
+    }
+
+    /// <summary>
+    /// Client of the parameter block data transfer service: receives the responses to opening,
+    /// reading, writing, cancelling and closing a block data port, and its progress and abort
+    /// notifications.
+    /// </summary>
+    public interface IParameterBlockDataTransferClient : IAbstractClient
+    {
+        void OpenBlockDataPortResponse(int requestId, CoDIAException result, BlockDataTransferHandle handle);
+
+        void CloseBlockDataPortResponse(int requestId, CoDIAException result);
+
+        void ReadBlockDataResponse(int requestId, CoDIAException result, ReadResponseData[] data);
+
+        void WriteBlockDataResponse(int requestId, CoDIAException result);
+
+        void CancelBlockDataResponse(int requestId, CoDIAException result);
+
+        /// <summary>Progress of the running transfer, 0 to 100.</summary>
+        void BlockDataProgressNotification(CoDIAException result, UInt32 progress);
+
+        void BlockDataAbortNotification(CoDIAException result, BlockDataTransferHandle handle);
+    }
+}

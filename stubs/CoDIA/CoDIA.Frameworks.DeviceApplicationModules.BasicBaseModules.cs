@@ -1,0 +1,393 @@
+// Stand-in for the CoDIA library (CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules), written from this project's callers.
+using System;
+using System.Collections.Generic;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.ApplicationServices;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
+using CoDIA.Infrastructure.Exceptions;
+using CoDIA.Infrastructure.Localization;
+using CoDIA.Infrastructure.Logging;
+using CoDIA.Services.AbstractService;
+using CoDIA.Services.Implementation;
+
+namespace CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules
+{
+    public delegate void PortStateResponseDelegate(int requestId, CoDIAException result);
+
+    /// <summary>
+    /// The port's line to the host for activation and deactivation: the host raises the requests
+    /// (<see cref="RequestActivate"/>, <see cref="RequestDeactivate"/>), the port answers with
+    /// <see cref="PortActivateResponse"/> / <see cref="PortDeactivateResponse"/>, which the host
+    /// gets as <see cref="ActivateResponded"/> / <see cref="DeactivateResponded"/>.
+    /// </summary>
+    public class PortConnectClient
+    {
+        public event StateChangeRequestDelegate PortActivateRequest;
+
+        public event StateChangeRequestDelegate PortDeactivateRequest;
+
+        public event PortStateResponseDelegate ActivateResponded;
+
+        public event PortStateResponseDelegate DeactivateResponded;
+
+        /// <summary>True between a successful activate response and the next deactivate response.</summary>
+        public bool IsActivated { get; private set; }
+
+        public void RequestActivate(int requestId)
+        {
+            StateChangeRequestDelegate handler = PortActivateRequest;
+            if (handler != null)
+            {
+                handler(requestId);
+            }
+            else
+            {
+                PortActivateResponse(requestId, CoDIAException.Success);
+            }
+        }
+
+        public void RequestDeactivate(int requestId)
+        {
+            StateChangeRequestDelegate handler = PortDeactivateRequest;
+            if (handler != null)
+            {
+                handler(requestId);
+            }
+            else
+            {
+                PortDeactivateResponse(requestId, CoDIAException.Success);
+            }
+        }
+
+        public void PortActivateResponse(int requestId, CoDIAException result)
+        {
+            IsActivated = result == null || result.IsSuccessful();
+            PortStateResponseDelegate handler = ActivateResponded;
+            if (handler != null)
+            {
+                handler(requestId, result);
+            }
+        }
+
+        public void PortDeactivateResponse(int requestId, CoDIAException result)
+        {
+            IsActivated = false;
+            PortStateResponseDelegate handler = DeactivateResponded;
+            if (handler != null)
+            {
+                handler(requestId, result);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Base of a module's port classes. The host drives its life cycle:
+    /// <list type="number">
+    /// <item><see cref="PortInitialize"/> (calls <see cref="Initialize"/>),</item>
+    /// <item><see cref="InitializeServices"/> with the connected servers (calls
+    /// <see cref="InitializeServicesInternal"/>, then <see cref="InitializeServicesRequest"/>; the
+    /// port ends the step with <see cref="InitializeServicesResponse"/>, seen as
+    /// <see cref="ServicesInitialized"/>),</item>
+    /// <item>activation and deactivation through <see cref="PortConnectClient"/>,</item>
+    /// <item><see cref="BeginDispose"/>, answered by <see cref="Disposed"/>.</item>
+    /// </list>
+    /// Before the services step the host asks the port for its clients
+    /// (<see cref="GetServiceClient"/>) and the providing ports for servers bound to them.
+    /// </summary>
+    public abstract class DynamicPortBase : AbstractPort, IPortServiceProvider, IDisposable
+    {
+        /// <summary>The port's instance name is its <see cref="PortName"/>.</summary>
+        public override string InstanceName()
+        {
+            return PortName;
+        }
+
+        private readonly bool _SupportLockDataset;
+        private readonly PortConnectClient _PortConnectClient = new PortConnectClient();
+        private readonly Dictionary<string, IAbstractClient> _Clients = new Dictionary<string, IAbstractClient>();
+        private ApplicationServer _ApplicationServer = ApplicationServer.Default;
+        private RequiredServices _RequiredServices;
+        private string _ModuleName;
+        private string _PortName;
+        private bool _IsServicesInitialized;
+        private bool _IsDisposed;
+
+        /// <summary>True once <see cref="Dispose(bool)"/> of this base has run; derived ports test it before releasing their resources.</summary>
+        protected bool _disposed;
+
+        protected DynamicPortBase(bool supportLockDataset)
+        {
+            _SupportLockDataset = supportLockDataset;
+        }
+
+        /// <summary>Raised when the port has finished initializing its services.</summary>
+        public event EventHandler ServicesInitialized;
+
+        /// <summary>Raised when the port has finished disposing (handle of <see cref="BeginDispose"/>).</summary>
+        public event Action<DynamicPortBase, int> Disposed;
+
+        public bool SupportLockDataset { get { return _SupportLockDataset; } }
+
+        /// <summary>Name of the module (device application module) the port belongs to; set by the host.</summary>
+        public string ModuleName
+        {
+            get { return _ModuleName ?? GetType().Assembly.GetName().Name; }
+            set { _ModuleName = value; }
+        }
+
+        /// <summary>Name of the port: set by the host, else its [PortDefinition] name, else its class name.</summary>
+        public string PortName
+        {
+            get
+            {
+                if (_PortName == null)
+                {
+                    object[] definitions = GetType().GetCustomAttributes(typeof(PortDefinitionAttribute), false);
+                    _PortName = definitions.Length > 0 ? ((PortDefinitionAttribute)definitions[0]).PortName : GetType().Name;
+                }
+                return _PortName;
+            }
+            set { _PortName = value; }
+        }
+
+        public PortConnectClient PortConnectClient { get { return _PortConnectClient; } }
+
+        public ApplicationServer ApplicationServer
+        {
+            get { return _ApplicationServer; }
+            set { _ApplicationServer = value ?? ApplicationServer.Default; }
+        }
+
+        /// <summary>The servers the port got in the services step (null before).</summary>
+        public RequiredServices RequiredServices { get { return _RequiredServices; } }
+
+        public bool IsServicesInitialized { get { return _IsServicesInitialized; } }
+
+        public bool IsDisposed { get { return _IsDisposed; } }
+
+        #region Host entry points
+
+        /// <summary>First life-cycle step, after the port object is created.</summary>
+        public void PortInitialize()
+        {
+            Initialize();
+        }
+
+        /// <summary>Second step: hands the port the servers of its required services.</summary>
+        public void InitializeServices(RequiredServices requiredServices)
+        {
+            InitializeServicesInternal(requiredServices ?? new RequiredServices());
+        }
+
+        #endregion
+
+        #region Overridables
+
+        protected virtual void Initialize()
+        {
+        }
+
+        protected virtual void InitializeServicesInternal(RequiredServices requiredServices)
+        {
+            _RequiredServices = requiredServices;
+            InitializeServicesRequest(requiredServices);
+        }
+
+        /// <summary>The port sets up its services here and calls <see cref="InitializeServicesResponse"/> when done.</summary>
+        protected virtual void InitializeServicesRequest(RequiredServices requiredServices)
+        {
+            InitializeServicesResponse();
+        }
+
+        /// <summary>The client object the port uses for the service of <paramref name="portAliasName"/>.</summary>
+        public virtual IAbstractClient GetServiceClient(string portAliasName, Type requestedService)
+        {
+            IAbstractClient client;
+            _Clients.TryGetValue(ClientKey(portAliasName, requestedService), out client);
+            return client;
+        }
+
+        /// <summary>Starts disposing; the base answers at once with <see cref="Disposed"/>.</summary>
+        public virtual void BeginDispose(int handle)
+        {
+            _IsDisposed = true;
+            Action<DynamicPortBase, int> handler = Disposed;
+            if (handler != null)
+            {
+                handler(this, handle);
+            }
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            _IsDisposed = true;
+            _disposed = true;
+        }
+
+        #endregion
+
+        /// <summary>Ends the services step.</summary>
+        protected void InitializeServicesResponse()
+        {
+            _IsServicesInitialized = true;
+            Log.Info(this, "Port " + PortName + " has initialized its services.");
+            EventHandler handler = ServicesInitialized;
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Registers the client returned by the base <see cref="GetServiceClient"/>.</summary>
+        protected void SetServiceClient(string portAliasName, Type requestedService, IAbstractClient client)
+        {
+            _Clients[ClientKey(portAliasName, requestedService)] = client;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private static string ClientKey(string portAliasName, Type requestedService)
+        {
+            return (portAliasName ?? string.Empty) + "|" + (requestedService == null ? string.Empty : requestedService.FullName);
+        }
+    }
+    /// <summary>Common base of all port classes: the port's instance name and its resources.</summary>
+    public abstract class AbstractPort : ServiceBase
+    {
+        private IResourceManager _ResourceManager;
+
+        /// <summary>Name of this port instance.</summary>
+        public abstract string InstanceName();
+
+        /// <summary>Resources of the module (texts, images); set by the host, else a plain resource manager.</summary>
+        public IResourceManager ResourceManager
+        {
+            get
+            {
+                if (_ResourceManager == null)
+                {
+                    _ResourceManager = new ResourceManager();
+                }
+                return _ResourceManager;
+            }
+            set { _ResourceManager = value; }
+        }
+    }
+
+    /// <summary>
+    /// The main port's line to the host's module state machine: the host raises the module
+    /// requests (<see cref="RequestModuleActivate"/>, <see cref="RequestModuleDeactivate"/>,
+    /// <see cref="RequestModuleStop"/>), the main port answers with the response methods, which
+    /// the host gets as the Responded events. A request nobody handles is answered with success.
+    /// </summary>
+    public class ModuleStatemachineContribution
+    {
+        public event StateChangeRequestDelegate ModuleActivateRequest;
+
+        public event StateChangeRequestDelegate ModuleDeactivateRequest;
+
+        public event StateChangeRequestDelegate ModuleStopRequest;
+
+        public event PortStateResponseDelegate ModuleActivateResponded;
+
+        public event PortStateResponseDelegate ModuleDeactivateResponded;
+
+        public event PortStateResponseDelegate ModuleStopResponded;
+
+        /// <summary>True between a successful activate response and the next deactivate response.</summary>
+        public bool IsActivated { get; private set; }
+
+        public void RequestModuleActivate(int requestId)
+        {
+            StateChangeRequestDelegate handler = ModuleActivateRequest;
+            if (handler != null)
+            {
+                handler(requestId);
+            }
+            else
+            {
+                ModuleActivateResponse(requestId, CoDIAException.Success);
+            }
+        }
+
+        public void RequestModuleDeactivate(int requestId)
+        {
+            StateChangeRequestDelegate handler = ModuleDeactivateRequest;
+            if (handler != null)
+            {
+                handler(requestId);
+            }
+            else
+            {
+                ModuleDeactivateResponse(requestId, CoDIAException.Success);
+            }
+        }
+
+        public void RequestModuleStop(int requestId)
+        {
+            StateChangeRequestDelegate handler = ModuleStopRequest;
+            if (handler != null)
+            {
+                handler(requestId);
+            }
+            else
+            {
+                ModuleStopResponse(requestId, CoDIAException.Success);
+            }
+        }
+
+        public void ModuleActivateResponse(int requestId, CoDIAException result)
+        {
+            IsActivated = result == null || result.IsSuccessful();
+            Log.Info(this, "Module activate response " + requestId + ": " + result);
+            PortStateResponseDelegate handler = ModuleActivateResponded;
+            if (handler != null)
+            {
+                handler(requestId, result);
+            }
+        }
+
+        public void ModuleDeactivateResponse(int requestId, CoDIAException result)
+        {
+            IsActivated = false;
+            Log.Info(this, "Module deactivate response " + requestId + ": " + result);
+            PortStateResponseDelegate handler = ModuleDeactivateResponded;
+            if (handler != null)
+            {
+                handler(requestId, result);
+            }
+        }
+
+        public void ModuleStopResponse(int requestId, CoDIAException result)
+        {
+            PortStateResponseDelegate handler = ModuleStopResponded;
+            if (handler != null)
+            {
+                handler(requestId, result);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Base of a module's main port: a port that also takes part in the module's state machine
+    /// (<see cref="StatemachineContribution"/>). The host activates and deactivates the module
+    /// through it.
+    /// </summary>
+    public abstract class MainPortBase : DynamicPortBase
+    {
+        private readonly ModuleStatemachineContribution _StatemachineContribution = new ModuleStatemachineContribution();
+
+        protected MainPortBase() : base(false)
+        {
+        }
+
+        public ModuleStatemachineContribution StatemachineContribution
+        {
+            get { return _StatemachineContribution; }
+        }
+    }
+}

@@ -1,0 +1,232 @@
+// Stand-in for the CoDIA library (CoDIA.Infrastructure.Localization), written from this project's callers.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+
+namespace CoDIA.Infrastructure.Localization
+{
+    /// <summary>Gives the texts and images of a module in the current language.</summary>
+    public interface IResourceManager
+    {
+        string GetString(LocalizedString text);
+
+        Bitmap GetImage(LocalizedImage image);
+    }
+
+    /// <summary>A text known by category and key, with the default (English) text.</summary>
+    [Serializable]
+    public class LocalizedString
+    {
+        public LocalizedString(string category, string key, string guid, string defaultText, string description)
+        {
+            Category = category;
+            Key = key;
+            Guid = guid;
+            DefaultText = defaultText;
+            Description = description;
+        }
+
+        public string Category { get; private set; }
+        public string Key { get; private set; }
+        public string Guid { get; private set; }
+        public string DefaultText { get; private set; }
+        public string Description { get; private set; }
+
+        /// <summary>Identifier of the text (its key).</summary>
+        public string Id { get { return Key; } }
+
+        /// <summary>The text in the current language (this stand-in has the default language only).</summary>
+        public string Text { get { return DefaultText; } }
+
+        public override string ToString()
+        {
+            return DefaultText ?? string.Empty;
+        }
+    }
+
+    /// <summary>An image known by category and file name, embedded in the assembly that declares it.</summary>
+    [Serializable]
+    public class LocalizedImage
+    {
+        [NonSerialized]
+        private readonly Assembly _Assembly;
+
+        public LocalizedImage(string category, string fileName)
+        {
+            Category = category;
+            FileName = fileName;
+            _Assembly = Assembly.GetCallingAssembly();
+        }
+
+        public string Category { get; private set; }
+        public string FileName { get; private set; }
+        public string Key { get { return Category + "." + FileName; } }
+
+        /// <summary>Assembly whose code declared the image (searched first for the resource).</summary>
+        public Assembly DeclaringAssembly { get { return _Assembly; } }
+
+        /// <summary>
+        /// The image from the embedded resource named "…Category.FileName" or "…FileName";
+        /// a blank 16x16 bitmap when no such resource exists.
+        /// </summary>
+        public Bitmap Image { get { return ResourceManager.LoadImage(this); } }
+
+        public override string ToString()
+        {
+            return Key;
+        }
+    }
+
+    /// <summary>Marks an enum member with its localized text (category, key, guid, default text, description).</summary>
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Class, AllowMultiple = false)]
+    public sealed class LocalizationAttribute : Attribute
+    {
+        public LocalizationAttribute(string category, string key, string guid, string defaultText, string description)
+        {
+            Text = new LocalizedString(category, key, guid, defaultText, description);
+        }
+
+        public LocalizedString Text { get; private set; }
+    }
+
+    /// <summary>Shows an enum value as the text of its <see cref="LocalizationAttribute"/>.</summary>
+    public class LocalizableEnumConverter : EnumConverter
+    {
+        public LocalizableEnumConverter(Type type) : base(type) { }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(string) && value != null && value.GetType().IsEnum)
+            {
+                FieldInfo field = value.GetType().GetField(Enum.GetName(value.GetType(), value) ?? string.Empty);
+                if (field != null)
+                {
+                    LocalizationAttribute attribute = (LocalizationAttribute)Attribute.GetCustomAttribute(field, typeof(LocalizationAttribute));
+                    if (attribute != null)
+                    {
+                        return attribute.Text.Text;
+                    }
+                }
+            }
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            string text = value as string;
+            if (text != null)
+            {
+                foreach (FieldInfo field in EnumType.GetFields(BindingFlags.Public | BindingFlags.Static))
+                {
+                    LocalizationAttribute attribute = (LocalizationAttribute)Attribute.GetCustomAttribute(field, typeof(LocalizationAttribute));
+                    if (attribute != null && attribute.Text.Text == text)
+                    {
+                        return field.GetValue(null);
+                    }
+                }
+            }
+            return base.ConvertFrom(context, culture, value);
+        }
+    }
+
+    /// <summary>Plain resource manager: default texts, images from the declaring assembly's embedded resources.</summary>
+    public class ResourceManager : IResourceManager
+    {
+        public virtual string GetString(LocalizedString text)
+        {
+            return text == null ? string.Empty : text.Text;
+        }
+
+        public virtual Bitmap GetImage(LocalizedImage image)
+        {
+            return LoadImage(image);
+        }
+
+        public virtual object GetObject(object resource)
+        {
+            LocalizedString text = resource as LocalizedString;
+            if (text != null)
+            {
+                return GetString(text);
+            }
+            LocalizedImage image = resource as LocalizedImage;
+            return image != null ? (object)GetImage(image) : null;
+        }
+
+        internal static Bitmap LoadImage(LocalizedImage image)
+        {
+            if (image != null)
+            {
+                Assembly[] assemblies = image.DeclaringAssembly != null
+                    ? new Assembly[] { image.DeclaringAssembly }
+                    : AppDomain.CurrentDomain.GetAssemblies();
+                foreach (Assembly assembly in assemblies)
+                {
+                    Bitmap bitmap = LoadFrom(assembly, image);
+                    if (bitmap != null)
+                    {
+                        return bitmap;
+                    }
+                }
+            }
+            return new Bitmap(16, 16);
+        }
+
+        private static Bitmap LoadFrom(Assembly assembly, LocalizedImage image)
+        {
+            if (assembly == null || assembly.IsDynamic)
+            {
+                return null;
+            }
+            string[] names;
+            try { names = assembly.GetManifestResourceNames(); }
+            catch (NotSupportedException) { return null; }
+            string full = image.Key;
+            string match = null;
+            foreach (string name in names)
+            {
+                if (name.EndsWith(full, StringComparison.OrdinalIgnoreCase))
+                {
+                    match = name;
+                    break;
+                }
+                if (match == null && name.EndsWith("." + image.FileName, StringComparison.OrdinalIgnoreCase))
+                {
+                    match = name;
+                }
+            }
+            if (match == null)
+            {
+                return null;
+            }
+            using (Stream stream = assembly.GetManifestResourceStream(match))
+            {
+                if (stream == null)
+                {
+                    return null;
+                }
+                try
+                {
+                    if (image.FileName.EndsWith(".ico", StringComparison.OrdinalIgnoreCase))
+                    {
+                        using (Icon icon = new Icon(stream))
+                        {
+                            return icon.ToBitmap();
+                        }
+                    }
+                    using (Image loaded = System.Drawing.Image.FromStream(stream))
+                    {
+                        return new Bitmap(loaded);
+                    }
+                }
+                catch (ArgumentException)
+                {
+                    return null;
+                }
+            }
+        }
+    }
+}

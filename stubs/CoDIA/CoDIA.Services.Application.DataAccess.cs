@@ -1,0 +1,26 @@
+// Stand-in for the CoDIA library (CoDIA.Services.Application.DataAccess), written from this project's callers.
+using System;
+using CoDIA.BasicDataTypes;
+
+namespace CoDIA.Services.Application.DataAccess
+{
+    /// <summary>A data object asked for in a request, with the client's own reference number for it.</summary>
+    [Serializable]
+    public class DataReference
+    {
+        public DataReference(DataObjectReferenceValue dataObjectReference, int clientReference)
+        {
+            DataObjectReference = dataObjectReference;
+            ClientReference = clientReference;
+        }
+
+        public DataObjectReferenceValue DataObjectReference { get; private set; }
+
+        public int ClientReference { get; private set; }
+
+        public override string ToString()
+        {
+            return string.Format("{0}#{1}", DataObjectReference, ClientReference);
+        }
+    }
+}
