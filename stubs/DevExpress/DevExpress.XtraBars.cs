@@ -984,6 +984,9 @@ namespace DevExpress.XtraBars
 
 		public BarItemPaintStyle PaintStyle { get; set; }
 
+		/// <summary>Border drawn around the item.</summary>
+		public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
+
 		public void BeginUpdate()
 		{
 			updateCount++;
@@ -1271,6 +1274,12 @@ namespace DevExpress.XtraBars
 		/// <summary>Raised after EditValue changed, typed, chosen or assigned.</summary>
 		public event EventHandler EditValueChanged;
 
+		/// <summary>Whether the user can open the editor (false: display only).</summary>
+		public bool CanOpenEdit { get; set; } = true;
+
+		/// <summary>Whether the item takes the free width of its bar.</summary>
+		public bool AutoFillWidth { get; set; }
+
 		public DevExpress.XtraEditors.Repository.RepositoryItem Edit
 		{
 			get { return edit; }
@@ -1322,6 +1331,10 @@ namespace DevExpress.XtraBars
 
 		protected override ToolStripItem OnCreateToolStripItem(BarItemLink link, bool inMenu)
 		{
+			if (edit is DevExpress.XtraEditors.Repository.RepositoryItemProgressBar)
+			{
+				return new ToolStripProgressBar();
+			}
 			if (edit is DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox)
 			{
 				ToolStripComboBox combo = new ToolStripComboBox();
@@ -1377,7 +1390,20 @@ namespace DevExpress.XtraBars
 				if (box != null)
 				{
 					box.Text = editValue == null ? string.Empty : editValue.ToString();
-					box.ReadOnly = edit != null && edit.ReadOnly;
+					box.ReadOnly = edit != null && edit.ReadOnly || !CanOpenEdit;
+				}
+				ToolStripProgressBar progress = target as ToolStripProgressBar;
+				DevExpress.XtraEditors.Repository.RepositoryItemProgressBar progressSettings = edit as DevExpress.XtraEditors.Repository.RepositoryItemProgressBar;
+				if (progress != null && progressSettings != null)
+				{
+					progress.Minimum = progressSettings.Minimum;
+					progress.Maximum = progressSettings.Maximum;
+					progress.Step = progressSettings.Step;
+					int value;
+					if (editValue != null && int.TryParse(editValue.ToString(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value))
+					{
+						progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, value));
+					}
 				}
 			}
 			finally

@@ -22,6 +22,19 @@ namespace DevExpress.XtraEditors.Controls
 		Undo
 	}
 
+	/// <summary>Border of an editor or bar item.</summary>
+	public enum BorderStyles
+	{
+		Default,
+		NoBorder,
+		Simple,
+		Flat,
+		HotFlat,
+		UltraFlat,
+		Style3D,
+		Office2003
+	}
+
 	/// <summary>Whether the text box of a button editor takes typing.</summary>
 	public enum TextEditStyles
 	{

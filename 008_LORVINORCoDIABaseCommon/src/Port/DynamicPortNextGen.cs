@@ -160,7 +160,10 @@ namespace LORVINOR.CoDIA.Base.Common.Port
         {
             Log.Notice(this, "MethodEnter: TriggerSynchronizedPortDeactivate");
 
-            Sequence_SynchronizedPortDeactivate(null);
+            // The sequence is started through the runner; called directly with null it had no context.
+            SequenceContext context = new SequenceContext();
+            context.ContextInformation.SequenceFunction = new SequenceFunction(Sequence_SynchronizedPortDeactivate);
+            CoRoutine.ExecuteSequence(context, new object[0]);
         }
 
         public void TriggerStopResponse(int requestId)

@@ -97,7 +97,15 @@ namespace LORVINOR.PCSW.ComponentLayer.Presentation
             ///<summary>
             ///<para>Check/UnCheck on a RadioGroup.</para>
             ///</summary>
-            SelectChanged
+            SelectChanged,
+
+            ///<summary>
+            ///<para>Names used by the bar view for the commands above.</para>
+            ///</summary>
+            InitBar = Init,
+            AdaptBarIcons = AdaptIcons,
+            UpdateRepositoryLits = UpdateRepositoryItems,
+            SelectedChanged = SelectChanged
         }
 
         /// <summary>

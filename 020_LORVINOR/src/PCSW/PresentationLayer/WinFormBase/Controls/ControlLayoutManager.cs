@@ -20,22 +20,21 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
             public Control Child;
             public Rectangle Bounds;
             public uint Left, Top, Right, Bottom;
+            public Size ReferenceSize;
         }
 
         private readonly Control parent;
         private readonly ArrayList entries = new ArrayList();
-        private Size parentSize;
 
         public ControlLayoutManager(Control parent)
         {
             this.parent = parent;
-            this.parentSize = parent.ClientSize;
             parent.Resize += OnParentResize;
         }
 
         /// <summary>
         /// Adds a child with the percentages its edges follow; the child's present bounds and the
-        /// parent's present size are the reference.
+        /// parent's present size are its reference.
         /// </summary>
         public void Add(IControl control, uint leftAdjustPct, uint topAdjustPct, uint rightAdjustPct, uint bottomAdjustPct)
         {
@@ -59,24 +58,14 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
             entry.Top = Math.Min(topAdjustPct, 100u);
             entry.Right = Math.Min(rightAdjustPct, 100u);
             entry.Bottom = Math.Min(bottomAdjustPct, 100u);
-            // Sizes are measured from the parent's size at the moment of adding.
-            if (entries.Count == 0)
-            {
-                parentSize = parent.ClientSize;
-            }
-            else
-            {
-                Rectangle now = Adjusted(entry, parent.ClientSize);
-                entry.Bounds = new Rectangle(2 * child.Left - now.Left, 2 * child.Top - now.Top,
-                    child.Width - (now.Width - child.Width), child.Height - (now.Height - child.Height));
-            }
+            entry.ReferenceSize = parent.ClientSize;
             entries.Add(entry);
         }
 
         private Rectangle Adjusted(Entry entry, Size size)
         {
-            int dx = size.Width - parentSize.Width;
-            int dy = size.Height - parentSize.Height;
+            int dx = size.Width - entry.ReferenceSize.Width;
+            int dy = size.Height - entry.ReferenceSize.Height;
             int left = entry.Bounds.Left + (int)(dx * entry.Left / 100);
             int top = entry.Bounds.Top + (int)(dy * entry.Top / 100);
             int right = entry.Bounds.Right + (int)(dx * entry.Right / 100);

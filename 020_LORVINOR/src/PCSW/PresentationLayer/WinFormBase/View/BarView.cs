@@ -5,6 +5,7 @@ using LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel;
 using LORVINOR.PCSW.ComponentLayer;
 using LORVINOR.PCSW.ComponentLayer.Data.Arguments;
 using LORVINOR.PCSW.ComponentLayer.Data;
+using Presentation = LORVINOR.PCSW.ComponentLayer.Presentation;
 
 namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.View
 {

@@ -20,17 +20,12 @@ using LORVINOR.PCSW.ComponentLayer;
 using LORVINOR.PCSW.ComponentLayer.Data;
 using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
 using LORVINOR.PCSW.ComponentLayer.Data.Arguments;
-using LORVINOR.PCSW.ComponentLayer.Interface.Data.Presentation;
 using LORVINOR.PCSW.ComponentLayer.Presentation;
 using LORVINOR.PCSW.ComponentLayer.Presentation.Dynamic;
 
-using LORVINOR.PCSW.PresentationLayer.WinForm;
-using LORVINOR.PCSW.PresentationLayer.WinForm.Controls;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
-using LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel.Composite;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel.Generic;
 using LORVINOR.PCSW.PresentationLayer.Binding;
-using LORVINOR.PCSW.PresentationLayer.WinForm.ControllWrapper;
 
 #endregion
 

@@ -1,0 +1,32 @@
+namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Dtm
+{
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// Makes the standard parts of a DTM form.
+	/// </summary>
+	public sealed class GuiControlFactory
+	{
+		private GuiControlFactory()
+		{
+		}
+
+		/// <summary>
+		/// A new status bar.
+		/// </summary>
+		public static StatusBarControl CreateStatusBar()
+		{
+			return new StatusBarControl();
+		}
+
+		/// <summary>
+		/// A new tool tip that is shown also while the form is not active.
+		/// </summary>
+		public static ToolTip CreateToolTip()
+		{
+			ToolTip toolTip = new ToolTip();
+			toolTip.ShowAlways = true;
+			return toolTip;
+		}
+	}
+}
