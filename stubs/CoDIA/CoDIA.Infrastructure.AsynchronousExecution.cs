@@ -358,6 +358,14 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         /// <summary>Raised when a sequence function throws; the sequence then ends with that error.</summary>
         public static event Action<SequenceContext, Exception> SequenceFailed;
 
+        /// <summary>
+        /// When set, a response for a sequence that is not running at that moment is handed to
+        /// this dispatcher (for example one that posts to the UI thread), which must call the
+        /// given action; the sequence then resumes there. A response that comes while the
+        /// sequence is running is still taken at once. Null: resume on the caller's thread.
+        /// </summary>
+        public static Action<Action> ResumeDispatcher;
+
         /// <summary>Number of sequences started and not yet finished.</summary>
         public static int ActiveSequenceCount
         {
@@ -432,7 +440,16 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                     return false;
                 }
             }
-            Resume(context, ToAsyncResult(requestIdentifier, result));
+            AsyncResult asyncResult = ToAsyncResult(requestIdentifier, result);
+            Action<Action> dispatcher = ResumeDispatcher;
+            if (dispatcher != null && !context.Running)
+            {
+                dispatcher(() => Resume(context, asyncResult));
+            }
+            else
+            {
+                Resume(context, asyncResult);
+            }
             return true;
         }
 

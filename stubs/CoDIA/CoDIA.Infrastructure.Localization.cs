@@ -13,7 +13,16 @@ namespace CoDIA.Infrastructure.Localization
     {
         string GetString(LocalizedString text);
 
+        /// <summary>A text given by resource namespace, id and uuid; the default text when the resources have none.</summary>
+        string GetString(string resourceNamespace, string id, string uuid, string defaultText);
+
         Bitmap GetImage(LocalizedImage image);
+    }
+
+    /// <summary>A control that shows its texts in the language of the given culture.</summary>
+    public interface ISupportLanguage
+    {
+        void SetLanguage(IResourceManager resourceManager, CultureInfo cultureInfo);
     }
 
     /// <summary>A text known by category and key, with the default (English) text.</summary>
@@ -41,9 +50,25 @@ namespace CoDIA.Infrastructure.Localization
         /// <summary>The text in the current language (this stand-in has the default language only).</summary>
         public string Text { get { return DefaultText; } }
 
+        /// <summary>True when there is no text.</summary>
+        public bool IsEmpty()
+        {
+            return string.IsNullOrEmpty(DefaultText);
+        }
+
         public override string ToString()
         {
             return DefaultText ?? string.Empty;
+        }
+    }
+
+    /// <summary>A text that is not translated: shown as given in every language.</summary>
+    [Serializable]
+    public class UnlocalizedString : LocalizedString
+    {
+        public UnlocalizedString(string text)
+            : base(string.Empty, string.Empty, string.Empty, text ?? string.Empty, string.Empty)
+        {
         }
     }
 
@@ -138,6 +163,11 @@ namespace CoDIA.Infrastructure.Localization
         public virtual string GetString(LocalizedString text)
         {
             return text == null ? string.Empty : text.Text;
+        }
+
+        public virtual string GetString(string resourceNamespace, string id, string uuid, string defaultText)
+        {
+            return defaultText ?? string.Empty;
         }
 
         public virtual Bitmap GetImage(LocalizedImage image)

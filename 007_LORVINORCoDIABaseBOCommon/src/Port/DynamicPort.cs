@@ -11,14 +11,11 @@ using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.Infrastructure.Tracing;
-using CoDIA.Infrastructure.Tracing.MethodCallTrace;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 
 using CoDIA.Services.AbstractService;
-using CoDIA.Extension.DataTypes.Data;
 
 using LORVINOR.CoDIA.Interface.BusinessLogic;
 using LORVINOR.CoDIA.Interface.Port;

@@ -11,7 +11,7 @@ using CoDIA.Infrastructure.Logging;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
-using CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData;
+using static CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData;
 using CoDIA.Services.Infrastructure.Base.TimerService;
 using LORVINOR.CoDIA.Base.Common.Port;
 using LORVINOR.CoDIA.Interface.Port;

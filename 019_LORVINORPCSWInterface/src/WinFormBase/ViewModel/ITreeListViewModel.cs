@@ -1,4 +1,5 @@
 using System.Collections;
+using LORVINOR.PCSW.Interface.Data;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 
 namespace LORVINOR.PCSW.Interface.WinFormBase.ViewModel
@@ -19,5 +20,8 @@ namespace LORVINOR.PCSW.Interface.WinFormBase.ViewModel
 		void InitNode(ITreeListRepository node);
 		void RemoveNode(ITreeListRepository node);
 		void InitColumns(IListColumnRepository[] columns);
+
+		bool CanClick();
+		void ExecuteClick(ICommand parameter);
 	}
 }
