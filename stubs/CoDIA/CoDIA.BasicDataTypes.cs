@@ -189,6 +189,15 @@ namespace CoDIA.BasicDataTypes
     public interface ILocalizedStringValue
     {
         string Text { get; }
+
+        /// <summary>Namespace of the resources the text is looked up in.</summary>
+        string ResourceNamespace { get; }
+
+        string Id { get; }
+
+        string Uuid { get; }
+
+        string DefaultText { get; }
     }
 
     /// <summary>A text value carried by the services (message titles, progress texts).</summary>
@@ -257,6 +266,75 @@ namespace CoDIA.BasicDataTypes
             return _Text;
         }
     }
+    /// <summary>A boolean value.</summary>
+    [Serializable]
+    public class BooleanValue : CoDIAValue
+    {
+        private readonly bool _Value;
+
+        public BooleanValue(bool value)
+        {
+            _Value = value;
+        }
+
+        public bool Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            BooleanValue other = obj as BooleanValue;
+            return other != null && other._Value == _Value;
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value.GetHashCode();
+        }
+    }
+
+    /// <summary>A list of data object references (e.g. Structure.TopLevelFunctions).</summary>
+    public interface IDataObjectReferenceList
+    {
+        DataObjectReferenceValue[] Value { get; }
+    }
+
+    /// <summary>A list of data object references as a CoDIA value.</summary>
+    [Serializable]
+    public class DataObjectReferenceListValue : CoDIAValue, IDataObjectReferenceList
+    {
+        private readonly DataObjectReferenceValue[] _Value;
+
+        public DataObjectReferenceListValue(params DataObjectReferenceValue[] value)
+        {
+            _Value = value == null ? new DataObjectReferenceValue[0] : (DataObjectReferenceValue[])value.Clone();
+        }
+
+        public DataObjectReferenceValue[] Value
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            foreach (DataObjectReferenceValue reference in _Value)
+            {
+                customHashFields.Add(reference == null ? string.Empty : reference.ToString());
+            }
+        }
+    }
+
     /// <summary>A value holding a culture (e.g. the language of the environment, EnvironmentInformation.LanguageId).</summary>
     public interface ICultureInfoDataType
     {

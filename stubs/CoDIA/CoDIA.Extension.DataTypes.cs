@@ -34,3 +34,21 @@ namespace CoDIA.Extension.DataTypes
         Changed = 6
     }
 }
+
+namespace CoDIA.Extension.DataTypes
+{
+    /// <summary>
+    /// Status of a device function (e.g. a channel or a measurement function) as the device
+    /// model reports it.
+    /// </summary>
+    public enum EStatus
+    {
+        Good,
+        Error,
+        Not_Configured,
+        Enabled,
+        Activated,
+        Performing,
+        Taking
+    }
+}

@@ -152,6 +152,33 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules
 
         public PortConnectClient PortConnectClient { get { return _PortConnectClient; } }
 
+        private MainPortBase _MainPort;
+        private readonly Dictionary<string, string> _ConfigData = new Dictionary<string, string>();
+
+        /// <summary>The main port of the module this port belongs to; set by the host. A main port is its own main port.</summary>
+        public MainPortBase MainPort
+        {
+            get { return _MainPort ?? (this as MainPortBase); }
+            set { _MainPort = value; }
+        }
+
+        /// <summary>Name of this port instance (see <see cref="AbstractPort.InstanceName"/>).</summary>
+        public string PortInstanceName { get { return InstanceName(); } }
+
+        /// <summary>Configuration data of the port (attribute path to value); filled by the host from the module configuration.</summary>
+        public IDictionary<string, string> ConfigData { get { return _ConfigData; } }
+
+        /// <summary>Value of a configuration attribute of the port; null when the configuration has no such attribute.</summary>
+        protected string GetConfigAttribute(string configAttribute)
+        {
+            string value;
+            if (configAttribute != null && _ConfigData.TryGetValue(configAttribute, out value))
+            {
+                return value;
+            }
+            return null;
+        }
+
         public ApplicationServer ApplicationServer
         {
             get { return _ApplicationServer; }

@@ -596,6 +596,20 @@ namespace CoDIA.Infrastructure.AsynchronousExecution.Implementation
     /// <summary>Function the runner calls for a sequence (the generated <c>_Proxy_</c> method).</summary>
     public delegate void SequenceFunction(SequenceContext context);
 
+    /// <summary>Marks a method written as a sequence (the source the sequence proxies are generated from).</summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
+    public sealed class SequenceAttribute : Attribute
+    {
+        public SequenceAttribute() : this(SequenceSynchronizationType.None) { }
+
+        public SequenceAttribute(SequenceSynchronizationType synchronizationType)
+        {
+            SynchronizationType = synchronizationType;
+        }
+
+        public SequenceSynchronizationType SynchronizationType { get; private set; }
+    }
+
     /// <summary>Marks the generated proxy of a sequence.</summary>
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
     public sealed class SequenceImplementationFoundAttribute : Attribute

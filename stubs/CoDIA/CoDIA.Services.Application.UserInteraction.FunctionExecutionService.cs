@@ -163,3 +163,23 @@ namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService
         public FunctionResult(bool useCustomHash) : base(useCustomHash) { }
     }
 }
+
+namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService
+{
+    /// <summary>Documentation class of this namespace; code uses an instance of it as log sender.</summary>
+    public class NamespaceDoc
+    {
+    }
+}
+
+namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService
+{
+    /// <summary>The function asked for is not known to the function execution server.</summary>
+    [System.Serializable]
+    public class FunctionNotFoundException : CoDIA.Infrastructure.Exceptions.CoDIAException
+    {
+        public FunctionNotFoundException() : base("Function not found.") { }
+
+        public FunctionNotFoundException(string message) : base(message) { }
+    }
+}

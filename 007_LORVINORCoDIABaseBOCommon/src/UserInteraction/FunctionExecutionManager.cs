@@ -15,7 +15,6 @@ using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;
 using LORVINOR.CoDIA.Interface.Port;
 using LORVINOR.CoDIA.Interface.BusinessLogic;
 using LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration;
-using LORVINOR.CoDIA.Base.Common.Port.FunctionExecutionService;
 using LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters;
 using LORVINOR.CoDIA.Base.BO.Common.Port;
 using LORVINOR.CoDIA.Base.Common.UserInteraction;

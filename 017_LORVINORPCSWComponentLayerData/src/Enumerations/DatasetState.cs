@@ -22,6 +22,9 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Enumerations
         /// The device data were modified, completely invalid
         /// </summary>
         InvalidModified = 2,
+
+        // No dataset state received yet.
+        INVALID = -1,
     }
 }
 

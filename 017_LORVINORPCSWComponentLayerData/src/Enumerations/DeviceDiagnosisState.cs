@@ -19,7 +19,10 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Enumerations
 
         OutputSignalValid = 4,
 
-        DiagnosisDeactivated = 5
+        DiagnosisDeactivated = 5,
+
+        // No diagnosis received yet.
+        DEVICE_DIAGNOSIS_NOT_PRESENT = -1
 
     }
 

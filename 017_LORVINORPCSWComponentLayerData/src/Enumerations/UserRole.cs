@@ -30,7 +30,15 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Enumerations
         /// <summary>
         /// may change any device param, force status change after consultation of a manufacturers specialized  engineer
         /// </summary>
-        planningEngineer = 3
+        planningEngineer = 3,
+
+        // Device user roles (role byte 0x00 to 0x03 of the device), named by the CoDIA GUI data model.
+        READ = 4,
+        MAINTENANCE = 5,
+        EXPERT = 6,
+        SERVICE = 7,
+
+        UNKNOWN = Unknown
     }
 
 }

@@ -23,6 +23,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration
 		/// changes stored or compared numbers.
 		/// </summary>
 		[LocalizationAttribute("CommonFunction.BO.Types.Enumeration.LogType", "Error", "47F6DDE9-9C7D-4296-A6CE-86A5C28FF46D", "Error", "Type Error.")]
-		Error
+		Error,
+		/// <summary>
+		/// Debug output; added after Error so the numbers above stay unchanged.
+		/// </summary>
+		Debug
 	}
 }

@@ -897,14 +897,14 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 							// A copy is passed so the notification does not share the container's
 							// own dictionary.
 							OnLanguageTextData(args, Helper.CopyDictionary(dataContainer.LabelsAndCaptions),
-											   LocalizedTextType.LABEL);
+											   LocalizedTextType.Label);
 						}
 
 						// Tooltips dirty ?
 						if (dataContainer.ToolTipsDirty)
 						{
 							OnLanguageTextData(args, Helper.CopyDictionary(dataContainer.ToolTips),
-											   LocalizedTextType.TOOLTIP);
+											   LocalizedTextType.Tooltip);
 						}
 
 						// Incident dirty ?

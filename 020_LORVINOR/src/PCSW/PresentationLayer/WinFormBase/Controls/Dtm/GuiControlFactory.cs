@@ -3,7 +3,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Dtm
 	using System.Windows.Forms;
 
 	/// <summary>
-	/// Makes the standard parts of a DTM form.
+	/// Makes the standard parts of a DTM form: status bar, menu bar, tool bar and tool tip.
 	/// </summary>
 	public sealed class GuiControlFactory
 	{
@@ -17,6 +17,22 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Dtm
 		public static StatusBarControl CreateStatusBar()
 		{
 			return new StatusBarControl();
+		}
+
+		/// <summary>
+		/// A new menu bar.
+		/// </summary>
+		public static MenuBarControl CreateMenuBar()
+		{
+			return new MenuBarControl();
+		}
+
+		/// <summary>
+		/// A new tool bar.
+		/// </summary>
+		public static ToolBarControl CreateToolBar()
+		{
+			return new ToolBarControl();
 		}
 
 		/// <summary>

@@ -1,0 +1,146 @@
+// Stand-in for the CoDIA host program, written from this project's callers: it loads the module
+// assemblies named in a configuration file, creates their port classes, connects each required
+// service to the port that provides it as the configuration says, runs the ports' life cycle and
+// shows the modules' controls in a window.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
+using CoDIA.Infrastructure.AsynchronousExecution;
+using CoDIA.Infrastructure.Logging;
+
+namespace Host
+{
+    public static class Program
+    {
+        private static readonly List<DynamicPortBase> ports = new List<DynamicPortBase>();
+        private static readonly List<Control> controls = new List<Control>();
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            XmlDocument config = new XmlDocument();
+            config.Load(args.Length > 0 ? args[0] : Path.Combine(folder, "host.xml"));
+
+            Application.EnableVisualStyles();
+            Form window = new Form { Text = "Device suite host", Width = 1024, Height = 768 };
+            CoRoutine.ResumeDispatcher = action =>
+            {
+                if (window.IsHandleCreated && window.InvokeRequired) window.BeginInvoke(action); else action();
+            };
+
+            foreach (XmlElement module in config.SelectNodes("/Host/Module"))
+            {
+                Load(Assembly.LoadFrom(Path.Combine(folder, module.GetAttribute("Assembly") + ".dll")));
+            }
+            Start(config);
+
+            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+            foreach (Control control in controls)
+            {
+                TabPage page = new TabPage(control.GetType().Name);
+                control.Dock = DockStyle.Fill;
+                page.Controls.Add(control);
+                tabs.TabPages.Add(page);
+            }
+            ListBox list = new ListBox { Dock = DockStyle.Fill };
+            foreach (DynamicPortBase port in ports)
+            {
+                list.Items.Add(port.ModuleName + " / " + port.PortName + (port.IsServicesInitialized ? " (services initialized)" : string.Empty));
+            }
+            if (ports.Count == 0)
+            {
+                list.Items.Add("No module loaded: name the module assemblies in host.xml.");
+            }
+            TabPage portsPage = new TabPage("Ports");
+            portsPage.Controls.Add(list);
+            tabs.TabPages.Add(portsPage);
+            window.Controls.Add(tabs);
+            window.FormClosed += (sender, e) => Stop();
+
+            Application.Run(window);
+            return 0;
+        }
+
+        /// <summary>Creates the port classes and the controls of one module assembly.</summary>
+        private static void Load(Assembly assembly)
+        {
+            foreach (Type type in assembly.GetTypes())
+            {
+                if (type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null)
+                {
+                    continue;
+                }
+                if (typeof(DynamicPortBase).IsAssignableFrom(type))
+                {
+                    DynamicPortBase port = (DynamicPortBase)Activator.CreateInstance(type);
+                    port.ModuleName = assembly.GetName().Name;
+                    // the main port comes first, so that the other ports find it
+                    ports.Insert(port is MainPortBase ? 0 : ports.Count, port);
+                }
+                else if (typeof(Control).IsAssignableFrom(type) && type.IsDefined(typeof(ControlAttribute), false))
+                {
+                    controls.Add((Control)Activator.CreateInstance(type));
+                }
+            }
+        }
+
+        private static DynamicPortBase Find(string portName)
+        {
+            return ports.Find(port => port.PortName == portName || port.GetType().Name == portName);
+        }
+
+        /// <summary>Initializes every port, connects its required services and activates it.</summary>
+        private static void Start(XmlDocument config)
+        {
+            foreach (DynamicPortBase port in ports)
+            {
+                port.PortInitialize();
+            }
+            foreach (DynamicPortBase port in ports)
+            {
+                RequiredServices services = new RequiredServices();
+                foreach (RequiredServiceAttribute required in port.GetType().GetCustomAttributes(typeof(RequiredServiceAttribute), true))
+                {
+                    XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format(
+                        "/Host/Connect[@Port='{0}' and @Alias='{1}']", port.PortName, required.PortAlias));
+                    DynamicPortBase provider = connect == null ? null : Find(connect.GetAttribute("To"));
+                    if (provider != null)
+                    {
+                        services.ConnectService(required.PortAlias, required.ServerType, port, provider);
+                    }
+                    else if (!required.IsOptional)
+                    {
+                        Log.Warn(port, "No port connected for " + port.PortName + " / " + required.PortAlias);
+                    }
+                }
+                port.InitializeServices(services);
+            }
+            foreach (DynamicPortBase port in ports)
+            {
+                MainPortBase mainPort = port as MainPortBase;
+                if (mainPort != null)
+                {
+                    mainPort.StatemachineContribution.RequestModuleActivate(CoRoutine.NewRequestIdentifier());
+                }
+                port.PortConnectClient.RequestActivate(CoRoutine.NewRequestIdentifier());
+            }
+        }
+
+        /// <summary>Deactivates and disposes the ports in reverse order.</summary>
+        private static void Stop()
+        {
+            for (int i = ports.Count - 1; i >= 0; i--)
+            {
+                ports[i].PortConnectClient.RequestDeactivate(CoRoutine.NewRequestIdentifier());
+                ports[i].BeginDispose(CoRoutine.NewRequestIdentifier());
+            }
+        }
+    }
+}
