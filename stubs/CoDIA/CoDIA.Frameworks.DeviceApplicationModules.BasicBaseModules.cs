@@ -168,6 +168,16 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules
         /// <summary>Configuration data of the port (attribute path to value); filled by the host from the module configuration.</summary>
         public IDictionary<string, string> ConfigData { get { return _ConfigData; } }
 
+        /// <summary>The user interface of a control port ([ControlPort]); set by the host before <see cref="PortInitialize"/>.</summary>
+        protected System.Windows.Forms.Control _control;
+
+        /// <summary>The user interface control of the port (null for a port without one); the host sets it.</summary>
+        public System.Windows.Forms.Control PortControl
+        {
+            get { return _control; }
+            set { _control = value; }
+        }
+
         /// <summary>Value of a configuration attribute of the port; null when the configuration has no such attribute.</summary>
         protected string GetConfigAttribute(string configAttribute)
         {

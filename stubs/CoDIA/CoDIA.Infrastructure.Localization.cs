@@ -16,6 +16,9 @@ namespace CoDIA.Infrastructure.Localization
         /// <summary>A text given by resource namespace, id and uuid; the default text when the resources have none.</summary>
         string GetString(string resourceNamespace, string id, string uuid, string defaultText);
 
+        /// <summary>As the four-argument form; the description (translator's note) does not change the text.</summary>
+        string GetString(string resourceNamespace, string id, string uuid, string defaultText, string description);
+
         Bitmap GetImage(LocalizedImage image);
     }
 
@@ -168,6 +171,11 @@ namespace CoDIA.Infrastructure.Localization
         public virtual string GetString(string resourceNamespace, string id, string uuid, string defaultText)
         {
             return defaultText ?? string.Empty;
+        }
+
+        public virtual string GetString(string resourceNamespace, string id, string uuid, string defaultText, string description)
+        {
+            return GetString(resourceNamespace, id, uuid, defaultText);
         }
 
         public virtual Bitmap GetImage(LocalizedImage image)

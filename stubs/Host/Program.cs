@@ -19,7 +19,7 @@ namespace Host
     public static class Program
     {
         private static readonly List<DynamicPortBase> ports = new List<DynamicPortBase>();
-        private static readonly List<Control> controls = new List<Control>();
+        private static readonly List<Type> controls = new List<Type>();
 
         [STAThread]
         public static int Main(string[] args)
@@ -42,9 +42,11 @@ namespace Host
             Start(config);
 
             TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-            foreach (Control control in controls)
+            // the controls are created once their module's ports have started
+            foreach (Type type in controls)
             {
-                TabPage page = new TabPage(control.GetType().Name);
+                Control control = (Control)Activator.CreateInstance(type);
+                TabPage page = new TabPage(type.Name);
                 control.Dock = DockStyle.Fill;
                 page.Controls.Add(control);
                 tabs.TabPages.Add(page);
@@ -86,7 +88,7 @@ namespace Host
                 }
                 else if (typeof(Control).IsAssignableFrom(type) && type.IsDefined(typeof(ControlAttribute), false))
                 {
-                    controls.Add((Control)Activator.CreateInstance(type));
+                    controls.Add(type);
                 }
             }
         }

@@ -7,6 +7,7 @@ using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Services.Application.DataAccess;
+using DataAccessService = CoDIA.Services.Application.DataAccess.DataAccessService;
 using LORVINOR.CoDIA.Base.Common.Data.Arguments;
 using LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration;
 using LORVINOR.CoDIA.Base.Common.Helper;
