@@ -183,3 +183,21 @@ namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService
         public FunctionNotFoundException(string message) : base(message) { }
     }
 }
+
+namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService
+{
+    /// <summary>
+    /// Port initialization data of a GUI port started by a function execution: the handle of the
+    /// function instance the GUI belongs to.
+    /// </summary>
+    [System.Serializable]
+    public class GUIFunctionInitializationData
+    {
+        public GUIFunctionInitializationData(FunctionInstanceHandle functionInstanceHandle)
+        {
+            FunctionInstanceHandle = functionInstanceHandle;
+        }
+
+        public FunctionInstanceHandle FunctionInstanceHandle { get; private set; }
+    }
+}
