@@ -29,6 +29,14 @@ namespace LORVINOR.CoDIA.OCPBase.Printing
         return;
       }
 
+      if (_Pad.PageUnit == GraphicsUnit.Pixel && _Pad.PageScale == 1f)
+      {
+        // Page space is device space: the resolution gives the factors directly.
+        _XPixelsPerMm = _Pad.DpiX / MillimetresPerInch;
+        _YPixelsPerMm = _Pad.DpiY / MillimetresPerInch;
+        return;
+      }
+
       PointF[] points = new PointF[]
       {
         new PointF(0f, 0f),
