@@ -101,8 +101,13 @@ namespace Host
         /// <summary>Initializes every port, connects its required services and activates it.</summary>
         private static void Start(XmlDocument config)
         {
+            foreach (XmlElement setting in config.SelectNodes("/Host/Setting"))
+            {
+                Find(setting.GetAttribute("Port")).ConfigData[setting.GetAttribute("Name")] = setting.GetAttribute("Value");
+            }
             foreach (DynamicPortBase port in ports)
             {
+                port.MainPort = ports.Find(main => main is MainPortBase && main.ModuleName == port.ModuleName) as MainPortBase;
                 port.PortInitialize();
             }
             foreach (DynamicPortBase port in ports)
