@@ -59,6 +59,12 @@ namespace PrireLin.BaseLib.GUI.Presentation.Interfaces
 		void Lock(string error);
 
 		void Unlock();
+
+		/// <summary>Shows the dialog modally at the given position (empty: centred on the screen).</summary>
+		DialogResult ShowDialog(IWin32Window owner, System.Drawing.Rectangle position);
+
+		/// <summary>Position and size of the dialog, kept by the caller to reopen it there.</summary>
+		System.Drawing.Rectangle GetPosition { get; }
 	}
 
 	/// <summary>
