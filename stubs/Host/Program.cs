@@ -13,6 +13,7 @@ using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.I
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.Logging;
+using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 
 namespace Host
 {
@@ -20,6 +21,7 @@ namespace Host
     {
         private static readonly List<DynamicPortBase> ports = new List<DynamicPortBase>();
         private static readonly List<Type> controls = new List<Type>();
+        private static readonly List<Control> shown = new List<Control>();
 
         [STAThread]
         public static int Main(string[] args)
@@ -42,11 +44,14 @@ namespace Host
             Start(config);
 
             TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-            // the controls are created once their module's ports have started
+            // a control without a control port is created once its module's ports have started
             foreach (Type type in controls)
             {
-                Control control = (Control)Activator.CreateInstance(type);
-                TabPage page = new TabPage(type.Name);
+                shown.Add((Control)Activator.CreateInstance(type));
+            }
+            foreach (Control control in shown)
+            {
+                TabPage page = new TabPage(control.GetType().Name);
                 control.Dock = DockStyle.Fill;
                 page.Controls.Add(control);
                 tabs.TabPages.Add(page);
@@ -93,6 +98,11 @@ namespace Host
             }
         }
 
+        private static bool IsControlPort(DynamicPortBase port)
+        {
+            return port.GetType().IsDefined(typeof(ControlPortAttribute), false);
+        }
+
         private static DynamicPortBase Find(string portName)
         {
             return ports.Find(port => port.PortName == portName || port.GetType().Name == portName);
@@ -108,11 +118,22 @@ namespace Host
             foreach (DynamicPortBase port in ports)
             {
                 port.MainPort = ports.Find(main => main is MainPortBase && main.ModuleName == port.ModuleName) as MainPortBase;
+                Type controlType = controls.Find(type => type.Assembly == port.GetType().Assembly);
+                if (IsControlPort(port) && controlType != null)
+                {
+                    // a control port gets its module's control before it initializes
+                    port.PortControl = (Control)Activator.CreateInstance(controlType);
+                    shown.Add(port.PortControl);
+                    controls.Remove(controlType);
+                }
                 port.PortInitialize();
             }
             foreach (DynamicPortBase port in ports)
             {
-                RequiredServices services = new RequiredServices();
+                // a control port runs as a GUI function of the host
+                RequiredServices services = IsControlPort(port)
+                    ? new RequiredServices(new GUIFunctionInitializationData(new FunctionInstanceHandle()))
+                    : new RequiredServices();
                 foreach (RequiredServiceAttribute required in port.GetType().GetCustomAttributes(typeof(RequiredServiceAttribute), true))
                 {
                     XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format(
