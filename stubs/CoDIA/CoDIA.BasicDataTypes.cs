@@ -41,6 +41,43 @@ namespace CoDIA.BasicDataTypes
         }
     }
 
+    /// <summary>A value holding one plain .NET value; equal to another of its type with an equal value.</summary>
+    [Serializable]
+    public abstract class SimpleValue<T> : CoDIAValue
+    {
+        private readonly T _Value;
+
+        protected SimpleValue(T value)
+        {
+            _Value = value;
+        }
+
+        public T Value
+        {
+            get { return _Value; }
+        }
+
+        public override object BoxedValue
+        {
+            get { return _Value; }
+        }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Value);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj != null && obj.GetType() == GetType() && Equals(((SimpleValue<T>)obj)._Value, _Value);
+        }
+
+        public override int GetHashCode()
+        {
+            return _Value == null ? 0 : _Value.GetHashCode();
+        }
+    }
+
     /// <summary>Base of the structured value types.</summary>
     [Serializable]
     public abstract class ValueType : CoDIAValue
@@ -268,40 +305,9 @@ namespace CoDIA.BasicDataTypes
     }
     /// <summary>A boolean value.</summary>
     [Serializable]
-    public class BooleanValue : CoDIAValue
+    public class BooleanValue : SimpleValue<bool>
     {
-        private readonly bool _Value;
-
-        public BooleanValue(bool value)
-        {
-            _Value = value;
-        }
-
-        public bool Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            BooleanValue other = obj as BooleanValue;
-            return other != null && other._Value == _Value;
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value.GetHashCode();
-        }
+        public BooleanValue(bool value) : base(value) { }
     }
 
     /// <summary>A list of data object references (e.g. Structure.TopLevelFunctions).</summary>
@@ -369,343 +375,64 @@ namespace CoDIA.BasicDataTypes
     }
     /// <summary>A text value.</summary>
     [Serializable]
-    public class StringValue : CoDIAValue
+    public class StringValue : SimpleValue<string>
     {
-        private readonly string _Value;
-
-        public StringValue(string value)
-        {
-            _Value = value;
-        }
-
-        public string Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            StringValue other = obj as StringValue;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public StringValue(string value) : base(value) { }
     }
 
     /// <summary>A signed 8-bit value.</summary>
     [Serializable]
-    public class I8Value : CoDIAValue
+    public class I8Value : SimpleValue<sbyte>
     {
-        private readonly sbyte _Value;
-
-        public I8Value(sbyte value)
-        {
-            _Value = value;
-        }
-
-        public sbyte Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            I8Value other = obj as I8Value;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public I8Value(sbyte value) : base(value) { }
     }
 
     /// <summary>A signed 16-bit value.</summary>
     [Serializable]
-    public class I16Value : CoDIAValue
+    public class I16Value : SimpleValue<short>
     {
-        private readonly short _Value;
-
-        public I16Value(short value)
-        {
-            _Value = value;
-        }
-
-        public short Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            I16Value other = obj as I16Value;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public I16Value(short value) : base(value) { }
     }
 
     /// <summary>A signed 32-bit value.</summary>
     [Serializable]
-    public class I32Value : CoDIAValue
+    public class I32Value : SimpleValue<int>
     {
-        private readonly int _Value;
-
-        public I32Value(int value)
-        {
-            _Value = value;
-        }
-
-        public int Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            I32Value other = obj as I32Value;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public I32Value(int value) : base(value) { }
     }
 
     /// <summary>An unsigned 8-bit value.</summary>
     [Serializable]
-    public class U8Value : CoDIAValue
+    public class U8Value : SimpleValue<byte>
     {
-        private readonly byte _Value;
-
-        public U8Value(byte value)
-        {
-            _Value = value;
-        }
-
-        public byte Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            U8Value other = obj as U8Value;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public U8Value(byte value) : base(value) { }
     }
 
     /// <summary>An unsigned 16-bit value.</summary>
     [Serializable]
-    public class U16Value : CoDIAValue
+    public class U16Value : SimpleValue<ushort>
     {
-        private readonly ushort _Value;
-
-        public U16Value(ushort value)
-        {
-            _Value = value;
-        }
-
-        public ushort Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            U16Value other = obj as U16Value;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public U16Value(ushort value) : base(value) { }
     }
 
     /// <summary>An unsigned 32-bit value.</summary>
     [Serializable]
-    public class U32Value : CoDIAValue
+    public class U32Value : SimpleValue<uint>
     {
-        private readonly uint _Value;
-
-        public U32Value(uint value)
-        {
-            _Value = value;
-        }
-
-        public uint Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            U32Value other = obj as U32Value;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public U32Value(uint value) : base(value) { }
     }
 
     /// <summary>A single precision floating point value.</summary>
     [Serializable]
-    public class FloatValue : CoDIAValue
+    public class FloatValue : SimpleValue<float>
     {
-        private readonly float _Value;
-
-        public FloatValue(float value)
-        {
-            _Value = value;
-        }
-
-        public float Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            FloatValue other = obj as FloatValue;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public FloatValue(float value) : base(value) { }
     }
 
     /// <summary>A double precision floating point value.</summary>
     [Serializable]
-    public class DoubleValue : CoDIAValue
+    public class DoubleValue : SimpleValue<double>
     {
-        private readonly double _Value;
-
-        public DoubleValue(double value)
-        {
-            _Value = value;
-        }
-
-        public double Value
-        {
-            get { return _Value; }
-        }
-
-        public override object BoxedValue
-        {
-            get { return _Value; }
-        }
-
-        protected override void OnGetHashData(ArrayList customHashFields)
-        {
-            customHashFields.Add(_Value);
-        }
-
-        public override bool Equals(object obj)
-        {
-            DoubleValue other = obj as DoubleValue;
-            return other != null && Equals(other._Value, _Value);
-        }
-
-        public override int GetHashCode()
-        {
-            return _Value == null ? 0 : _Value.GetHashCode();
-        }
+        public DoubleValue(double value) : base(value) { }
     }
 }
