@@ -1,11 +1,6 @@
 using CoDIA.Extension.DataTypes;
-using CoDIA.Extension.EDDDataTypes.Object;
-using CoDIA.Extension.EDDDataTypes.Object.Implementation;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Implementation;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Implementation;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Interfaces;
 using CoDIA.Extension.Interfaces;
 using CoDIA.Infrastructure;
 using CoDIA.Services;

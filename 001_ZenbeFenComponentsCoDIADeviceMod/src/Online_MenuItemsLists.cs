@@ -1,23 +1,10 @@
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.Interfaces;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Interfaces;
 using CoDIA.Extension.Interfaces;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.Austria;
-using CoDIA.Extension.EDDDataTypes.China;
-using CoDIA.Extension.EDDDataTypes.France;
-using CoDIA.Extension.EDDDataTypes.Germany;
-using CoDIA.Extension.EDDDataTypes.Italy;
-using CoDIA.Extension.EDDDataTypes.UnitedKingDom;
 using CoDIA.Extension.EDDDataTypes.ListItem;
-using CoDIA.Extension.EDDDataTypes.Exceptions;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Compiler;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.DataObjectDeviceApplicationModules;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.DataObjectDeviceApplicationModules.Types;
-using CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules.DataObjectHandling;
 using CoDIA.Infrastructure;
 using CoDIA.Services;
 using ZenbeFen.Components.CoDIA.DeviceModel;
@@ -352,6 +339,88 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_D3_0101_LCR20 {
 			returnList[3] = new ParameterMenuListItem(@"HO_QvValue_1");
 			returnList[4] = new ColumnbreakMenuListItem(0);
 			returnList[5] = new ImageMenuListItem(0, (MenuListItemAttribute)64, new DataObjectReferenceValue(@"HARTOutputPage1_1853822418_1959013128_1_Image"));
+			return returnList;
+		}
+	}
+	
+	/// <summary>
+	/// Pages whose second number is 1959013128 (Communication), in the order the container declares them.
+	/// Communication_1959013128_1852772994_1_MenuItemsList_GlobalDep switches them by the factory switches.
+	/// </summary>
+	internal class Online_Communication_1959013128_1852772994_1_MenuItemsList : IEDDMenuItemsListProvider {
+
+		public MenuListItem[] GetList() {
+			MenuListItem[] returnList = new MenuListItem[4];
+			returnList[0] = new MenuMenuListItem("Online_BluetoothConfiguration_664183269_1959013128_1");
+			returnList[1] = new MenuMenuListItem("Online_HARTConfigPage_1183323515_1959013128_1");
+			returnList[2] = new MenuMenuListItem("Online_HARTInfoPage_1657967317_1959013128_1");
+			returnList[3] = new MenuMenuListItem("Online_HARTOutputPage1_1853822418_1959013128_1");
+			return returnList;
+		}
+	}
+	
+	/// <summary>
+	/// Pages and menus whose second number is 1939043483 (Advanced setup), in the order the container declares them.
+	/// </summary>
+	internal class Online_AdvancedSetup_1939043483_1852772994_1_MenuItemsList : IEDDMenuItemsListProvider {
+
+		public MenuListItem[] GetList() {
+			MenuListItem[] returnList = new MenuListItem[6];
+			returnList[0] = new MenuMenuListItem("Online_AdvancedSetupPage2_45259456_1939043483_1");
+			returnList[1] = new MenuMenuListItem("Online_Administration_441430093_1939043483_1");
+			returnList[2] = new MenuMenuListItem("Online_LinearizationPage_563175377_1939043483_1");
+			returnList[3] = new MenuMenuListItem("Online_CurrentOutputX_830124269_1939043483_1");
+			returnList[4] = new MenuMenuListItem("Online_AdvancedSetupPage_1531487891_1939043483_1");
+			returnList[5] = new MenuMenuListItem("Online_SafetySettings_2119054417_1939043483_1");
+			return returnList;
+		}
+	}
+	
+	/// <summary>
+	/// Wrapper menu with the single safety settings page (second number 2119054417).
+	/// </summary>
+	internal class Online_SafetySettings_2119054417_1939043483_1_MenuItemsList : IEDDMenuItemsListProvider {
+
+		public MenuListItem[] GetList() {
+			MenuListItem[] returnList = new MenuListItem[1];
+			returnList[0] = new MenuMenuListItem("Online_SafetySettingsPage1_19337960_2119054417_1");
+			return returnList;
+		}
+	}
+	
+	/// <summary>
+	/// No parameter is named for this page anywhere; it shows its help image in the second column.
+	/// </summary>
+	internal class Online_AdministrationPage2_1908209063_441430093_1_MenuItemsList : IEDDMenuItemsListProvider {
+
+		public MenuListItem[] GetList() {
+			MenuListItem[] returnList = new MenuListItem[2];
+			returnList[0] = new ColumnbreakMenuListItem(0);
+			returnList[1] = new ImageMenuListItem(0, (MenuListItemAttribute)64, new DataObjectReferenceValue(@"AdministrationPage2_1908209063_441430093_1_Image"));
+			return returnList;
+		}
+	}
+	
+	/// <summary>
+	/// "Additional functions for Compare": holds the compare menu.
+	/// </summary>
+	internal class Online_Compare_MENU_MenuItemsList : IEDDMenuItemsListProvider {
+
+		public MenuListItem[] GetList() {
+			MenuListItem[] returnList = new MenuListItem[1];
+			returnList[0] = new MenuMenuListItem("Online_Additional_Function");
+			return returnList;
+		}
+	}
+	
+	/// <summary>
+	/// "Compare menu" labelled "Linearization": the linearization page.
+	/// </summary>
+	internal class Online_Additional_Function_MenuItemsList : IEDDMenuItemsListProvider {
+
+		public MenuListItem[] GetList() {
+			MenuListItem[] returnList = new MenuListItem[1];
+			returnList[0] = new MenuMenuListItem("Online_LinearizationPage_563175377_1939043483_1");
 			return returnList;
 		}
 	}

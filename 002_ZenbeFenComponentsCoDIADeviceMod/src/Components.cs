@@ -1,10 +1,10 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 
 {
-    using CoDIA.Extension.EDDDataTypes.List;
-    using CoDIA.Extension.EDDDataTypes.ListItem;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-    using CoDIA.Infrastructure.Localization;
+    using global::CoDIA.Extension.EDDDataTypes.List;
+    using global::CoDIA.Extension.EDDDataTypes.ListItem;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
+    using global::CoDIA.Infrastructure.Localization;
 
     /// <summary>
     /// Selection list for the custom table edit mode. Each list entry's second argument must equal

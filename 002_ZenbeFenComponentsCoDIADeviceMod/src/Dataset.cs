@@ -1,7 +1,6 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules;
-    using global::CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework;
     using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 
     /// <summary>Class Dataset is the manifestation of the modules interface CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes.DatasetAttribute</summary>

@@ -6,7 +6,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Extensions;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;

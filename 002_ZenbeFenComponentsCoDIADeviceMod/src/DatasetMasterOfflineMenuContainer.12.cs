@@ -1,7 +1,6 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     using global::CoDIA.Services;
-    using global::CoDIA.Services.Exceptions;
     using global::CoDIA.Extension.DataTypes;
     using global::CoDIA.BasicDataTypes;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;

@@ -3,15 +3,10 @@ using CoDIA.Services;
 using CoDIA.Extension.Services;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.Helper;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Helper;
-using CoDIA.Extension.Frameworks.EDDDataObjects.References;
-using CoDIA.Extension.DeviceApplicationModules.Frameworks.DataStructures;
-using IHARTDeviceModelBase = CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.IHARTDeviceModelBase;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -1,5 +1,4 @@
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectBase;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -4,27 +4,19 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::System.Collections.Generic;
     using global::System.Linq;
     using global::CoDIA;
-    using global::CoDIA.Utils;
     using global::CoDIA.Infrastructure;
     using global::CoDIA.BasicDataTypes;
     using global::CoDIA.Extension;
     using global::CoDIA.Extension.EDDDataTypes;
-    using global::CoDIA.Extension.Interfaces;
     using global::CoDIA.Extension.DataTypes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
     using global::CoDIA.Extension.Frameworks.DataObjects;
-    using global::CoDIA.Extension.Frameworks.DataObjects.CommunicationProtocolActions.Request;
-    using global::CoDIA.Extension.Frameworks.DataObjects.CommunicationProtocols.HART;
-    using global::CoDIA.Extension.Frameworks.DataObjects.CommunicationProtocols.HART.Attributes;
-    using global::CoDIA.Extension.Frameworks.DataObjects.DeviceModel.Attributes;
-    using global::CoDIA.Extension.Frameworks.DataObjects.DeviceModel.Attributes.Index;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-    using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.ApplicationScreenFlowManagement;
     using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
     
     

@@ -1,13 +1,8 @@
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.CommonDataStructure;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.DataElementObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.ValueObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.MethodObjects;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Rules;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

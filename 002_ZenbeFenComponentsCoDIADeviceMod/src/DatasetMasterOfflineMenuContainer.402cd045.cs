@@ -1,23 +1,7 @@
-using CoDIA.Extension.Frameworks.DataObjects.RuntimeUtilities;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.Extraction;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.Framework.Annotations;
-using CoDIA.Extension.Frameworks.DataObjects.Framework.EventLogger;
-using CoDIA.Extension.Frameworks.DataObjects.Interfaces;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.DataTypes;
-using CoDIA.Extension.Frameworks.DataObjects.Framework.StringHandling;
-using CoDIA.Extension.Frameworks.DataObjects.GenericDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.CommandCaching;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.CommandInterface;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Constants;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Creators;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Interfaces;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.RuntimeUtilities;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.CustomDataObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Implementation;
 using CoDIA.Extension.EDDDataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

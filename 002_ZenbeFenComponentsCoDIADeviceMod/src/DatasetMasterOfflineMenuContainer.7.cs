@@ -6,22 +6,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
   using System.Collections.Concurrent;
 	using global::CoDIA.Infrastructure;
 	using global::CoDIA.Services;
-	using global::CoDIA.Extension.Interfaces.MutableDataModel;
 	using global::CoDIA.Extension.EDDDataTypes;
-	using global::CoDIA.Extension.EDDDataTypes.CommonTypes;
-	using global::CoDIA.Extension.EDDDataTypes.StringTypes;
-	using global::CoDIA.Extension.EDDDataTypes.Attributes;
 
 	using global::CoDIA.Extension.Frameworks.DataObjects;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
 	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-	using global::CoDIA.Extension.Frameworks.DataObjects.CommonDataModel;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
-	using global::CoDIA.Extension.Frameworks.DataObjects.DependencyAttributes;
 	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.InternalSupport;
 	
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.RulesAndDependencies.Rules;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 	using global::CoDIA.BasicDataTypes;

@@ -5,11 +5,6 @@ using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.DataModel;
-using CoDIA.Extension.Frameworks.DataObjects.DataTypes.HART;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Common;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.DataModel.DeviceVariables;
-using CoDIA.Extension.Frameworks.DataObjects.Services.DataAccessor;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

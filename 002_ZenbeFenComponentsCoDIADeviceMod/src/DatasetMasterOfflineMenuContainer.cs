@@ -1,5 +1,4 @@
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.Interfaces;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects;
 using DataObjects = CoDIA.Extension.Frameworks.DataObjects;
@@ -13,10 +12,6 @@ using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using DeviceApplicationResources;
-using DeviceModelResources;
-using CoDIA.Extension.Frameworks.EDDDataObjects.ExpressionBase;
-using CoDIA.Extension.Frameworks.EDDDataObjects.AttributeBase;
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	public partial class DatasetMasterOfflineMenuContainer : HARTOfflineDeviceModelBase

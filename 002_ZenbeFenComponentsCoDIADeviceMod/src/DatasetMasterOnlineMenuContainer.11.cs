@@ -5,14 +5,9 @@ using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Findings;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-using CoDIA.Extension.Interfaces.DataObjects;
-using CoDIA.Extension.Interfaces.DataObjects.Framework;
-using CoDIA.Extension.Interfaces.DataObjects.Visitors;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Infrastructure;
 

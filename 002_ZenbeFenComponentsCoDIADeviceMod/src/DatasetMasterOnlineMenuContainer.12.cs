@@ -6,17 +6,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.Infrastructure;
     using global::CoDIA.Extension.Frameworks.DataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
-    using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.ProtocolSpecific;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.ManualSystem;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Collections;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DictionaryReferences;
     using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-    using global::CoDIA.Extension.Interfaces.Application;
 
 
     public partial class DatasetMasterOnlineMenuContainer : HARTOnlineDeviceModelBase

@@ -2,35 +2,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
     using global::CoDIA.Extension.Frameworks.DataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
 #if __CODE_COVERAGE_BUILD
-    using CoDIA_Code_Coverage;
 #endif
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Core.UICollections;
-    using global::CoDIA.Extension.Frameworks.DataObjects.PhysicalUnits;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-    using global::CoDIA.Extension.Frameworks.DataObjects.TransactionProcessor;
     using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.Constraints;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.ConstraintExceptions;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.DataTypes;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.EventArgTypes;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.PropertiesAndMethods;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.RulesAndDependencies;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Interfaces.TransactionProccessor;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Framework;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.StringType;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.EnumeratedType;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.FloatType;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.IntegerType;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.UnsignedIntegerType;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.BitEnumerationType;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceLibrary.EDDXMLDataElements.Misc;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.ProtocolSpecific.HART.Data;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.UICollections.DefaultAxd13UICollections;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Interfaces;
     
     
 public partial class DatasetMasterOnlineMenuContainer : HARTOnlineDeviceModelBase {

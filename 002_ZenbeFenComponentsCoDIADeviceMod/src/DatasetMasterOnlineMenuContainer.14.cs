@@ -1,33 +1,11 @@
 using System;
-using CoDIA.Infrastructure.DeviceApplicationModules.Interfaces;
-using CoDIA.Frameworks.DeviceApplicationModules.Interfaces;
-using CoDIA.Extension.Interfaces.Framework.DeviceApplicationModules.Attributes;
-using CoDIA.Services.RegistryService.Interfaces;
-using CoDIA.Services.RegistryService.Entities;
-using CoDIA.Services.RegistryService.Common.Attributes;
-using CoDIA.Extension.Interfaces.Framework.APX1DynamicDataStructures.Interfaces;
-using CoDIA.Extension.Interfaces.Framework.EDDServices.Interfaces;
-using CoDIA.Extension.Frameworks.EDDServices;
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDSupportingClasses;
-using CoDIA.Extension.Frameworks.EDDDataObjects.EnumDataTypes;
-using CoDIA.Extension.Interfaces.Framework.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-using CoDIA.Extension.DataTypes.BasicEDDDataTypes;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.Frameworks.DataObjects.VariableConstraints.Validation.Attributes;
 using CoDIA.BasicDataTypes;
-using CoDIA.Extension.Interfaces.Framework.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjectContainers.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.VariableConstraints.Validation.Interfaces;
-using CoDIA.Extension.Frameworks.DataObjects.VariableConstraints.Validation.Entities;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.DataTypes;
-using CoDIA.Extension.Frameworks.APX1DynamicDataStructures.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.APX1DynamicDataStructures.EnumDataTypes;
-using APX1EDDTypes = CoDIA.Extension.Frameworks.APX1DynamicDataStructures;
-using DOConstraints = CoDIA.Extension.Frameworks.DataObjects.VariableConstraints;
 using ObjectFramework3 = CoDIA.Extension.Frameworks.DataObjects.Framework;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

@@ -1,6 +1,5 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-    using global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectBase;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
     

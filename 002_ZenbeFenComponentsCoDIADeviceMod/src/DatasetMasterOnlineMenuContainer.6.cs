@@ -1,7 +1,6 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     using System.CodeDom.Compiler;
-    using global::CoDIA.Extension.DataTypes.Frameworks.SharedTypes;
     using global::CoDIA.Extension.EDDDataTypes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;

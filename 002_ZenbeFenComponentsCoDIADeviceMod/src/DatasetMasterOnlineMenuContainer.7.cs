@@ -1,7 +1,4 @@
 using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x;
-using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Parameters.Devcom;
-using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Parameters.Expert;
-using ZenbeFen.Components.CoDIA.EipDiaExternalClassesLibrary;
 
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;

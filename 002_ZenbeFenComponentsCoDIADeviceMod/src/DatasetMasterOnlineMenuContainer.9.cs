@@ -1,16 +1,10 @@
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.ProfiBus;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Framework.HART7;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Framework.Profibus.PA;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.Frameworks.DataObjects.Framework.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.HART.DataTypes.MethodInformation;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.HART.DataTypes;
 using CoDIA.Extension.DataTypes;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

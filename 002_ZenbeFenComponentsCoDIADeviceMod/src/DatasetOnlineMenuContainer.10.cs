@@ -1,25 +1,16 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
-    using global::CoDIA.Base.BasicDateTimeTypes;
-    using global::CoDIA.Base.BasicTypes;
-    using global::CoDIA.Base.BasicValueRepresentations;
-    using global::CoDIA.DeviceApplication.DeviceActions;
-    using global::CoDIA.DeviceApplicationModules.PlugInInterfaces;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
     using global::CoDIA.Extension.EDDDataTypes;
-    using global::CoDIA.Repository.DDHelper.Base;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using System.ComponentModel.Design;
     using System.ComponentModel.Design.Serialization;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Framework.Reflection;
-    using global::CoDIA.Base.BasicArrayTypes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
     using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
     using global::CoDIA.Extension.Frameworks.DataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-    using global::CoDIA.Extension.EDDDataTypes.DD050;
 
     public partial class DatasetOnlineMenuContainer : HARTOnlineSessionBase {
         

@@ -7,7 +7,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.BasicDataTypes;
     using global::CoDIA.Extension.DataTypes;
     using global::CoDIA.Extension.EDDDataTypes;
-    using global::CoDIA.Extension.Interfaces;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;

@@ -2,10 +2,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Constraints;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Values;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Attributes;
     using global::CoDIA.Extension.EDDDataTypes;
 
     

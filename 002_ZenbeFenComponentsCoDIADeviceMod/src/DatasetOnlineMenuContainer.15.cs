@@ -6,16 +6,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using System.Diagnostics.CodeAnalysis;
 	using global::CoDIA.BasicDataTypes;
 	using global::CoDIA.Extension.Frameworks.DataObjects;
-	using global::CoDIA.Extension.Frameworks.DataObjects.ComponentLoad;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
-	using global::CoDIA.Extension.Frameworks.DataObjects.Navigation;
-	using global::CoDIA.Extension.Frameworks.DataObjects.Proxies;
 	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-	using global::CoDIA.Extension.Frameworks.DataObjects.Utils;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-	using global::CoDIA.Extension.Interfaces;
 	
 	public partial class DatasetOnlineMenuContainer : global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.HARTOnlineSessionBase
 	{

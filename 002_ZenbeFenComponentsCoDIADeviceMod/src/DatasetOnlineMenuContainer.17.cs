@@ -1,29 +1,9 @@
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.CommonPractice;
-using CoDIA.Extension.Frameworks.DataObjects.Runtime;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Catalogue;
 using System.ComponentModel;
-using CoDIA.Extension.Frameworks.BaseModules.ComplexValues;
-using CoDIA.Extension.Frameworks.BaseModules.ComplexValues.Constraints;
-using CoDIA.Extension.Frameworks.BaseModules.PhysicalStates;
-using CoDIA.Extension.Frameworks.DataObjects.DataTypes;
-using CoDIA.Extension.Frameworks.DataObjects.DataTypes.Internal;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Universal;
-using CoDIA.Extension.Frameworks.DataObjects.Runtime.Interfaces;
-using CoDIA.Extension.Frameworks.DataObjects.Validation;
-using CoDIA.Extension.Frameworks.DataObjects.ValueTypes;
-using CoDIA.Extension.Frameworks.DataObjects.ValueTypes.Indications;
-using CoDIA.Extension.Frameworks.DataObjects.ValueTypes.Internal;
-using CoDIA.Extension.Frameworks.DataObjects.ValueTypes.Specifics;
-using CoDIA.Extension.Frameworks.DataObjects.ValueTypes.Variables;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Device;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Device.Runtime;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Catalogue.MenuMethods;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.Frameworks.DataObjects.Exceptions;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -1,4 +1,3 @@
-using CoDIA.Utilities;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects;

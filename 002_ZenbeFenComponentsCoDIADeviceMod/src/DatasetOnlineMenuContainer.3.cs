@@ -7,10 +7,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-    using global::CoDIA.Extension.Interfaces.Data;
-    using global::CoDIA.Frameworks.DeviceApplicationModules.Base;
-    using global::CoDIA.Frameworks.DeviceApplicationModules.Interfaces;
-    using global::CoDIA.Frameworks.DeviceApplicationModules.Interfaces.Constraints;
     using global::CoDIA.Infrastructure;
     using global::CoDIA.Services;
     

@@ -23,8 +23,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Sequence),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.SequenceDependencyAttribute("Sequence_SILDeactivationSequence_383853077_1645818079_1_Container", typeof(global::Online_SILDeactivationSequence_383853077_1645818079_1_SequenceDep), new string[] { "Parameters.STD_SWOptionActiveOverview_1", "Parameters.SIL_SILState_1", "Parameters.SIL_WrongSafetyCode_1" }), 
-                new DynamicEDDMenuValueListAttribute("Sequence_SILDeactivationSequence_383853077_1645818079_1_Container", typeof(global::Online_SILDeactivationSequence_383853077_1645818079_1_MenuItemsList)),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.SequenceDependencyAttribute("Sequence_SILDeactivationSequence_383853077_1645818079_1_Container", typeof(Online_SILDeactivationSequence_383853077_1645818079_1_SequenceDep), new string[] { "Parameters.STD_SWOptionActiveOverview_1", "Parameters.SIL_SILState_1", "Parameters.SIL_WrongSafetyCode_1" }), 
+                new DynamicEDDMenuValueListAttribute("Sequence_SILDeactivationSequence_383853077_1645818079_1_Container", typeof(Online_SILDeactivationSequence_383853077_1645818079_1_MenuItemsList)),
                 new NotPrintableAttribute(),
                 new ConstantLabelAttribute("DeviceModelResources", "DeactivateSILWHG", "301d02f8-1410-dafe-7bb6-bdf906a4c4b9", "Deactivate SIL/WHG", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
@@ -38,7 +38,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_LinPage_BaseExpert_387983712_910944468_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_LinPage_BaseExpert_387983712_910944468_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "Linearization", "afbad2e2-18ec-ddd6-808a-90e0ba86a56c", "Linearization", "Tooling Page #10"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -54,7 +54,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_ProbeLengthCorrectionExpert_402517916_212876754_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_ProbeLengthCorrectionExpert_402517916_212876754_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "ProbeLengthCorrection", "011d2015-561c-fe16-07f7-ed5f83465a73", "Probe length correction", "no description available"), 
                 new UserLevelValidityAttribute(2, _String_Parameters_LocalUserLevel)
             };
@@ -71,7 +71,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_LevelSetupPage_435288569_1121424190_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_LevelSetupPage_435288569_1121424190_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "LevelX", "d8f3d8d4-cd46-363e-271c-1f646b46715f", "Level", "Tooling Page #4a"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -88,7 +88,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_PageDeviceCheck_453238662_813642739_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_PageDeviceCheck_453238662_813642739_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "DeviceCheck", "dff1dad7-0994-9996-8c61-2f7b5a3d664a", "Device check", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -104,7 +104,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_SimulationPage1_455046690_396879129_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_SimulationPage1_455046690_396879129_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "SimulationX_1", "dceae8a6-05c3-aaa9-a979-91a459496f66", "Simulation 1", "Tooling Page #44"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -121,7 +121,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Table),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_SafetySettingsExpert_473950043_1828870972_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_SafetySettingsExpert_473950043_1828870972_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "SafetySettingsX", "1f1e2cd8-1cdf-c6d5-ccc5-bbacbac1c2cc", "Safety settings", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -138,7 +138,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_LinPage_TableExpert_490039196_910944468_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_LinPage_TableExpert_490039196_910944468_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "Table", "b4b3b2d5-16dc-e6de-3d18-306356293759", "Table", "Tooling Page #11c"), 
                 new UserLevelValidityAttribute(2, _String_Parameters_LocalUserLevel)
             };
@@ -156,7 +156,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Table),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_CurrentOutputX_510302513_1645818079_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_CurrentOutputX_510302513_1645818079_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "CurrentOutputXY_1", "fcfcd8cd-e3b6-97b3-ac84-b3e69ca8d4a7", "Current output 1", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -173,7 +173,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Table),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_CurrentOutputX_510302513_1645818079_2_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_CurrentOutputX_510302513_1645818079_2_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "CurrentOutputXY_2", "fcfcd8cd-e3b6-97b3-ac84-b3e69ca8d4a8", "Current output 2", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -191,8 +191,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Table),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new DynamicEDDMenuValueListAttribute(typeof(global::Online_FirstEchoFactor_512960353_1828870972_1_MenuItemsList),new bool[]{false},new bool[]{false}),
-                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(global::Online_FirstEchoFactor_512960353_1828870972_1_MenuItemsList_GlobalDep), new string[] { "Parameters.SB_MeasurementMode_1" }), 
+                new DynamicEDDMenuValueListAttribute(typeof(Online_FirstEchoFactor_512960353_1828870972_1_MenuItemsList),new bool[]{false},new bool[]{false}),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Online_FirstEchoFactor_512960353_1828870972_1_MenuItemsList_GlobalDep), new string[] { "Parameters.SB_MeasurementMode_1" }), 
                 new ConstantLabelAttribute("DeviceModelResources", "FirstEchoFactor", "bbf3efee-1885-a3a3-a870-75c4d3b68c83", "First echo factor", "no description available"), 
                 new UserLevelValidityAttribute(3, _String_Parameters_LocalUserLevel)
             };
@@ -209,7 +209,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_CurrentOutput2_Page2_519084924_1443181729_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_CurrentOutput2_Page2_519084924_1443181729_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "CurrentOutputXY_2_2", "2e36cafa-53e2-5013-a4a7-a5ea90bebbdb", "Current output 2-2", "Tooling Page #76.2"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -225,7 +225,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Wizard),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_SILSequenceDistSim_529609700_1522234352_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_SILSequenceDistSim_529609700_1522234352_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "SILWHGConfirmation", "ec264a40-4fd1-ac8a-595b-aae3bbababc8", "SIL/WHG confirmation", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -238,7 +238,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_SimulationExpertPage4_544199914_1119281749_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_SimulationExpertPage4_544199914_1119281749_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "SimulationX_4", "1b17deaf-f1cb-bcd4-d593-c4d4ccaab8a8", "Simulation 4", "no description available"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -256,7 +256,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_CurrentOutput_X_Page1_551403851_510302513_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_CurrentOutput_X_Page1_551403851_510302513_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "CurrentOutputXY_1", "2f34f6ed-62d0-eae2-d779-d3eb8dbbbdd3", "Current output 1", "Tooling Page #16 (CO1) or #17 (CO2)"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -273,7 +273,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_CurrentOutput_X_Page1_551403851_510302513_2_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_CurrentOutput_X_Page1_551403851_510302513_2_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "CurrentOutputXY_2", "2f34f6ed-62d1-eae2-d779-d3eb8dbbbdd3", "Current output 2", "Tooling Page #16 (CO1) or #17 (CO2)"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };
@@ -290,7 +290,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new EDDMenuConstraintAttribute(), 
                 new ConstantEDDMenuStyleAttribute(EnumMenuStyle.Group),
                 new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.Default),
-                new ConstantEDDMenuValueListAttribute(typeof(global::Online_InterfaceSetupPage_556967903_1121424190_1_MenuItemsList)),
+                new ConstantEDDMenuValueListAttribute(typeof(Online_InterfaceSetupPage_556967903_1121424190_1_MenuItemsList)),
                 new ConstantLabelAttribute("DeviceModelResources", "Interface", "bfbbdda2-14ed-d7dc-8a82-93c555382959", "Interface", "Tooling Page #4b"), 
                 new UserLevelValidityAttribute(1, _String_Parameters_LocalUserLevel)
             };

@@ -4,17 +4,12 @@ using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
 
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Containers;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDVariables;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.TypeSystem;
 using CoDIA.Extension.EDDDataTypes;
 
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 
-using CoDIA.Extension.Frameworks.DataObjects.Exceptions;
-using System.Runtime.CompilerServices;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

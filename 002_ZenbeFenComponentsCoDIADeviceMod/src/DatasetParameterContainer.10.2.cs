@@ -23,9 +23,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new ConstantHelpLinkAttribute(@""),
                 new DynamicFloatDefaultAttribute(0f),
                 new ConstantEDDEditDisplayFormatAttribute(@"6.2f"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
                 new DynamicUnitAttribute(@"DeviceModelResources", @"_unit", @"6465706c-c256-2a18-371b-29240d201bf9", @"unit", @"UNIT"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_CalculatedEop_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_CalculatedEop_1_GlobalDep),new string[]{
                     "SU_Length_1"
                 }),
                 new UserLevelValidityAttribute(1)

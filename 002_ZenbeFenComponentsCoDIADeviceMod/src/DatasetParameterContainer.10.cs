@@ -13,17 +13,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 	public partial class DatasetParameterContainer : DataObjectContainerBase
 	{
-		/// <summary>
-		/// The fields below are the parameters that the dependency and refresh lists name by
-		/// string. The compiler does not check those strings, so renaming a field without updating
-		/// every list breaks the link silently.
-		/// </summary>
-		public EDDU32DataObject CurrentOutput_ActInstance;
 		public EDDEnumerated16DataObject DISP_MainMeasDesignation_1;
-		public EDDEnumerated16DataObject DISP_UserLevel_1;
-		public EDDU8DataObject MDI_ModuleAvailable_4;
-		public EDDEnumerated16DataObject SB_MeasurementMode_1;
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 		public EDDBitEnumerated32DataObject STD_LanguagesSupported_1;
 		/// <summary>
 		/// Each Attrs method builds a new array on every call, so no caller shares a decorator set.

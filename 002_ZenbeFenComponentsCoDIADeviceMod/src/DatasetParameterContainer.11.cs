@@ -5,7 +5,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
     using global::CoDIA.Extension.Frameworks.DataObjects.Rules;
-    using global::CoDIA.Extension.Frameworks.DataObjects.Representation;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
@@ -17,10 +16,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     
     public partial class DatasetParameterContainer : DataObjectContainerBase
     {
-        /// <summary>
-        /// Gets or sets the CurrentOutput_ActInstance data object.
-        /// </summary>
-        public EDDU32DataObject CurrentOutput_ActInstance;
 
         /// <summary>
         /// Gets or sets the DISP_IsRestoreAvailable_1 data object.
@@ -59,6 +54,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 
         /// <summary>
         /// Gets or sets the MDI_ModuleAvailable_4 data object.
+        /// Module 4 availability. Four rule classes read it.
         /// </summary>
         public EDDU8DataObject MDI_ModuleAvailable_4;
 
@@ -67,15 +63,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// </summary>
         public EDDU16DataObject MDI_ModuleID_4;
 
-        /// <summary>
-        /// Gets or sets the SB_MeasurementMode_1 data object.
-        /// </summary>
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
 
-        /// <summary>
-        /// Gets or sets the STD_LockingState_1 data object.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
 
         /// <summary>
         /// Builds the attributes for the backlight on/off setting. Every method here follows this

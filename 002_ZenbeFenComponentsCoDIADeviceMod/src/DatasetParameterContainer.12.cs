@@ -13,10 +13,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		#region DatasetParameterContainer - Properties
 
 
-		public EDDU32DataObject CurrentOutput_ActInstance;
-		public EDDU8DataObject MDI_ModuleAvailable_4;
-		public EDDEnumerated16DataObject SB_MeasurementMode_1;
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 
 		#endregion
 

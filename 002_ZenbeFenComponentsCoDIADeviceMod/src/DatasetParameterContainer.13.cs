@@ -29,6 +29,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: edf2641963c2428b57b7d189925ed31c.
+        /// All fields from here to SU_Length_1 feed the unit dependency of HO_SvValue_1, except
+        /// HO_QvAssign_1, SB_MeasurementMode_1 and STD_LockingState_1.
+        /// The DIAG_Unit_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("6c2546a2-0f50-4edb-92d3-02f4b028921b")]
         [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.Centered)]
@@ -45,6 +48,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: a6680d88ce231b4437ce21c3c9ee917f.
+        /// The DIAG_Unit_2 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("3c2bcfcd-82e7-4768-9a54-8d28748b0072")]
         [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.Centered)]
@@ -61,6 +65,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: 5f96537ee54590697dd6b0e023eb314d.
+        /// The TV and SV Assign/Value pairs are listed for refresh by their selector, so a selector
+        /// change reloads them.
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("4f35b124-31b3-4aa5-88c6-9c1ebffb7d5b")]
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("155")]
@@ -122,6 +128,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: ac3589a2e04e39e1c5f66e62ad8a2bd6.
+        /// The LE_EmptyScale_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("aaac9753-ba8b-4b75-987c-9dda6c65ba6f")]
         [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.None)]
@@ -138,6 +145,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: 169be7a4d2b54d221616ebd5cdb473dd.
+        /// The fields from here down are named as dependency sources in the attribute lists below,
+        /// and those string names must stay equal to the field names.
+        /// SU_Length_1 and SU_DecimalPlacesLength_1 feed the length-based settings. The LE_ and SU_
+        /// volume and temperature fields feed only the switch-off value.
+        /// The LE_CstOutputUnit_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("35a8e015-641e-43b5-896f-55c68cfd1632")]
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("142")]
@@ -160,6 +172,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: e8de6a49f09968d7adc6062613bada7a.
+        /// The LE_FullScale_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("095b6d7f-4d3e-471a-a04f-7fdafcdc4120")]
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("184")]
@@ -182,6 +195,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(false).
         /// 
         /// MD5-Statecode: 1a9802da67b1c22b30d4466de49c9bc7.
+        /// The SB_PresentProbeLengthDrag_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("c6c6226f-a1ae-4d33-8673-c63bb07253d8")]
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("98")]
@@ -194,26 +208,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         [global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationAttribute(@"Cmd 124", "Cmd 125")]
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_PresentProbeLengthDrag_1;
         
-        /// <summary>
-        /// Name: Sperrzustand
-        /// 
-        /// Description: Hart Schreibschutz für Parameter
-        /// 
-        /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
-        /// 
-        /// MD5-Statecode: fcbadea7e632b8c331ec00faeacc624c.
-        /// </summary>
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("d48b25cf-3b1c-4594-815a-8be3948361f7")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("202")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantReadCommandAttribute(@"Command_902")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantTransactionNumberAttribute((short)251)]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantWriteCommandAttribute(@"Command_902")]
-        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.None)]
-        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.IsCheckedByRegularExpressionAttribute(false)]
-        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute((byte)2, (byte)3)]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ViewTextAttribute(@"Locking state")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationAttribute(@"Command 902", "Command 902")]
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
         
         /// <summary>
         /// Name: Kundenvolumenskala
@@ -223,6 +217,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: 17e3bb3e09c69a1ce6176d63e2f177c8.
+        /// The SU_CustomVolumeScale_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("d5c1a969-9c24-42ad-8f9a-1108ce5701cb")]
         [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.Centered)]
@@ -239,6 +234,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: d21ec9dc3b00a1f86a60ab3bc437c7be.
+        /// The SU_Temperature_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("b0db846d-30d8-4994-befa-f8f6bf7ba409")]
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("302")]
@@ -261,6 +257,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
         /// 
         /// MD5-Statecode: 63b1c6edefcd01ff9280c0d50427174c.
+        /// The SU_CustomVolumeOffset_1 data object
         /// </summary>
         [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("f09cdf1c-66da-4055-bc7b-8b2179483b2f")]
         [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.Centered)]
@@ -269,27 +266,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         [global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationAttribute(@"", "")]
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SU_CustomVolumeOffset_1;
         
-        /// <summary>
-        /// Name: Längeneinheit
-        /// 
-        /// Description: Längeneinheit für die LR-Option
-        /// 
-        /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
-        /// 
-        /// MD5-Statecode: 5efc6c20cd793306b17f085bc363bb49.
-        /// </summary>
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("e4b93a43-c19f-428d-82a9-596dd02a99cd")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("325")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantReadCommandAttribute(@"Command_205")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantTransactionNumberAttribute((short)326)]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantWriteCommandAttribute(@"Command_205")]
-        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.Centered)]
-        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.IsCheckedByRegularExpressionAttribute(false)]
-        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute((byte)1, (byte)1)]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ViewTextAttribute(@"Length unit")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationAttribute(@"Command 205", "Command 205")]
-        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ToolTipAttribute(@"")]
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
         
         // Method returns the attributes of
         // the data object Level/Volume-Quarternärwert

@@ -17,44 +17,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     {
         #region Fields
 
-        /// <summary>
-        /// Of the settings shown, only HO_QVSelector_1 lists this as a dependency source.
-        /// </summary>
-        public EDDI32DataObject LocalUserLevel;
 
-        public EDDEnumerated16DataObject HO_PVSelector_1;
 
-        public EDDEnumerated16DataObject HO_QVSelector_1;
 
         public EDDU8DataObject HO_PVassign_1;
 
-        public EDDFloatDataObject HO_QvValue_1;
-        public EDDFloatDataObject HO_PvValue_1;
-        public EDDEnumerated16DataObject CO_InputSelector_1;
-        /// <summary>
-        /// All fields from here to SU_Length_1 feed the unit dependency of HO_SvValue_1, except
-        /// HO_QvAssign_1, SB_MeasurementMode_1 and STD_LockingState_1.
-        /// </summary>
-        public EDDEnumerated16DataObject DIAG_Unit_1;
-        public EDDEnumerated16DataObject DIAG_Unit_2;
         public EDDU8DataObject HO_QvAssign_1;
-        public EDDEnumerated16DataObject HO_SVSelector_1;
-        public EDDEnumerated16DataObject LE_CstOutputUnit_1;
-        public EDDFloatDataObject LE_FullScale_1;
-        public EDDFloatDataObject SB_PresentProbeLengthDrag_1;
-        /// <summary>
-        /// The PV and QV selectors both list this as a dependency source.
-        /// </summary>
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
-        /// <summary>
-        /// Every setting here that has a global dependency, except HO_SvValue_1, lists this one
-        /// among its sources.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
-        public EDDEnumerated16DataObject SU_Temperature_1;
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
-		public EDDEnumerated16DataObject SU_Length_1;
         #endregion
 
         #region Attributes

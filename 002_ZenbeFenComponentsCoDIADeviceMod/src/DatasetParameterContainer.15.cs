@@ -22,53 +22,25 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         
         #region DataMembers
         
-        /// <summary>
-        /// Dependency and refresh lists name members by string, and those strings match these field
-        /// names, so renaming a field means updating every list that names it.
-        /// </summary>
-        public EDDI32DataObject LocalUserLevel;
 
-        /// <summary>
-        /// The TV and SV Assign/Value pairs are listed for refresh by their selector, so a selector
-        /// change reloads them.
-        /// </summary>
-        public EDDU8DataObject HO_TvAssign_1;
 
-        public EDDFloatDataObject HO_TvValue_1;
 
-        public EDDU8DataObject HO_SvAssign_1;
 
-        public EDDFloatDataObject HO_SvValue_1;
 
-        public EDDEnumerated16DataObject HO_SVSelector_1;
 
-        public EDDEnumerated16DataObject HO_TVSelector_1;
 
         public EDDEnumerated16DataObject LE_LimiterMode_1;
 
-        public EDDEnumerated16DataObject LE_CstLinType_1;
 
-        public EDDEnumerated16DataObject LE_ErrorMode_1;
 
-        public EDDEnumerated16DataObject LE_CustomUnit_1;
 
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
 
-        /// <summary>
-        /// Every parameter below that has a dependency lists this bit-enumerated locking state as
-        /// an input. The two device-read-only parameters have no dependency.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
 
         public EDDStringASCIIDataObject STD_ENPDeviceTag_1;
 
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
 
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
 
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 
-        public EDDEnumerated16DataObject SU_LevelWithConversion_1;
 
         #endregion
         

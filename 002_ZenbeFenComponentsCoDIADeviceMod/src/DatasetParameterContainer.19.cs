@@ -1,30 +1,16 @@
-using CoDIA.Base.BasicDataTypes;
-using CoDIA.Base.BasicDataTypes.Interfaces.EDDDataTypes.Bit;
-using CoDIA.Base.BasicDataTypes.Interfaces.EDDDataTypes.Enumerated;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.EDDRuleContainer;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Interfaces;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.Interfaces;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Valuetype3PrimitiveConstraints;
-using CoDIA.Extension.Frameworks.DataObjects.SystemStandard;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Interfaces;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Rules;
-using CoDIA.Extension.Frameworks.EDDDataObjects.TypeQualifiersAndEditDisplay;
-using CoDIA.Base.Services.Communication.Interfaces.DataLink.LowLevelDataTypes;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects.DataObjects;
-using CoDIA.Extension.Interfaces.EDDDataTypes;
 
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
@@ -40,7 +26,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// </summary>
         public EDDFloatDataObject CO_Input04mA_1;
 
-        public EDDEnumerated16DataObject LE_CstLinType_1;
 
         public EDDEnumerated16DataObject LE_CT_ActTable_1;
 
@@ -50,25 +35,17 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 
         public EDDFloatDataObject LE_CT_SelectedYpoint_1;
 
-        public EDDFloatDataObject LE_SimulatValue_1;
 
-        public EDDEnumerated16DataObject LE_SimulatMode_1;
 
         public EDDFloatDataObject LE_CT_SelectedXpoint_1;
 
         public EDDFloatDataObject LE_CstEmptyValue_1;
 
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
 
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
 
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
 
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
 
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 
-        public EDDEnumerated16DataObject SU_Length_1;
 
         public EDDEnumerated16DataObject SU_LevelWithConversion_1;
 

@@ -20,9 +20,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
             return new DataObjectDecoratorAttributeBase[]{
                 new CommunicationConfigHARTAttribute(583, true),
                 new ConstantHelpLinkAttribute(@""),
-                new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute(0,UInt32.MaxValue),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.U32MinMaxRule)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_LastLevelChangedDrag_1_GlobalDep)),
+                new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute(0,UInt32.MaxValue),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.U32MinMaxRule)),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_LastLevelChangedDrag_1_GlobalDep)),
                 new ConstantLabelAttribute(@"DeviceModelResources", @"LastLevelChangedDrag", @"bfdfd1a3-1b94-d9cc-eca8-a0f88ae2ccfd", @"Last level changed ", @"indicates the last level ID change"),
                 new UserLevelAttribute(3,4),
             };

@@ -4,18 +4,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using System.Resources;
 
 	using global::CoDIA.Extension;
-	using global::CoDIA.Extension.Attributes;
-	using global::CoDIA.Extension.Exception;
-	using global::CoDIA.Extension.Interfaces;
 	using global::CoDIA.Extension.EDDDataTypes;
-	using global::CoDIA.Extension.Utilities.Common;
-	using global::CoDIA.Extension.Constants.Common;
-	using global::CoDIA.Extension.Constants.Device;
-	using global::CoDIA.Extension.Data.DeviceData;
-	using global::CoDIA.Extension.Exception.Core;
-	using global::CoDIA.Extension.Authentication;
 
-	using global::CoDIA.Extension.DataTypes.Common;
 
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
@@ -23,7 +13,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
 	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Rules;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 
 	public partial class DatasetParameterContainer : global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectContainerBase
@@ -37,11 +26,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			/// </summary>
 			public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDStringASCIIDataObject 	SPV_DiagItem5Timestamp_1;
 			/// <summary>
-			/// Event category of item 4, an 8-bit enumeration. Every item 4 set names it second in
-			/// its dependency, between the timestamp and the union value.
-			/// </summary>
-			public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated8DataObject 	SPV_DiagItem4EventCategory_1;
-			/// <summary>
 			/// Item 5 value, a 32-bit enumeration. It takes DeviceStates_ENUM32 or
 			/// RemedyInformation_ENUM32 values depending on which attribute set applies.
 			/// ConstantU32DefaultAttribute matches this width.
@@ -52,10 +36,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			/// like item 5.
 			/// </summary>
 			public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated32DataObject 	SPV_DiagListItem4Union_1;
-			/// <summary>
-			/// Event category of item 5. Every item 5 set names it second in its dependency.
-			/// </summary>
-			public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated8DataObject 	SPV_DiagItem5EventCategory_1;
 			/// <summary>
 			/// Timestamp of item 4. Every item 4 set names it first in its dependency.
 			/// </summary>

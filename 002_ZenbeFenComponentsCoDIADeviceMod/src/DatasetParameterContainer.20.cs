@@ -1,7 +1,6 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     using System;
-    using global::CoDIA.BasicDataTypes.DataTypes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Constraints;
     using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
@@ -13,7 +12,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-    using global::CoDIA.Extension.Interfaces.ActionPerProtocol;
 
     public partial class DatasetParameterContainer : DataObjectContainerBase
     {
@@ -25,37 +23,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// </summary>
         public EDDEnumerated16DataObject LE_CstLinType_1;
         
-        public EDDEnumerated16DataObject LE_CT_ActTable_1;
         
         public EDDEnumerated16DataObject LE_ErrorMode_1;
         
-        public EDDFloatDataObject LE_CstFullValue_1;
         
-        public EDDEnumerated16DataObject LE_CustomUnit_1;
         
         public EDDEnumerated16DataObject LE_CT_EditMode_1;
         
-        public EDDFloatDataObject LE_CstEmptyValue_1;
         
-        public EDDU8DataObject MDI_ModuleAvailable_1;
 
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
         
-        /// <summary>
-        /// STD_LockingState_1 appears in most dependency lists in this file, so changing its name
-        /// or type affects nearly every parameter here.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
         
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
         
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
         
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
         
-        public EDDEnumerated16DataObject SU_Length_1;
 
-        public EDDEnumerated16DataObject SU_LevelWithConversion_1;
 
         /// <summary>
         /// Decorators for the binary input 2 level function. It uses HART command 435 and input 1

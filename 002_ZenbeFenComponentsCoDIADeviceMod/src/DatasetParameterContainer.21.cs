@@ -1,15 +1,10 @@
 using CoDIA.Extension.DataTypes;
-using CoDIA.Extension.Frameworks.DataObjects.Attributes.EDD;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.EDD;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.EDD.Actions;
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.EDD.Lists;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Base;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
@@ -164,10 +159,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         }
 
         /// <summary>
-        /// Module 2 dependencies refer to this field by the literal string "MDI_ModuleAvailable_2".
-        /// </summary>
-        public EDDU8DataObject MDI_ModuleAvailable_2;
-        /// <summary>
         /// This uses the same HART address layout as module 1. The extra argument 1 is the only
         /// thing that separates module 2's entry from module 1's entry at the same address.
         /// </summary>
@@ -293,10 +284,5 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new UserLevelValidityAttribute(3)
 			};
         }
-        /// <summary>
-        /// The string parameters of both modules name this field by text in their dependencies, so
-        /// renaming it silently breaks those references.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
     }
 }

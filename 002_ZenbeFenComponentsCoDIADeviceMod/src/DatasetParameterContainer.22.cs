@@ -16,21 +16,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		/// <summary>
 		/// Read by the rule classes of module 2. A value of 1 allows display, and 0 makes the rules
 		/// blank their dependents.
+		/// Module 2 dependencies refer to this field by the literal string "MDI_ModuleAvailable_2".
 		/// </summary>
 		public EDDU8DataObject MDI_ModuleAvailable_2;
 		/// <summary>
 		/// Module 3 availability. Seven rule classes read it.
 		/// </summary>
 		public EDDU8DataObject MDI_ModuleAvailable_3;
-		/// <summary>
-		/// Module 4 availability. Four rule classes read it.
-		/// </summary>
-		public EDDU8DataObject MDI_ModuleAvailable_4;
-		/// <summary>
-		/// Only the rules for string parameters read this. They treat enum index 1 together with
-		/// value 0xffff as locked.
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 
 		/// <summary>
 		/// In CommunicationConfigHARTAttribute the second argument is what separates the module

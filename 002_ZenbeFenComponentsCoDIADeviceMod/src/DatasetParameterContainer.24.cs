@@ -20,26 +20,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// Every dependency below lists this instance object first, so renaming it breaks each
         /// "$.Parameters.PulseFrequencyState_ActInstance" path, which is matched by string and not
         /// checked by the compiler.
+        /// The DependencyAttribute lists below name these fields as plain strings, including the
+        /// "$.Parameters." path for PulseFrequencyState_ActInstance. Renaming a field means
+        /// changing every string that names it.
         /// </summary>
         public EDDU32DataObject PulseFrequencyState_ActInstance;
-        /// <summary>
-        /// The fields from here down are named as dependency sources in the attribute lists below,
-        /// and those string names must stay equal to the field names.
-        /// </summary>
-        public EDDEnumerated16DataObject LE_CstOutputUnit_1;
-        public EDDFloatDataObject LE_FullScale_1;
         public EDDEnumerated16DataObject PFS_StateMode_1;
-        public EDDEnumerated16DataObject PFS_LimitCheckSelector_1;
-        public EDDFloatDataObject PFS_StateSwitchOnValue_1;
         public EDDEnumerated16DataObject PFS_StateSimulationMode_1;
-        public EDDFloatDataObject PFS_StateSwitchOffValue_1;
-        public EDDFloatDataObject SB_PresentProbeLengthDrag_1;
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
-        public EDDEnumerated16DataObject SU_Temperature_1;
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
-        public EDDEnumerated16DataObject SU_Length_1;
 
         #region PFS_StateSwitchOffDelay_1
 

@@ -21,32 +21,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     {
         #region global DataObjects
 
-        /// <summary>
-        /// The DependencyAttribute lists below name these fields as plain strings, including the
-        /// "$.Parameters." path for PulseFrequencyState_ActInstance. Renaming a field means
-        /// changing every string that names it.
-        /// </summary>
-        public EDDU32DataObject PulseFrequencyState_ActInstance;
-        /// <summary>
-        /// SU_Length_1 and SU_DecimalPlacesLength_1 feed the length-based settings. The LE_ and SU_
-        /// volume and temperature fields feed only the switch-off value.
-        /// </summary>
-        public EDDEnumerated16DataObject LE_CstOutputUnit_1;
-        public EDDFloatDataObject LE_FullScale_1;
-        public EDDEnumerated16DataObject PFS_StateMode_1;
-        public EDDEnumerated16DataObject PFS_LimitCheckSelector_1;
-        public EDDFloatDataObject SB_PresentProbeLengthDrag_1;
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
-        /// <summary>
-        /// Every setting with a DependencyAttribute below lists STD_LockingState_1, so a change of
-        /// locking state reaches all of them.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
-        public EDDEnumerated16DataObject SU_Temperature_1;
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
-        public EDDEnumerated16DataObject SU_Length_1;
 
         /// <summary>
         /// Builds the attribute set for the hidden failure-mode setting on HART register 1956. The

@@ -1,7 +1,4 @@
 using CoDIA.BasicDataTypes;
-using CoDIA.DataTypes.DisplayRepresentation;
-using CoDIA.DataTypes.EnumeratedDataTypes;
-using CoDIA.Extension.DataTypes.EnumeratedDataTypes;
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
@@ -14,13 +11,9 @@ using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
 using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x;
-using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x_Globals_Dependencies;
-using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x_LocalVariables;
-using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x_Offline_Dependencies;
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     public partial class DatasetParameterContainer : global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectContainerBase {
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumFixDC_1;
         /// <summary>
         /// Hidden field with HART address 556. Its default of 2 lies inside the 1..100 range, and
         /// "6.2f" shows it as "  2.00". Visibility and editing follow SB_MeasurementMode_1 and
@@ -50,12 +43,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// <summary>
         /// These fields are declared here because the SB_UpperMediumFixDC_1 dependency lists name
         /// them.
+        /// This field is named by string in the offline dependency list of SB_IsolatedProbeDiameter_1.
+        /// Keep the name in step with that list.
         /// </summary>
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_IsolatedProbeDiameterDrag_1;
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MeasurementMode_1;
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_IsolatedProbeDiameter_1;
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumDCValueDrag_1;
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_ResetHistoryCtrl_1;
         /// <summary>
         /// The default of 10 must stay within the dynamic range 0..3280.8367. The unit and format
         /// follow the two SU_ settings listed in the dependency.
@@ -74,11 +66,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
             new UserLevelAttribute (3)
           };
         }
-        /// <summary>
-        /// Bit-enumerated value that almost every editable parameter in this file lists as a
-        /// dependency. SB_MapEndX_1, SB_MapEndY_1 and SB_FilteredCapacity_1 do not list it.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
         /// <summary>
         /// Device-read value with a length unit. There is no range, so only the min/max constraint
         /// limits it. It has no dataset affinity and uses UserLevelValidityAttribute rather than
@@ -100,11 +87,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
             new UserLevelValidityAttribute (1)
           };
         }
-        /// <summary>
-        /// SU_DecimalPlacesLength_1 and SU_Length_1 drive the dynamic formats and units of the
-        /// length parameters in this file.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
         /// <summary>
         /// The default of 4 % lies in the 0..100 range. "6.1f" renders it as "   4.0".
         /// </summary>
@@ -141,7 +123,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
             new UserLevelAttribute (3)
           };
         }
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
         /// <summary>
         /// Same shape as SB_MapEndX_1, but it has a constant mV unit and format and no
         /// dependencies. Changing SU_Length_1 therefore never affects it.

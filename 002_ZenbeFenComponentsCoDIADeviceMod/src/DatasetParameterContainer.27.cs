@@ -1,19 +1,17 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-    using CoDIA.Extension.DataTypes.MethodArguments;
-    using CoDIA.Extension.EDDDataTypes;
-    using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-    using CoDIA.Extension.Frameworks.DataObjects.BasicDataObjects.Attributes;
-    using CoDIA.Extension.Frameworks.DataObjects.DataObjects;
-    using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
-    using CoDIA.Extension.Frameworks.DataObjects.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-    using CoDIA.Extension.Frameworks.DataObjects.Rules;
-    using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-    using CoDIA.Extension.Frameworks.EDDDataObjects;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
+    using global::CoDIA.Extension.EDDDataTypes;
+    using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
+    using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects;
+    using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
+    using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
+    using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
+    using global::CoDIA.Extension.Frameworks.DataObjects.Rules;
+    using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
     
     
     /// <summary>
@@ -22,20 +20,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     /// </summary>
     public partial class DatasetParameterContainer : DataObjectContainerBase
     {
-        /// <summary>
-        /// _LocalUserLevel Element
-        /// </summary>
-        public EDDI32DataObject LocalUserLevel;
         
         /// <summary>
         /// _SB_InSafetyDistance_1 Element of SB.InSafetyDistance.1
         /// </summary>
         public EDDEnumerated16DataObject SB_InSafetyDistance_1;
         
-        /// <summary>
-        /// _SB_MapEndX_1 Element of SB.MapEndX.1
-        /// </summary>
-        public EDDFloatDataObject SB_MapEndX_1;
         
         /// <summary>
         /// _SB_MappingRecordingCtrl_1 Element of SB.MappingRecordingCtrl.1
@@ -49,35 +39,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// </summary>
         public EDDEnumerated16DataObject SB_DistanceSelectionCtrl_1;
         
-        /// <summary>
-        /// _SB_CalibrationDistanceMode_1 Element of SB.CalibrationDistanceMode.1
-        /// </summary>
-        public EDDEnumerated16DataObject SB_CalibrationDistanceMode_1;
         
-        /// <summary>
-        /// _SB_TargetingMode_1 Element of SB.TargetingMode.1
-        /// </summary>
-        public EDDEnumerated16DataObject SB_TargetingMode_1;
         
-        /// <summary>
-        /// _SB_TbrEopOn_1 Element of SB.TbrEopOn.1
-        /// </summary>
-        public EDDEnumerated16DataObject SB_TbrEopOn_1;
         
-        /// <summary>
-        /// _STD_LockingState_1 Element of STD.LockingState.1
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
         
-        /// <summary>
-        /// _SU_DecimalPlacesLength_1 Element of SU.DecimalPlacesLength.1
-        /// </summary>
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
         
-        /// <summary>
-        /// _SU_Length_1 Element of SU.Length.1
-        /// </summary>
-        public EDDEnumerated16DataObject SU_Length_1;
         
         /// <summary>
         /// Initialization of _SB_EopEvaluation_1

@@ -23,11 +23,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new NotVisibleAttribute(),
                 new ConstantHelpLinkAttribute(@"SB_MappingEndPointCtrl_1_1.html"),
                 new DynamicFloatDefaultAttribute(0.1f),
-                new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute(0,float.MaxValue),
+                new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute(0,float.MaxValue),
                 new DynamicEDDEditDisplayFormatAttribute(@"6.0f"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
                 new DynamicUnitAttribute(@"DeviceModelResources", @"_unit", @"688e7473-ba5b-6b73-566d-7d2f2d394a5d", @"unit", @"UNIT"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_MappingEndPointCtrl_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_MappingEndPointCtrl_1_GlobalDep),new string[]{
                     "SU_DecimalPlacesLength_1",
                     "SB_DistanceSelectionCtrl_1",
                     "SU_Length_1",

@@ -1,31 +1,17 @@
-using CoDIA.Extension.DataTypes.Interfaces;
 using CoDIA.Extension.EDDDataTypes;
 
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.Compatibility.HART;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.Interfaces;
-using CoDIA.Extension.Frameworks.DataObjects.LogicUI;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.DataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.UI.Attributes;
 
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.LogicServer;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.EDDDataObjects.UI;
 
-using CoDIA.Infrastructure.ExtensionManager;
-using CoDIA.Services.Framework.Device;
-using CoDIA.Services.Framework.DeviceType;
-using CoDIA.Services.Framework.Diagnoser;
-using CoDIA.Services.Framework.PVData;
 
-using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Resources;
 
 #pragma warning disable 109, 1591
 

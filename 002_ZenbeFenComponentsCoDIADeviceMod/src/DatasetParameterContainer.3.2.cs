@@ -20,11 +20,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new CommunicationConfigHARTAttribute(1186),
                 new NotVisibleAttribute(),
                 new ConstantHelpLinkAttribute(@""),
-                new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute(0F,9999F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute(0F,9999F),
                 new ConstantEDDEditDisplayFormatAttribute(@"6.1f"),
                 new ConstantUnitAttribute(@"DeviceModelResources", @"milliVolt_mV", @"7c634227-9097-6cdc-04f8-1905101f290e", @"mV", @"UNIT"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_FixFactFromEwc_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_FixFactFromEwc_1_GlobalDep),new string[]{
                     "SB_FirstEchoMode_1",
                     "STD_LockingState_1"
                 }),

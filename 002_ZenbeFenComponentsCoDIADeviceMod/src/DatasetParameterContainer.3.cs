@@ -331,19 +331,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         }
 
         // Fields
-        public EDDU32DataObject CurrentOutput_ActInstance;
         /// <summary>
         /// The three SPV_DiagItem5 and DiagListItem5 fields are the dependency inputs of the remedy
         /// information rule.
+        /// Event category of item 5. Every item 5 set names it second in its dependency.
         /// </summary>
         public EDDEnumerated8DataObject SPV_DiagItem5EventCategory_1;
-        public EDDEnumerated32DataObject SPV_DiagListItem5Union_1;
-        public EDDStringASCIIDataObject SPV_DiagItem5Timestamp_1;
-        public EDDU16DataObject STD_AccessCode_1;
-        public EDDEnumerated16DataObject STD_UserLevel_1;
-        public EDDStringASCIIDataObject Tag;
         public EDDEnumerated16DataObject SB_AntennaProbeType_1_Local;
-        public EDDEnumerated16DataObject SB_MediumType_1;
         public EDDEnumerated16DataObject SB_MeasurementMode_1_Local;
         /// <summary>
         /// The three offline selectors below share the 0x1c3 or 0x80d3 defaults and drive each

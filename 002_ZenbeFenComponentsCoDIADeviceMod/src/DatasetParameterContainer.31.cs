@@ -13,10 +13,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	public partial class DatasetParameterContainer : DataObjectContainerBase
 	{
-		/// <summary>
-		/// Filled by the refresh set up in SB_ICInstallationCheck_1_Attrs, not written by the user.
-		/// </summary>
-		public EDDEnumerated16DataObject SB_ICInstallationCheckResult_1;
 		
 		/// <summary>
 		/// The refresh list of SB_ICInstallationCheck_1_Attrs names this field, so the parameter
@@ -24,7 +20,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		/// </summary>
 		public EDDEnumerated16DataObject SB_ICInstallationCheck_1;
 		
-		public EDDEnumerated16DataObject SB_EchoHoldOn_1;
 		
 		public EDDEnumerated16DataObject SB_BlockDistanceMeasMode_1;
 		
@@ -38,22 +33,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		/// </summary>
 		public EDDStringASCIIDataObject SB_DebugShortName_1;
 		
-		public EDDEnumerated16DataObject SB_MeasurementMode_1;
 		
-		/// <summary>
-		/// Most parameters in this container list the locking state as a dependency source.
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 
-		/// <summary>
-		/// Drives the dynamic display format of SB_ReferenceEchoPosition_1.
-		/// </summary>
-		public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 		
-		/// <summary>
-		/// The dynamic units of length-based parameters derive from this value.
-		/// </summary>
-		public EDDEnumerated16DataObject SU_Length_1;
 		
 		/// <summary>
 		/// The dependency strings name fields of this container, so a field rename must be mirrored

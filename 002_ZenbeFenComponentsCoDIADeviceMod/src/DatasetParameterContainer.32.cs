@@ -5,13 +5,10 @@ using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Infrastructure.Framework.EDD;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.DataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-using CoDIA.Utilities;
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     /// <summary>
@@ -44,6 +41,19 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// Default 32785 is an enumeration code checked against CalibrationDistanceMode_ENUM16. The
         /// parameter depends only on the locking state, but tank type and medium type name it in
         /// their own dependencies.
+        /// _SB_CalibrationDistanceMode_1 Element of SB.CalibrationDistanceMode.1
+        /// SB_CalibrationDistanceMode_1 is named only in the gas-phase compensation factor's
+        /// dependency list in this file.
+        /// These fields are the targets that the dependency and refresh attributes below name by
+        /// string. Renaming a field means editing those strings too, because the compiler does not
+        /// check them.
+        /// This field is an input to the global dependencies of both SB_CalibrationDistance_1 and
+        /// SB_CalibrationThreshold_1. Both lists refer to it by name.
+        /// The DependencyAttribute lists below refer to these parameters by their field names, so
+        /// the names must stay in step with those strings.
+        /// These five fields are referenced by name, as plain strings, in the DependencyAttribute
+        /// lists below. The compiler does not check those strings, so renaming a field means
+        /// updating every list that names it, or the link is lost without an error.
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SB_CalibrationDistanceMode_1.html")]
@@ -63,6 +73,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// Its offline dependency names the tank type itself together with the other mode
         /// parameters and filter values. A change refreshes the filter floats and the SW option
         /// overview.
+        /// The SB_ and STD_ fields below are named by string in the DependencyAttribute entries, so
+        /// renaming one without updating those strings breaks the link without a compile error.
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SB_TankType_1_1.html")]
@@ -104,6 +116,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// and unit parameters. The process property offline dependency uses the same twelve names
         /// in the same order. The default 33411 is an enumeration code checked by
         /// EDDEnumValidationRule against TargetingMode_ENUM16.
+        /// _SB_TargetingMode_1 Element of SB.TargetingMode.1
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SB_TargetingMode_1.html")]
@@ -171,6 +184,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// <summary>
         /// Medium type has no default attribute. It is named in the dependencies of targeting mode
         /// and process property, and measurement mode refreshes it.
+        /// This parameter describes the medium
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SB_MediumType_1.html")]
@@ -204,6 +218,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// parameters below. That list includes SB_CapacityMeasuringRange_1, which has no field in
         /// this file and is declared only through its _Attrs method. Its block affinity is 3, where
         /// tank type and targeting mode use 1.
+        /// Gets or sets the SB_MeasurementMode_1 data object.
+        /// The PV and QV selectors both list this as a dependency source.
+        /// These fields are the settings that other entries name as dependencies. The dependency
+        /// lists refer to them by string literal, so renaming a field also means changing every
+        /// list that names it. Otherwise the dependency no longer matches any member.
+        /// SB_MeasurementMode_1 appears in the dependency lists of SB_IsolatedProbeDiameter_1,
+        /// SB_ThicknessFromDevice_1 and SB_ThicknessMeasuredWithOtherMeans_1. Any rename must be
+        /// applied to all three string arrays.
+        /// SB_MeasurementMode_1, SU_DecimalPlacesLength_1 and SU_Length_1 are named by string in
+        /// the DependencyAttribute lists below. Renaming one of these fields means editing every
+        /// matching string too, because the compiler does not check those names against the fields.
+        /// The measurement mode is named as a dependency of the block 2 analog input selector.
+        /// These field names are repeated as strings in the DependencyAttribute lists below, so
+        /// renaming a field means updating every matching string by hand.
+        /// Selection of the measurement tasks
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SB_MeasurementMode_1.html")]
@@ -260,6 +289,57 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// UserLevelAttribute, except SU_DecimalPlacesLength_1. A new user-editable parameter would
         /// follow that rule by listing it too. The field is hidden from tools and has no user level
         /// of its own.
+        /// Gets or sets the STD_LockingState_1 data object.
+        /// Name: Sperrzustand
+        ///
+        /// Description: Hart Schreibschutz für Parameter
+        ///
+        /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
+        ///
+        /// MD5-Statecode: fcbadea7e632b8c331ec00faeacc624c.
+        /// Every setting here that has a global dependency, except HO_SvValue_1, lists this one
+        /// among its sources.
+        /// Every parameter below that has a dependency lists this bit-enumerated locking state as
+        /// an input. The two device-read-only parameters have no dependency.
+        /// This is a bit-enumerated object, unlike the other selectors, and it appears in the
+        /// dependency lists of most definitions in this file.
+        /// STD_LockingState_1 appears in most dependency lists in this file, so changing its name
+        /// or type affects nearly every parameter here.
+        /// The string parameters of both modules name this field by text in their dependencies, so
+        /// renaming it silently breaks those references.
+        /// Only the rules for string parameters read this. They treat enum index 1 together with
+        /// value 0xffff as locked.
+        /// Every setting with a DependencyAttribute below lists STD_LockingState_1, so a change of
+        /// locking state reaches all of them.
+        /// Bit-enumerated value that almost every editable parameter in this file lists as a
+        /// dependency. SB_MapEndX_1, SB_MapEndY_1 and SB_FilteredCapacity_1 do not list it.
+        /// _STD_LockingState_1 Element of STD.LockingState.1
+        /// Most parameters in this container list the locking state as a dependency source.
+        /// STD_LockingState_1 is the one field named in the global dependency list of every
+        /// parameter in this file. The offline dependency of SB_MediumGroup_1 is the only list that
+        /// leaves it out. It is a bit-enumerated object, unlike the plain enumerated fields around
+        /// it.
+        /// The STD_LockingState_1 data object
+        /// STD_LockingState_1 is listed in every global dependency of this class except the one for
+        /// SB_ThicknessFromDevice_1. A new parameter meant to follow the locking state has to add this
+        /// name to its own list.
+        /// Nearly every setting lists this bit-enumerated locking state as a dependency, so a
+        /// change here re-evaluates all of them.
+        /// Most parameters in this file name this field as a dependency, so a change here affects
+        /// nearly every attribute set.
+        /// Every confirmation selector in this file lists "STD_LockingState_1" as its dependency,
+        /// so all of them are re-evaluated against the locking state.
+        /// Nearly every current-output setting lists "STD_LockingState_1" as a dependency, so a
+        /// change in locking state re-evaluates all of them. Dependency and refresh lists name
+        /// fields by string, so they must be kept in step with the field names.
+        /// This is the dependency source for the device name, both order codes, clear event list
+        /// and alarm delay. The device-read-only diagnostic entries carry no locking dependency.
+        /// Named as the input of SU_Time_1's dependency.
+        /// This appears in every dependency list below except the output current's.
+        /// This one locking state appears in the dependencies of both diagnostic blocks.
+        /// Every parameter shown that lacks DeviceReadableWritableAttribute(true, false) lists this
+        /// field as a dependency. None of the parameters that carry that attribute list it.
+        /// Indicates whether the device is locked
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDBitEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("STD_LockingState_1.html")]
@@ -269,10 +349,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         [CommunicationConfigHARTAttribute(41)]
         [ConstantLabelAttribute("DeviceModelResources", "DeviceStatus", "aeb1aeca-0fb4-dc85-e670-96abda911c13", "Locking state", "locking state")]
         [HideFromToolsForProcessAttribute]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("d48b25cf-3b1c-4594-815a-8be3948361f7")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("202")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantReadCommandAttribute(@"Command_902")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantTransactionNumberAttribute((short)251)]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantWriteCommandAttribute(@"Command_902")]
+        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.None)]
+        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.IsCheckedByRegularExpressionAttribute(false)]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ViewTextAttribute(@"Locking state")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationAttribute(@"Command 902", "Command 902")]
         public EDDBitEnumerated16DataObject STD_LockingState_1;
         /// <summary>
         /// This is a 32-bit bit-enumeration, the only one in this group. Tank type and measurement
         /// mode refresh it after a change, and the capacitance software revision depends on it.
+        /// SB_ReferenceCurveTSString_1 and SB_ReferenceEnvelopeSave_1 both depend on this field.
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDBitEnumerated32DataObject))]
         [ConstantHelpLinkAttribute("STD_SWOptionActiveOverview_1.html")]
@@ -287,6 +377,23 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// Decimal places is the only user-editable parameter here with user level (1, 3) and block
         /// affinity 2. It has no dependency of its own, but SB_FirstLevelRecognitionArea_1 depends
         /// on it.
+        /// SU_DecimalPlacesLength_1 and SU_Length_1 drive the dynamic formats and units of the
+        /// length parameters in this file.
+        /// _SU_DecimalPlacesLength_1 Element of SU.DecimalPlacesLength.1
+        /// Drives the dynamic display format of SB_ReferenceEchoPosition_1.
+        /// SU_DecimalPlacesLength_1 and SU_Length_1 always appear together, and only in the lists
+        /// of parameters whose default, range, format and unit are the Dynamic kind. The
+        /// Constant-attribute parameters never name them. Keep that pairing when switching a
+        /// parameter between the Constant and Dynamic attributes.
+        /// Every parameter here with a DynamicEDDEditDisplayFormatAttribute lists
+        /// SU_DecimalPlacesLength_1 as a dependency. SB_IsolatedProbeDiameter_1 uses a constant format
+        /// and leaves it out. Switching a parameter between the two format kinds should add or drop
+        /// this name to match.
+        /// Together with SU_Length_1 below, this drives the display of
+        /// SB_CouplingEchoWindowRight_1.
+        /// This field and SU_Length_1 always appear together, and only on parameters whose default,
+        /// format and unit use the Dynamic attribute variants.
+        /// This sets the display format
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SU_DecimalPlacesLength_1.html")]
@@ -306,6 +413,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// and SB_FirstLevelRecognitionArea_1, and in the offline dependencies of tank type,
         /// targeting mode and process property. Renaming this field compiles cleanly but leaves all
         /// of those lists pointing at nothing.
+        /// Name: Längeneinheit
+        ///
+        /// Description: Längeneinheit für die LR-Option
+        ///
+        /// State: showStructuredView(true) showObjectScope(false) showCommunicationConfig(true) showLanguageConsistency(false) showCheckedByVTS(true) showCheckedByCodiaGUI(false) showEDDImportStatus(true) showNotValidInHostDesignSystem(true).
+        ///
+        /// MD5-Statecode: 5efc6c20cd793306b17f085bc363bb49.
+        /// _SU_Length_1 Element of SU.Length.1
+        /// The dynamic units of length-based parameters derive from this value.
+        /// The SU_Length_1 data object
+        /// Every parameter here with a DynamicUnitAttribute lists SU_Length_1 as a dependency. Those
+        /// with a ConstantUnitAttribute in mV or s do not. A parameter moved to a dynamic unit needs
+        /// this name in its dependency list.
+        /// This parameter gives the unit of length for the level, distance and height
         /// </summary>
         [DataObjectPropertyDecoratorAttribute(typeof(EDDEnumerated16DataObject))]
         [ConstantHelpLinkAttribute("SU_Length_1.html")]
@@ -324,13 +445,23 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         [TaskForCommissioningAttribute]
         [UserLevelAttribute(1, 2)]
         [HideFromToolsForProcessAttribute]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUniqueIdAttribute("e4b93a43-c19f-428d-82a9-596dd02a99cd")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantIdentifierAttribute("325")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantReadCommandAttribute(@"Command_205")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantTransactionNumberAttribute((short)326)]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantWriteCommandAttribute(@"Command_205")]
+        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DefaultRowLayoutAttribute(global::CoDIA.Extension.Frameworks.EDDDataObjects.DefaultRowLayout.Centered)]
+        [global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.IsCheckedByRegularExpressionAttribute(false)]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ViewTextAttribute(@"Length unit")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationAttribute(@"Command 205", "Command 205")]
+        [global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ToolTipAttribute(@"")]
         public EDDEnumerated16DataObject SU_Length_1;
         /// <summary>
         /// Each _Attrs method builds and returns a new array on every call, so no caller shares or
         /// alters another's attribute set. Attribute order inside the array has no other meaning
         /// here than grouping.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage]
+        [global::CoDIA.HideCodeFromCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         private static DataObjectDecoratorAttributeBase[] SB_ProcessProperty_1_Attrs()
         {
@@ -376,7 +507,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// from the device and never stored. It has no label attribute and an empty help link. It
         /// depends only on SU_Length_1, the parameter its dynamic unit sits beside.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage()]
+        [global::CoDIA.HideCodeFromCoverage()]
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
         private static DataObjectDecoratorAttributeBase[] SB_DynPosWindowDownView_1_Attrs()
@@ -399,7 +530,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// The default is 1 where the other floats default to 0. There is no unit attribute. The
         /// value depends on measurement mode alone, not on the locking state.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage()]
+        [global::CoDIA.HideCodeFromCoverage()]
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
         private static DataObjectDecoratorAttributeBase[] SB_CalculatedDcValue_1_Attrs()
@@ -423,7 +554,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// The unit is a constant millivolt unit rather than one following SU_Length_1. With format
         /// 6.1f, a value of 0 shows as "   0.0".
         /// </summary>
-        [CoDIA.HideCodeFromCoverage()]
+        [global::CoDIA.HideCodeFromCoverage()]
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
         private static DataObjectDecoratorAttributeBase[] SB_InterfaceCriteriumThreshold_1_Attrs()
@@ -448,7 +579,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// User level 3 alone, with no lower bound, so this mode is offered only at that level. The
         /// default 33020 is checked against RefineMaximaMode_ENUM16.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage]
+        [global::CoDIA.HideCodeFromCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         private static DataObjectDecoratorAttributeBase[] SB_RefineMaximaMode_1_Attrs()
         {
@@ -471,7 +602,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// other parameters. The value is device readable only, has no dependency, and is refreshed
         /// when SU_Length_1 changes.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage]
+        [global::CoDIA.HideCodeFromCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         private static DataObjectDecoratorAttributeBase[] SB_FoundTargets_1_Attrs()
         {
@@ -492,7 +623,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// value depends on the SW option overview rather than on the locking state, since it is
         /// readable only.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage]
+        [global::CoDIA.HideCodeFromCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         private static DataObjectDecoratorAttributeBase[] SB_CapacityModuleSoftwareVersion_1_Attrs()
         {
@@ -512,7 +643,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// The default 315 lies inside the range 0 to 9999 and, with format 6.1f, shows as "
         /// 315.0". User level 3 only, like the other dataset-affinity-3 tuning values.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage]
+        [global::CoDIA.HideCodeFromCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         private static DataObjectDecoratorAttributeBase[] SB_LostContactThreshold_1_Attrs()
         {
@@ -537,7 +668,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// length-unit parameters. The default of 1 lies inside the declared range of 0 to
         /// 656.16797.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage]
+        [global::CoDIA.HideCodeFromCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         private static DataObjectDecoratorAttributeBase[] SB_FirstLevelRecognitionArea_1_Attrs()
         {
@@ -562,7 +693,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// Uses the same pattern as SB_DynPosWindowDownView_1: not persistent, read-only, dynamic
         /// default 0, format 6.2f, and a dependency on the length unit only.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage()]
+        [global::CoDIA.HideCodeFromCoverage()]
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
         private static DataObjectDecoratorAttributeBase[] SB_CalculatedLevel_1_Attrs()
@@ -586,7 +717,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// CapacityMeasuringRange_ENUM16. The field is not visible, yet measurement mode lists it
         /// for refresh.
         /// </summary>
-        [CoDIA.HideCodeFromCoverage()]
+        [global::CoDIA.HideCodeFromCoverage()]
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
         private static DataObjectDecoratorAttributeBase[] SB_CapacityMeasuringRange_1_Attrs()

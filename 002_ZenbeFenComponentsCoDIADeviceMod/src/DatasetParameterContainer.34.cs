@@ -13,16 +13,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     public partial class DatasetParameterContainer : DataObjectContainerBase
     {
-        /// <summary>
-        /// These fields are the settings that other entries name as dependencies. The dependency
-        /// lists refer to them by string literal, so renaming a field also means changing every
-        /// list that names it. Otherwise the dependency no longer matches any member.
-        /// </summary>
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
-        public EDDEnumerated16DataObject SU_Temperature_1;
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
-        public EDDEnumerated16DataObject SU_Length_1;
 
         /// <summary>
         /// The envelope point count is accepted from -2000 to 2000, with a default of 0 in the

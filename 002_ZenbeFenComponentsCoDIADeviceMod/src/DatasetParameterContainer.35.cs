@@ -6,33 +6,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using global::System.Collections.Generic;
 	using global::System.Drawing;
 	using global::System.Reflection;
-    using global::CoDIA.Infrastructure.Framework.Data.Factories;
-  	using global::CoDIA.Infrastructure.Framework.Data.TreeAdapters.Adapters;
-  	using global::CoDIA.Infrastructure.Framework.Services;
-  	using global::CoDIA.Infrastructure.UDD.Factories;
-    using global::CoDIA.Infrastructure.UDD.Interfaces;
-    using global::CoDIA.Infrastructure.WOAS.API;
-  	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Parameters;
-    using global::CoDIA.Extension.Interfaces.Business.CrossParameter.ParameterCatalogue;
-    using global::CoDIA.Extension.Interfaces.DataObjects;
-    using global::CoDIA.Extension.Interfaces.DataObjects.Attributes;
-    using global::CoDIA.Extension.Interfaces.DataObjects.Rules;
-    using global::CoDIA.Extension.Interfaces.Delegates.Response;
-    using global::CoDIA.Extension.Interfaces.Messaging;
-    using global::CoDIA.Extension.Interfaces.Services.ScriptLibaries;
     using global::CoDIA.BasicDataTypes;
-    using global::CoDIA.BasicDataTypes.ResponseCodes;
     using global::CoDIA.Extension.DataTypes;
     using global::CoDIA.Extension.EDDDataTypes;
-    using global::CoDIA.Extension.EDDDataTypes.ENUM16;
-    using global::CoDIA.Extension.EDDDataTypes.GruekLetters;
-    using global::CoDIA.Extension.EDDDataTypes.ENUM8;
-    using global::CoDIA.Extension.EDDDataTypes.Flags;
     using global::CoDIA.Extension.Frameworks.DataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
-    using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Lists;
     using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Rules;
@@ -40,7 +20,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.Extension.Frameworks.EDDDataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-    using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ModuleDesigner;
 	
 	/// <summary>
 	/// Container for Parameters. 

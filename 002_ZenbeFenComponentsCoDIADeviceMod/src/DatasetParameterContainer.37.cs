@@ -5,46 +5,30 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// RefreshParametersAttribute lists further down. The compiler does not check those
         /// strings. Renaming a field here means editing every list that spells its name, or the
         /// link is lost without a build error.
+        /// SB_UpperMediumFixDC_1, SB_IsolatedProbeDiameterDrag_1 and SB_UpperMediumDCValueDrag_1 are
+        /// inputs to SB_IsolatedProbeDiameter_1_OfflineDep. The dependency list names them by string,
+        /// so renaming any of these fields means editing that list too. The compiler will not catch a
+        /// mismatch.
         /// </summary>
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumFixDC_1;
         
-        /// <summary>
-        /// SB_CalibrationDistanceMode_1 is named only in the gas-phase compensation factor's
-        /// dependency list in this file.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_CalibrationDistanceMode_1;
         
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_UpperMediumFixDCRange_1;
         
         /// <summary>
         /// SB_TbrEopOn_1 is both a field here and a parameter with its own attributes below. Its
         /// name is also used as a dependency input by SB_EopReflectionAttenuation_1.
+        /// _SB_TbrEopOn_1 Element of SB.TbrEopOn.1
+        /// Of the attribute sets shown, only SB_EopShift_1 lists this field as a dependency.
         /// </summary>
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_TbrEopOn_1;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MediumType_1;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MeasurementMode_1;
         
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumFixDCExpert_1;
         
-        /// <summary>
-        /// STD_LockingState_1 is the one field named in the global dependency list of every
-        /// parameter in this file. The offline dependency of SB_MediumGroup_1 is the only list that
-        /// leaves it out. It is a bit-enumerated object, unlike the plain enumerated fields around
-        /// it.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
         
-        /// <summary>
-        /// SU_DecimalPlacesLength_1 and SU_Length_1 always appear together, and only in the lists
-        /// of parameters whose default, range, format and unit are the Dynamic kind. The
-        /// Constant-attribute parameters never name them. Keep that pairing when switching a
-        /// parameter between the Constant and Dynamic attributes.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
         
         /// <summary>
         /// Each *_Attrs method builds a new array of new attribute objects on every call, so

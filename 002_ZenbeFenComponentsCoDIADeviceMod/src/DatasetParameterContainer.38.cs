@@ -7,8 +7,6 @@ using CoDIA.Extension.Frameworks.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-using DataObjects.Parameters.HA_5D_DF_0301_LTC5x;
-using DataObjects.Variables.HA_5D_DF_0301_LTC5x;
 using System;
 using CoDIA.Extension.Frameworks.DataObjects;
 

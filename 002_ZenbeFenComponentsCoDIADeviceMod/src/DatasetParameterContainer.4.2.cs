@@ -23,13 +23,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new ConstantHelpLinkAttribute(@"SB_DistanceSelectionCtrl_1_1.html"),
                 new ConstantU16DefaultAttribute(32862),
                 new DynamicEDDEnumeratedListAttribute(typeof(DistanceSelectionCtrl_ENUM16_WithLegend)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_DistanceSelectionCtrl_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule)),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_DistanceSelectionCtrl_1_GlobalDep),new string[]{
                     "SB_MeasurementMode_1",
                     "STD_LockingState_1",
                     "SB_TargetingMode_1"
                 }),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute(3000,
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute(3000,
                     new string[]{
                         "SB_DistanceSelectionCtrl_1",
                         "SB_EmptyCapacity_1",

@@ -8,9 +8,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 
 	using global::CoDIA.Services;
 
-	using global::CoDIA.Extension.Framework.Services;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.EDDDataTypes;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 
 	#endregion
@@ -24,10 +22,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	{
 		#region - Definitions -
 
-		/// <summary>
-		/// The LocalUserLevel data object
-		/// </summary>
-		public EDDI32DataObject LocalUserLevel;
 		/// <summary>
 		/// The CO_PowerOnMode_1 data object
 		/// </summary>
@@ -61,57 +55,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		/// </summary>
 		public EDDEnumerated16DataObject CO_FailsafeMode_1;
 		/// <summary>
-		/// The DIAG_Unit_1 data object
-		/// </summary>
-		public EDDEnumerated16DataObject DIAG_Unit_1;
-		/// <summary>
-		/// The DIAG_Unit_2 data object
-		/// </summary>
-		public EDDEnumerated16DataObject DIAG_Unit_2;
-		/// <summary>
-		/// The LE_LimitLo_1 data object
-		/// </summary>
-		public EDDFloatDataObject LE_LimitLo_1;
-		/// <summary>
-		/// The LE_EmptyScale_1 data object
-		/// </summary>
-		public EDDFloatDataObject LE_EmptyScale_1;
-		/// <summary>
-		/// The LE_CstOutputUnit_1 data object
-		/// </summary>
-		public EDDEnumerated16DataObject LE_CstOutputUnit_1;
-		/// <summary>
 		/// The LE_LimitHi_1 data object
 		/// </summary>
 		public EDDFloatDataObject LE_LimitHi_1;
-		/// <summary>
-		/// The LE_FullScale_1 data object
-		/// </summary>
-		public EDDFloatDataObject LE_FullScale_1;
-		/// <summary>
-		/// The SB_PresentProbeLengthDrag_1 data object
-		/// </summary>
-		public EDDFloatDataObject SB_PresentProbeLengthDrag_1;
-		/// <summary>
-		/// The STD_LockingState_1 data object
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
-		/// <summary>
-		/// The SU_CustomVolumeScale_1 data object
-		/// </summary>
-		public EDDFloatDataObject SU_CustomVolumeScale_1;
-		/// <summary>
-		/// The SU_Temperature_1 data object
-		/// </summary>
-		public EDDEnumerated16DataObject SU_Temperature_1;
-		/// <summary>
-		/// The SU_CustomVolumeOffset_1 data object
-		/// </summary>
-		public EDDFloatDataObject SU_CustomVolumeOffset_1;
-		/// <summary>
-		/// The SU_Length_1 data object
-		/// </summary>
-		public EDDEnumerated16DataObject SU_Length_1;
 
 		#endregion
 
@@ -130,21 +76,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// identical. For example, adding a watched parameter here but not there would let one
 			// trim value be edited while the other is held.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.NotPersistentAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)186), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@""), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (20f), 
-				new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (18f, 22f), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"364f5d37-3f33-0704-f8f6-113403f72528", @"mA", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_TrimValueHi_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.NotPersistentAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)186), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@""), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (20f), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (18f, 22f), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"364f5d37-3f33-0704-f8f6-113403f72528", @"mA", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_TrimValueHi_1_GlobalDep)), new string[] {
 					@"CO_AdjustMode_1", 
 					@"CO_SimulationMode_1", 
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"TrimValueHigh", @"713d433a-bc7e-7d56-7158-7b905271648b", @"Trim value high", @"Upper trim value for adjustment (around 20mA)"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)3)};
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"TrimValueHigh", @"713d433a-bc7e-7d56-7158-7b905271648b", @"Trim value high", @"Upper trim value for adjustment (around 20mA)"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)3)};
 		}
 
 		/// <summary>
@@ -161,15 +107,15 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// renaming a field without updating the string breaks the link with no build error.
 			// The "6.3f" format shows three decimals at width six, so 12.5 is shown as "12.500".
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)191), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_Input04mA_1_1.html"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.DynamicFloatDefaultAttribute (0f), 
-				new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute (float.MinValue, float.MaxValue), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.3f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.DynamicUnitAttribute (@"DeviceModelResources", @"_unit", @"79162f27-8055-edea-10d6-04effc252a32", @"unit", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_Input04mA_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)191), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_Input04mA_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.DynamicFloatDefaultAttribute (0f), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute (float.MinValue, float.MaxValue), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.3f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.DynamicUnitAttribute (@"DeviceModelResources", @"_unit", @"79162f27-8055-edea-10d6-04effc252a32", @"unit", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_Input04mA_1_GlobalDep)), new string[] {
 					@"LE_CstOutputUnit_1", 
 					@"LE_EmptyScale_1", 
 					@"LE_FullScale_1", 
@@ -184,10 +130,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 					@"DIAG_Unit_1", 
 					@"DIAG_Unit_2", 
 					@"CO_ZoomMode_1"}), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(3), _String_UpDownloadDatasetParameter), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"4mAValue", @"71405127-a06b-787c-7d0a-d4f202e314ea", @"4 mA value", @"Input value that yields either 0mA (4-wire only) or 4mA output current "), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"4mAValue_TT", @"395d314c-959b-8371-761a-2d2cd106ef24", @"Enter 4 mA value", @"Input value that yields either 0mA (4-wire only) or 4mA output current "), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(3), _String_UpDownloadDatasetParameter), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"4mAValue", @"71405127-a06b-787c-7d0a-d4f202e314ea", @"4 mA value", @"Input value that yields either 0mA (4-wire only) or 4mA output current "), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"4mAValue_TT", @"395d314c-959b-8371-761a-2d2cd106ef24", @"Enter 4 mA value", @"Input value that yields either 0mA (4-wire only) or 4mA output current "), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
 		}
 
 		/// <summary>
@@ -204,19 +150,19 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// 65535, or text that is not a number, throws when the attribute array is built, not
 			// at compile time.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)184), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_SimulationMode_1_1.html"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantU16DefaultAttribute (UInt16.Parse(@"33004")), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEnumeratedListAttribute (typeof(OffOn_ENUM16)), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule))), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_SimulationMode_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)184), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_SimulationMode_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantU16DefaultAttribute (UInt16.Parse(@"33004")), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEnumeratedListAttribute (typeof(OffOn_ENUM16)), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule))), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_SimulationMode_1_GlobalDep)), new string[] {
 					@"CO_AdjustMode_1", 
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute (new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute (new string[] {
 					@"CO_SimulationValue_1"}), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"46_SimulationCurrentOutputX_1", @"433fe888-f0e5-ad9f-e5c9-be16e7eef9ef", @"Simulation current output 1 (46)", @"(Off) if simulation is off, (On) if simulation is active."), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"SimulationCurrentOutputX_TT", @"dec7c18c-0cf1-c3ee-f8d3-ef11c1e3cecb", @"Switch the simulation of the current output on and off", @"(Off) if simulation is off, (On) if simulation is active."), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"46_SimulationCurrentOutputX_1", @"433fe888-f0e5-ad9f-e5c9-be16e7eef9ef", @"Simulation current output 1 (46)", @"(Off) if simulation is off, (On) if simulation is active."), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"SimulationCurrentOutputX_TT", @"dec7c18c-0cf1-c3ee-f8d3-ef11c1e3cecb", @"Switch the simulation of the current output on and off", @"(Off) if simulation is off, (On) if simulation is active."), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
 		}
 
 		/// <summary>
@@ -231,22 +177,22 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// range check. It shares the 3.59 to 22.5 range with CO_PowerOnValue_1, so a change to
 			// the current limits normally belongs in both. With "6.2f", 22.5 is shown as " 22.50".
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)178), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_FailsafeValue_1_1.html"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (22.5f), 
-				new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (3.59f, 22.5f), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"6a4f2155-9e63-0703-16f6-0b24f311283e", @"mA", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_FailsafeValue_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)178), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_FailsafeValue_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (22.5f), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (3.59f, 22.5f), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"6a4f2155-9e63-0703-16f6-0b24f311283e", @"mA", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_FailsafeValue_1_GlobalDep)), new string[] {
 					@"CO_FailsafeMode_1", 
 					@"CO_OperatingMode_1", 
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(7), _String_UpDownloadDatasetParameter), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"35_FailureCurrent", @"fce3b57c-18ae-345f-556a-6f916f6b7b69", @"Failure current (35)", @"Custom failsafe value"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"FailureCurrent_TT", @"d8c380a9-cb83-706f-8b69-70675c7a9d9f", @"Enter current output value in alarm condition", @"Custom failsafe value"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(7), _String_UpDownloadDatasetParameter), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"35_FailureCurrent", @"fce3b57c-18ae-345f-556a-6f916f6b7b69", @"Failure current (35)", @"Custom failsafe value"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"FailureCurrent_TT", @"d8c380a9-cb83-706f-8b69-70675c7a9d9f", @"Enter current output value in alarm condition", @"Custom failsafe value"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
 		}
 
 		/// <summary>
@@ -266,24 +212,24 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// settings both list this setting among their dependencies, so changing its
 			// enumeration affects them too.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)183), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_OperatingMode_1_1.html"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantU16DefaultAttribute (UInt16.Parse(@"32780")), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDEnumeratedListAttribute (typeof(CurrentOperatingMode_ENUM16_WithLegend)), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule))), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_OperatingMode_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)183), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_OperatingMode_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantU16DefaultAttribute (UInt16.Parse(@"32780")), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDEnumeratedListAttribute (typeof(CurrentOperatingMode_ENUM16_WithLegend)), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule))), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_OperatingMode_1_GlobalDep)), new string[] {
 					@"LocalUserLevel", 
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute (new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute (new string[] {
 					@"CO_AdjustMode_1"}), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_OperatingMode_1_OfflineDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_OperatingMode_1_OfflineDep)), new string[] {
 					@"CO_AdjustMode_1", 
 					@"LE_LimitLo_1", 
 					@"LE_LimitHi_1"}), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(7), _String_UpDownloadDatasetParameter), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"32_CurrentSpan", @"e6d2b117-a943-405b-586c-8b9a6878767c", @"Current span (32)", @"Operating mode (current range) 4-20mA, 4-20mA NAMUR, etc."), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"CurrentSpan_TT", @"bea32155-7da6-757b-6978-828068559c88", @"Select current range for process value output and upper/lower level for alarm signal", @"Operating mode (current range) 4-20mA, 4-20mA NAMUR, etc."), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(7), _String_UpDownloadDatasetParameter), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"32_CurrentSpan", @"e6d2b117-a943-405b-586c-8b9a6878767c", @"Current span (32)", @"Operating mode (current range) 4-20mA, 4-20mA NAMUR, etc."), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute (@"DeviceModelResources", @"CurrentSpan_TT", @"bea32155-7da6-757b-6978-828068559c88", @"Select current range for process value output and upper/lower level for alarm signal", @"Operating mode (current range) 4-20mA, 4-20mA NAMUR, etc."), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
 		}
 
 		/// <summary>
@@ -298,21 +244,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// CO_FailsafeValue_1. This setting has a label but no help text, unlike the failsafe
 			// value.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)194), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_PowerOnValue_1_1.html"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (3.6f), 
-				new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (3.59f, 22.5f), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"64214f63-7c30-15fb-15e4-1315fe1c312e", @"mA", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_PowerOnValue_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)194), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_PowerOnValue_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (3.6f), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (3.59f, 22.5f), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"64214f63-7c30-15fb-15e4-1315fe1c312e", @"mA", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_PowerOnValue_1_GlobalDep)), new string[] {
 					@"CO_OperatingMode_1", 
 					@"CO_PowerOnMode_1", 
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(7), _String_UpDownloadDatasetParameter), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"StartUpCurrent", @"e5df1545-9d85-6e80-7c5d-647060769394", @"Start-up current", @"Custom startup value for output current"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(7), _String_UpDownloadDatasetParameter), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"StartUpCurrent", @"e5df1545-9d85-6e80-7c5d-647060769394", @"Start-up current", @"Custom startup value for output current"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)2)};
 		}
 
 		/// <summary>
@@ -329,15 +275,15 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// changed. The 3.59 default equals the lower bound used by the failsafe and start-up
 			// currents.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.EDDDataObjects.DeviceReadableWritableAttribute (true, false), 
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)173, true), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_OutValue_1_1.html"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (3.59f), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"46efeff5-3a36-12ec-0402-1a24fce01b36", @"mA", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"OutputCurrentX_1", @"61815856-bf84-5680-6b69-76a26e5a454a", @"Output current 1", @"Most recent output current (prior to adjustment)"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute (1)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceReadableWritableAttribute (true, false), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)173, true), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_OutValue_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (3.59f), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"46efeff5-3a36-12ec-0402-1a24fce01b36", @"mA", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"OutputCurrentX_1", @"61815856-bf84-5680-6b69-76a26e5a454a", @"Output current 1", @"Most recent output current (prior to adjustment)"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute (1)};
 		}
 
 		/// <summary>
@@ -354,21 +300,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// must match CO_TrimValueHi_1 so that both trim values are enabled and disabled
 			// together.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.NotPersistentAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)187), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@""), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (4f), 
-				new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (3f, 5f), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"364f5d37-3f33-0704-f8f6-113403fb2b28", @"mA", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_TrimValueLo_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.NotPersistentAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)187), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.NotVisibleAttribute (), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@""), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (4f), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (3f, 5f), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"364f5d37-3f33-0704-f8f6-113403fb2b28", @"mA", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_TrimValueLo_1_GlobalDep)), new string[] {
 					@"CO_AdjustMode_1", 
 					@"CO_SimulationMode_1", 
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"TrimValueLow", @"713d433a-bc7e-7d56-7158-7b9056777829", @"Trim value low", @"Lower trim value for adjustment (around 4mA)"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)3)};
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"TrimValueLow", @"713d433a-bc7e-7d56-7158-7b9056777829", @"Trim value low", @"Lower trim value for adjustment (around 4mA)"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)3)};
 		}
 
 		/// <summary>
@@ -382,16 +328,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// values, and the default of 1 sits inside it. "6.3f" shows 1 as " 1.000". Unlike most
 			// settings here, its only dependency is STD_LockingState_1.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)189), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@""), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (1f), 
-				new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (-2f, 2f), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.3f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_CorrGain_1_GlobalDep)), new string[] {
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)189), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@""), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantFloatDefaultAttribute (1f), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute (-2f, 2f), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.3f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute ((typeof(CO_CorrGain_1_GlobalDep)), new string[] {
 					@"STD_LockingState_1"}), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(1), _String_UpDownloadDatasetParameter), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)3)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DatasetAffinityAttribute ((Byte)(1), _String_UpDownloadDatasetParameter), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelAttribute ((byte)1, (byte)3)};
 		}
 
 		/// <summary>
@@ -405,14 +351,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			// flag and validity attribute. Unlike CO_OutValue_1, it declares no default, so
 			// nothing here supplies an initial value.
 			return new DataObjectDecoratorAttributeBase[] {
-				new CoDIA.Extension.Frameworks.EDDDataObjects.DeviceReadableWritableAttribute (true, false), 
-				new CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)181, true), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_MeasuredValue_1_1.html"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"6a4f2155-a567-fe0a-1808-0a23f311283e", @"mA", @"UNIT"), 
-				new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
-				new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"MeasuredCurrentX_1", @"f9d6b18b-02ba-9959-8980-89895d3c8b98", @"Measured current 1", @"Effective current measured at outupt of IO module (including adjustment)"), 
-				new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute (1)};
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.DeviceReadableWritableAttribute (true, false), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes.CommunicationConfigHARTAttribute ((short)181, true), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpLinkAttribute (@"CO_MeasuredValue_1_1.html"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEditDisplayFormatAttribute (@"6.2f"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute (@"DeviceModelResources", @"mA_mA", @"6a4f2155-a567-fe0a-1808-0a23f311283e", @"mA", @"UNIT"), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute ((typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule)), (float)0.00001F), 
+				new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute (@"DeviceModelResources", @"MeasuredCurrentX_1", @"f9d6b18b-02ba-9959-8980-89895d3c8b98", @"Measured current 1", @"Effective current measured at outupt of IO module (including adjustment)"), 
+				new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute (1)};
 		}
 		#endregion
 	}

@@ -10,13 +10,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
   public partial class DatasetParameterContainer : global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectContainerBase
   {
-    /// <summary>
-    /// SB_UpperMediumFixDC_1, SB_IsolatedProbeDiameterDrag_1 and SB_UpperMediumDCValueDrag_1 are
-    /// inputs to SB_IsolatedProbeDiameter_1_OfflineDep. The dependency list names them by string,
-    /// so renaming any of these fields means editing that list too. The compiler will not catch a
-    /// mismatch.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumFixDC_1;
 
     /// <summary>
     /// SB_CalibrationDistance_1 names this field in its RefreshParametersAttribute, so a change to
@@ -24,24 +17,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     /// </summary>
     public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_CalibrationWindowSize_1;
 
-    /// <summary>
-    /// This field is an input to the global dependencies of both SB_CalibrationDistance_1 and
-    /// SB_CalibrationThreshold_1. Both lists refer to it by name.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_CalibrationDistanceMode_1;
 
-    /// <summary>
-    /// This field is named by string in the offline dependency list of SB_IsolatedProbeDiameter_1.
-    /// Keep the name in step with that list.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_IsolatedProbeDiameterDrag_1;
 
-    /// <summary>
-    /// SB_MeasurementMode_1 appears in the dependency lists of SB_IsolatedProbeDiameter_1,
-    /// SB_ThicknessFromDevice_1 and SB_ThicknessMeasuredWithOtherMeans_1. Any rename must be
-    /// applied to all three string arrays.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MeasurementMode_1;
 
     /// <summary>
     /// This field is named by string in the offline dependency list of SB_IsolatedProbeDiameter_1,
@@ -49,27 +26,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     /// </summary>
     public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumDCValueDrag_1;
 
-    /// <summary>
-    /// STD_LockingState_1 is listed in every global dependency of this class except the one for
-    /// SB_ThicknessFromDevice_1. A new parameter meant to follow the locking state has to add this
-    /// name to its own list.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
 
-    /// <summary>
-    /// Every parameter here with a DynamicEDDEditDisplayFormatAttribute lists
-    /// SU_DecimalPlacesLength_1 as a dependency. SB_IsolatedProbeDiameter_1 uses a constant format
-    /// and leaves it out. Switching a parameter between the two format kinds should add or drop
-    /// this name to match.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 
-    /// <summary>
-    /// Every parameter here with a DynamicUnitAttribute lists SU_Length_1 as a dependency. Those
-    /// with a ConstantUnitAttribute in mV or s do not. A parameter moved to a dynamic unit needs
-    /// this name in its dependency list.
-    /// </summary>
-    public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
 
     /// <summary>
     /// Gets a set of attributes to decorate the SB_RefineMinimaParabolicFitWindow_1 parameter with.

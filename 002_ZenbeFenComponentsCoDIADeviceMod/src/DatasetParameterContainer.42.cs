@@ -22,30 +22,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// <summary>
         /// The dependency and refresh attributes refer to these fields by name as strings. Renaming
         /// a field silently breaks every attribute that lists it.
+        /// _SB_MapEndX_1 Element of SB.MapEndX.1
         /// </summary>
         public EDDFloatDataObject SB_MapEndX_1;
 
         public EDDEnumerated16DataObject SB_EcStatisticOn_1;
 
-        public EDDEnumerated16DataObject SB_MappingRecordingCtrl_1;
 
-        public EDDEnumerated16DataObject SB_TbrEopOn_1;
 
         public EDDEnumerated16DataObject SB_AnalogPathTestResult_1;
 
         public EDDEnumerated16DataObject SB_AnalogPathTestStart_1;
 
-        public EDDEnumerated16DataObject SB_ResetHistoryCtrl_1;
 
-        /// <summary>
-        /// Nearly every setting lists this bit-enumerated locking state as a dependency, so a
-        /// change here re-evaluates all of them.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
 
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 
-        public EDDEnumerated16DataObject SU_Length_1;
 
         static DataObjectDecoratorAttributeBase[] SB_BpReflectionFactor_1_Attrs()
         {

@@ -222,37 +222,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		/// <summary>
 		/// The fields below are named in DependencyAttribute and RefreshParametersAttribute
 		/// strings. Renaming a field breaks those string references without a compile error.
+		/// Filled by the refresh set up in SB_ICInstallationCheck_1_Attrs, not written by the user.
 		/// </summary>
 		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_ICInstallationCheckResult_1;
 
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDFloatDataObject SB_UpperMediumFixDC_1;
 
 		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_InterfaceMeasuringMode_1;
 
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MeasurementMode_1;
 
 		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_ReferenceEnvelopeSave_1;
 
-		/// <summary>
-		/// Most parameters in this file name this field as a dependency, so a change here affects
-		/// nearly every attribute set.
-		/// </summary>
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
 
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated8DataObject STD_FieldbusType_1;
 
-		/// <summary>
-		/// SB_ReferenceCurveTSString_1 and SB_ReferenceEnvelopeSave_1 both depend on this field.
-		/// </summary>
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated32DataObject STD_SWOptionActiveOverview_1;
 
-		/// <summary>
-		/// Together with SU_Length_1 below, this drives the display of
-		/// SB_CouplingEchoWindowRight_1.
-		/// </summary>
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 
-		public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
 
 		/// <summary>
 		/// The integer range 1–50 holds the default of 8. Unlike the float rules, U16MinMaxRule is

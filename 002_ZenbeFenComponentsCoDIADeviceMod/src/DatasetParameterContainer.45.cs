@@ -1,4 +1,3 @@
-using CoDIA.BasicDataTypes.BasicData;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
@@ -13,19 +12,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	public partial class DatasetParameterContainer : DataObjectContainerBase
 	{
-		/// <summary>
-		/// The SB_ and STD_ fields below are named by string in the DependencyAttribute entries, so
-		/// renaming one without updating those strings breaks the link without a compile error.
-		/// </summary>
-		public EDDEnumerated16DataObject SB_TankType_1;
-		public EDDEnumerated16DataObject SB_MediumType_1;
-		public EDDEnumerated16DataObject SB_AntennaProbeType_1;
-		public EDDEnumerated16DataObject SB_MeasurementMode_1;
-		/// <summary>
-		/// Every confirmation selector in this file lists "STD_LockingState_1" as its dependency,
-		/// so all of them are re-evaluated against the locking state.
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 		
 		/// <summary>
 		/// Attribute set for one confirmation selector. The other three selectors

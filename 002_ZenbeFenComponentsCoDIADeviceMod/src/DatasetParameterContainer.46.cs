@@ -3,14 +3,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     public partial class DatasetParameterContainer : global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectContainerBase
     {
         /// <summary>
-        /// SB_MeasurementMode_1, SU_DecimalPlacesLength_1 and SU_Length_1 are named by string in
-        /// the DependencyAttribute lists below. Renaming one of these fields means editing every
-        /// matching string too, because the compiler does not check those names against the fields.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MeasurementMode_1;
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
-        /// <summary>
         /// Attributes for the absolute EOP amplitude: a constant mV unit, no dependencies, and no
         /// NotVisibleAttribute. In every builder here the array length equals the number of slots
         /// filled. Adding an attribute without enlarging the array throws IndexOutOfRangeException,

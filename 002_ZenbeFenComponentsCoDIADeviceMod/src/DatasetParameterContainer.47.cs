@@ -14,16 +14,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     
     public partial class DatasetParameterContainer : DataObjectContainerBase
     {
-        /// <summary>
-        /// The DependencyAttribute lists below refer to these parameters by their field names, so
-        /// the names must stay in step with those strings.
-        /// </summary>
-        public EDDEnumerated16DataObject SB_CalibrationDistanceMode_1;
-        public EDDFloatDataObject SB_PresentProbeLengthDrag_1;
-        public EDDEnumerated16DataObject SB_TbrEopOn_1;
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
-        public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
-        public EDDEnumerated16DataObject SU_Length_1;
 
         #region SBS_AbsoluteInterfaceAmplitude_1
 

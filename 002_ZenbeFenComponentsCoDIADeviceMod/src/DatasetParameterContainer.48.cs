@@ -24,14 +24,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		/// RefreshParametersAttribute lists below. The compiler does not check those strings, so
 		/// renaming a field without editing every list silently cuts it out of the refresh or
 		/// dependency chain.
+		/// The dependency and refresh lists below name these fields by exact string. A renamed
+		/// field must also be renamed in every list that names it.
 		/// </summary>
 		public EDDEnumerated16DataObject SB_ApplicationParameterChanged_1;
-		public EDDEnumerated16DataObject SIL_SilParameterChanged_1;
-		public EDDEnumerated16DataObject SIL_Commissioning_1;
-		public EDDEnumerated8DataObject SIL_SILState_1;
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
-		public EDDU16DataObject STD_ResetWriteProtection_1;
-		public EDDU16DataObject STD_SetWriteProtection_1;
 
 		#region Property STD_ENPDeviceTag_1
 		//<summary>

@@ -13,23 +13,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 		public partial class DatasetParameterContainer : DataObjectContainerBase
 		{
-			/// <summary>
-			/// The dependency and refresh lists below name these fields by exact string. A renamed
-			/// field must also be renamed in every list that names it.
-			/// </summary>
-			public EDDEnumerated16DataObject SB_ApplicationParameterChanged_1;
-			public EDDEnumerated16DataObject SB_MeasurementMode_1;
 			public EDDEnumerated16DataObject SIL_SilParameterChanged_1;
-			public EDDEnumerated16DataObject SIL_Commissioning_1;
-			public EDDEnumerated8DataObject SIL_SILState_1;
-			public EDDBitEnumerated16DataObject STD_LockingState_1;
 			public EDDU8DataObject STD_CustomizedData_1;
 			public EDDU16DataObject STD_ResetWriteProtection_1;
 			public EDDBitEnumerated32DataObject STD_SWOptionEnabledOverview_1;
 			public EDDU32DataObject STD_LicenseCode_1;
 			public EDDU16DataObject STD_SetWriteProtection_1;
 			public EDDU16DataObject STD_AccessCode_1;
-			public EDDBitEnumerated32DataObject STD_SWOptionActiveOverview_1;
 			public EDDEnumerated16DataObject STD_UserLevel_1;
 
          /// <summary>

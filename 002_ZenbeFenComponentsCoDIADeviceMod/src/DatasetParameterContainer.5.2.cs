@@ -21,11 +21,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new CommunicationConfigHARTAttribute(1180),
                 new ConstantHelpLinkAttribute(@""),
                 new DynamicFloatDefaultAttribute(0.0F),
-                new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute(-656.16796875F,656.16796875F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute(-656.16796875F,656.16796875F),
                 new DynamicEDDEditDisplayFormatAttribute(@"6.0f"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
                 new DynamicUnitAttribute(@"DeviceModelResources", @"_unit", @"e0c79280-e2c9-7987-9f5e-766b3470a4ac", @"unit", @"UNIT"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_AdditionalMeasurementRange_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_AdditionalMeasurementRange_1_GlobalDep),new string[]{
                     "SU_DecimalPlacesLength_1",
                     "SU_Length_1",
                     "STD_LockingState_1"

@@ -1,12 +1,9 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
   using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
-  using global::CoDIA.Extension.Frameworks.DataObjects.Framework.Interfaces;
   using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
   using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
   using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-  using global::CoDIA.Extension.Frameworks.DataObjects.Units;
-  using global::CoDIA.Extension.Frameworks.EDDDataObjects.EDDEnums;
   using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
   using global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
   

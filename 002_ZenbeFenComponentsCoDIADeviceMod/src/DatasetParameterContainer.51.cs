@@ -27,11 +27,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         public EDDEnumerated32DataObject Out_Of_Specification_DiagListItem2Union_Local;
         public EDDEnumerated32DataObject Out_Of_Specification_DiagListItem2Union_Local_MI;
         /// <summary>
-        /// This is the dependency source for the device name, both order codes, clear event list
-        /// and alarm delay. The device-read-only diagnostic entries carry no locking dependency.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
-        /// <summary>
         /// Its own attribute set names this object as the parameter to refresh.
         /// </summary>
         public EDDEnumerated16DataObject SPV_ClearEventList_1;
@@ -39,13 +34,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// The timestamp entries name these as refresh targets. SPV_DiagItem1Timestamp_1 names the
         /// item 1 category and union, SPV_DiagItem5Timestamp_1 the item 5 pair, and
         /// SPV_PreviousTimestamp_1 the previous pair.
+        /// Event category of item 1, stored as an 8-bit enumeration. Every item 1 union attribute
+        /// set lists it by name as a dependency.
         /// </summary>
         public EDDEnumerated8DataObject SPV_DiagItem1EventCategory_1;
         public EDDEnumerated32DataObject SPV_PreviousSysConditionUnion_1;
-        public EDDEnumerated32DataObject SPV_DiagListItem5Union_1;
-        public EDDEnumerated32DataObject SPV_DiagListItem1Union_1;
         public EDDEnumerated8DataObject SPV_PreviousEventCategory_1;
-        public EDDEnumerated8DataObject SPV_DiagItem5EventCategory_1;
 
         /// <summary>
         /// The default, the regex bound and the string size all use 16. The default is LTC5x padded

@@ -1,28 +1,10 @@
 using System.Xml.Serialization;
-using CoDIA.Extension.Frameworks.BaseModules;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
-using CoDIA.Extension.Frameworks.SignalPath;
-using CoDIA.Extension.Frameworks.StatusModel;
-using CoDIA.Frameworks.API;
-using CoDIA.Frameworks.Globals.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Infrastructure.NonWCFFramework;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.Frameworks.RelationalDataTypes;
-using CoDIA.Extension.Interfaces.DataAccess.NonDataPropDependent;
-using CoDIA.Extension.EDD;
-using CoDIA.Extension.Frameworks.DataTypes;
-using CoDIA.Infrastructure.DataTypes;
 using CoDIA.Extension.DataTypes;
-using CoDIA.Extension.DataTypes.HART;
-using CoDIA.Extension.DataTypes.HART.Codecs;
-using CoDIA.Extension.DataAccess.HART.Commands;
-using CoDIA.Extension.DataAccess.Procedures.Service.Codecs;
-using CoDIA.Extension.ModelGen.DevicePropClasses;
 using System.Runtime.CompilerServices;
-using CoDIA.Extension.Interfaces.StatusModel;
-using CoDIA.Frameworks.API.EDDCore;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -6,7 +6,6 @@ using System.Resources;
 using CoDIA.Infrastructure;
 using CoDIA.Services;
 using CoDIA.BasicDataTypes;
-using CoDIA.Infrastructure.TypeConverters;
 using CoDIA.Extension.DataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
 using CoDIA.Extension.EDDDataTypes;
@@ -19,7 +18,6 @@ using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.DataObjects.Rules;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Framework;
 using EDDDataObjects = CoDIA.Extension.Frameworks.EDDDataObjects;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
@@ -42,22 +40,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		public EDDEnumerated32DataObject Check_DiagListItem3Union_Local_MI;
 		public EDDEnumerated32DataObject Out_Of_Specification_DiagListItem3Union_Local;
 		public EDDEnumerated32DataObject Out_Of_Specification_DiagListItem3Union_Local_MI;
-		/// <summary>
-		/// Named as the input of SU_Time_1's dependency.
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
-		public EDDStringASCIIDataObject SPV_DiagItem1Timestamp_1;
 		public EDDStringASCIIDataObject SPV_PreviousTimestamp_1;
-		public EDDStringASCIIDataObject SPV_DiagItem5Timestamp_1;
-		public EDDEnumerated8DataObject SPV_DiagItem4EventCategory_1;
-		public EDDStringASCIIDataObject SPV_DiagItem2Timestamp_1;
 		public EDDEnumerated32DataObject SPV_CurrentSysConditionUnion_1;
-		public EDDEnumerated8DataObject SPV_DiagItem3EventCategory_1;
-		public EDDEnumerated32DataObject SPV_DiagListItem4Union_1;
-		public EDDStringASCIIDataObject SPV_DiagItem3Timestamp_1;
 		public EDDEnumerated8DataObject SPV_CurrentEventCategory_1;
-		public EDDEnumerated32DataObject SPV_DiagListItem3Union_1;
-		public EDDStringASCIIDataObject SPV_DiagItem4Timestamp_1;
 		public EDDStringASCIIDataObject SPV_CurrentTimestamp_1;
 
 		#region SPV_DiagItem3Timestamp_1

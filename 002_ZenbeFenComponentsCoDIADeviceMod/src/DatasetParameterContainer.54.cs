@@ -9,19 +9,14 @@ using EDDAttributes = CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using DataObjects = CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using EDDRulesAndDependencies = CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
 using HART_Attributes = CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-using HART_Rules = CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Rules;
-using HART_RulesAndDependencies = CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 public partial class DatasetParameterContainer : DataObjectContainerBase
 {
-    public DataObjects.EDDEnumerated16DataObject CO_InputSelector_1;
 
     public DataObjects.EDDFloatDataObject CO_Input20mA_1;
 
-    public DataObjects.EDDFloatDataObject CO_Input04mA_1;
 
     public DataObjects.EDDEnumerated16DataObject CO_InputSelector_2;
 
@@ -31,19 +26,13 @@ public partial class DatasetParameterContainer : DataObjectContainerBase
 
     public DataObjects.EDDFloatDataObject HO_QvValue_1;
 
-    public DataObjects.EDDFloatDataObject HO_TvValue_1;
 
     public DataObjects.EDDFloatDataObject HO_PvValue_1;
 
-    public DataObjects.EDDFloatDataObject HO_SvValue_1;
 
-    public DataObjects.EDDEnumerated16DataObject HO_PVSelector_1;
 
-    public DataObjects.EDDEnumerated16DataObject HO_QVSelector_1;
 
-    public DataObjects.EDDEnumerated16DataObject HO_SVSelector_1;
 
-    public DataObjects.EDDEnumerated16DataObject HO_TVSelector_1;
 
     public DataObjects.EDDEnumerated16DataObject PFS_LimitCheckSelector_1;
 
@@ -59,7 +48,6 @@ public partial class DatasetParameterContainer : DataObjectContainerBase
 
     public DataObjects.EDDFloatDataObject SBS_ElectronicTemperature_1;
 
-    public DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
 
     public DataObjects.EDDEnumerated16DataObject SU_Temperature_1_Local;
 

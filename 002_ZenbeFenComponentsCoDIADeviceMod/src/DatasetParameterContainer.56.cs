@@ -3,13 +3,11 @@ using CoDIDF=CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIAtt=CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIDOAtt=CoDIA.Extension.Frameworks.DataObjects;
 using CoDIPSHARTAtt=CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-using CoDIPSISA100WCI45AAtt=CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.ISA100_WCI_45A.Attributes;
 using CoDIRWAtt=CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDISAtt=CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIRWRule=CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
 using CoDIEDDAtt=CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIMRule=CoDIA.Extension.Frameworks.DataObjects.Rules;
-using CoDIPSDPPDUAtt=CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.DeviceProfile.PDU.Attributes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -3,10 +3,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
     using global::CoDIA.Services;
     using global::CoDIA.Infrastructure;
     using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-    using global::CoDIA.Extension.Interfaces;
     using global::CoDIA.Extension.EDDDataTypes;
     using global::CoDIA.Extension.DataTypes;
-    using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules.DatasetModulesBase.EDD.Dataset.Datatypes;
     using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
@@ -20,19 +18,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
     
     public partial class DatasetParameterContainer : global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectContainerBase {
         
-        /// <summary>
-        /// The dependency declarations below refer to these five fields by name in strings, so
-        /// renaming a field here means changing each matching string too.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDI32DataObject LocalUserLevel;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject CurrentOutput_ActInstance;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_MeasurementMode_1;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated32DataObject STD_SWOptionActiveOverview_1;
         
         /// <summary>
         /// Attributes for the input selector of trend channel 1. Its default of 33004 has to be a

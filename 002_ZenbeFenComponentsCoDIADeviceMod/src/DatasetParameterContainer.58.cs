@@ -38,8 +38,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         private static readonly String _String_Parameters_LocalUserLevel = "$.Parameters.LocalUserLevel";
         #endregion
 
-        public EDDI32DataObject LocalUserLevel;
-        public EDDEnumerated16DataObject UpDownloadDatasetParameter;
 
         public DatasetParameterContainer(AttributesProvider myAttributes) : base(myAttributes) { }
 

@@ -2,10 +2,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
 
-	using global::CoDIA.Foundations;
 	using global::CoDIA.Extension.DataTypes;
 
-	using global::CoDIA.Extension.Interfaces.Framework;
 	using global::CoDIA.Extension.Frameworks.DataObjects;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
 	using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
@@ -13,14 +11,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.PROFIBUS;
-	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.FF;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.ProtocolSpecific.HART;
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.ProtocolSpecific.PROFIBUS;
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.ProtocolSpecific.FF;
 	using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x;
 
 	public partial class DatasetParameterContainer : DataObjectContainerBase

@@ -22,11 +22,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new NotVisibleAttribute(),
                 new ConstantHelpLinkAttribute(@""),
                 new DynamicFloatDefaultAttribute(2.0F),
-                new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute(0,328.08072F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.DynamicRangeAttribute(0,328.08072F),
                 new DynamicEDDEditDisplayFormatAttribute(@"6.0f"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
                 new DynamicUnitAttribute(@"DeviceModelResources", @"_unit", @"5a626330-b97a-716c-782f-14452443415d", @"unit", @"UNIT"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_EchoDelayOffsetUp_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_EchoDelayOffsetUp_1_GlobalDep),new string[]{
                     "SU_DecimalPlacesLength_1",
                     "SB_EchoHoldOn_1",
                     "SU_Length_1",

@@ -19,62 +19,47 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// The dependency and refresh lists below name these members as strings, so renaming a
         /// member means updating every list that mentions it. LocalUserLevel is listed only by the
         /// current span's global dependency.
+        /// Of the settings shown, only HO_QVSelector_1 lists this as a dependency source.
+        /// Dependency and refresh lists name members by string, and those strings match these field
+        /// names, so renaming a field means updating every list that names it.
+        /// The dependency string arrays below refer to these fields by name. A rename here must be
+        /// repeated in those strings, since the compiler does not check them.
+        /// _LocalUserLevel Element
+        /// The LocalUserLevel data object
+        /// The dependency declarations below refer to these five fields by name in strings, so
+        /// renaming a field here means changing each matching string too.
         /// </summary>
         public EDDI32DataObject LocalUserLevel;
 
-        /// <summary>
-        /// Every dependency list below starts with this member, written as the path
-        /// "$.Parameters.CurrentOutput_ActInstance" instead of the bare name.
-        /// </summary>
-        public EDDU32DataObject CurrentOutput_ActInstance;
 
         public EDDEnumerated16DataObject CO_PowerOnMode_2;
 
-        public EDDEnumerated16DataObject CO_AdjustMode_2;
 
-        public EDDEnumerated16DataObject CO_InputSelector_2;
 
         public EDDEnumerated16DataObject CO_ZoomMode_2;
 
-        public EDDFloatDataObject CO_SimulationValue_2;
 
-        public EDDEnumerated16DataObject CO_SimulationMode_2;
 
-        public EDDEnumerated16DataObject CO_OperatingMode_2;
 
         public EDDEnumerated16DataObject CO_FailsafeMode_2;
 
-        public EDDEnumerated16DataObject DIAG_Unit_1;
 
-        public EDDEnumerated16DataObject DIAG_Unit_2;
 
         /// <summary>
         /// LE_LimitLo_1 and LE_LimitHi_1 are listed only in the current span's offline dependency.
+        /// The LE_LimitLo_1 data object
         /// </summary>
         public EDDFloatDataObject LE_LimitLo_1;
 
-        public EDDFloatDataObject LE_EmptyScale_1;
 
-        public EDDEnumerated16DataObject LE_CstOutputUnit_1;
 
-        public EDDFloatDataObject LE_LimitHi_1;
 
-        public EDDFloatDataObject LE_FullScale_1;
 
-        public EDDFloatDataObject SB_PresentProbeLengthDrag_1;
 
-        /// <summary>
-        /// This appears in every dependency list below except the output current's.
-        /// </summary>
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
 
-        public EDDFloatDataObject SU_CustomVolumeScale_1;
 
-        public EDDEnumerated16DataObject SU_Temperature_1;
 
-        public EDDFloatDataObject SU_CustomVolumeOffset_1;
 
-        public EDDEnumerated16DataObject SU_Length_1;
 
         /// <summary>
         /// EDD Dataobject 20mAValue:

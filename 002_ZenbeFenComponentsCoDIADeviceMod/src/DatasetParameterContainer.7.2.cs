@@ -22,10 +22,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new NotVisibleAttribute(),
                 new ConstantHelpLinkAttribute(@"SB_LowerMediumFixDC_1_1.html"),
                 new ConstantFloatDefaultAttribute(80.0F),
-                new CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute(1F,100F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute(1F,100F),
                 new ConstantEDDEditDisplayFormatAttribute(@"6.2f"),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_LowerMediumFixDC_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.DataObjects.Rules.FloatMinMaxRule),0.00001F),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_LowerMediumFixDC_1_GlobalDep),new string[]{
                     "SB_MeasurementMode_1",
                     "STD_LockingState_1"
                 }),

@@ -23,13 +23,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new ConstantHelpLinkAttribute(@"SB_CalibrationDistanceMode_1_1.html"),
                 new ConstantU16DefaultAttribute(33004),
                 new DynamicEDDEnumeratedListAttribute(typeof(CalibrationDistanceMode_ENUM16)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_CalibrationDistanceMode_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule)),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_CalibrationDistanceMode_1_GlobalDep),new string[]{
                     "STD_FieldbusType_1",
                     "SB_MeasurementMode_1",
                     "STD_LockingState_1"
                 }),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute(
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute(
                     new string[]{
                         "SB_BlockDistanceMeasMode_1",
                         "SB_BpReflectionFactor_1",

@@ -18,10 +18,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     {
 		//Standard Variables
 
-        public EDDI32DataObject LocalUserLevel;
 
 		//AD1 Variable
-        public EDDEnumerated16DataObject DIAG_CheckMode_1;
 
         /// <summary>
         /// The dependency strings refer to the DIAG_* fields by name, so renaming a field breaks
@@ -29,9 +27,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         /// </summary>
         public EDDEnumerated16DataObject DIAG_InputSelectorDigitalInput_1;
 
-        public EDDEnumerated16DataObject DIAG_InputSelectorAnalogInput_1;
 
-        public EDDEnumerated16DataObject DIAG_Unit_1;
 
 		public EDDEnumerated16DataObject DIAG_CheckMode_2;
 
@@ -39,21 +35,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 
 		public EDDEnumerated16DataObject DIAG_InputSelectorAnalogInput_2;
 
-		public EDDEnumerated16DataObject DIAG_Unit_2;
 
 		//AD2 Variables
 
 		public EDDU8DataObject DIAG_PresentInstance_2;
 
-        /// <summary>
-        /// The measurement mode is named as a dependency of the block 2 analog input selector.
-        /// </summary>
-        public EDDEnumerated16DataObject SB_MeasurementMode_1;
 
-		/// <summary>
-		/// This one locking state appears in the dependencies of both diagnostic blocks.
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 
 		//AD1 Datasets
 		private static DataObjectDecoratorAttributeBase[] DIAG_EventCategory_1_Attrs()

@@ -24,15 +24,15 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                 new ConstantHelpLinkAttribute(@"SB_BinType_1_1.html"),
                 new ConstantU16DefaultAttribute(33288),
                 new DynamicEDDEnumeratedListAttribute(typeof(BinType_ENUM16)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule)),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_BinType_1_GlobalDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.ConstraintAttribute(typeof(global::CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies.EDDEnumValidationRule)),
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_BinType_1_GlobalDep),new string[]{
                     "SB_AntennaProbeType_1",
                     "LocalUserLevel",
                     "SB_MeasurementMode_1",
                     "SB_MediumType_1",
                     "STD_LockingState_1"
                 }),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute(1000,
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.RefreshParametersAttribute(1000,
                     new string[]{
                         "SB_BpReflectionFactor_1",
                         "SB_EchoThresholdRecalcCtrl_1",
@@ -43,7 +43,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
                         "SB_EopReflectionFactorNear_1",
                         "SB_EopSearchMode_1"
                     }),
-                new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_BinType_1_OfflineDep),new string[]{
+                new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(SB_BinType_1_OfflineDep),new string[]{
                     "SB_EopSearchMode_1",
                     "SB_EopRangeUpperArea_1",
                     "SB_EopReflectionFactorNear_1",

@@ -15,7 +15,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     public partial class DatasetParameterContainer : global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectContainerBase
     {
         
-        public EDDU32DataObject CurrentOutput_ActInstance;
         
         public EDDEnumerated16DataObject CO_AdjustMode_2;
         
@@ -25,15 +24,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         
         public EDDEnumerated16DataObject DIAG_CheckMode_1;
         
-        public EDDEnumerated16DataObject DIAG_InputSelectorDigitalInput_1;
         
         public EDDEnumerated16DataObject DIAG_InputSelectorAnalogInput_1;
         
-        public EDDEnumerated16DataObject DIAG_Unit_1;
         
         public EDDU8DataObject DIAG_PresentInstance_1;
         
-        public EDDBitEnumerated16DataObject STD_LockingState_1;
         
         
         private static global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectDecoratorAttributeBase[] CO_TrimValueLo_2_Attrs()

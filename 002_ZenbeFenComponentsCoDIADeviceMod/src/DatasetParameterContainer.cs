@@ -11,34 +11,29 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     
     public partial class DatasetParameterContainer : DataObjectContainerBase
     {
-        /// <summary>
-        /// Each list index has three fields: a union, a timestamp and an event category. They are
-        /// declared out of order, so pair them by the digit in the name, not by position.
-        /// </summary>
-        public EDDEnumerated32DataObject SPV_DiagListItem2Union_1;
         
         /// <summary>
         /// Event categories are 8-bit enumerations, while the unions beside them are 32-bit
         /// enumerations.
+        /// Event category of item 4, an 8-bit enumeration. Every item 4 set names it second in
+        /// its dependency, between the timestamp and the union value.
         /// </summary>
         public EDDEnumerated8DataObject SPV_DiagItem4EventCategory_1;
         
         /// <summary>
         /// Timestamps are kept as ASCII strings, so nothing here treats them as numbers.
+        /// Timestamp of diagnostic item 2. It is referenced only by the item 2 attribute sets.
         /// </summary>
         public EDDStringASCIIDataObject SPV_DiagItem2Timestamp_1;
         
         public EDDEnumerated8DataObject SPV_DiagItem3EventCategory_1;
         
-        public EDDEnumerated32DataObject SPV_DiagListItem4Union_1;
         
         public EDDStringASCIIDataObject SPV_DiagItem3Timestamp_1;
         
-        public EDDEnumerated8DataObject SPV_DiagItem2EventCategory_1;
         
         public EDDEnumerated32DataObject SPV_DiagListItem3Union_1;
         
-        public EDDStringASCIIDataObject SPV_DiagItem4Timestamp_1;
         
         /// <summary>
         /// Builds the remedy-information attribute set for list item 2 in the check category. Every

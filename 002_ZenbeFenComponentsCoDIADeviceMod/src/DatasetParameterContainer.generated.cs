@@ -33,31 +33,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         
         #region Parameters (DataObjects)
         
-        /// <summary>
-        /// These five fields are referenced by name, as plain strings, in the DependencyAttribute
-        /// lists below. The compiler does not check those strings, so renaming a field means
-        /// updating every list that names it, or the link is lost without an error.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_CalibrationDistanceMode_1;
         
-        /// <summary>
-        /// Of the attribute sets shown, only SB_EopShift_1 lists this field as a dependency.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SB_TbrEopOn_1;
         
-        /// <summary>
-        /// Every parameter shown that lacks DeviceReadableWritableAttribute(true, false) lists this
-        /// field as a dependency. None of the parameters that carry that attribute list it.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDBitEnumerated16DataObject STD_LockingState_1;
         
-        /// <summary>
-        /// This field and SU_Length_1 always appear together, and only on parameters whose default,
-        /// format and unit use the Dynamic attribute variants.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
         
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject SU_Length_1;
         
         private static global::CoDIA.Extension.Frameworks.DataObjects.Framework.DataObjectDecoratorAttributeBase[] SB_SignalFar_1_Attrs()
         {

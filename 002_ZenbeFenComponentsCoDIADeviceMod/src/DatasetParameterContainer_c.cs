@@ -1,7 +1,6 @@
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.Primitives.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
@@ -16,15 +15,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	/// </summary>
 	public partial class DatasetParameterContainer: DataObjectContainerBase
 	{
-		/// <summary>
-		/// These field names are repeated as strings in the DependencyAttribute lists below, so
-		/// renaming a field means updating every matching string by hand.
-		/// </summary>
-		public EDDEnumerated16DataObject SB_MeasurementMode_1;
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
-		public EDDEnumerated16DataObject SU_Temperature_1;
-		public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
-		public EDDEnumerated16DataObject SU_Length_1;
 
 		#region data object attributes definition
 

@@ -3,9 +3,6 @@ using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Services;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Transactions;
-using CoDIA.Extension.Frameworks.EDDDataObjects.TypeConverters;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

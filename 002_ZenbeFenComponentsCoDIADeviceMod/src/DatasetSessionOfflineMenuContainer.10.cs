@@ -1,24 +1,9 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using ZenbeFen.Components.CoDIA.Framework.Common.Helper;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.FF;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Helper;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Runtime;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Runtime.DeviceObjectModel;
-using CoDIA.Extension.Helper;
-using CoDIA.Extension.Helper.Attributes;
-using CoDIA.Extension.Helper.DDModelAdapters;
-using CoDIA.Extension.Helper.Device;
-using CoDIA.Extension.Helper.DynamicEnum;
-using CoDIA.Extension.Helper.EDDSerializationHelper;
-using CoDIA.Extension.Helper.Menu;
-using CoDIA.Extension.Interfaces.EDDRuntime;
-using CoDIA.Extension.Interfaces.LegacyDataObjects;
-using CoDIA.Extension.SharedCollections;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -9,7 +9,6 @@ using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.EDDDataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-using CoDIA.Extension.Interfaces;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Infrastructure;

@@ -1,13 +1,12 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
-	using CoDIA.Extension.DataTypes.DataTypes;
-	using CoDIA.Extension.EDDDataTypes;
-	using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-	using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-	using CoDIA.Extension.Frameworks.DataObjects.Framework;
+	using global::CoDIA.Extension.EDDDataTypes;
+	using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
+	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
+	using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
 	using System.Diagnostics;
-	using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-	using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-	using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
+	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
+	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
+	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 	
 	// declare typed menus object
 	public partial class DatasetSessionOfflineMenuContainer : HARTOfflineSessionBase

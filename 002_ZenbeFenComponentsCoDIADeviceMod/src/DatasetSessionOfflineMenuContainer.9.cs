@@ -3,11 +3,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
     using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-    using global::CoDIA.Infrastructure.RulesAndDependencies;
-    using global::CoDIA.Infrastructure.DeviceDataModel;
     using System.Collections.Generic;
-    using global::CoDIA.Extension.Interfaces.ApplicationFrameworks;
-    using global::CoDIA.Extension.Interfaces.DataLogviewer;
     
     
 	public partial class DatasetSessionOfflineMenuContainer  :global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.HARTOfflineSessionBase

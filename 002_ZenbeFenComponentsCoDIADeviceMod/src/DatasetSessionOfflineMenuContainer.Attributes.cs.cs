@@ -1,10 +1,10 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-    using CoDIA.Extension.Frameworks.DataObjects.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-    using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-    using CoDIA.Extension.EDDDataTypes;
+    using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
+    using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
+    using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
+    using global::CoDIA.Extension.EDDDataTypes;
     
     
     public partial class DatasetSessionOfflineMenuContainer : HARTOfflineSessionBase
@@ -29,10 +29,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
             // No value constraints apply, since a menu holds no value of its own to check.
             attrs[0] = new NoConstraintsAttribute();
             // Shows the menu as a dialog rather than embedding it in a parent view.
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
             // Read-only access, so the offline dataset can be viewed through this menu but its
             // entries cannot be edited here.
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             // The entries and their order come from the referenced items-list type, not from this
             // array; changing what the dialog lists means editing that type.
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.SIL_Menu_Instance_1_MenuItemsList));
@@ -47,8 +47,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.CurrentOutput_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -61,8 +61,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.CurrentOutput_Menu_Instance_2_MenuItemsList));
             return attrs;
         }
@@ -74,8 +74,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Trend_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -87,8 +87,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Supervision_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -100,8 +100,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Standard_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -113,8 +113,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.HARTOutput_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -126,8 +126,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Sensor_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -139,8 +139,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.Display_Menu_Instance_1_MenuItemsList));
             return attrs;
         }
@@ -153,8 +153,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
         {
             DataObjectDecoratorAttributeBase[] attrs = new DataObjectDecoratorAttributeBase[4];
             attrs[0] = new NoConstraintsAttribute();
-            attrs[1] = new ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
-            attrs[2] = new ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
+            attrs[1] = new ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.DIALOG);
+            attrs[2] = new ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.READONLY);
             attrs[3] = new ConstantEDDMenuValueListAttribute(typeof(ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.SystemUnit_Menu_Instance_1_MenuItemsList));
             return attrs;
         }

@@ -1,21 +1,9 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-    using CoDIA.Extension.DataTypes;
-    using CoDIA.Extension.Frameworks.DataObjects.Constraints.Data;
-    using CoDIA.Extension.Frameworks.DataObjects.Constraints.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.DataObjectAccess.Data;
-    using CoDIA.Extension.Frameworks.DataObjects.DataObjectAccess.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.PropertyAccess;
-    using CoDIA.Extension.Frameworks.DataObjects.PropertyAccess.Framework;
-    using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Discovery.Framework;
-    using CoDIA.Frameworks.DataObjects.DataObjectAccess.MetaData.Framework;
-    using CoDIA.Frameworks.DataObjects.DataObjectAccess.Framework;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Framework;
-    using CoDIA.Extension.Frameworks.EddUris;
-    using CoDIA.Extension.EDDDataTypes;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Data;
+    using global::CoDIA.Extension.DataTypes;
+    using global::CoDIA.Extension.Frameworks.DataObjects.DataObjects.Framework;
+    using global::CoDIA.Extension.Frameworks.DataObjects.Framework;
+    using global::CoDIA.Extension.EDDDataTypes;
     
     
     public partial class DatasetSessionOfflineMenuContainer : global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.HARTOfflineSessionBase

@@ -1,14 +1,7 @@
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Infrastructure.CoDIAInstancePublisher;
-using CoDIA.Extension.Interfaces.Services;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.BasicDataTypes;
-using CoDIA.Extension.Interfaces.DataObjects;
-using CoDIA.BasicDataTypes.Frameworks.CoDIABaseTypes;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-using CoDIA.Frameworks.DeviceApplicationModules.BaseModules;
-using CoDIA.Infrastructure.DynamicLinking;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 	public partial class DatasetSessionOfflineMenuContainer : HARTOfflineSessionBase 
@@ -22,8 +15,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(OfflineIdentificationAreaMenuItemsList))
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(OfflineIdentificationAreaMenuItemsList))
 			};
 		}
 		
@@ -31,9 +24,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(OfflineIdentificationAreaParameterItemsList)),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(@"IDENTIFICATION_AREA_PARAMETERS")
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(OfflineIdentificationAreaParameterItemsList)),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(@"IDENTIFICATION_AREA_PARAMETERS")
 			};
 		}
 		
@@ -45,9 +38,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(IdentificationAreaMenuImageLeftItemsList)),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(@"IDENTIFICATION_AREA_LEFT_IMAGE")
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(IdentificationAreaMenuImageLeftItemsList)),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(@"IDENTIFICATION_AREA_LEFT_IMAGE")
 			};
 		}
 		
@@ -55,9 +48,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(IdentificationAreaMenuImageRightItemsList)),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(@"IDENTIFICATION_AREA_RIGHT_IMAGE")
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.NoConstraintsAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(IdentificationAreaMenuImageRightItemsList)),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(@"IDENTIFICATION_AREA_RIGHT_IMAGE")
 			};
 		}
 		
@@ -70,11 +63,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Root_OfflineConfigPageWithImage_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"LevelflexFMP5x_Offline", @"05fb0301-5b2e-0bfc-ec05-1a1ae5f2ee32", @"Pulscon LTC5x", @"Offline menu")
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Root_OfflineConfigPageWithImage_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"LevelflexFMP5x_Offline", @"05fb0301-5b2e-0bfc-ec05-1a1ae5f2ee32", @"Pulscon LTC5x", @"Offline menu")
 			};
 		}
 		
@@ -88,13 +81,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.EntryRoot),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(RootOfflineMenuItemsList), true),
-			    new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(RootOfflineMenuItemsList_MenuItemsList_OfflineDep), @"Parameters.OfflineConfiguration_SelectionOk_Local"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuEntryRootAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"LevelflexFMP5x_Offline", @"05fb0301-5b2e-0bfc-ec05-1a1ae2f6f542", @"Pulscon LTC5x", @"Offline menu")
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.EntryRoot),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(RootOfflineMenuItemsList), true),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(RootOfflineMenuItemsList_MenuItemsList_OfflineDep), @"Parameters.OfflineConfiguration_SelectionOk_Local"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuEntryRootAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"LevelflexFMP5x_Offline", @"05fb0301-5b2e-0bfc-ec05-1a1ae2f6f542", @"Pulscon LTC5x", @"Offline menu")
 			};
 		}
 		
@@ -111,13 +104,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 			// entries that can switch on or off. Keep them the same length as each other.
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(Offline_Trend_21974520_862378087_1_MenuItemsList), new[] { true }, new[] { false }),
-			    new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Offline_Trend_21974520_862378087_1_MenuItemsList_GlobalDep), @"Parameters.STD_SWOptionActiveOverview_1"),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"DataLogging", @"adb14435-8568-5838-6769-4f7585564f3f", @"Data logging", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Service, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(Offline_Trend_21974520_862378087_1_MenuItemsList), new[] { true }, new[] { false }),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Offline_Trend_21974520_862378087_1_MenuItemsList_GlobalDep), @"Parameters.STD_SWOptionActiveOverview_1"),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"DataLogging", @"adb14435-8568-5838-6769-4f7585564f3f", @"Data logging", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Service, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -131,12 +124,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_MappingSetupPage_54674660_1121424190_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"MappingX", @"b9b8dba2-1009-ceb5-9498-7a5f5950393a", @"Mapping", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_MappingSetupPage_54674660_1121424190_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"MappingX", @"b9b8dba2-1009-ceb5-9498-7a5f5950393a", @"Mapping", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -148,12 +141,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_HARTDeviceInfoPage2_63136101_1961183064_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"DeviceInformationX_2", @"1cfc0c16-5a50-0d0d-10af-969f9ed1b2a7", @"Device information 2", @"Tooling Page #36.2      >HART<"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_HARTDeviceInfoPage2_63136101_1961183064_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"DeviceInformationX_2", @"1cfc0c16-5a50-0d0d-10af-969f9ed1b2a7", @"Device information 2", @"Tooling Page #36.2      >HART<"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -165,12 +158,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_FirstEchoFactorPage_72952749_512960353_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"FirstEchoFactor", @"e51c141f-1ce9-b2b9-d7db-97d195bb99aa", @"First echo factor", @"Tooling Page #67"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Experts, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_FirstEchoFactorPage_72952749_512960353_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"FirstEchoFactor", @"e51c141f-1ce9-b2b9-d7db-97d195bb99aa", @"First echo factor", @"Tooling Page #67"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Experts, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -178,12 +171,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_EchoTrackingPage_78980550_719813385_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"EchoTracking", @"aae0b8b8-1708-b2b6-8f8c-93bac8b24847", @"Echo tracking", @"Tooling Page #71"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_EchoTrackingPage_78980550_719813385_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"EchoTracking", @"aae0b8b8-1708-b2b6-8f8c-93bac8b24847", @"Echo tracking", @"Tooling Page #71"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -196,13 +189,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(Offline_GasPhaseCompensation_92363465_1828870972_1_MenuItemsList), new[] { true }, new[] { false }),
-			    new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Offline_GasPhaseCompensation_92363465_1828870972_1_MenuItemsList_GlobalDep), @"Parameters.SB_MeasurementMode_1"),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"GasPhaseCompensation", @"23251d09-614a-1b17-2955-fcf4aad5ae62", @"Gas phase compensation", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(Offline_GasPhaseCompensation_92363465_1828870972_1_MenuItemsList), new[] { true }, new[] { false }),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Offline_GasPhaseCompensation_92363465_1828870972_1_MenuItemsList_GlobalDep), @"Parameters.SB_MeasurementMode_1"),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"GasPhaseCompensation", @"23251d09-614a-1b17-2955-fcf4aad5ae62", @"Gas phase compensation", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -214,13 +207,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(Offline_InterfaceExpert_92840273_1828870972_1_MenuItemsList), new[] { true,true }, new[] { false,false }),
-			    new CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Offline_InterfaceExpert_92840273_1828870972_1_MenuItemsList_GlobalDep), @"Parameters.SB_MeasurementMode_1"),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"Interface", @"83eac5d8-340b-ca80-9b99-826f54484e40", @"Interface", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute(typeof(Offline_InterfaceExpert_92840273_1828870972_1_MenuItemsList), new[] { true,true }, new[] { false,false }),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DependencyAttribute(typeof(Offline_InterfaceExpert_92840273_1828870972_1_MenuItemsList_GlobalDep), @"Parameters.SB_MeasurementMode_1"),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"Interface", @"83eac5d8-340b-ca80-9b99-826f54484e40", @"Interface", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -228,12 +221,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_DiagnosticListExpertPage_98247210_694848148_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"DiagnosticsList", @"190d1314-69fa-0cfb-0fc2-9fece8f8f9db", @"Diagnostic list", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_DiagnosticListExpertPage_98247210_694848148_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"DiagnosticsList", @"190d1314-69fa-0cfb-0fc2-9fece8f8f9db", @"Diagnostic list", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -246,12 +239,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_EchoThresholdPage_101571373_1672388146_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"EchoThreshold", @"0ab6aec8-e2f5-c8b9-aa91-97b5c4c4bebb", @"Echo threshold", @"Tooling Page #65"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Experts, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_EchoThresholdPage_101571373_1672388146_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"EchoThreshold", @"0ab6aec8-e2f5-c8b9-aa91-97b5c4c4bebb", @"Echo threshold", @"Tooling Page #65"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Experts, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -259,12 +252,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_ExpertPage_112223848_2144664700_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"Expert", @"d6e4b236-8165-2f1b-4037-15678a4c8b7b", @"Expert", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_ExpertPage_112223848_2144664700_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"Expert", @"d6e4b236-8165-2f1b-4037-15678a4c8b7b", @"Expert", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -276,12 +269,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_SimulationPage4_120606691_396879129_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"SimulationX_4", @"d9b6d6d9-28d1-b99a-9fa2-9bc0b0904d4c", @"Simulation 4", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Service, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.IdentificationArea),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_SimulationPage4_120606691_396879129_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"SimulationX_4", @"d9b6d6d9-28d1-b99a-9fa2-9bc0b0904d4c", @"Simulation 4", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Service, _String_Parameters_LocalUserLevel)
 			};
 		}
 		
@@ -293,12 +286,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 		{
 			return new DataObjectDecoratorAttributeBase[]
 			{
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_Administration_121608337_1645818079_1_MenuItemsList)),
-			    new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"Administration", @"ccc8d9e1-25fe-938a-a0a4-82d8c1c9cb4f", @"Administration", @"no description available"),
-			    new CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints.EDDMenuConstraintAttribute(),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuStyleAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuStyle.Normal),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuAccessAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuMethodAccess.Read),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute(typeof(Offline_Administration_121608337_1645818079_1_MenuItemsList)),
+			    new global::CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute(@"DeviceModelResources", @"Administration", @"ccc8d9e1-25fe-938a-a0a4-82d8c1c9cb4f", @"Administration", @"no description available"),
+			    new global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute(global::CoDIA.Extension.EDDDataTypes.EnumMenuUserLevel.Maintenance, _String_Parameters_LocalUserLevel)
 			};
 		}
 	}

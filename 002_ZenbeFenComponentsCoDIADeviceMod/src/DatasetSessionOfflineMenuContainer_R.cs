@@ -1,23 +1,16 @@
 using System.Numerics;
 using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x;
 
-using CoDIA.Extension.Interfaces;
 using CoDIA.Extension.EDDDataTypes;
 
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Infrastructure.Interfaces;
-using CoDIA.Extension.Frameworks.DataObjects.Framework.Attributes;
 using CoDIA.Infrastructure;
-using CoDIA.BasicDataTypes.Interfaces;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART.Attributes;
-using CoDIA.Extension.EDDDataTypes.Interfaces;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-using CoDIA.Extension.EDDDataTypes.Attributes;
-using CoDIA.Extension.EDDDataTypes.Constraints;
 using CoDIA.Services;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 

@@ -3,10 +3,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	using global::System;
 	
 	using global::CoDIA.BasicDataTypes;
-	using global::CoDIA.BasicDataTypes.Interfaces;
 	
 	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Enums;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 	
 	using global::CoDIA.Infrastructure.Logging;

@@ -12,19 +12,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
         /// Enumerated 32-bit union for list item 2. Its attribute sets come in pairs per category:
         /// the plain sets use DeviceStates_ENUM32 values, and the _MI sets use
         /// RemedyInformation_ENUM32 values.
+        /// Each list index has three fields: a union, a timestamp and an event category. They are
+        /// declared out of order, so pair them by the digit in the name, not by position.
         /// </summary>
         public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated32DataObject SPV_DiagListItem2Union_1;
         
-        /// <summary>
-        /// Event category of item 1, stored as an 8-bit enumeration. Every item 1 union attribute
-        /// set lists it by name as a dependency.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated8DataObject SPV_DiagItem1EventCategory_1;
         
-        /// <summary>
-        /// Timestamp of diagnostic item 2. It is referenced only by the item 2 attribute sets.
-        /// </summary>
-        public global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDStringASCIIDataObject SPV_DiagItem2Timestamp_1;
         
         /// <summary>
         /// Enumerated 32-bit union for list item 1. Each item 1 attribute set names this field in

@@ -1,9 +1,5 @@
 using System;
 using CoDIA.BasicDataTypes;
-using CoDIA.BasicDataTypes.Attributes;
-using CoDIA.BasicDataTypes.Constraints;
-using CoDIA.BasicDataTypes.Constraints.Rules;
-using CoDIA.BasicDataTypes.Framework.OptionList;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes;
@@ -14,11 +10,8 @@ using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.MultistringDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Rules;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
-using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.Profibus.Attributes;
-using CoDIA.Extension.Frameworks.CODSDataObjects.Attributes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
@@ -35,16 +28,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public EDDEnumerated16DataObject SB_RefineMaximaMode_1;
 		#endregion
 		#region part SB_MediumType_1
-		/// <summary>
-		/// This parameter describes the medium
-		/// </summary>
-		public EDDEnumerated16DataObject SB_MediumType_1;
 		#endregion
 		#region part SB_MeasurementMode_1
-		/// <summary>
-		/// Selection of the measurement tasks
-		/// </summary>
-		public EDDEnumerated16DataObject SB_MeasurementMode_1;
 		#endregion
 		#region part SB_ResetHistoryCtrl_1
 		/// <summary>
@@ -71,22 +56,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public EDDEnumerated8DataObject SIL_SILState_1;
 		#endregion
 		#region part STD_LockingState_1
-		/// <summary>
-		/// Indicates whether the device is locked
-		/// </summary>
-		public EDDBitEnumerated16DataObject STD_LockingState_1;
 		#endregion
 		#region part SU_DecimalPlacesLength_1
-		/// <summary>
-		/// This sets the display format
-		/// </summary>
-		public EDDEnumerated16DataObject SU_DecimalPlacesLength_1;
 		#endregion
 		#region part SU_Length_1
-		/// <summary>
-		/// This parameter gives the unit of length for the level, distance and height
-		/// </summary>
-		public EDDEnumerated16DataObject SU_Length_1;
 		#endregion
 
 

@@ -1,23 +1,12 @@
-using CoDIA.Extension.DataTypes.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.DataTypes;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.Frameworks.DeviceApplicationModules.FrameworkSpecificModules.Extension.Modules;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
-using CoDIA.Extension.Frameworks.DataObjects.Validation;
 using CoDIA.Extension.Frameworks.DataObjects.Constraints;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Constraints;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Dependencies;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Parameters;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Sequences;
-using CoDIA.Extension.Frameworks.Operations.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Interfaces.DataObjects.Common.Range;
-using CoDIA.Extension.Interfaces.DataObjects.Common.Value;
-using CoDIA.Extension.Frameworks.DataObjects.Common.Value;
-using CoDIA.Extension.Frameworks.DataObjects.Common.Range;
 
 
 #pragma warning disable 1591

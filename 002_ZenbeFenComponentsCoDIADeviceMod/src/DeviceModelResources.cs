@@ -1,13 +1,3 @@
-using CoDIA.Infrastructure.Log;
-using CoDIA.Services.Communication.ClientServer.Client.RequestsSendingService;
-using CoDIA.Services.Communication.ClientServer.Schema;
-using CoDIA.Services.Communication.ClientServer.Client.RequestsService;
-using CoDIA.Extension.EDDDataTypes.LocalizableItems;
-using CoDIA.Extension.EDDDataTypes.ProcessInformation;
-using CoDIA.Extension.EDDDataTypes.BuildingBlockInformation;
-using CoDIA.Extension.EDDDataTypes.VariableAttributes;
-using CoDIA.BasicDataTypes.ReferenceEquipment;
-using CoDIA.Extension.EDDDataTypes.VariableAttributes.NumberPresentationDescriptions;
 using CoDIA.Extension.EDDDataTypes.ListItem;
 // ReSharper disable InconsistentNaming
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

@@ -2,21 +2,9 @@ using System;
 using System.Collections.Generic;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Implementations;
-using CoDIA.Extension.Interfaces.DataObjects.Attributes;
-using CoDIA.Extension.Interfaces.DataObjects.Elements;
-using CoDIA.Extension.Interfaces.DataObjects.MenuGroup;
-using CoDIA.Extension.Interfaces.DataObjects.Variables;
-using CoDIA.Extension.EDDDataTypes.DataItem;
-using CoDIA.Extension.EDDDataTypes.EDDBaseDescriptor;
-using CoDIA.Extension.EDDDataTypes.FlatProperties;
 using CoDIA.Extension.EDDDataTypes.List;
 using CoDIA.Extension.EDDDataTypes.ListItem;
-using CoDIA.Extension.EDDDataTypes.ListItem.UnitListItem;
-using CoDIA.Extension.EDDDataTypes.Property;
-using CoDIA.Extension.EDDDataTypes.ValueRange;
 using CoDIA.Infrastructure.Localization;
-using VersionEnum = CoDIA.Extension.Interfaces.DataObjects.Elements.DeviceSignedVersionEnum;
 
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

@@ -2,43 +2,27 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	using System;
 
-	using global::CoDIA.Infrastructure.Platform;
-	using global::CoDIA.Infrastructure.Platform.EC;
 	using global::CoDIA.Infrastructure.AsynchronousExecution;
-	using global::CoDIA.Infrastructure.AsynchronousExecution.Attributes;
 
 	using global::CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-	using global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.Attributes;
 
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Dynamic;
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.ProvidedServices;
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.RequiredServices;
 	using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 	using global::CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 	using global::CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
 	using global::CoDIA.Services.Application.DataAccess.DataAccessService;
 	using global::CoDIA.Services.Application.DataAccess.DataSynchronizationService;
-	using global::CoDIA.Services.Application.DataAccess.StorageService;
 	using global::CoDIA.Services.Application.Communication.TransactionManagementService;
 	using global::CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
-	using global::CoDIA.Services.Application.Gui.GuiService;
 	using global::CoDIA.BasicDataTypes;
 	using global::CoDIA.Extension.EDDDataTypes;
 	using global::CoDIA.Extension.DataTypes;
 
-	using global::CoDIA.Extension.Interfaces.Framework;
 	using global::CoDIA.Extension.Frameworks.DataObjects;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Attributes;
 	using global::CoDIA.Extension.Frameworks.DataObjects.Rules;
 	using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.PROFIBUS;
-	using global::CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.FF;
 	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules;
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DataObjects;
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DataObjects.HART;
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DataObjects.PROFIBUS;
-	using global::CoDIA.Extension.Frameworks.DeviceApplicationModules.DataObjects.FF;
 
 	[ProvidedService(typeof(IDataAccessServer),
 		typeof(IDataAccessClient))]

@@ -1,8 +1,5 @@
-using CoDIA.Extension.EDDDataTypes.Parameter.EDDDataTypeAttributes;
 using CoDIA.Extension.EDDDataTypes.ListItem;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Interfaces;
-using CoDIA.Extension.Interfaces.DataTypes;
 using CoDIA.Infrastructure.Localization;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

@@ -1,14 +1,7 @@
 using CoDIA.Extension.EDDDataTypes.ListItem;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Resources;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Rules;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.Dependencies;
-using CoDIA.Extension.Interfaces.ApplicationServices;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Resources;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

@@ -1,9 +1,9 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-    using CoDIA.Extension.EDDDataTypes.List;
-    using CoDIA.Extension.EDDDataTypes.ListItem;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-    using CoDIA.Infrastructure.Localization;
+    using global::CoDIA.Extension.EDDDataTypes.List;
+    using global::CoDIA.Extension.EDDDataTypes.ListItem;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
+    using global::CoDIA.Infrastructure.Localization;
 
     /// <summary>
     ///     Status of compression routine || Status der Komprimierungsroutine || Estado da rotina de compactação || Ŕ˙±ŕ§´¯§Ş°«±Đ°ň

@@ -2,8 +2,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	using global::CoDIA.Extension.Frameworks.DataObjects;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-	using global::CoDIA.Extension.Frameworks.EDDDataObjects.Variables.EDDBaseVariables;
-	using global::CoDIA.Extension.EDDDataTypes.Image;
 	using global::CoDIA.Extension.EDDDataTypes.ListItem;
 	using global::CoDIA.BasicDataTypes;
 

@@ -2,11 +2,9 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
     using global::CoDIA.BasicDataTypes;
     using global::CoDIA.Extension.EDDDataTypes;
-    using global::CoDIA.Extension.EDDDataTypes.XMLAlternative;
     using global::CoDIA.Extension.Frameworks.DataObjects;
     using global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
     using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-    using global::CoDIA.Extension.Interfaces.Frameworks.DataObjects;
     using global::CoDIA.Infrastructure.Logging;
 
     /// <summary>

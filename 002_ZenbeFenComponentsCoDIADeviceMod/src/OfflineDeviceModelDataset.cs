@@ -1,21 +1,9 @@
 #region Using Directives
 
 using System.Windows.Forms;
-using CoDIA.Connections;
-using CoDIA.EDD.DataObject.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Framework;
-using CoDIA.EDD.DataObject.Framework.ComplexDataObjects.Datasets;
-using CoDIA.EDD.DataObject.Framework.DataObjects;
-using CoDIA.EDD.DataObject.Framework.DeviceModelDataObjects;
-using CoDIA.EDD.DataObject.Framework.EddBuilderDataSource;
-using CoDIA.EDD.DataObject.Framework.ExpandoDataSource;
-using CoDIA.EDD.DataObject.Framework.Palettes;
-using CoDIA.EDD.DataObject.Framework.ReadOnlySAX;
-using CoDIA.ExtensionDataObjects.ComplexDataObjects;
 using CoDIA.Frameworks.DeviceApplicationModules;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Modules.BaseModules;
-using CoDIA.Plugins.EDDBuilderEDDModel;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using CoDIA.Extension.Frameworks.DataObjects.DataObjects.Framework.DeviceApplicationModules;
 using CoDIA.Extension.Frameworks.DeviceApplicationModules;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

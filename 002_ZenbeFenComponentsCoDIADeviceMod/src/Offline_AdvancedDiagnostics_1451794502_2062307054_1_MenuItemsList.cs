@@ -1,7 +1,6 @@
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.EDDDataTypes.ListItem;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Infrastructure.Expression;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

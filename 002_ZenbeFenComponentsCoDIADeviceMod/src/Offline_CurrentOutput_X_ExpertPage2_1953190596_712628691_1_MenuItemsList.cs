@@ -1,8 +1,8 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-    using CoDIA.Extension.EDDDataTypes.ListItem;
-    using CoDIA.BasicDataTypes;
-    using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
+    using global::CoDIA.Extension.EDDDataTypes.ListItem;
+    using global::CoDIA.BasicDataTypes;
+    using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
     
     
     /// <summary>

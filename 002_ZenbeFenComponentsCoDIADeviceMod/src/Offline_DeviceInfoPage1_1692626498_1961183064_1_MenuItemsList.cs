@@ -1,9 +1,5 @@
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDEngine;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.EDDDataTypes.Constraint;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.ComponentInterChange;
-using CoDIA.Extension.EDDDataTypes.Const.Model;
 using CoDIA.BasicDataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
@@ -15,20 +11,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	class Offline_DeviceInfoPage1_1692626498_1961183064_1_MenuItemsList : IEDDMenuItemsListProvider
 	{
 		#region IEDDMenuItemsListProvider Member
-		public CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
+		public global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
 		{
 			// The sub-menu entry names a menu, not a parameter. It must match the provider whose
 			// name starts with that same identifier, so the two names change together.
-			CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
+			global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
 			{
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceTag_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceSerialNumber_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceFirmwareRevision_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceName_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceOrderIdent_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.MenuMenuListItem("Offline_Record_ENPDeviceOrderCodeAPS_896738495_1692626498_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ColumnbreakMenuListItem(0),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ImageMenuListItem(0, CoDIA.Extension.EDDDataTypes.ListItem.MenuListItemAttribute.Inline, new CoDIA.BasicDataTypes.DataObjectReferenceValue("DeviceInfoPage1_1692626498_1961183064_1_Image"))
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceTag_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceSerialNumber_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceFirmwareRevision_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceName_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("STD_ENPDeviceOrderIdent_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuMenuListItem("Offline_Record_ENPDeviceOrderCodeAPS_896738495_1692626498_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ColumnbreakMenuListItem(0),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ImageMenuListItem(0, global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItemAttribute.Inline, new global::CoDIA.BasicDataTypes.DataObjectReferenceValue("DeviceInfoPage1_1692626498_1961183064_1_Image"))
 			};
 			return menuList; 
 		}

@@ -1,9 +1,5 @@
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDEngine;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.EDDDataTypes.Constraint;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.ComponentInterChange;
-using CoDIA.Extension.EDDDataTypes.Const.Model;
 using CoDIA.BasicDataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
@@ -15,13 +11,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	class Offline_DiagnosticList_1748125528_862378087_1_MenuItemsList : IEDDMenuItemsListProvider
 	{
 		#region IEDDMenuItemsListProvider Member
-		public CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
+		public global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
 		{
 			// The string must equal the diagnostic list page's menu name, or the entry points to
 			// nothing.
-			CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
+			global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
 			{
-				new CoDIA.Extension.EDDDataTypes.ListItem.MenuMenuListItem("Offline_PageDiagnosticList_840982329_1748125528_1")
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuMenuListItem("Offline_PageDiagnosticList_840982329_1748125528_1")
 			};
 			return menuList; 
 		}

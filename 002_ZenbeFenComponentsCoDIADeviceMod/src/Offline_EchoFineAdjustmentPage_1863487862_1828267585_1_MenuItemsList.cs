@@ -1,9 +1,5 @@
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDEngine;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.EDDDataTypes.Constraint;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.ComponentInterChange;
-using CoDIA.Extension.EDDDataTypes.Const.Model;
 using CoDIA.BasicDataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
@@ -14,19 +10,19 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	class Offline_EchoFineAdjustmentPage_1863487862_1828267585_1_MenuItemsList : IEDDMenuItemsListProvider
 	{
 		#region IEDDMenuItemsListProvider Member
-		public CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
+		public global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
 		{
 			// The mode comes first and is followed by its four tuning parameters. The break and
 			// image must stay last so the illustration forms the second column.
-			CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
+			global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
 			{
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaMode_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaParabolicFitWindow_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaEchoBreakDistance_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaMaxEchoWidth_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaRatio_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ColumnbreakMenuListItem(0),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ImageMenuListItem(0, CoDIA.Extension.EDDDataTypes.ListItem.MenuListItemAttribute.Inline, new CoDIA.BasicDataTypes.DataObjectReferenceValue("EchoFineAdjustmentPage_1863487862_1828267585_1_Image"))
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaMode_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaParabolicFitWindow_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaEchoBreakDistance_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaMaxEchoWidth_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("SB_RefineMaximaRatio_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ColumnbreakMenuListItem(0),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ImageMenuListItem(0, global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItemAttribute.Inline, new global::CoDIA.BasicDataTypes.DataObjectReferenceValue("EchoFineAdjustmentPage_1863487862_1828267585_1_Image"))
 			};
 			return menuList; 
 		}

@@ -1,9 +1,5 @@
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDEngine;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.EDDDataTypes.Constraint;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.ComponentInterChange;
-using CoDIA.Extension.EDDDataTypes.Const.Model;
 using CoDIA.BasicDataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
@@ -15,12 +11,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	class Offline_EchoFineAdjustment_1828267585_1828870972_1_MenuItemsList : IEDDMenuItemsListProvider
 	{
 		#region IEDDMenuItemsListProvider Member
-		public CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
+		public global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
 		{
 			// The target name must match the fine adjustment page's menu name exactly.
-			CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
+			global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
 			{
-				new CoDIA.Extension.EDDDataTypes.ListItem.MenuMenuListItem("Offline_EchoFineAdjustmentPage_1863487862_1828267585_1")
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuMenuListItem("Offline_EchoFineAdjustmentPage_1863487862_1828267585_1")
 			};
 			return menuList; 
 		}

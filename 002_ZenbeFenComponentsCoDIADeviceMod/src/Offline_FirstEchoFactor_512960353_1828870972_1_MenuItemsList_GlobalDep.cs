@@ -1,20 +1,12 @@
 using System;
 using System.Diagnostics;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModules.BaseAppModules;
-using CoDIA.Frameworks.Basics;
 using CoDIA.Extension.DataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.Visitors;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects.IPs;
 using CoDIA.Extension.Frameworks.EDDDataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.Commands;
-using CoDIA.Infrastructure.Resources;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Extension.Frameworks.DataObjects;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Visitors;
 
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

@@ -1,9 +1,5 @@
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDEngine;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.EDDDataTypes.Constraint;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.ComponentInterChange;
-using CoDIA.Extension.EDDDataTypes.Const.Model;
 using CoDIA.BasicDataTypes;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
@@ -15,16 +11,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 	class Offline_LinPage_CylindricalExpert_1858070716_910944468_1_MenuItemsList : IEDDMenuItemsListProvider
 	{
 		#region IEDDMenuItemsListProvider Member
-		public CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
+		public global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] GetList()
 		{
 			// The two parameters, maximum scale and diameter, come before the break, so the image
 			// sits in its own second column.
-			CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
+			global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[] menuList = new global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItem[]
 			{
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("LE_MaximumScale_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("LE_Diameter_1"),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ColumnbreakMenuListItem(0),
-				new CoDIA.Extension.EDDDataTypes.ListItem.ImageMenuListItem(0, CoDIA.Extension.EDDDataTypes.ListItem.MenuListItemAttribute.Inline, new CoDIA.BasicDataTypes.DataObjectReferenceValue("LinPage_CylindricalExpert_1858070716_910944468_1_Image"))
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("LE_MaximumScale_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ParameterMenuListItem("LE_Diameter_1"),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ColumnbreakMenuListItem(0),
+				new global::CoDIA.Extension.EDDDataTypes.ListItem.ImageMenuListItem(0, global::CoDIA.Extension.EDDDataTypes.ListItem.MenuListItemAttribute.Inline, new global::CoDIA.BasicDataTypes.DataObjectReferenceValue("LinPage_CylindricalExpert_1858070716_910944468_1_Image"))
 			};
 			return menuList; 
 		}

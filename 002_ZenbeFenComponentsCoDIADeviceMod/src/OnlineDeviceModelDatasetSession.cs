@@ -1,8 +1,6 @@
 using ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x;
 using CoDIA.Extension.Frameworks.DataObjects;
-using CoDIA.Extension.Frameworks.DataObjects.ZenbeFen.Notification;
 using CoDIA.Extension.Frameworks.DataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.DeviceApplicationModules.ZenbeFen.DatasetBase;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {

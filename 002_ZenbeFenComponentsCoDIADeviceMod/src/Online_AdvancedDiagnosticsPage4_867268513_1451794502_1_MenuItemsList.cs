@@ -1,6 +1,5 @@
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
-	using global::CoDIA.Extension.Interfaces.DataObjects;
 	using global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 	using global::CoDIA.Extension.EDDDataTypes.ListItem;
 	using global::CoDIA.BasicDataTypes;

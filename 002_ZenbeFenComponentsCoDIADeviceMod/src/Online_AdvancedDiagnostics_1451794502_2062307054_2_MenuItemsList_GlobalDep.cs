@@ -1,16 +1,10 @@
 using System.Linq;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.Tables;
-using CoDIA.Extension.Frameworks.DeviceApplicationModules.DataObjects;
-using CoDIA.Extension.Frameworks.DeviceImplementation;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Extension.DataTypes;
-using EDDEnumeratedValues = CoDIA.BasicDataTypes.Enumeration;
-using DataObjectConfiguration = CoDIA.Extension.Frameworks.DataObjects.Configuration.DomainConfiguration;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
 /// <summary>

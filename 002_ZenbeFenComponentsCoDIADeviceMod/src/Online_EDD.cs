@@ -1,15 +1,7 @@
 using CoDIA.Services;
 using CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules;
-using CoDIA.Extension.EDDDataTypes.Attributes; 
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.DataTypes;
-using CoDIA.Extension.EDDDataTypes.ProcessImage;
-using CoDIA.Extension.EDDDataTypes.PresentationEntity;
-using CoDIA.Extension.EDDDataTypes.HART;
-using CoDIA.Extension.EDDDataTypes.HART.Commands;
-using CoDIA.Extension.EDDDataTypes.Profibus;
-using CoDIA.Extension.EDDDataTypes.Profibus.Commands;
 using CoDIA.Extension.EDDDataTypes.ListItem;
 using CoDIA.BasicDataTypes;
 

@@ -1,9 +1,7 @@
 using CoDIA.Extension.EDDDataTypes.ListItem;
-using CoDIA.Extension.EDDDataTypes.Attribute;
 
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 
-using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDSourceTargetDataObjects;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {
   /// <summary>

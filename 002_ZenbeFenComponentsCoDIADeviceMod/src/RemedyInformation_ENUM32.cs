@@ -2,45 +2,11 @@
 #define ConvertEnumerationNameIntoIdentifier
 #define ConvertEnumerationValueIntoIdentifier
 
-using CoDIA.Extension.Frameworks.EDDDataObjects.Annotation;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
-using CoDIA.Extension.Frameworks.EDDDataObjects.EDDDataTypes.Variables;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Operations;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Operations.Methods;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Operations.Methods.Statements;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Operations.Methods.Statements.Conditional;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Operations.Methods.Statements.Expressions;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Operations.Methods.Statements.Loops;
-using CoDIA.Extension.Frameworks.EDDDataObjects.Selectors;
-using CoDIA.Extension.Interfaces;
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Extension.EDDDataTypes.List;
 using CoDIA.Extension.EDDDataTypes.ListItem;
-using CoDIA.Extension.EDDDataTypes.Constants;
-using CoDIA.Extension.EDDDataTypes.Operations;
-using CoDIA.Extension.EDDDataTypes.Operations.Methods;
-using CoDIA.Extension.EDDDataTypes.Operations.Methods.Statements;
-using CoDIA.Extension.EDDDataTypes.Operations.Methods.Statements.Conditional;
-using CoDIA.Extension.EDDDataTypes.Operations.Methods.Statements.Expressions;
-using CoDIA.Extension.EDDDataTypes.Operations.Methods.Statements.Loops;
-using CoDIA.Extension.EDDDataTypes.Units;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Attributes;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.EDDDataTypes;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.EDDDataTypes.Grids;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.EDDDataTypes.Images;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.EDDDataTypes.ShedRows;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.EDDDataTypes.Variables;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.EDDDataTypes.Waveforms;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Operations;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Operations.Methods;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Operations.Methods.Statements;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Operations.Methods.Statements.Conditional;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Operations.Methods.Statements.Expressions;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ObjectBuilder.Operations.Methods.Statements.Loops;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Util;
 using CoDIA.Infrastructure.Localization;
-using CoDIA.Services.ActionResult;
 using System;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x {

@@ -2,29 +2,12 @@ using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.ModelItems;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART;
-using CoDIA.Extension.Frameworks.DataObjects.PhysicalValues;
-using CoDIA.Extension.Frameworks.DataObjects.PhysicalValues.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
-using CoDIA.Extension.Frameworks.DataObjects.ports;
-using CoDIA.Extension.Frameworks.DataObjects.Testing;
-using CoDIA.Extension.Frameworks.DataObjects.Validation;
-using CoDIA.Extension.Frameworks.DataObjects.Variables;
 using CoDIA.Extension.Frameworks.EDDDataObjects.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
-using CoDIA.Extension.Frameworks.EDDDataObjects.DevMode2;
-using CoDIA.Extension.Frameworks.EDDDataObjects.ModelItems;
-using CoDIA.Extension.Frameworks.ProtocolSpecificDataObjects.HART.Attributes;
-using CoDIA.Extension.Frameworks.ProtocolSpecificDataObjects.HART.Primitives;
-using CoDIA.Extension.Frameworks.Rules;
-using CoDIA.Extension.Frameworks.Services.DataObjectBuilder;	
-using CoDIA.Extension.Interfaces;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.BaseModules;
-using CoDIA.Infrastructure.DataObjects;
-using CoDIA.Services.DataObjectBuilder;
 
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

@@ -1,4 +1,3 @@
-using CoDIA.Extension.EDDDataTypes.Attributes;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x

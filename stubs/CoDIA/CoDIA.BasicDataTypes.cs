@@ -435,4 +435,30 @@ namespace CoDIA.BasicDataTypes
     {
         public DoubleValue(double value) : base(value) { }
     }
+
+    /// <summary>An image as a value: the resource category and the file name.</summary>
+    [Serializable]
+    public class LocalizedImageValue : CoDIAValue
+    {
+        private readonly string _Category;
+        private readonly string _FileName;
+
+        public LocalizedImageValue(string category, string fileName)
+        {
+            _Category = category ?? string.Empty;
+            _FileName = fileName ?? string.Empty;
+        }
+
+        public string Category { get { return _Category; } }
+
+        public string FileName { get { return _FileName; } }
+
+        public override object BoxedValue { get { return _Category + "/" + _FileName; } }
+
+        protected override void OnGetHashData(ArrayList customHashFields)
+        {
+            customHashFields.Add(_Category);
+            customHashFields.Add(_FileName);
+        }
+    }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the CoDIA library (CoDIA.Extension.EDDDataTypes.List), written from this project's callers.
 using System.Collections;
+using System.Collections.Generic;
+using CoDIA.Extension.EDDDataTypes.ListItem;
 
 namespace CoDIA.Extension.EDDDataTypes.List
 {
@@ -9,5 +11,83 @@ namespace CoDIA.Extension.EDDDataTypes.List
     /// </summary>
     public interface IEnumItemsList : IEnumerable
     {
+    }
+
+    /// <summary>The entries of an enumerated variable, in list order.</summary>
+    public class EnumItemsList : IEnumItemsList, IEnumerable<IEnumListItem>
+    {
+        private readonly List<IEnumListItem> _Items;
+
+        public EnumItemsList(params IEnumListItem[] items)
+        {
+            _Items = new List<IEnumListItem>(items ?? new IEnumListItem[0]);
+        }
+
+        public int Count { get { return _Items.Count; } }
+
+        public IEnumListItem this[int index] { get { return _Items[index]; } }
+
+        /// <summary>The entry with value <paramref name="value"/>, or null.</summary>
+        public IEnumListItem FindByValue(uint value)
+        {
+            foreach (IEnumListItem item in _Items)
+            {
+                if (item.Value == value)
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Position of the entry with value <paramref name="value"/>, -1 if none.</summary>
+        public int IndexOfValue(uint value)
+        {
+            for (int i = 0; i < _Items.Count; i++)
+            {
+                if (_Items[i].Value == value)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        public IEnumerator<IEnumListItem> GetEnumerator() { return _Items.GetEnumerator(); }
+
+        IEnumerator IEnumerable.GetEnumerator() { return _Items.GetEnumerator(); }
+    }
+
+    /// <summary>The bits of a bit-enumerated variable.</summary>
+    public class BitEnumItemsList : IEnumerable<IBitEnumListItem>
+    {
+        private readonly List<IBitEnumListItem> _Items;
+
+        public BitEnumItemsList(params IBitEnumListItem[] items)
+        {
+            _Items = new List<IBitEnumListItem>(items ?? new IBitEnumListItem[0]);
+        }
+
+        public int Count { get { return _Items.Count; } }
+
+        public IBitEnumListItem this[int index] { get { return _Items[index]; } }
+
+        /// <summary>OR of every bit of the list.</summary>
+        public uint Mask
+        {
+            get
+            {
+                uint mask = 0;
+                foreach (IBitEnumListItem item in _Items)
+                {
+                    mask |= item.Value;
+                }
+                return mask;
+            }
+        }
+
+        public IEnumerator<IBitEnumListItem> GetEnumerator() { return _Items.GetEnumerator(); }
+
+        IEnumerator IEnumerable.GetEnumerator() { return _Items.GetEnumerator(); }
     }
 }

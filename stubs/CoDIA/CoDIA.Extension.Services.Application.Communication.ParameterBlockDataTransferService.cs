@@ -39,6 +39,28 @@ namespace CoDIA.Extension.Services.Application.Communication.ParameterBlockDataT
     }
 
     /// <summary>
+    /// Server of the parameter block data transfer service: reads or writes a block of data
+    /// objects in one transfer through an open block data port, with progress notifications
+    /// (0 to 100) while it runs. A running transfer can be cancelled; it then ends with an error
+    /// and a <see cref="IParameterBlockDataTransferClient.BlockDataAbortNotification"/>. Each request is
+    /// answered through the client the server is bound to, under the request id given.
+    /// </summary>
+    public interface IParameterBlockDataTransferServer : IAbstractServer
+    {
+        void OpenBlockDataPortRequest(int requestId);
+
+        void CloseBlockDataPortRequest(int requestId, BlockDataTransferHandle handle);
+
+        /// <summary>Reads the data objects; the response holds one <see cref="ReadResponseData"/> per reference.</summary>
+        void ReadBlockDataRequest(int requestId, BlockDataTransferHandle handle, CoDIA.Services.Application.DataAccess.DataReference[] dataReferences);
+
+        void WriteBlockDataRequest(int requestId, BlockDataTransferHandle handle, WriteRequestData[] writeRequestDatas);
+
+        /// <summary>Cancels the transfer running on the port.</summary>
+        void CancelBlockDataRequest(int requestId, BlockDataTransferHandle handle);
+    }
+
+    /// <summary>
     /// Client of the parameter block data transfer service: receives the responses to opening,
     /// reading, writing, cancelling and closing a block data port, and its progress and abort
     /// notifications.

@@ -210,6 +210,12 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuild
     {
     }
 
+    /// <summary>Marks a module's data set class (an IModuleDataset the host keeps in the project).</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed class DatasetAttribute : Attribute
+    {
+    }
+
     /// <summary>Marks the control (window content) a module shows.</summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class ControlAttribute : Attribute

@@ -41,6 +41,12 @@ namespace CoDIA.Infrastructure.Localization
             Description = description;
         }
 
+        /// <summary>A text whose default text is formatted with <paramref name="args"/>.</summary>
+        public LocalizedString(string category, string key, string guid, string defaultText, string description, object[] args)
+            : this(category, key, guid, args != null && args.Length > 0 ? string.Format(defaultText ?? string.Empty, args) : defaultText, description)
+        {
+        }
+
         public string Category { get; private set; }
         public string Key { get; private set; }
         public string Guid { get; private set; }

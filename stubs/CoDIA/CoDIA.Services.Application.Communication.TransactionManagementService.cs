@@ -31,6 +31,42 @@ namespace CoDIA.Services.Application.Communication.TransactionManagementService
     }
 
     /// <summary>
+    /// Server of the transaction management service: opens, locks and closes a connection to a
+    /// device and executes transactions on it. Each request is answered through the
+    /// <see cref="ITransactionManagementClient"/> the server is bound to, under the request id
+    /// given. A locked connection takes transactions only with its lock reference.
+    /// </summary>
+    public interface ITransactionManagementServer : IAbstractServer
+    {
+        /// <summary>Registers the client for the connection and communication notifications.</summary>
+        void RegisterRequest(int requestId);
+
+        void UnregisterRequest(int requestId);
+
+        void OpenConnectionRequest(int requestId);
+
+        void CloseConnectionRequest(int requestId, ConnectionHandle handle);
+
+        void AbortConnectionRequest(int requestId, ConnectionHandle handle);
+
+        /// <summary>Gives the caller exclusive use of the device; the response carries the lock reference.</summary>
+        void LockConnectionRequest(int requestId, ConnectionHandle handle);
+
+        void UnlockConnectionRequest(int requestId, ConnectionHandle handle, string lockReference);
+
+        void ProtectConnectionRequest(int requestId, ConnectionHandle handle);
+
+        void UnprotectConnectionRequest(int requestId, ConnectionHandle handle);
+
+        /// <summary>
+        /// Executes the transactions in order; the response holds one response per transaction
+        /// (for HART a HartTransactionResponse[]). <paramref name="lockReference"/> may be null
+        /// when the connection is not locked.
+        /// </summary>
+        void ExecuteTransactionsRequest(int requestId, ConnectionHandle handle, string lockReference, TransactionRequestBase[] transactions);
+    }
+
+    /// <summary>
     /// Client of the transaction management service: receives the responses to connection and
     /// transaction requests and the notifications about the connection and the communication.
     /// </summary>

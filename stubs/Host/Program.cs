@@ -19,7 +19,8 @@ namespace Host
 {
     public static class Program
     {
-        private static readonly List<DynamicPortBase> ports = new List<DynamicPortBase>();
+        /// <summary>The started ports, the main port of each module first.</summary>
+        public static readonly List<DynamicPortBase> ports = new List<DynamicPortBase>();
         private static readonly List<Type> controls = new List<Type>();
         private static readonly List<Control> shown = new List<Control>();
 
@@ -76,7 +77,7 @@ namespace Host
         }
 
         /// <summary>Creates the port classes and the controls of one module assembly.</summary>
-        private static void Load(Assembly assembly)
+        public static void Load(Assembly assembly)
         {
             foreach (Type type in assembly.GetTypes())
             {
@@ -103,13 +104,13 @@ namespace Host
             return port.GetType().IsDefined(typeof(ControlPortAttribute), false);
         }
 
-        private static DynamicPortBase Find(string portName)
+        public static DynamicPortBase Find(string portName)
         {
             return ports.Find(port => port.PortName == portName || port.GetType().Name == portName);
         }
 
         /// <summary>Initializes every port, connects its required services and activates it.</summary>
-        private static void Start(XmlDocument config)
+        public static void Start(XmlDocument config)
         {
             foreach (XmlElement setting in config.SelectNodes("/Host/Setting"))
             {
