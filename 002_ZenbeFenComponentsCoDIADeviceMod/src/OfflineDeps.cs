@@ -114,13 +114,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		}
 	}
 
+	/// <summary>
+	/// Switches the root entries after the first on once the offline selection is confirmed;
+	/// 32979 is the "no" that every NoYes_ENUM16 flag starts with.
+	/// </summary>
 	public class RootOfflineMenuItemsList_MenuItemsList_OfflineDep : FarValueDependency
 	{
 		public override void DoCalculate(CalcInfo calcInfo)
 		{
-			foreach (DataObjectBase argument in _arguments)
+			EDDMenuDataObject menu = DataObject as EDDMenuDataObject;
+			EDDEnumerated16DataObject selectionOk = _arguments[0] as EDDEnumerated16DataObject;
+			calcInfo.CheckArgument(selectionOk);
+			for (int item = 1; menu != null && selectionOk != null && item < menu.GetList().Length; item++)
 			{
-				calcInfo.CheckArgument(argument);
+				menu.SetItemValidity(item, selectionOk.Value != 32979);
 			}
 		}
 	}

@@ -13,7 +13,11 @@ using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.I
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.Logging;
+using CoDIA.Extension.Frameworks.DataObjects.Framework;
+using CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules;
+using CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
+using CoDIA.Services.Implementation.Clients.Application.UserInteraction.FunctionExecutionService;
 
 namespace Host
 {
@@ -23,6 +27,7 @@ namespace Host
         public static readonly List<DynamicPortBase> ports = new List<DynamicPortBase>();
         private static readonly List<Type> controls = new List<Type>();
         private static readonly List<Control> shown = new List<Control>();
+        private static readonly List<Type> datasets = new List<Type>();
 
         [STAThread]
         public static int Main(string[] args)
@@ -57,6 +62,23 @@ namespace Host
                 page.Controls.Add(control);
                 tabs.TabPages.Add(page);
             }
+            // the generic UI: each data access port's menus, and the data set of a module without ports
+            foreach (DynamicPortBase port in ports)
+            {
+                if (port.GetType().GetProperty("DataObjectContainer") != null && port.GetType().GetMethod("GetService", new[] { typeof(IDataAccessClient) }) != null)
+                {
+                    DynamicPortBase server = port;
+                    Add(tabs, port.PortName, new GenericUi((DataObjectContainerBase)port.GetType().GetProperty("DataObjectContainer").GetValue(port, null),
+                        client => (IDataAccessServer)server.GetType().GetMethod("GetService", new[] { typeof(IDataAccessClient) }).Invoke(server, new object[] { client })));
+                }
+            }
+            foreach (Type type in datasets)
+            {
+                if (!ports.Exists(port => port.GetType().Assembly == type.Assembly))
+                {
+                    Add(tabs, type.Assembly.GetName().Name, new GenericUi(((DataObjectContainerDatasetBase)Activator.CreateInstance(type)).DataObjectContainer, null));
+                }
+            }
             ListBox list = new ListBox { Dock = DockStyle.Fill };
             foreach (DynamicPortBase port in ports)
             {
@@ -68,12 +90,47 @@ namespace Host
             }
             TabPage portsPage = new TabPage("Ports");
             portsPage.Controls.Add(list);
+            portsPage.Controls.Add(FunctionPanel(list));
             tabs.TabPages.Add(portsPage);
             window.Controls.Add(tabs);
             window.FormClosed += (sender, e) => Stop();
 
             Application.Run(window);
             return 0;
+        }
+
+        private static void Add(TabControl tabs, string title, Control control)
+        {
+            TabPage page = new TabPage(title);
+            control.Dock = DockStyle.Fill;
+            page.Controls.Add(control);
+            tabs.TabPages.Add(page);
+        }
+
+        /// <summary>Invokes a function of the port selected in the list and shows how it ends.</summary>
+        private static Control FunctionPanel(ListBox list)
+        {
+            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 60 };
+            TextBox function = new TextBox { Width = 200 };
+            Button invoke = new Button { Text = "Invoke" };
+            Label result = new Label { AutoSize = true };
+            panel.Controls.AddRange(new Control[] { new Label { Text = "Function", AutoSize = true }, function, invoke, result });
+            FunctionExecutionClient client = new FunctionExecutionClient();
+            client.FunctionFinished += (error, handle, functionResult) => result.BeginInvoke((Action)(() => result.Text = "Finished: " + (error == null || error.IsSuccess() ? "Success" : error.Message)));
+            client.Progressed += (handle, text, percent) => result.BeginInvoke((Action)(() => result.Text = percent + " %"));
+            invoke.Click += (sender, e) =>
+            {
+                DynamicPortBase port = list.SelectedIndex >= 0 && list.SelectedIndex < ports.Count ? ports[list.SelectedIndex] : null;
+                MethodInfo getService = port == null ? null : port.GetType().GetMethod("GetService", new[] { typeof(IFunctionExecutionClient) });
+                if (getService == null)
+                {
+                    result.Text = "Select a port that executes functions.";
+                    return;
+                }
+                result.Text = "Invoked";
+                ((IFunctionExecutionServer)getService.Invoke(port, new object[] { client })).InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text));
+            };
+            return panel;
         }
 
         /// <summary>Creates the port classes and the controls of one module assembly.</summary>
@@ -95,6 +152,10 @@ namespace Host
                 else if (typeof(Control).IsAssignableFrom(type) && type.IsDefined(typeof(ControlAttribute), false))
                 {
                     controls.Add(type);
+                }
+                else if (type.IsDefined(typeof(DatasetAttribute), false))
+                {
+                    datasets.Add(type);
                 }
             }
         }
