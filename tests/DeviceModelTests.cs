@@ -149,6 +149,15 @@ namespace Tests
             }
             Assert.NotEmpty(parameters);
             Assert.All(parameters, parameter => Assert.NotNull(parameter.Label));
+
+            // the offline root opens its other entries once the selection is confirmed
+            Ltc5x.DirectOfflineDataPort offline = host.Port<Ltc5x.DirectOfflineDataPort>();
+            EDDMenuDataObject offlineRoot = offline.DataObjectContainer.AllDataObjects.OfType<EDDMenuDataObject>().Single(menu => menu.IsEntryRoot);
+            Client client = new Client();
+            Assert.True(Write(offline.GetService(client), client, "OfflineConfiguration_SelectionOk_Local", new U16Value(32979)).IsSuccess());
+            Assert.Single(offlineRoot.GetValidItems());
+            Assert.True(Write(offline.GetService(client), client, "OfflineConfiguration_SelectionOk_Local", new U16Value(33138)).IsSuccess());
+            Assert.Equal(4, offlineRoot.GetValidItems().Length);
         }
 
         [Fact]

@@ -69,11 +69,11 @@ namespace Host
             return node;
         }
 
-        /// <summary>Fills a menu node with its valid items and reads the values of its parameters.</summary>
+        /// <summary>Fills a menu node with its items valid now and reads the values of its parameters.</summary>
         public void Expand(TreeNode node)
         {
             EDDMenuDataObject menu = node.Tag as EDDMenuDataObject;
-            if (menu == null || node.Nodes.Count != 1 || node.Nodes[0].Tag != null)
+            if (menu == null)
             {
                 return;
             }
