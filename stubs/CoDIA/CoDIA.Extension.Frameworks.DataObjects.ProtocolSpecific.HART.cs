@@ -384,14 +384,14 @@ namespace CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART
         void WriteToDevice(DataObjectBase dataObject, CoDIAValue value, Action<CoDIAException> done);
     }
 
-    /// <summary>The master data set of a HART device model online: the module's data objects as the device holds them.</summary>
-    public abstract class HARTOnlineDeviceModelBase : DataObjectContainerBase, IHARTOnlineContainer
+    /// <summary>A HART device model's data set online: its data objects are read from and written to the device over <see cref="TransactionChannel"/>.</summary>
+    public abstract class HARTOnlineContainerBase : DataObjectContainerBase, IHARTOnlineContainer
     {
-        protected HARTOnlineDeviceModelBase()
+        protected HARTOnlineContainerBase()
         {
         }
 
-        protected HARTOnlineDeviceModelBase(AttributesProvider myAttributes)
+        protected HARTOnlineContainerBase(AttributesProvider myAttributes)
             : base(myAttributes)
         {
         }
@@ -414,8 +414,21 @@ namespace CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART
         }
     }
 
+    /// <summary>The master data set of a HART device model online: the module's data objects as the device holds them.</summary>
+    public abstract class HARTOnlineDeviceModelBase : HARTOnlineContainerBase
+    {
+        protected HARTOnlineDeviceModelBase()
+        {
+        }
+
+        protected HARTOnlineDeviceModelBase(AttributesProvider myAttributes)
+            : base(myAttributes)
+        {
+        }
+    }
+
     /// <summary>An online session of a HART device model (the data set one client works on while connected).</summary>
-    public abstract class HARTOnlineSessionBase : DataObjectContainerBase, IHARTOnlineContainer
+    public abstract class HARTOnlineSessionBase : HARTOnlineContainerBase
     {
         protected HARTOnlineSessionBase()
         {
@@ -424,23 +437,6 @@ namespace CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.HART
         protected HARTOnlineSessionBase(AttributesProvider myAttributes)
             : base(myAttributes)
         {
-        }
-
-        public override bool IsOnline
-        {
-            get { return true; }
-        }
-
-        public IHARTTransactionChannel TransactionChannel { get; set; }
-
-        public void ReadFromDevice(DataObjectBase dataObject, Action<CoDIAException> done)
-        {
-            HARTDataObjectAccess.Read(TransactionChannel, dataObject, done);
-        }
-
-        public void WriteToDevice(DataObjectBase dataObject, CoDIAValue value, Action<CoDIAException> done)
-        {
-            HARTDataObjectAccess.Write(TransactionChannel, dataObject, value, done);
         }
     }
 

@@ -1109,28 +1109,53 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
     }
 
     /// <summary>
+    /// Base of a device model port that serves data access and subscription on its data objects
+    /// (the session given to the constructor, or one of the module's data sets).
+    /// </summary>
+    public abstract class DataAccessServerPortBase : DeviceModelPortBase
+    {
+        protected readonly DataObjectContainerBase _Session;
+
+        protected DataAccessServerPortBase(bool supportLockDataset, DataObjectContainerBase session)
+            : base(supportLockDataset)
+        {
+            _Session = session;
+        }
+
+        /// <summary>The data objects the port serves.</summary>
+        public abstract DataObjectContainerBase DataObjectContainer { get; }
+
+        public IDataAccessServer GetService(IDataAccessClient client)
+        {
+            return new DataObjectAccessServer(() => DataObjectContainer, Module, client, NotifyDataChanged);
+        }
+
+        public IBaseSubscriptionServer GetService(IBaseSubscriptionClient client)
+        {
+            return new DataObjectSubscriptionServer(() => DataObjectContainer, Module, client);
+        }
+    }
+
+    /// <summary>
     /// Base of a device model port that serves the module's data online: data access and
     /// subscription on the module's online data set (or the session given), whose data objects
     /// with a HART number are read from and written to the device through the module's
     /// ExtendedCommunicationPort.
     /// </summary>
-    public abstract class DataAccessServerOnlinePortBase : DeviceModelPortBase
+    public abstract class DataAccessServerOnlinePortBase : DataAccessServerPortBase
     {
-        private readonly DataObjectContainerBase _Session;
-
         protected DataAccessServerOnlinePortBase(bool supportLockDataset)
             : this(supportLockDataset, null)
         {
         }
 
         protected DataAccessServerOnlinePortBase(bool supportLockDataset, DataObjectContainerBase session)
-            : base(supportLockDataset)
+            : base(supportLockDataset, session)
         {
-            _Session = session;
         }
 
         /// <summary>The data objects the port serves: its session, else the module's online data set.</summary>
-        public DataObjectContainerBase DataObjectContainer
+        public override DataObjectContainerBase DataObjectContainer
         {
             get
             {
@@ -1141,16 +1166,6 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
                 }
                 return Module.OnlineDataset;
             }
-        }
-
-        public IDataAccessServer GetService(IDataAccessClient client)
-        {
-            return new DataObjectAccessServer(() => DataObjectContainer, Module, client, NotifyDataChanged);
-        }
-
-        public IBaseSubscriptionServer GetService(IBaseSubscriptionClient client)
-        {
-            return new DataObjectSubscriptionServer(() => DataObjectContainer, Module, client);
         }
 
         protected abstract void Sequence_ActivateOnlinePort(SequenceContext context);
@@ -1172,23 +1187,20 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
     /// Base of a device model port that serves data offline: data access and subscription on the
     /// session given to the constructor, else on the module's data set; values stay in memory.
     /// </summary>
-    public abstract class DataAccessServerOfflinePortBase : DeviceModelPortBase
+    public abstract class DataAccessServerOfflinePortBase : DataAccessServerPortBase
     {
-        private readonly DataObjectContainerBase _Session;
-
         protected DataAccessServerOfflinePortBase(bool supportLockDataset)
             : this(supportLockDataset, null)
         {
         }
 
         protected DataAccessServerOfflinePortBase(bool supportLockDataset, DataObjectContainerBase session)
-            : base(supportLockDataset)
+            : base(supportLockDataset, session)
         {
-            _Session = session;
         }
 
         /// <summary>The data objects the port serves: its session (kept in step with the module's data set), else the module's data set.</summary>
-        public DataObjectContainerBase DataObjectContainer
+        public override DataObjectContainerBase DataObjectContainer
         {
             get
             {
@@ -1199,16 +1211,6 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
                 }
                 return Module.OfflineDataset;
             }
-        }
-
-        public IDataAccessServer GetService(IDataAccessClient client)
-        {
-            return new DataObjectAccessServer(() => DataObjectContainer, Module, client, NotifyDataChanged);
-        }
-
-        public IBaseSubscriptionServer GetService(IBaseSubscriptionClient client)
-        {
-            return new DataObjectSubscriptionServer(() => DataObjectContainer, Module, client);
         }
 
         protected abstract void Sequence_ActivateOfflinePort(SequenceContext context);

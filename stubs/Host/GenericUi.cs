@@ -51,17 +51,6 @@ namespace Host
             }
         }
 
-        /// <summary>The text shown in the status line after the last read or write.</summary>
-        public string Status
-        {
-            get { return status.Text; }
-        }
-
-        public TreeView Tree
-        {
-            get { return tree; }
-        }
-
         private static TreeNode MenuNode(EDDMenuDataObject menu)
         {
             TreeNode node = new TreeNode(menu.Label ?? menu.Name) { Tag = menu };
@@ -70,7 +59,7 @@ namespace Host
         }
 
         /// <summary>Fills a menu node with its items valid now and reads the values of its parameters.</summary>
-        public void Expand(TreeNode node)
+        private void Expand(TreeNode node)
         {
             EDDMenuDataObject menu = node.Tag as EDDMenuDataObject;
             if (menu == null)
@@ -126,7 +115,7 @@ namespace Host
         }
 
         /// <summary>Writes the text as the selected parameter's new value; the answer shows in the status line.</summary>
-        public void Write(TreeNode node, string text)
+        private void Write(TreeNode node, string text)
         {
             DataObjectBase dataObject = node == null ? null : node.Tag as DataObjectBase;
             if (dataObject == null || dataObject is EDDMenuDataObject)
