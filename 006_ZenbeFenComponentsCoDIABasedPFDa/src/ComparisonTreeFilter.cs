@@ -20,9 +20,9 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Filter
                 {
                     ComparisonTreeNodeParameter c = data[i] as ComparisonTreeNodeParameter;
                     // A dynamic parameter passes whenever showDynamic is set, whatever its parity.
-                    if ((showEqual && (c.Parity == ComparisonTreeNode.ParityState.DATA_EQUAL))
-                        || (showDifferences && (c.Parity == ComparisonTreeNode.ParityState.DATA_DIFFERENT))
-                        || (showNonComparable && (c.Parity == ComparisonTreeNode.ParityState.NON_COMPARABLE))
+                    if ((showEqual && (c.Parity == ComparisonTreeNode.ParityState.Equal))
+                        || (showDifferences && (c.Parity == ComparisonTreeNode.ParityState.NotEqual))
+                        || (showNonComparable && (c.Parity == ComparisonTreeNode.ParityState.NotComparable))
                         || (showDynamic && c.IsDynamic))
                     {
                         results.Add(c);
