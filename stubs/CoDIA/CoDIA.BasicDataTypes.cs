@@ -160,6 +160,12 @@ namespace CoDIA.BasicDataTypes
             _Segments = segments.ToArray();
         }
 
+        /// <summary>A reference to <paramref name="path"/> below the data object <paramref name="root"/> refers to.</summary>
+        public DataObjectReferenceValue(DataObjectReferenceValue root, string[] path)
+            : this(root == null ? null : root.ToString(), path)
+        {
+        }
+
         /// <summary>A reference given by its path segments, root first.</summary>
         public DataObjectReferenceValue(params string[] path)
         {
@@ -201,7 +207,7 @@ namespace CoDIA.BasicDataTypes
             {
                 all.Add(segment);
             }
-            return new DataObjectReferenceValue(null, all.ToArray());
+            return new DataObjectReferenceValue((string)null, all.ToArray());
         }
 
         public override object BoxedValue { get { return ToString(); } }
@@ -295,6 +301,9 @@ namespace CoDIA.BasicDataTypes
         public object[] StringArgs { get { return _StringArgs; } }
 
         public string Text { get { return _Text; } }
+
+        /// <summary>The text shown (as <see cref="Text"/>).</summary>
+        public string Value { get { return _Text; } }
 
         public override object BoxedValue { get { return _Text; } }
 

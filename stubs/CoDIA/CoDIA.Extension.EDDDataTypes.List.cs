@@ -14,7 +14,7 @@ namespace CoDIA.Extension.EDDDataTypes.List
     }
 
     /// <summary>The entries of an enumerated variable, in list order.</summary>
-    public class EnumItemsList : IEnumItemsList, IEnumerable<IEnumListItem>
+    public class EnumItemsList : global::CoDIA.Extension.BasicDataTypes.BasicLists.EDDListType, IEnumItemsList, IEnumerable<IEnumListItem>
     {
         private readonly List<IEnumListItem> _Items;
 
@@ -53,13 +53,21 @@ namespace CoDIA.Extension.EDDDataTypes.List
             return -1;
         }
 
+        /// <summary>The entries whose value is <paramref name="value"/> (none if it is not listed).</summary>
+        public IEnumListItem[] GetItems(uint value)
+        {
+            return _Items.FindAll(item => item.Value == value).ToArray();
+        }
+
+        protected override IEnumerator GetListEnumerator() { return _Items.GetEnumerator(); }
+
         public IEnumerator<IEnumListItem> GetEnumerator() { return _Items.GetEnumerator(); }
 
         IEnumerator IEnumerable.GetEnumerator() { return _Items.GetEnumerator(); }
     }
 
     /// <summary>The bits of a bit-enumerated variable.</summary>
-    public class BitEnumItemsList : IEnumerable<IBitEnumListItem>
+    public class BitEnumItemsList : global::CoDIA.Extension.BasicDataTypes.BasicLists.EDDListType, IEnumerable<IBitEnumListItem>
     {
         private readonly List<IBitEnumListItem> _Items;
 
@@ -85,6 +93,14 @@ namespace CoDIA.Extension.EDDDataTypes.List
                 return mask;
             }
         }
+
+        /// <summary>The bits set in <paramref name="value"/>, in list order.</summary>
+        public IBitEnumListItem[] GetItems(uint value)
+        {
+            return _Items.FindAll(item => item.Value != 0 && (value & item.Value) == item.Value).ToArray();
+        }
+
+        protected override IEnumerator GetListEnumerator() { return _Items.GetEnumerator(); }
 
         public IEnumerator<IBitEnumListItem> GetEnumerator() { return _Items.GetEnumerator(); }
 

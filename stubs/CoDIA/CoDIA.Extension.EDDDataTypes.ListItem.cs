@@ -11,6 +11,9 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         int Index { get; }
         uint Value { get; }
         LocalizedString Text { get; }
+
+        /// <summary>The text of the entry (its Text).</summary>
+        LocalizedString Description { get; }
     }
 
     public class EnumListItem : IEnumListItem
@@ -42,6 +45,8 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public uint Value { get; private set; }
         public LocalizedString Text { get; private set; }
 
+        public LocalizedString Description { get { return Text; } }
+
         public override string ToString()
         {
             return Text == null ? Value.ToString() : Text.Text;
@@ -54,6 +59,9 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         int Index { get; }
         uint Value { get; }
         LocalizedString Text { get; }
+
+        /// <summary>The text of the entry (its Text).</summary>
+        LocalizedString Description { get; }
     }
 
     public class BitEnumListItem : IBitEnumListItem
@@ -68,6 +76,8 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public int Index { get; private set; }
         public uint Value { get; private set; }
         public LocalizedString Text { get; private set; }
+
+        public LocalizedString Description { get { return Text; } }
 
         public override string ToString()
         {
@@ -190,6 +200,8 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         }
 
         public LocalizedString Text { get; private set; }
+
+        public LocalizedString Description { get { return Text; } }
 
         public override string ToString()
         {

@@ -633,6 +633,13 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
                 DataReference reference = references[i];
                 DataObjectBase dataObject = Resolve(container, _Module, reference == null ? null : reference.DataObjectReference);
                 int clientReference = reference == null ? 0 : reference.ClientReference;
+                CoDIAValue attributeValue = dataObject == null ? ReadAttribute(container, _Module, reference == null ? null : reference.DataObjectReference) : null;
+                if (attributeValue != null)
+                {
+                    results[i] = new ReadResponseData(null, clientReference, attributeValue);
+                    next();
+                    return;
+                }
                 if (dataObject == null)
                 {
                     results[i] = Failed(clientReference, new CoDIAException("Unknown data object " + (reference == null ? "(null)" : Convert.ToString(reference.DataObjectReference))));
@@ -802,6 +809,48 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
                 dataObject = container.GetDataObject(reference.Value[reference.Value.Length - 1]);
             }
             return dataObject;
+        }
+
+        /// <summary>
+        /// An attribute read as "Name.Attribute": Label, Unit (texts), DisplayFormat, Type (the full
+        /// name of the data object's type), Validity (true when the value can be read) or
+        /// EDDEnumerationlist (the enumeration or bit enumeration list of an enumerated data
+        /// object); null for anything else.
+        /// </summary>
+        public static CoDIAValue ReadAttribute(DataObjectContainerBase container, DeviceModelModule module, DataObjectReferenceValue reference)
+        {
+            string name = reference == null ? null : reference.ToString();
+            int dot = name == null ? -1 : name.LastIndexOf('.');
+            DataObjectBase owner = dot <= 0 ? null : Resolve(container, module, new DataObjectReferenceValue(name.Substring(0, dot)));
+            if (owner == null)
+            {
+                return null;
+            }
+            switch (name.Substring(dot + 1))
+            {
+                case "Label":
+                    return new LocalizedStringValue(owner.Label ?? owner.Name);
+                case "Unit":
+                    return new LocalizedStringValue(owner.Unit ?? string.Empty);
+                case "DisplayFormat":
+                    return new StringValue(owner.DisplayFormat ?? string.Empty);
+                case "Type":
+                    return new StringValue(owner.GetType().FullName);
+                case "Validity":
+                    return new BooleanValue(owner.IsDeviceReadable);
+                case "EDDEnumerationlist":
+                    if (owner is CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.IEDDEnumeratedDataObject)
+                    {
+                        return ((CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.IEDDEnumeratedDataObject)owner).EnumList;
+                    }
+                    if (owner is CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.IEDDBitEnumeratedDataObject)
+                    {
+                        return ((CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.IEDDBitEnumeratedDataObject)owner).BitEnumList;
+                    }
+                    return null;
+                default:
+                    return null;
+            }
         }
 
         internal static ReadResponseData Read(DataObjectBase dataObject, int clientReference, CoDIAException result)

@@ -82,4 +82,39 @@ namespace CoDIA.Extension.Services.Application.Communication.ParameterBlockDataT
 
         void BlockDataAbortNotification(CoDIAException result, BlockDataTransferHandle handle);
     }
+
+    /// <summary>
+    /// Which parameters a module uploads with parameter block data transfer: the configuration
+    /// text is a list of parameter (or menu) names separated by ',' or ';'.
+    /// </summary>
+    [Serializable]
+    public class ParameterBlockDataTransferConfiguration
+    {
+        private readonly string[] _Names;
+
+        public ParameterBlockDataTransferConfiguration(string configuration)
+        {
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            foreach (string name in (configuration ?? string.Empty).Split(new char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (name.Trim().Length > 0)
+                {
+                    names.Add(name.Trim());
+                }
+            }
+            _Names = names.ToArray();
+        }
+
+        /// <summary>The names configured.</summary>
+        public string[] Names
+        {
+            get { return (string[])_Names.Clone(); }
+        }
+
+        /// <summary>True if <paramref name="name"/> is uploaded by block transfer.</summary>
+        public bool Contains(string name)
+        {
+            return Array.IndexOf(_Names, name) >= 0;
+        }
+    }
 }

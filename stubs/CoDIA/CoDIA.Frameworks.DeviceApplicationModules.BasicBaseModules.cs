@@ -179,7 +179,7 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules
         }
 
         /// <summary>Value of a configuration attribute of the port; null when the configuration has no such attribute.</summary>
-        protected string GetConfigAttribute(string configAttribute)
+        public string GetConfigAttribute(string configAttribute)
         {
             string value;
             if (configAttribute != null && _ConfigData.TryGetValue(configAttribute, out value))
@@ -187,6 +187,22 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules
                 return value;
             }
             return null;
+        }
+
+        /// <summary>A configuration attribute read as a boolean ("true"/"1"); false when missing or not a boolean.</summary>
+        public bool GetBooleanConfigAttribute(string configAttribute)
+        {
+            string value = GetConfigAttribute(configAttribute);
+            bool result;
+            return value != null && (value.Trim() == "1" || (bool.TryParse(value.Trim(), out result) && result));
+        }
+
+        /// <summary>A configuration attribute read as an integer; 0 when missing or not a number.</summary>
+        public int GetInt32ConfigAttribute(string configAttribute)
+        {
+            string value = GetConfigAttribute(configAttribute);
+            int result;
+            return value != null && int.TryParse(value.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out result) ? result : 0;
         }
 
         public ApplicationServer ApplicationServer
@@ -425,6 +441,110 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules
         public ModuleStatemachineContribution StatemachineContribution
         {
             get { return _StatemachineContribution; }
+        }
+
+        private static readonly Dictionary<System.Reflection.Assembly, IModuleDataset> _ModuleDatasets = new Dictionary<System.Reflection.Assembly, IModuleDataset>();
+
+        /// <summary>
+        /// The module's data set: one instance of the [Dataset] class of the port's assembly,
+        /// shared by all ports of the module (null if the module has none).
+        /// </summary>
+        public IModuleDataset ModuleDataset
+        {
+            get { return GetModuleDataset(GetType().Assembly, ModuleName); }
+        }
+
+        /// <summary>The data set of the module in <paramref name="assembly"/>, created on first use.</summary>
+        public static IModuleDataset GetModuleDataset(System.Reflection.Assembly assembly, string moduleName)
+        {
+            lock (_ModuleDatasets)
+            {
+                IModuleDataset dataset;
+                if (!_ModuleDatasets.TryGetValue(assembly, out dataset))
+                {
+                    foreach (Type type in assembly.GetTypes())
+                    {
+                        if (!type.IsAbstract && typeof(IModuleDataset).IsAssignableFrom(type) && type.IsDefined(typeof(DatasetAttribute), false))
+                        {
+                            dataset = (IModuleDataset)Activator.CreateInstance(type);
+                            dataset.Initialize(moduleName ?? assembly.GetName().Name);
+                            break;
+                        }
+                    }
+                    _ModuleDatasets[assembly] = dataset;
+                }
+                return dataset;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The data set of a module that keeps its own basic data objects (the container given to
+    /// the constructor). GetDataset saves each value as XML (name and text); SetDataset restores them.
+    /// </summary>
+    public abstract class SimpleDataObjectContainerDatasetBase : IModuleDataset
+    {
+        private readonly CoDIA.Frameworks.BasicDataObjects.BasicDataObjectContainerBase _Container;
+        private readonly int _DatasetId;
+
+        protected SimpleDataObjectContainerDatasetBase(CoDIA.Frameworks.BasicDataObjects.BasicDataObjectContainerBase container, int datasetId)
+        {
+            _Container = container;
+            _DatasetId = datasetId;
+        }
+
+        public event DatasetModificationStateChanged DatasetModificationStateChanged;
+
+        public CoDIA.Frameworks.BasicDataObjects.BasicDataObjectContainerBase DataObjectContainer
+        {
+            get { return _Container; }
+        }
+
+        public string ModuleName { get; private set; }
+
+        public void Initialize(string moduleName)
+        {
+            ModuleName = moduleName;
+        }
+
+        public void SetApplicationIdentification(string applicationId, int applicationInstanceId)
+        {
+        }
+
+        public byte[] GetDataset(out int datasetId, out int dataEncodingVersion, out int dataEncodingFormat)
+        {
+            datasetId = _DatasetId;
+            dataEncodingVersion = 1;
+            dataEncodingFormat = 1;
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            System.Xml.XmlElement root = document.CreateElement("Dataset");
+            document.AppendChild(root);
+            foreach (CoDIA.Frameworks.BasicDataObjects.BasicDataObjectBase dataObject in _Container.DataObjects)
+            {
+                System.Xml.XmlElement value = document.CreateElement("Value");
+                value.SetAttribute("Name", dataObject.Name);
+                value.SetAttribute("Data", Convert.ToString(dataObject.ValueObject, System.Globalization.CultureInfo.InvariantCulture));
+                root.AppendChild(value);
+            }
+            return System.Text.Encoding.UTF8.GetBytes(document.OuterXml);
+        }
+
+        public void SetDataset(byte[] data, int dataEncodingVersion, int dataEncodingFormat, bool isPersistent)
+        {
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.LoadXml(System.Text.Encoding.UTF8.GetString(data));
+            foreach (System.Xml.XmlElement value in document.SelectNodes("/Dataset/Value"))
+            {
+                CoDIA.Frameworks.BasicDataObjects.BasicDataObjectBase dataObject = _Container.GetDataObject(value.GetAttribute("Name"));
+                if (dataObject != null)
+                {
+                    dataObject.ValueObject = Convert.ChangeType(value.GetAttribute("Data"), dataObject.ValueObject.GetType(), System.Globalization.CultureInfo.InvariantCulture);
+                }
+            }
+            if (DatasetModificationStateChanged != null)
+            {
+                DatasetModificationStateChanged(DatasetModificationState.DataNotModified);
+            }
         }
     }
 }

@@ -204,6 +204,12 @@ namespace CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuild
         public Type ClientType { get; private set; }
     }
 
+    /// <summary>Marks a module's main port that exists once per module (created with the module, not per request).</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed class StaticMainPortAttribute : Attribute
+    {
+    }
+
     /// <summary>Marks the port class that carries a module's user interface.</summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class ControlPortAttribute : Attribute

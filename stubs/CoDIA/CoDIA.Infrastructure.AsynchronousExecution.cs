@@ -463,6 +463,12 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             return ContinueSequence(requestIdentifier, new AsyncResult(requestIdentifier, responseCode, responseParameters));
         }
 
+        /// <summary>Continues the sequence waiting under <paramref name="requestIdentifier"/> with a success response without parameters.</summary>
+        public static bool ContinueSequence(int requestIdentifier)
+        {
+            return ContinueSequence(requestIdentifier, new AsyncResult(requestIdentifier, CoDIAException.Success));
+        }
+
         /// <summary>True when a sequence with this request identifier is running or waiting.</summary>
         public static bool IsSequenceActive(int requestIdentifier)
         {

@@ -26,6 +26,7 @@ namespace CoDIA.Infrastructure.DesignByContract
         public static void Ensure(object sender, bool condition, string message) { Check(sender, condition, message); }
         public static void Assert(object sender, bool condition) { Check(sender, condition, "Assertion failed."); }
         public static void Assert(object sender, bool condition, string message) { Check(sender, condition, message); }
+        public static void Assert(object sender, bool condition, string message, Exception exception) { Check(sender, condition, message + (exception == null ? string.Empty : ": " + exception.Message)); }
 
         public static void Fail(object sender) { Violation(sender, "Contract failure."); }
         public static void Fail(object sender, string message) { Violation(sender, message); }
@@ -35,6 +36,25 @@ namespace CoDIA.Infrastructure.DesignByContract
         public static void RequireParameterNotNull(object sender, object parameter, string message) { RequireNotNull(sender, parameter, message); }
         public static void RequireMemberNotNull(object sender, object member) { RequireNotNull(sender, member, "Member must not be null."); }
         public static void RequireMemberNotNull(object sender, object member, string message) { RequireNotNull(sender, member, message); }
+        /// <summary>Checks several parameters (members) at once: each must not be null.</summary>
+        public static void RequireParameterNotNull(object sender, params object[] parameters) { RequireEachNotNull(sender, parameters, "Parameter must not be null."); }
+        public static void RequireMemberNotNull(object sender, params object[] members) { RequireEachNotNull(sender, members, "Member must not be null."); }
+
+        private static void RequireEachNotNull(object sender, object[] values, string message)
+        {
+            if (values == null)
+            {
+                Violation(sender, message);
+                return;
+            }
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (values[i] == null)
+                {
+                    Violation(sender, message + " (argument " + i + ")");
+                }
+            }
+        }
 
         public static void RequireNotDisposed(object sender, bool isDisposed)
         {

@@ -95,6 +95,20 @@ namespace CoDIA.Infrastructure.Localization
             _Assembly = Assembly.GetCallingAssembly();
         }
 
+        /// <summary>An image known by category and key, with its uuid and a description (translator's note).</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public LocalizedImage(string category, string fileName, string guid, string description)
+        {
+            Category = category;
+            FileName = fileName;
+            Guid = guid;
+            Description = description;
+            _Assembly = Assembly.GetCallingAssembly();
+        }
+
+        public string Guid { get; private set; }
+        public string Description { get; private set; }
+
         public string Category { get; private set; }
         public string FileName { get; private set; }
         public string Key { get { return Category + "." + FileName; } }

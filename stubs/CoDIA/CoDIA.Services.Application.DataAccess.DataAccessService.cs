@@ -66,7 +66,7 @@ namespace CoDIA.Services.Application.DataAccess.DataAccessService
 
     /// <summary>One value read: its flags, the client's reference number, the value and the per-item result.</summary>
     [Serializable]
-    public class ReadResponseData
+    public class ReadResponseData : global::CoDIA.Services.Application.DataAccess.DataContainer
     {
         public ReadResponseData(IBasicDataObjectFlagsValue flags, int clientReference, CoDIAValue value)
             : this(flags, clientReference, value, CoDIAException.Success)
@@ -84,8 +84,6 @@ namespace CoDIA.Services.Application.DataAccess.DataAccessService
         public IBasicDataObjectFlagsValue Flags { get; private set; }
 
         public int ClientReference { get; private set; }
-
-        public CoDIAValue Value { get; private set; }
 
         public CoDIAException RequestResult { get; private set; }
     }

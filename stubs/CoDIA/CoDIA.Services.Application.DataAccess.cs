@@ -4,6 +4,13 @@ using CoDIA.BasicDataTypes;
 
 namespace CoDIA.Services.Application.DataAccess
 {
+    /// <summary>A value of a data object as a data access answer carries it.</summary>
+    [Serializable]
+    public class DataContainer
+    {
+        public CoDIAValue Value { get; protected set; }
+    }
+
     /// <summary>A data object asked for in a request, with the client's own reference number for it.</summary>
     [Serializable]
     public class DataReference

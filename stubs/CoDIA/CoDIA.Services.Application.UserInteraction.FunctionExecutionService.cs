@@ -182,6 +182,15 @@ namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService
 
         public FunctionNotFoundException(string message) : base(message) { }
     }
+
+    /// <summary>The parameters given to a function are not of the kind the function takes.</summary>
+    [Serializable]
+    public class InvalidFunctionParametersException : CoDIA.Infrastructure.Exceptions.CoDIAException
+    {
+        public InvalidFunctionParametersException() : base("Invalid function parameters.") { }
+
+        public InvalidFunctionParametersException(string message) : base(message) { }
+    }
 }
 
 namespace CoDIA.Services.Application.UserInteraction.FunctionExecutionService

@@ -21,6 +21,12 @@ namespace CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAcces
 
             public ReadResponseData[] DataObjects { get; private set; }
 
+            /// <summary>The value of data object <paramref name="index"/> of the response.</summary>
+            public CoDIA.BasicDataTypes.CoDIAValue GetValue(int index)
+            {
+                return DataObjects[index].Value;
+            }
+
             /// <summary>The read response of a sequence result (null when it is of another kind).</summary>
             public static ReadDataObjectsResponse FromResult(ExecutionResult result)
             {

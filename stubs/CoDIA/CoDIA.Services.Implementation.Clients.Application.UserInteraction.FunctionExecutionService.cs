@@ -50,6 +50,9 @@ namespace CoDIA.Services.Implementation.Clients.Application.UserInteraction.Func
 
         public event ProgressEventHandler Progressed;
 
+        /// <summary>The same notification as <see cref="Progressed"/>, under the name other callers use.</summary>
+        public event ProgressEventHandler Progress;
+
         public virtual void InvokeFunctionResponse(int requestId, CoDIAException result, FunctionInstanceHandle functionHandle)
         {
             CoRoutine.ContinueSequence(requestId, new FunctionExecutionClientData.InvokeFunctionResponse(requestId, result, functionHandle));
@@ -77,6 +80,11 @@ namespace CoDIA.Services.Implementation.Clients.Application.UserInteraction.Func
         public virtual void ProgressNotification(FunctionInstanceHandle functionHandle, LocalizedStringValue text, uint percent)
         {
             ProgressEventHandler handler = Progressed;
+            if (handler != null)
+            {
+                handler(functionHandle, text, percent);
+            }
+            handler = Progress;
             if (handler != null)
             {
                 handler(functionHandle, text, percent);

@@ -74,15 +74,32 @@ namespace DevExpress.XtraEditors.Controls
 		public ButtonPredefines Kind { get; set; }
 		public string Caption { get; set; }
 		public int Width { get; set; }
-		public bool Enabled { get; set; }
-		public bool Visible { get; set; }
+
+		/// <summary>Raised when Enabled or Visible changes, so the editor can show the button again.</summary>
+		internal event EventHandler Changed;
+
+		private bool enabled;
+		private bool visible;
+
+		public bool Enabled
+		{
+			get { return enabled; }
+			set { enabled = value; if (Changed != null) Changed(this, EventArgs.Empty); }
+		}
+
+		public bool Visible
+		{
+			get { return visible; }
+			set { visible = value; if (Changed != null) Changed(this, EventArgs.Empty); }
+		}
+
 		public bool IsLeft { get; set; }
 		public int ImageIndex { get; set; }
 		public System.Drawing.Image Image { get; set; }
 	}
 
 	/// <summary>The buttons of an editor.</summary>
-	public class EditorButtonCollection : CollectionBase
+	public class EditorButtonCollection : NotifyingItemCollection
 	{
 		public EditorButton this[int index]
 		{
@@ -296,6 +313,52 @@ namespace DevExpress.XtraEditors.Controls
 		private void ItemChanged(object sender, EventArgs e)
 		{
 			Changed();
+		}
+	}
+
+	/// <summary>The button of a button editor that was pressed.</summary>
+	public class ButtonPressedEventArgs : EventArgs
+	{
+		private readonly EditorButton button;
+
+		public ButtonPressedEventArgs(EditorButton button)
+		{
+			this.button = button;
+		}
+
+		public EditorButton Button
+		{
+			get { return button; }
+		}
+	}
+
+	public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+	/// <summary>The entries of a combo box editor (any objects; their text is shown).</summary>
+	public class ComboBoxItemCollection : NotifyingItemCollection
+	{
+		public object this[int index]
+		{
+			get { return List[index]; }
+			set { List[index] = value; }
+		}
+
+		public int Add(object item)
+		{
+			return List.Add(item);
+		}
+
+		public void AddRange(object[] items)
+		{
+			foreach (object item in items)
+			{
+				List.Add(item);
+			}
+		}
+
+		public int IndexOf(object item)
+		{
+			return List.IndexOf(item);
 		}
 	}
 }

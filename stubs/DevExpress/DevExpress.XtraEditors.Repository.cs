@@ -180,4 +180,33 @@ namespace DevExpress.XtraEditors.Repository
 			get { return items; }
 		}
 	}
+
+	/// <summary>Settings of a combo box editor: its entries.</summary>
+	public class RepositoryItemComboBox : RepositoryItemButtonEdit
+	{
+		private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
+
+		public ComboBoxItemCollection Items
+		{
+			get { return items; }
+		}
+	}
+
+	/// <summary>Settings of a check box editor: the text beside the box.</summary>
+	public class RepositoryItemCheckEdit : RepositoryItem
+	{
+		private string caption;
+
+		public string Caption
+		{
+			get { return caption; }
+			set { caption = value; OnPropertiesChanged(); }
+		}
+
+		/// <summary>Keeps the caption in step when the editor's Text is set directly.</summary>
+		internal void SetCaption(string value)
+		{
+			caption = value;
+		}
+	}
 }

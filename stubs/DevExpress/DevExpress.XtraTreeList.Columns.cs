@@ -9,6 +9,8 @@ namespace DevExpress.XtraTreeList.Columns
 		public bool AllowEdit = true;
 		public bool AllowMove = true;
 		public bool AllowMoveToCustomizationForm = true;
+		public bool AllowSort = true;
+		public bool ReadOnly;
 		public bool ShowInCustomizationForm = true;
 	}
 

@@ -77,6 +77,13 @@ namespace DevExpress.XtraTreeList
 		public bool ShowVertLines = true;
 	}
 
+	/// <summary>Which context menus the tree list offers.</summary>
+	public class TreeListOptionsMenu
+	{
+		public bool EnableColumnMenu = true;
+		public bool EnableFooterMenu = true;
+	}
+
 	/// <summary>Asks which state image a node shows.</summary>
 	public class GetStateImageEventArgs : EventArgs
 	{
@@ -271,6 +278,53 @@ namespace DevExpress.XtraTreeList
 		public TreeListOptionsView OptionsView
 		{
 			get { return optionsView; }
+		}
+
+		private readonly TreeListOptionsMenu optionsMenu = new TreeListOptionsMenu();
+
+		public TreeListOptionsMenu OptionsMenu
+		{
+			get { return optionsMenu; }
+		}
+
+		private int columnPanelRowHeight = -1;
+
+		/// <summary>Height of the column header row in pixels; -1 (or less than 1) for the default height.</summary>
+		public int ColumnPanelRowHeight
+		{
+			get { return columnPanelRowHeight; }
+			set { columnPanelRowHeight = value; Invalidate(); }
+		}
+
+		/// <summary>
+		/// Adds a node under the node with Id parentNodeId (-1: a root) with its image, select image and
+		/// state image indexes; nodeData is an object[] of values in column order.
+		/// </summary>
+		public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
+		{
+			TreeListNode parentNode = parentNodeId < 0 ? null : FindNodeByID(parentNodeId);
+			TreeListNode node = AppendNode(nodeData, parentNode);
+			node.ImageIndex = imageIndex;
+			node.SelectImageIndex = selectImageIndex;
+			node.StateImageIndex = stateImageIndex;
+			return node;
+		}
+
+		/// <summary>The node with this Id anywhere in the tree, or null.</summary>
+		public TreeListNode FindNodeByID(int nodeId)
+		{
+			return FindNode(nodes, nodeId);
+		}
+
+		private static TreeListNode FindNode(TreeListNodes list, int nodeId)
+		{
+			foreach (TreeListNode node in list)
+			{
+				if (node.Id == nodeId) return node;
+				TreeListNode found = FindNode(node.Nodes, nodeId);
+				if (found != null) return found;
+			}
+			return null;
 		}
 
 		/// <summary>Field whose value holds the select image index of a node.</summary>
@@ -499,7 +553,7 @@ namespace DevExpress.XtraTreeList
 				foreach (TreeListColumn column in shown)
 				{
 					Rectangle r = new Rectangle(hx, 0, ColumnWidth(column, shown), header);
-					TextRenderer.DrawText(g, column.Caption ?? column.FieldName, Font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+					TextRenderer.DrawText(g, column.Caption ?? column.FieldName, Font, r, ForeColor, columnPanelRowHeight > 0 ? TextFormatFlags.Top | TextFormatFlags.EndEllipsis : TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 					g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
 					hx += r.Width;
 				}
@@ -533,9 +587,14 @@ namespace DevExpress.XtraTreeList
 					x += ImageWidth;
 				}
 				if (focused && OptionsView.ShowIndentAsRowStyle) g.FillRectangle(SystemBrushes.Highlight, x, y, Width - x, RowHeight);
+				// Cells line up with the column headers; the first column gives up the node's indent.
+				int columnX = IndicatorWidth + ImagesWidth + (OptionsView.ShowRoot ? IndentWidth : 0);
 				foreach (TreeListColumn column in shown)
 				{
-					Rectangle bounds = new Rectangle(x, y, ColumnWidth(column, shown), RowHeight);
+					int columnWidth = ColumnWidth(column, shown);
+					if (x < columnX) x = columnX;
+					Rectangle bounds = new Rectangle(x, y, Math.Max(0, columnX + columnWidth - x), RowHeight);
+					columnX += columnWidth;
 					object value = node.GetValue(column);
 					CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(g, bounds, node, column, value, value == null ? string.Empty : value.ToString(), focused);
 					if (CustomDrawNodeCell != null) CustomDrawNodeCell(this, args);
@@ -552,7 +611,7 @@ namespace DevExpress.XtraTreeList
 
 		private int HeaderHeight
 		{
-			get { return OptionsView.ShowColumns ? RowHeight + 2 : 0; }
+			get { return OptionsView.ShowColumns ? (columnPanelRowHeight > 0 ? columnPanelRowHeight : RowHeight + 2) : 0; }
 		}
 
 		private int IndicatorWidth
@@ -605,14 +664,25 @@ namespace DevExpress.XtraTreeList
 
 		private int ColumnWidth(TreeListColumn column, ArrayList shown)
 		{
-			if (OptionsView.AutoWidth && shown.Count > 0 && shown[shown.Count - 1] == column)
+			if (OptionsView.AutoWidth && shown.Count > 0)
 			{
-				int used = IndicatorWidth + ImagesWidth + (OptionsView.ShowRoot ? IndentWidth : 0);
+				// The shown columns share the width in proportion to their Width; the last takes the rest.
+				int available = Width - (IndicatorWidth + ImagesWidth + (OptionsView.ShowRoot ? IndentWidth : 0));
+				int total = 0;
 				foreach (TreeListColumn other in shown)
 				{
-					if (other != column) used += other.Width;
+					total += other.Width;
 				}
-				return Math.Max(column.MinWidth, Width - used);
+				int before = 0;
+				foreach (TreeListColumn other in shown)
+				{
+					int share = total > 0 ? available * other.Width / total : available / shown.Count;
+					if (other == column)
+					{
+						return Math.Max(column.MinWidth, shown[shown.Count - 1] == column ? available - before : share);
+					}
+					before += Math.Max(other.MinWidth, share);
+				}
 			}
 			return column.Width;
 		}

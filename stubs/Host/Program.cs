@@ -8,6 +8,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
@@ -28,6 +29,20 @@ namespace Host
         private static readonly List<Type> controls = new List<Type>();
         private static readonly List<Control> shown = new List<Control>();
         private static readonly List<Type> datasets = new List<Type>();
+        /// <summary>The host window while it runs.</summary>
+        public static Form Window;
+
+        static Program()
+        {
+            // Windows names its shell folders in the registry; Mono's registry store starts without them
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders"))
+            {
+                if (key.GetValue("Common Documents") == null)
+                {
+                    key.SetValue("Common Documents", Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments));
+                }
+            }
+        }
 
         [STAThread]
         public static int Main(string[] args)
@@ -37,7 +52,7 @@ namespace Host
             config.Load(args.Length > 0 ? args[0] : Path.Combine(folder, "host.xml"));
 
             Application.EnableVisualStyles();
-            Form window = new Form { Text = "Device suite host", Width = 1024, Height = 768 };
+            Form window = Window = new Form { Text = "Device suite host", Width = 1024, Height = 768 };
             CoRoutine.ResumeDispatcher = action =>
             {
                 if (window.IsHandleCreated && window.InvokeRequired) window.BeginInvoke(action); else action();
@@ -165,9 +180,10 @@ namespace Host
             return port.GetType().IsDefined(typeof(ControlPortAttribute), false);
         }
 
+        /// <summary>Finds a port by its name, or by "module/name" where two modules name a port alike.</summary>
         public static DynamicPortBase Find(string portName)
         {
-            return ports.Find(port => port.PortName == portName || port.GetType().Name == portName);
+            return ports.Find(port => port.PortName == portName || port.GetType().Name == portName || port.ModuleName + "/" + port.PortName == portName);
         }
 
         /// <summary>Initializes every port, connects its required services and activates it.</summary>
@@ -199,7 +215,7 @@ namespace Host
                 foreach (RequiredServiceAttribute required in port.GetType().GetCustomAttributes(typeof(RequiredServiceAttribute), true))
                 {
                     XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format(
-                        "/Host/Connect[@Port='{0}' and @Alias='{1}']", port.PortName, required.PortAlias));
+                        "/Host/Connect[(@Port='{0}' or @Port='{2}/{0}') and @Alias='{1}']", port.PortName, required.PortAlias, port.ModuleName));
                     DynamicPortBase provider = connect == null ? null : Find(connect.GetAttribute("To"));
                     if (provider != null)
                     {

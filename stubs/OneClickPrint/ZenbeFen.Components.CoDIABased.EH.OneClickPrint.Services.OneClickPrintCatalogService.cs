@@ -199,6 +199,15 @@ namespace ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrint
 	/// <summary>
 	/// The catalog is open already.
 	/// </summary>
+	/// <summary>A configuration that cannot be applied (e.g. to an unknown print item).</summary>
+	[Serializable]
+	public class InvalidConfigurationException : CoDIAException
+	{
+		public InvalidConfigurationException(string message) : base(message)
+		{
+		}
+	}
+
 	[Serializable]
 	public class CatalogAlreadyOpenedException : CoDIAException
 	{

@@ -157,5 +157,11 @@ namespace ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services
 		{
 			_ConfigurationControlInfo = null;
 		}
+
+		/// <summary>A copy of the configuration (the control info is shared).</summary>
+		public object Clone()
+		{
+			return new OneClickPrintConfiguration(_IsSelected, _HasColors, _ColorsChangeable, _OrientationChangeable, _PrintPageOrientation, _ConfigurationControlInfo);
+		}
 	}
 }

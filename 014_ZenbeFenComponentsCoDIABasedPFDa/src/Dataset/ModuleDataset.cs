@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using CoDIA.Frameworks.BasicDataObjects;
 using CoDIA.Frameworks.BasicDataObjects.Framework;
-using CoDIA.Frameworks.BasicDataObjects.Interfaces;
 
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;

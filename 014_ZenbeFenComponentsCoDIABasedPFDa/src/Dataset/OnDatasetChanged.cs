@@ -1,6 +1,4 @@
 using CoDIA.Frameworks.BasicDataObjects.Framework;
-using CoDIA.Extension.Frameworks.DataObjects.EDD;
-using CoDIA.Extension.Frameworks.DataObjects.Menu;
 
 namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Dataset
 {

@@ -6,7 +6,6 @@ using System.Resources;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.BasicDataTypes;
 using CoDIA.Infrastructure.AsynchronousExecution;
-using CoDIA.Infrastructure.AsynchronousExecution.CoDIACCRs;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Infrastructure.Logging;
@@ -33,7 +32,6 @@ using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.DatasetReader;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Resources;
 
-using CoDIA.Extension.Services.Implementation.Application.DataAccess.None;
 using CoDIA.Extension.BasicDataTypes.BasicLists;
 
 using Implementation = CoDIA.Infrastructure.AsynchronousExecution.Implementation;

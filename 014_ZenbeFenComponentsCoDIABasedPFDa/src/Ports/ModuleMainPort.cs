@@ -2,6 +2,7 @@ using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Dataset;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine;
+using StateMachineSignals = ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.StateMachineSignals;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.MainStateMachine;
 using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
 using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;

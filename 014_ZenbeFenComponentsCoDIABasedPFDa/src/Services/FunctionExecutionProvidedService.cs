@@ -3,6 +3,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services
     using System;
     using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Resources;
 	using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine;
+	using StateMachineSignals = ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.StateMachineSignals;
 	using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.MainStateMachine;
     using CoDIA.Services;
     using CoDIA.Services.AbstractService;
@@ -12,7 +13,6 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services
     using CoDIA.Infrastructure.Exceptions;
     using CoDIA.Infrastructure.Localization;
     using CoDIA.Infrastructure.Logging;
-    using CoDIA.Infrastructure.Service;
 	using CoDIA.Infrastructure.AsynchronousExecution;
 
     /// <summary>
@@ -65,7 +65,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services
             // Only "StartCompare" is handled; the comparison is case-sensitive. Any other name
             // returns without a signal and without a response from this method. A null
             // FunctionName throws NullReferenceException.
-            if(func.FunctionName.Equals ("StartCompare"))
+            if(func.FunctionName.Equals ("CMP_StartCompare"))
             {
 				// Compose the StateMachineSignal object and send it to the responsible state machine
 				_MainStateMachine.SendAndExecuteSignal(new SignalContainer(

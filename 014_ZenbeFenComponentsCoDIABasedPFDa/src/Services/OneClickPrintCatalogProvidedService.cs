@@ -4,12 +4,12 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services
     using CoDIA.Infrastructure.Exceptions;
     using CoDIA.Infrastructure.Localization;
     using CoDIA.Infrastructure.Logging;
-    using CoDIA.Infrastructure.Service;
     using CoDIA.Services.AbstractService;
     using CoDIA.Services.Implementation;
     using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
     using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintService;
     using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine;
+    using StateMachineSignals = ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.StateMachineSignals;
     using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Resources;
     using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
 

@@ -1,12 +1,8 @@
 using CoDIA.Infrastructure.DesignByContract;
-using CoDIA.Infrastructure.Framework.StateMachine;
-using CoDIA.Infrastructure.Frameworks.StateMachine;
 using CoDIA.Infrastructure.Localization;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.StateMachineSignals;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service.ComparisonTree;
-using CoDIA.Extension.Services.Panel;
-using CoDIA.Extension.Services.Conversion;
 
 namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine
 {

@@ -5,6 +5,7 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 
 	using CoDIA.BasicDataTypes;
 	using CoDIA.Extension.EDDDataTypes.List;
+	using CoDIA.Extension.BasicDataTypes.BasicLists;
 	using CoDIA.Infrastructure.Logging;
 
 	using PrireLin.CommAdapter.Base.Enumerations;

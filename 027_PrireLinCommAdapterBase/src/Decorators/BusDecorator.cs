@@ -208,7 +208,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			// event is released even if the caller catches the throw.
 			if(this.getStatusFinished != null)
 			{
-				this.getStatusFinished((CaServiceEnvironment) null, CaResult.Error);
+				this.getStatusFinished((byte[]) null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -217,7 +217,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		{
 			if(this.getStatusFinished != null)
 			{
-				this.getStatusFinished((CaServiceEnvironment) null, CaResult.Error);
+				this.getStatusFinished((byte[]) null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -229,7 +229,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		{
 			if(this.getStatusFinished != null)
 			{
-				this.getStatusFinished((CaServiceEnvironment) null, CaResult.Error);
+				this.getStatusFinished((byte[]) null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -242,7 +242,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			// Same order as in GetStatus: signal Error first, then throw.
 			if(this.prepareFinished != null)
 			{
-				this.prepareFinished((CaServiceEnvironment) null, CaResult.Error);
+				this.prepareFinished((byte[]) null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -254,7 +254,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		{
 			if(this.prepareFinished != null)
 			{
-				this.prepareFinished((CaServiceEnvironment) null, CaResult.Error);
+				this.prepareFinished((byte[]) null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}

@@ -2,18 +2,13 @@ using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using PrireLin.DataTypes.Implementations;
-using PrireLin.DataTypes.Structures;
-using PrireLin.BusinessObjects.Common;
 using PrireLin.DataTypes.Enumerations;
 using PrireLin.DataTypes.Helper;
 using PrireLin.CommAdapter.Base.Enumerations;
-using PrireLin.CommAdapter.Base.Interfaces;
 using PrireLin.CommAdapter.Base.Helper;
 
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using CoDIA.Extension.Service;
-using CoDIA.Extension.Service.Implementations;
 
 namespace PrireLin.CommAdapter.Base.Decorators
 {
@@ -21,7 +16,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
     /// Decorator for a DEH file download, tracking how far writing has got through
     /// writeDataDeviceOffset.
     /// </summary>
-    public class DecoratorDEHDownload : TransactionDecorator
+    public partial class DecoratorDEHDownload : TransactionDecorator
     {
         protected int writeDataDeviceOffset;
         protected CaBinaryTransferRequestData BinaryTransferRequestData;

@@ -4,25 +4,20 @@ using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using PrireLin.DataTypes.Implementations;
-using PrireLin.DataTypes.Structures;
-using PrireLin.BusinessObjects.Common;
 using PrireLin.DataTypes.Enumerations;
 using PrireLin.DataTypes.Helper;
 using PrireLin.CommAdapter.Base.Enumerations;
-using PrireLin.CommAdapter.Base.Interfaces;
 using PrireLin.CommAdapter.Base.Helper;
 
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using CoDIA.Extension.Service;
-using CoDIA.Extension.Service.Implementations;
 
 namespace PrireLin.CommAdapter.Base.Decorators
 {
     /// <summary>
     /// Decorator for a DEH upload: data read from the device fills dehFile chunk by chunk.
     /// </summary>
-    public class DecoratorDEHUpload : TransactionDecorator
+    public partial class DecoratorDEHUpload : TransactionDecorator
     {
         #region protected Variables
         /// <summary>

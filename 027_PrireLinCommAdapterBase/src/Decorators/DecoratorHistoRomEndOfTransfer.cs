@@ -1,6 +1,4 @@
 using PrireLin.DataTypes.Implementations;
-using CoDIA.Services.Implementation.Clients.Common.ServiceEnvironment;
-using LORVINOR.CoDIA.Interface.Common.CommAdapter.BasicBackgroundConstParameter;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.DataTypes;
 using PrireLin.CommAdapter.Base.Helper;

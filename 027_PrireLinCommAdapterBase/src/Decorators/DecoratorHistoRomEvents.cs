@@ -6,9 +6,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
     using CoDIA.Infrastructure.AsynchronousExecution;
     using CoDIA.Infrastructure.Logging;
     using CoDIA.Services.Application.DataAccess;
-    using CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData;
-    using CoDIA.Services.Implementation.Clients.Common.ServiceEnvironment;
-    using LORVINOR.CoDIA.Interface.Common.CommAdapter.BasicBackgroundConstParameter;
+    using static CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData;
     using PrireLin.CommAdapter.Base.DataTypes;
     using PrireLin.CommAdapter.Base.Enumerations;
     using PrireLin.CommAdapter.Base.Helper;

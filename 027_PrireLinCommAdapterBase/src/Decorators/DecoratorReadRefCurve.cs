@@ -537,7 +537,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 {
                     // A decode status other than OK is only logged. The curve is still treated as
                     // read and Result is set to Success.
-                    Byte status = ((CaCurve)ResponseData.Curve).ChangeDataTypeToDefault();
+                    Byte status = (Byte)((CaCurve)ResponseData.Curve).ChangeDataTypeToDefault();
                     Logger.WriteInfo(this, "decomp status: " + (EN_StreamDecodeStatus)status);
                     if (status != (byte)EN_StreamDecodeStatus.EN_STREAM_DECODE_OK)
                     {

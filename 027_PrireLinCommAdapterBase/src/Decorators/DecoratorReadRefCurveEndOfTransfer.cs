@@ -9,7 +9,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
     public class DecoratorReadRefCurveEndOfTransfer : TransactionDecorator
     {
         // Konstruktoren *************************************************************
-        public DecoratorReadRefCurveEndOfTransfer(CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.ICaTaskBus task) 
+        public DecoratorReadRefCurveEndOfTransfer(ICaTaskBus task) 
             : base(task)
         {
             // Starts as Initialized, the same value the other decorators in this workflow start

@@ -7,14 +7,13 @@ using PrireLin.DataTypes.EC.Enumerations;
 using PrireLin.DataTypes.EC.Helper;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
-using PrireLin.CommAdapter.Base.Containers;
 using PrireLin.CommAdapter.Base.DataTypes;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.BasicDataTypes;
-using CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData;
+using static CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData;
 using CoDIA.Services.Application.DataAccess;
 using PrireLin.Services.Implementations.Clients;
 using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
@@ -933,9 +932,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 try
                 {
                     var obj = response.DataObjects[referenceIndex++];
-                    // Boxed false maps to Normal, anything else to Invalid. A non-bool value
-                    // throws and gives Unknown.
-                    parameter[i].Quality = ((bool)obj.Value.BoxedValue == false) ? CaParameterQuality.Normal : CaParameterQuality.Invalid;
+                    // Validity true maps to Normal, false to Invalid (as in DecoratorReadRefCurve).
+                    // A non-bool value throws and gives Unknown.
+                    parameter[i].Quality = ((bool)obj.Value.BoxedValue == true) ? CaParameterQuality.Normal : CaParameterQuality.Invalid;
                 }
                 catch (Exception e)
                 {

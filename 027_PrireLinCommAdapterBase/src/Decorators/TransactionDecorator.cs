@@ -5,20 +5,14 @@ using System.Runtime.CompilerServices;
 using CoDIA.BasicDataTypes;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
-using PrireLin.BusinessObjects.Common;
 using PrireLin.DataTypes;
 using PrireLin.DataTypes.Helper;
-using PrireLin.DataTypes.Structures;
 using PrireLin.DataTypes.Interfaces;
 using PrireLin.DataTypes.Implementations;
-using PrireLin.CommAdapter.Base.Interfaces;
-using PrireLin.CommAdapter.Base.Callback;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.Helper;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using CoDIA.Extension.Service;
-using CoDIA.Extension.Service.Implementations;
 using CoDIA.Infrastructure.Exceptions;
 
 namespace PrireLin.CommAdapter.Base.Decorators

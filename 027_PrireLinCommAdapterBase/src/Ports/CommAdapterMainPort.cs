@@ -10,7 +10,6 @@ using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 
 using CoDIA.BasicDataTypes;
-using CoDIA.BasicDataTypes.Implementations;
 
 using CoDIA.Services.AbstractService;
 using CoDIA.Services.Application.DataAccess;
@@ -20,24 +19,19 @@ using CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessSer
 using CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscriptionService;
 using CoDIA.Services.Application.Communication;
 using CoDIA.Services.Application.Communication.TransactionManagementService;
-using CoDIA.Services.Implementation.Clients.Application.Communication.CommunicationManagementService;
 
 using CoDIA.Extension.DataTypes;
 using CoDIA.Extension.Services.Application.Communication;
 using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
-using CoDIA.Extension.Services.Implementation.Clients.Application.Communication;
 
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 
 using LORVINOR.CoDIA.Base.BO.Common.Port;
-using LORVINOR.CoDIA.Base.BO.Common.Implementation.Port;
 
 using PrireLin.DataTypes;
 using PrireLin.DataTypes.EC.Helper;
 using PrireLin.DataTypes.Implementations;
-using PrireLin.DataTypes.Implementations.Request;
-using PrireLin.DataTypes.Implementations.Response;
 using PrireLin.Services.Implementations.Clients;
 using PrireLin.DataTypes.Enumerations;
 
@@ -802,6 +796,8 @@ namespace PrireLin.CommAdapter.Base.Ports
                 // attached only on success, so a failed subscribe never delivers states.
                 SubscribeResponseIdentifier = ((BaseSubscriptionClientData.SubscribeResponse)context.ExecutionResult.Result).SubscriptionId;
                 serviceEnvironment.DmBaseSubscriptionClient.Published += new BaseSubscriptionClient.PublishedEventHandler(OnSubscriptionConnectionState);                        
+                // The state is published on its next change only: until then the adapter opens its own connection.
+                serviceEnvironment.OpenConnection();
             }
             else
             {

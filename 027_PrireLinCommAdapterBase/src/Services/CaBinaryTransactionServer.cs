@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Reflection;
-using CoDIA.Extension.Interfaces.Infrastructure.DataTypes;
 using CoDIA.Infrastructure.DesignByContract;
 using PrireLin.Services.Interfaces;
 using PrireLin.DataTypes;
@@ -88,7 +87,7 @@ namespace PrireLin.CommAdapter.Base.Services
             DbC.Ensure(this, requestData != null && requestData.Value != null, "StartBinaryTransactionRequest data error");
 
             //create a new session
-            Guid secsessionId = businessLogic.ServiceSessionManager.CreateNewSession(this, "jobwork", invokeId);
+            Guid secsessionId = businessLogic.ServiceSessionManager.CreateNewSession(this, "jobwork", invokeId, null);
 
             //create new job request data
             CaJobRequestData jobRequestData = new CaJobRequestData(businessLogic.ServiceEnvironment, requestId, secsessionId, requestData.Value);
@@ -259,7 +258,7 @@ namespace PrireLin.CommAdapter.Base.Services
             CaFunctionInstanceHandler funResult = new CaFunctionInstanceHandler(requestId, identifier);
 
             //create a new session
-            Guid secsessionId = businessLogic.ServiceSessionManager.CreateNewSession(this, "jobwork", funResult);
+            Guid secsessionId = businessLogic.ServiceSessionManager.CreateNewSession(this, "jobwork", funResult, null);
 
             CaBinaryTransferRequestDataValue requestData;
             //handle UDLDL request
@@ -314,7 +313,8 @@ namespace PrireLin.CommAdapter.Base.Services
                     // null check.
                     traRequestData.Arguments.Add("Transaction", typedTRAParameter.Data);
 
-                    traRequestData.Add(new CaBinaryTransferPropertySetDirectTransaction());
+                    // the read request takes only read property sets: added through the base list
+                    ((CaBinaryTransferRequestData)traRequestData).Add(new CaBinaryTransferPropertySetDirectTransaction());
 
 
                     return new CaBinaryTransferRequestDataValue(traRequestData);
@@ -354,7 +354,7 @@ namespace PrireLin.CommAdapter.Base.Services
                     caBinaryTransferRequestDataRead.SnappedParameters = CreateSnappedRelations(mappedParameters, ref dh.arguments);
                     caBinaryTransferRequestDataRead.Arguments = dh.arguments;
 
-                    caBinaryTransferRequestDataRead.Add(new CaBinaryTransferPropertySetDEHUpload());
+                    ((CaBinaryTransferRequestData)caBinaryTransferRequestDataRead).Add(new CaBinaryTransferPropertySetDEHUpload());
                     caBinaryTransferRequestDataValue = new CaBinaryTransferRequestDataValue(caBinaryTransferRequestDataRead);
                     break;
                 case CaFunctionIdentifiers.DEHDownload:
@@ -362,7 +362,7 @@ namespace PrireLin.CommAdapter.Base.Services
                     caBinaryTransferRequestDataWrite.SnappedParameters = CreateSnappedRelations(mappedParameters, ref dh.arguments);
                     caBinaryTransferRequestDataWrite.Arguments = dh.arguments;
 
-                    caBinaryTransferRequestDataWrite.Add(new CaBinaryTransferPropertySetDEHDownload(typedUDLParameter.DEHFile));
+                    ((CaBinaryTransferRequestData)caBinaryTransferRequestDataWrite).Add(new CaBinaryTransferPropertySetDEHDownload(typedUDLParameter.DEHFile));
                     caBinaryTransferRequestDataValue = new CaBinaryTransferRequestDataValue(caBinaryTransferRequestDataWrite);
                     break;
                 // Other identifiers match no case and return null.

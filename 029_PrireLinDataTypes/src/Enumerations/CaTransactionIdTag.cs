@@ -18,6 +18,12 @@ namespace PrireLin.DataTypes.Enumerations
 		ReadEventBuffer,
 		DirectTranscation,
 		DEHUpload,
-		DEHDownload
+		DEHDownload,
+		/// <summary>Transaction id of the HART transfers that name no transfer kind (argument "TransactionIdHart").</summary>
+		Hart,
+		/// <summary>Transaction id the device's server gives an end of transfer (argument "TransactionIdServerTransactionId").</summary>
+		ServerTransactionId,
+		/// <summary>Transaction id of the close-port frame of the HistoROM event read (argument "TransactionIdClosePortTransacNo").</summary>
+		ClosePortTransacNo
 	}
 }

@@ -8,9 +8,33 @@ namespace PrireLin.DataTypes.Implementations
 	[Serializable]
 	public class CaTankTrace : ICloneable
 	{
+		public ushort EntryCount;
+		public float MaxPosMm;
+		public float MinPosMm;
+		public float Offset;
+		public float Slope;
+		public ushort StEntryCount;
+		public float StOffset;
+		public float StSlope;
+		public PrireLin.DataTypes.Enumerations.CaTargetType TargetType;
+
 		public virtual object Clone()
 		{
 			return MemberwiseClone();
+		}
+
+		public override bool Equals(object obj)
+		{
+			CaTankTrace other = obj as CaTankTrace;
+			return other != null && other.GetType() == GetType()
+				&& EntryCount == other.EntryCount && MaxPosMm.Equals(other.MaxPosMm) && MinPosMm.Equals(other.MinPosMm)
+				&& Offset.Equals(other.Offset) && Slope.Equals(other.Slope) && StEntryCount == other.StEntryCount
+				&& StOffset.Equals(other.StOffset) && StSlope.Equals(other.StSlope) && TargetType == other.TargetType;
+		}
+
+		public override int GetHashCode()
+		{
+			return EntryCount ^ (int)TargetType;
 		}
 	}
 
@@ -21,6 +45,16 @@ namespace PrireLin.DataTypes.Implementations
 	public class CaTankTraces : ICloneable
 	{
 		protected CaTankTrace[] _TankTraces;
+
+		public float MaxLevelDistFromTtMm;
+		public float MultiEchoPosMmValue;
+		public byte ReliableCount;
+		public string ParameterPathAmplitudeGateWindowSize;
+		public string ParameterPathPositionGateWindowSize;
+		public string ParameterPathBottomMrk;
+		public string ParameterPathLevelMrk;
+		public string ParameterPathTTStatus;
+		public string ParameterTTStatusNotActiveEnumValue;
 
 		public CaTankTraces()
 		{
@@ -34,6 +68,15 @@ namespace PrireLin.DataTypes.Implementations
 			{
 				_TankTraces[i] = source._TankTraces[i] == null ? null : (CaTankTrace)source._TankTraces[i].Clone();
 			}
+			MaxLevelDistFromTtMm = source.MaxLevelDistFromTtMm;
+			MultiEchoPosMmValue = source.MultiEchoPosMmValue;
+			ReliableCount = source.ReliableCount;
+			ParameterPathAmplitudeGateWindowSize = source.ParameterPathAmplitudeGateWindowSize;
+			ParameterPathPositionGateWindowSize = source.ParameterPathPositionGateWindowSize;
+			ParameterPathBottomMrk = source.ParameterPathBottomMrk;
+			ParameterPathLevelMrk = source.ParameterPathLevelMrk;
+			ParameterPathTTStatus = source.ParameterPathTTStatus;
+			ParameterTTStatusNotActiveEnumValue = source.ParameterTTStatusNotActiveEnumValue;
 		}
 
 		public CaTankTrace[] TankTraces

@@ -147,7 +147,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.In
 		}
 
 		[global::CoDIA.Infrastructure.AsynchronousExecution.SynchronousExecutionAllowedAttribute()]
-		private void Sequence_CloseCatalog_Impl_9d304dde(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer signalContainer)
+		private void Sequence_CloseCatalog_Impl_9d304dde(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer signalContainer)
 		{
 			global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext childContext = null;
 			// A negative position means the sequence was never started through
@@ -241,10 +241,10 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.In
 		private void Sequence_CloseCatalog_Proxy_9d304dde(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context)
 		{
 		object[] parameters = context.SequenceParameters;
-			Sequence_CloseCatalog_Impl_9d304dde(context, ((ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer)(parameters[0])));
+			Sequence_CloseCatalog_Impl_9d304dde(context, ((ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer)(parameters[0])));
 		}
 
-		internal void Sequence_CloseCatalog(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer signalContainer)
+		internal void Sequence_CloseCatalog(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer signalContainer)
 			{
 				global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.SequenceFunction sequenceFunction = new global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.SequenceFunction(Sequence_CloseCatalog_Proxy_9d304dde);
 				if((context == null))
@@ -311,7 +311,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.In
 			_OneClickPrintCatalogProvidedService.Client.StatusChangedNotification(handle, new OneClickPrintStatus(printItemIdentifier, status));
 		}
 		[global::CoDIA.Infrastructure.AsynchronousExecution.SynchronousExecutionAllowedAttribute()]
-		private void Sequence_ProcessResetStatus_Impl_be7d9fe8(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer signalContainer)
+		private void Sequence_ProcessResetStatus_Impl_be7d9fe8(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer signalContainer)
 		{
 			if((context.ExecutionPosition < 0))
 			{
@@ -369,10 +369,10 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.In
 		private void Sequence_ProcessResetStatus_Proxy_be7d9fe8(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context)
 		{
 		object[] parameters = context.SequenceParameters;
-			Sequence_ProcessResetStatus_Impl_be7d9fe8(context, ((ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer)(parameters[0])));
+			Sequence_ProcessResetStatus_Impl_be7d9fe8(context, ((ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer)(parameters[0])));
 		}
 
-		internal void Sequence_ProcessResetStatus(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer signalContainer)
+		internal void Sequence_ProcessResetStatus(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer signalContainer)
 			{
 				global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.SequenceFunction sequenceFunction = new global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.SequenceFunction(Sequence_ProcessResetStatus_Proxy_be7d9fe8);
 				if((context == null))
@@ -390,7 +390,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.In
 		}
 
 		[global::CoDIA.Infrastructure.AsynchronousExecution.SynchronousExecutionAllowedAttribute()]
-		private void Sequence_ProcessApplyConfiguration_Impl_1062bde4(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer signalContainer)
+		private void Sequence_ProcessApplyConfiguration_Impl_1062bde4(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer signalContainer)
 		{
 			if((context.ExecutionPosition < 0))
 			{
@@ -467,10 +467,10 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.In
 		private void Sequence_ProcessApplyConfiguration_Proxy_1062bde4(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context)
 		{
 		object[] parameters = context.SequenceParameters;
-			Sequence_ProcessApplyConfiguration_Impl_1062bde4(context, ((ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer)(parameters[0])));
+			Sequence_ProcessApplyConfiguration_Impl_1062bde4(context, ((ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer)(parameters[0])));
 		}
 
-		internal void Sequence_ProcessApplyConfiguration(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.InitializationStateMachine.SignalContainer signalContainer)
+		internal void Sequence_ProcessApplyConfiguration(global::CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.SignalContainer signalContainer)
 			{
 				global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.SequenceFunction sequenceFunction = new global::CoDIA.Infrastructure.AsynchronousExecution.Implementation.SequenceFunction(Sequence_ProcessApplyConfiguration_Proxy_1062bde4);
 				if((context == null))

@@ -4,7 +4,6 @@ using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.BasicDataTypes;
-using CoDIA.Infrastructure.Events;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Localization;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services;

@@ -5,7 +5,6 @@
 namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.PrintStateMachine
 {
 	using Sanford.StateMachineToolkit;
-	using CoDIA.Frameworks.DeviceApplicationModules.ModuleCatalog.DataTypes;
 	using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine;
 	
 	/// <summary>

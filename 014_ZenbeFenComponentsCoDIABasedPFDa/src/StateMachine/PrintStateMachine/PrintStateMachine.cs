@@ -4,13 +4,11 @@
 // File version  1.2.44.8207
 namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.PrintStateMachine
 {
-	using CoDIA.Frameworks.DeviceApplicationModules.ModuleCatalog.DataTypes;
 	using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.MainStateMachine;
 	using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service.ComparisonTree;
 	using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers;
 	using CoDIA.Infrastructure.Localization;
 	using CoDIA.Infrastructure.DesignByContract;
-	using ZenbeFen.Components.CoDIABased.EH.DeviceModel.DataAccess.Nonmetric;
 	using CoDIA.Infrastructure.Logging;
 	
 	/// <summary>

@@ -1,4 +1,3 @@
-using CoDIA.Infrastructure.Framework.StateMachine;
 
 namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine.StateMachineSignals
 {

@@ -30,6 +30,15 @@ namespace PrireLin.DataTypes.EC.Helper
 	}
 
 	/// <summary>
+	/// Status the stream decoder returns for a decoded curve (CaCurve.ChangeDataTypeToDefault);
+	/// 0 means decoded, uncompressed curves always give 0.
+	/// </summary>
+	public enum EN_StreamDecodeStatus
+	{
+		EN_STREAM_DECODE_OK = 0
+	}
+
+	/// <summary>
 	/// Access to the native stream decoder (EHStreamDecoderFacade.dll with EH_StreamDecoder.dll)
 	/// that decompresses curve data. Without these libraries only uncompressed curve transfer is
 	/// possible.

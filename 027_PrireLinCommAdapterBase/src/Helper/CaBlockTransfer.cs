@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using CoDIA.BasicDataTypes;
+using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
+using CoDIA.Infrastructure.AsynchronousExecution;
+using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
+using CoDIA.Infrastructure.Exceptions;
+using CoDIA.Services.Application.DataAccess;
+using CoDIA.Services.Application.DataAccess.DataAccessService;
+
+namespace PrireLin.CommAdapter.Base.Helper
+{
+    /// <summary>
+    /// One request to the parameter-block transfer service of the job's environment, run as a
+    /// sequence: the request is sent, the answer (result and data) goes to the callback.
+    /// </summary>
+    public class CaBlockTransfer
+    {
+        /// <summary>Answer of one request: its result and its data (handle, values) or null.</summary>
+        public delegate void AnsweredDelegate(CoDIAException result, object[] data);
+
+        private readonly CaServiceEnvironment environment;
+
+        public CaBlockTransfer(CaServiceEnvironment environment)
+        {
+            this.environment = environment;
+        }
+
+        /// <summary>The service, or null when the main port has none connected.</summary>
+        public IParameterBlockDataTransferServer Server
+        {
+            get { return environment == null ? null : environment.DmParameterBlockDataTransferServer; }
+        }
+
+        public void OpenBlockDataPort(AnsweredDelegate answered)
+        {
+            Run(requestId => Server.OpenBlockDataPortRequest(requestId), answered);
+        }
+
+        public void ReadBlockData(BlockDataTransferHandle handle, DataReference[] references, AnsweredDelegate answered)
+        {
+            Run(requestId => Server.ReadBlockDataRequest(requestId, handle, references), answered);
+        }
+
+        public void WriteBlockData(BlockDataTransferHandle handle, WriteRequestData[] writes, AnsweredDelegate answered)
+        {
+            Run(requestId => Server.WriteBlockDataRequest(requestId, handle, writes), answered);
+        }
+
+        public void CloseBlockDataPort(BlockDataTransferHandle handle, AnsweredDelegate answered)
+        {
+            Run(requestId => Server.CloseBlockDataPortRequest(requestId, handle), answered);
+        }
+
+        private void Run(Action<int> request, AnsweredDelegate answered)
+        {
+            if (Server == null)
+            {
+                answered(new CoDIAException("No parameter-block transfer service is connected to the communication adapter."), null);
+                return;
+            }
+            SequenceContext context = new SequenceContext("CaBlockTransfer");
+            context.ContextInformation.SequenceFunction = new SequenceFunction(Sequence_Request_Impl);
+            CoRoutine.ExecuteSequence(context, new object[] { request, answered });
+        }
+
+        private void Sequence_Request_Impl(SequenceContext context)
+        {
+            if (context.ExecutionPosition < 0)
+            {
+                throw new ExecutionNotStartedException();
+            }
+            context.ExecutionState = SequenceContext.SequenceExecutionState.Running;
+            if (context.ExecutionPosition > 1)
+            {
+                throw new ExecutionFinishedException();
+            }
+            if (context.ExecutionPosition == 0)
+            {
+                ((Action<int>)context.SequenceParameters[0])(context.RequestIdentifier);
+                context.Yield();
+                if (context.WaitForResponse(1))
+                {
+                    return;
+                }
+                context.BreakAfterYield = true;
+            }
+            AnsweredDelegate answered = (AnsweredDelegate)context.SequenceParameters[1];
+            AsyncResult result = context.ExecutionResult.Result;
+            context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+            answered(result.ResponseCode, result.ResponseParameters);
+        }
+
+        #region DEH file
+
+        /// <summary>
+        /// The DEH file of a data set: the parameters (unique id, data object path) and their
+        /// values, serialized in the order given.
+        /// </summary>
+        public static byte[] CreateDehFile(string[] uniqueIds, string[] paths, CoDIAValue[] values)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, new object[] { "DEH", uniqueIds, paths, values });
+                return stream.ToArray();
+            }
+        }
+
+        /// <summary>Reads a DEH file made by <see cref="CreateDehFile"/>; false when it is none.</summary>
+        public static bool ReadDehFile(byte[] dehFile, out string[] uniqueIds, out string[] paths, out CoDIAValue[] values)
+        {
+            uniqueIds = null;
+            paths = null;
+            values = null;
+            if (dehFile == null || dehFile.Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                using (MemoryStream stream = new MemoryStream(dehFile))
+                {
+                    object[] content = new BinaryFormatter().Deserialize(stream) as object[];
+                    if (content == null || content.Length != 4 || !"DEH".Equals(content[0]))
+                    {
+                        return false;
+                    }
+                    uniqueIds = (string[])content[1];
+                    paths = (string[])content[2];
+                    values = (CoDIAValue[])content[3];
+                    return uniqueIds.Length == paths.Length && paths.Length == values.Length;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The parameters a DEH transfer works on: the snapped parameters of the request (unique
+        /// id to data object path), ordered by unique id.
+        /// </summary>
+        public static void GetMappedParameters(IDictionary snappedParameters, out string[] uniqueIds, out string[] paths)
+        {
+            List<string> ids = new List<string>();
+            if (snappedParameters != null)
+            {
+                foreach (object key in snappedParameters.Keys)
+                {
+                    ids.Add(Convert.ToString(key));
+                }
+            }
+            ids.Sort(StringComparer.Ordinal);
+            uniqueIds = ids.ToArray();
+            paths = new string[uniqueIds.Length];
+            for (int i = 0; i < uniqueIds.Length; i++)
+            {
+                object path = snappedParameters[uniqueIds[i]];
+                paths[i] = path is StringValue ? ((StringValue)path).Value : Convert.ToString(path);
+            }
+        }
+
+        #endregion
+    }
+}
