@@ -36,6 +36,9 @@ namespace Device
     /// code 64 (command not implemented), a known number with an unknown instance or index with 2
     /// (invalid selection), a value of the wrong length with 5 (too few data bytes) or 3 (passed
     /// parameter too large).
+    /// The image also holds the device's data blocks (&lt;BlockTransfer&gt; with the block-transfer
+    /// commands, &lt;Block&gt; elements with the data): a transaction on a block-transfer command goes
+    /// to <see cref="BlockTransfer"/> before any parameter of that number.
     /// </summary>
     public class DeviceImage
     {
@@ -58,6 +61,15 @@ namespace Device
         {
             _Path = path;
             _Document = document;
+            _Blocks = new BlockTransfer(Save);
+        }
+
+        private readonly BlockTransfer _Blocks;
+
+        /// <summary>The block-transfer service of the device (see <see cref="BlockTransfer"/>).</summary>
+        public BlockTransfer Blocks
+        {
+            get { return _Blocks; }
         }
 
         /// <summary>The image file (null for an image without a file).</summary>
@@ -94,6 +106,16 @@ namespace Device
             foreach (XmlNode node in document.DocumentElement.ChildNodes)
             {
                 XmlElement element = node as XmlElement;
+                if (element != null && element.Name == "BlockTransfer")
+                {
+                    image._Blocks.Configure(element);
+                    continue;
+                }
+                if (element != null && element.Name == "Block")
+                {
+                    image._Blocks.Add(element);
+                    continue;
+                }
                 if (element == null || element.Name != "Parameter")
                 {
                     continue;
@@ -186,7 +208,14 @@ namespace Device
         public HartTransactionResponse Execute(HartTransactionRequest request)
         {
             byte command = request.Command;
-            byte[] data = request.Data;
+            byte[] data = request.Data ?? new byte[0];
+            if (_Blocks.Handles(command))
+            {
+                lock (_Sync)
+                {
+                    return _Blocks.Execute(request);
+                }
+            }
             int number;
             int first;
             if (command == 31)

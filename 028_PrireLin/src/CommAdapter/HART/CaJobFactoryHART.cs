@@ -75,8 +75,9 @@ namespace PrireLin.CommAdapter.HART
 			{
 				job.SetEndTask(new DecoratorEventListEndOfTransferHART(busTask));
 			}
-				// CaBinaryTransferPropertySetHistoRom
-			else if (endOfTransferType == typeof(CaBinaryTransferPropertySetHistoRom))
+				// CaBinaryTransferPropertySetHistoRom and the HistoROM events (only these ask for the end task)
+			else if (endOfTransferType == typeof(CaBinaryTransferPropertySetHistoRom) ||
+				endOfTransferType == typeof(CaBinaryTransferPropertySetHistoROMEvents))
 			{
 				job.SetEndTask(new DecoratorHistoRomEndOfTransferHART(busTask));
 			}

@@ -2,25 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
-using PrireLin.CommAdapter.Base.Bus;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.Environment;
-using PrireLin.CommAdapter.Base.Exceptions;
 using PrireLin.CommAdapter.Base.Helper;
 using PrireLin.DataTypes.Implementations;
-using PrireLin.CommAdapter.Base.Mapping;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Services;
-using CoDIA.BasicDataTypes.TransferTypes.BinaryDataXYTransferType;
 using CoDIA.BasicDataTypes;
 using PrireLin.CommAdapter.Base;
 using System.Xml.Serialization;
 using PrireLin.CommAdapter.Base.Decorators;
-using PrireLin.CommAdapter.Base.Internal;
-using PrireLin.CommAdapter.Base.Crc;
 
 namespace PrireLin.CommAdapter.Base.Decorators
 {
@@ -33,6 +27,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
         public DecoratorErrorDocHART(ICaTaskBus task)
             : base(task)
         {
+            // the state machine starts here
+            State = SMCurveState.StateAction;
 
         }
         #region State machine

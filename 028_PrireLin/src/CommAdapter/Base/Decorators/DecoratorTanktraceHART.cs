@@ -7,13 +7,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
     using PrireLin.CommAdapter.Base.Enumerations;
     using PrireLin.CommAdapter.Base.Environment;
     using PrireLin.CommAdapter.Base.Helper;
-    using PrireLin.CommAdapter.Base.HelperMgb.Conversion;
-    using PrireLin.CommAdapter.Base.Mgb;
-    using PrireLin.CommAdapter.Base.Reporting.DeviceData;
     using PrireLin.DataTypes.Implementations;
     using PrireLin.DataTypes.Enumerations;
     using System;
-    using PrireLin.CommAdapter.Base.StatusFlags;
     #endregion
 
     /// <summary>
@@ -29,9 +25,21 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		/// <param name="task">Task to decorate</param>
 		public DecoratorTanktraceHART(ICaTaskBus task)
 			: base(task)
-		{ }
+		{
+			// the state machine starts here
+			State = SMCurveState.SendPrepareCallRead;
+		}
 
 		#endregion Constructors
+
+		/// <summary>
+		/// Validate with a formatted message, e.g. "{0}.Prepare TransactionID were wrong." and the
+		/// decorator type.
+		/// </summary>
+		protected bool Validate(byte value, byte requiredValue, ref string onInvalidationMsg, string errMessageFormat, params object[] args)
+		{
+			return base.Validate(value, requiredValue, ref onInvalidationMsg, string.Format(errMessageFormat, args));
+		}
 
 		/// <summary>
 		/// Executes the communication state machine.

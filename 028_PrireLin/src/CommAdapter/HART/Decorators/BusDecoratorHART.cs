@@ -13,19 +13,10 @@ using System.Windows.Forms;
 
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using CoDIA.Infrastructure.AsynchronousExecution.IO;
-using CoDIA.Infrastructure.CoRoutine.IndexedSet;
-using CoDIA.Infrastructure.Runtime.Diagnostics;
-using CoDIA.Infrastructure.Variables;
 
 using CoDIA.Services.Application.Communication.TransactionManagementService;
-using CoDIA.Services.BasicDataTypes;
 using CoDIA.Services.Implementation.ServiceData.Application.Communication.TransactionManagementService.HART;
 
-using CoDIA.Frameworks.CoDeviceApplicationModule;
-using CoDIA.Frameworks.CoDeviceApplicationModule.Interfaces;
-using CoDIA.Frameworks.CommAdapterCommonLibrary;
-using CoDIA.Frameworks.CommAdapterCommonLibrary.Communication;
 
 #endregion CoDIA
 

@@ -1,13 +1,11 @@
 using System;
 using System.Reflection;
-using CoDIA.BasicDataTypes.Implementations.Communication;
-using CoDIA.Extension.CompositeServices.AdapterController;
-using CoDIA.Extension.Services.Communication;
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.AsynchronousExecution;
+using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Services.Contracts.Communication.TransactionManagementService.HART;
 using CoDIA.Services.Implementation.ServiceData.Application.Communication.TransactionManagementService.HART;
+using PrireLin.CommAdapter.Base;
 using PrireLin.CommAdapter.Base.Decorators;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.Helper;
@@ -25,6 +23,8 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
 		public DecoratorDirectTransactionSendHART(ICaTaskBus task) : base(task)
 		{
+			// the state machine starts here
+			State = SMCurveState.Init;
 		}
 
 		#endregion
@@ -161,30 +161,60 @@ namespace PrireLin.CommAdapter.HART.Decorators
 		}
 
 		/// <summary>
-		/// Sends data to a HART device and reads a answer from the HART device.
+		/// Sequence body of <see cref="Sequence_WriteData"/>: sends the transaction and maps the
+		/// device's answer onto the task.
 		/// </summary>
-		/// <param name="context">Sequence execution context information. If value is <c>null</c>, sequence start is assumed.</param>
-		/// <param name="cmd">HART command</param>
-		/// <param name="communicationData">The communication data.</param>
-		[Sequence]
 		[SynchronousExecutionAllowed]
-		protected void Sequence_WriteData(SequenceContext context, byte cmd, byte[] communicationData)
+		private void Sequence_WriteData_Impl_2c7f91e4(SequenceContext context, byte cmd, byte[] communicationData)
 		{
-			// start of sequence block
-			Logger.MethodEnterSeqRequest(this, MethodInfo.GetCurrentMethod().Name);
+			string responseData = null;
+			CaDeviceStatusCode statusCode = default(CaDeviceStatusCode);
 
-			ExecuteTransactionsRequest(context, communicationData, cmd);
+			// ExecutionPosition 0 sends the transaction, 1 resumes with its answer; anything
+			// higher means the sequence already ran to its end.
+			if (context.ExecutionPosition < 0)
+			{
+				throw new ExecutionNotStartedException();
+			}
+			context.ExecutionState = SequenceContext.SequenceExecutionState.Running;
 
-			// Suspends until the transaction service answers; the code below runs with that answer
-			// in context.ExecutionResult.
-			context.Yield();
+			if (context.ExecutionPosition != 0)
+			{
+				statusCode = (CaDeviceStatusCode)context.PopObject();
+				responseData = (string)context.PopObject();
+			}
+
+			if (context.ExecutionPosition != 1)
+			{
+				if (context.ExecutionPosition > 1)
+				{
+					throw new ExecutionFinishedException();
+				}
+
+				// start of sequence block
+				Logger.MethodEnterSeqRequest(this, MethodInfo.GetCurrentMethod().Name);
+
+				ExecuteTransactionsRequest(context, communicationData, cmd);
+
+				// Suspends until the transaction service answers; the code below runs with that answer
+				// in context.ExecutionResult.
+				context.Yield();
+				if (context.WaitForResponse(1))
+				{
+					context.PushObject(responseData);
+					context.PushObject(statusCode);
+					context.SequenceParameters[0] = cmd;
+					context.SequenceParameters[1] = communicationData;
+					return;
+				}
+				context.BreakAfterYield = true;
+			}
 
 			Logger.MethodEnterSeqResponse(this, MethodInfo.GetCurrentMethod().Name);
-			string responseData = null;
 
 			// The returned byte is either the device status of the first response or
 			// CommunicationError when the transport or the reply failed.
-			var statusCode = (CaDeviceStatusCode)GetValidateResponse(context.ExecutionResult, out responseData);
+			statusCode = (CaDeviceStatusCode)GetValidateResponse(context.ExecutionResult, out responseData);
 			
 			switch(statusCode)
 			{
@@ -205,6 +235,36 @@ namespace PrireLin.CommAdapter.HART.Decorators
 					Execute(SMCurveStateResult.Aborted);
 				break;
 			}
+			context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+		}
+
+		[SequenceImplementationFound(SequenceSynchronizationType.None)]
+		[SynchronousExecutionAllowed]
+		private void Sequence_WriteData_Proxy_2c7f91e4(SequenceContext context)
+		{
+			object[] parameters = context.SequenceParameters;
+			Sequence_WriteData_Impl_2c7f91e4(context, (byte)parameters[0], (byte[])parameters[1]);
+		}
+
+		/// <summary>
+		/// Sends data to a HART device and reads a answer from the HART device.
+		/// </summary>
+		/// <param name="context">Sequence execution context information. If value is <c>null</c>, sequence start is assumed.</param>
+		/// <param name="cmd">HART command</param>
+		/// <param name="communicationData">The communication data.</param>
+		protected void Sequence_WriteData(SequenceContext context, byte cmd, byte[] communicationData)
+		{
+			SequenceFunction sequenceFunction = new SequenceFunction(Sequence_WriteData_Proxy_2c7f91e4);
+			if (context == null)
+			{
+				context = new SequenceContext();
+			}
+			if (context.IsDisposed())
+			{
+				throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
+			}
+			context.ContextInformation.SequenceFunction = sequenceFunction;
+			CoRoutine.ExecuteSequence(context, new object[] { cmd, communicationData });
 		}
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
+using PrireLin.CommAdapter.Base;
 using PrireLin.CommAdapter.Base.Decorators;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.Environment;
@@ -20,7 +21,10 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
         public DecoratorEventListHART(ICaTaskBus task)
             : base(task)
-        { }
+        {
+            // the state machine starts here
+            State = SMCurveState.eventListUndefined;
+        }
 
         #region StateMachine Execute
 

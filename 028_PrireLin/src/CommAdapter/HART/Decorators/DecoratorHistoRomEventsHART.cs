@@ -14,9 +14,6 @@ using PrireLin.CommAdapter.Base.Helper;
 using PrireLin.DataTypes.Enumerations;
 using PrireLin.DataTypes.Implementations;
 using PrireLin.DataTypes.Interfaces;
-using PrireLin.DataTypes.Values.BasicValues;
-using PrireLin.DataTypes.Values.CompositeValues;
-using PrireLin.DataTypes.Values.Interfaces;
 
 #endregion
 
@@ -25,7 +22,11 @@ namespace PrireLin.CommAdapter.HART.Decorators
     public class DecoratorHistoRomEventsHART : DecoratorHistoRomEvents
     {
 
-        public DecoratorHistoRomEventsHART(ICaTaskBus task) : base(task) { }
+        public DecoratorHistoRomEventsHART(ICaTaskBus task) : base(task)
+        {
+            // the state machine starts here
+            State = SMCurveState.Initialize;
+        }
 
         private Byte _totalActSegmentLength;
 

@@ -4,20 +4,16 @@ using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
 using PrireLin.CommAdapter.Base;
-using PrireLin.CommAdapter.Base.CommunicationDescriptors;
 using PrireLin.CommAdapter.Base.Decorators;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.Environment;
 using PrireLin.CommAdapter.Base.Helper;
 using PrireLin.DataTypes.Enumerations;
-using PrireLin.DataTypes.Implementations.HistoRom;
 using PrireLin.DataTypes.Implementations;
-using PrireLin.CommAdapter.Base.HistoRom;
 
 namespace PrireLin.CommAdapter.HART.Decorators
 {
     using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-    using PrireLin.DataTypes.Implementations.BinaryDataHandlers;
 
     /// <summary>
     /// Read trend data implementation for HistoRom DD.
@@ -29,6 +25,8 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
         public DecoratorHistoRomHART(ICaTaskBus task) : base(task)
         {
+            // the state machine starts here
+            State = SMCurveState.Start;
 
         }
 
