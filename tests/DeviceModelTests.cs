@@ -26,7 +26,15 @@ using Lcr20 = ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_D3_0101_LCR20;
 
 namespace Tests
 {
-    /// <summary>The host's start of the device models: 002 on the device stand-in, and 021's save to file.</summary>
+    [CollectionDefinition("Host")]
+    public class HostCollection : ICollectionFixture<DeviceModelHost>
+    {
+    }
+
+    /// <summary>
+    /// The host's start, shared by the tests (the host keeps one set of ports): the device models, 002 on the
+    /// device stand-in, 021's save to file and the HART communication adapter.
+    /// </summary>
     public class DeviceModelHost
     {
         public readonly string Image = Path.GetTempFileName();
@@ -38,10 +46,13 @@ namespace Tests
             Host.Program.Load(typeof(Ltc5x.DirectOnlineDataPort).Assembly);
             Host.Program.Load(typeof(Device.HARTDevicePort).Assembly);
             Host.Program.Load(typeof(UploadDownloadManagerBO.UploadDownloadManager).Assembly);
+            Host.Program.Load(typeof(PrireLin.CommAdapter.HART.Ports.CommAdapterPortHART).Assembly);
             XmlDocument config = new XmlDocument();
             config.LoadXml(string.Format(@"<Host>
   <Connect Port='ExtendedCommunicationPort' Alias='ExtendedCommunication' To='HARTDevicePort' />
   <Connect Port='UploadDownloadManager' Alias='DeviceModelAlias' To='DirectOnlineDataPort' />
+  <Connect Port='CommAdapterMainPort' Alias='CommunicationQueueManagerPortAlias' To='ExtendedCommunicationPort' />
+  <Connect Port='CommAdapterMainPort' Alias='DeviceModelAlias' To='DirectOnlineDataPort' />
   <Setting Port='HARTDevicePort' Name='DeviceImageFile' Value='{0}' />
   <Setting Port='UploadDownloadManager' Name='FileName' Value='{1}' /></Host>", Image, Saved));
             Host.Program.Start(config);
@@ -53,7 +64,8 @@ namespace Tests
         }
     }
 
-    public class DeviceModelTests : IClassFixture<DeviceModelHost>
+    [Collection("Host")]
+    public class DeviceModelTests
     {
         private readonly DeviceModelHost host;
 
