@@ -58,6 +58,7 @@ namespace Host
                 if (window.IsHandleCreated && window.InvokeRequired) window.BeginInvoke(action); else action();
             };
 
+            Load(typeof(Program).Assembly);
             foreach (XmlElement module in config.SelectNodes("/Host/Module"))
             {
                 Load(Assembly.LoadFrom(Path.Combine(folder, module.GetAttribute("Assembly") + ".dll")));
@@ -105,7 +106,7 @@ namespace Host
             }
             TabPage portsPage = new TabPage("Ports");
             portsPage.Controls.Add(list);
-            portsPage.Controls.Add(FunctionPanel(list));
+            portsPage.Controls.Add(FunctionPanel(list, config));
             tabs.TabPages.Add(portsPage);
             window.Controls.Add(tabs);
             window.FormClosed += (sender, e) => Stop();
@@ -122,16 +123,23 @@ namespace Host
             tabs.TabPages.Add(page);
         }
 
-        /// <summary>Invokes a function of the port selected in the list and shows how it ends.</summary>
-        private static Control FunctionPanel(ListBox list)
+        /// <summary>
+        /// Invokes a function of the port selected in the list and shows how it ends. A function that the
+        /// configuration names in a &lt;Function Name Parameters="type, assembly"/&gt; gets its parameters made
+        /// from the text typed beside it: the parts between '|' go to the type's constructor, and a part that
+        /// names a file gives its text or bytes.
+        /// </summary>
+        private static Control FunctionPanel(ListBox list, XmlDocument config)
         {
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 60 };
             TextBox function = new TextBox { Width = 200 };
+            TextBox parameters = new TextBox { Width = 300 };
             Button invoke = new Button { Text = "Invoke" };
             Label result = new Label { AutoSize = true };
-            panel.Controls.AddRange(new Control[] { new Label { Text = "Function", AutoSize = true }, function, invoke, result });
+            panel.Controls.AddRange(new Control[] { new Label { Text = "Function", AutoSize = true }, function, new Label { Text = "Parameters", AutoSize = true }, parameters, invoke, result });
             FunctionExecutionClient client = new FunctionExecutionClient();
-            client.FunctionFinished += (error, handle, functionResult) => result.BeginInvoke((Action)(() => result.Text = "Finished: " + (error == null || error.IsSuccess() ? "Success" : error.Message)));
+            Dictionary<DynamicPortBase, IFunctionExecutionServer> servers = new Dictionary<DynamicPortBase, IFunctionExecutionServer>();
+            client.FunctionFinished += (error, handle, functionResult) => result.BeginInvoke((Action)(() => result.Text = "Finished: " + (error == null || error.IsSuccess() ? "Success" : error.Message) + Describe(functionResult)));
             client.Progressed += (handle, text, percent) => result.BeginInvoke((Action)(() => result.Text = percent + " %"));
             invoke.Click += (sender, e) =>
             {
@@ -143,9 +151,42 @@ namespace Host
                     return;
                 }
                 result.Text = "Invoked";
-                ((IFunctionExecutionServer)getService.Invoke(port, new object[] { client })).InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text));
+                // a port serves the host's one client once
+                IFunctionExecutionServer server;
+                if (!servers.TryGetValue(port, out server))
+                {
+                    servers[port] = server = (IFunctionExecutionServer)getService.Invoke(port, new object[] { client });
+                }
+                XmlElement declared = (XmlElement)config.SelectSingleNode(string.Format("/Host/Function[@Name='{0}']", function.Text));
+                if (declared == null || parameters.Text.Length == 0)
+                {
+                    server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text));
+                    return;
+                }
+                string[] parts = parameters.Text.Split('|');
+                ConstructorInfo constructor = Array.Find(Type.GetType(declared.GetAttribute("Parameters"), true).GetConstructors(), c => c.GetParameters().Length == parts.Length);
+                object[] arguments = Array.ConvertAll(constructor.GetParameters(), p => !File.Exists(parts[p.Position]) ? (object)parts[p.Position]
+                    : p.ParameterType == typeof(byte[]) ? (object)File.ReadAllBytes(parts[p.Position]) : File.ReadAllText(parts[p.Position]));
+                server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text), (FunctionParameters)constructor.Invoke(arguments));
             };
             return panel;
+        }
+
+        /// <summary>The texts a function result carries; its data (a file) is saved as "name.bin" in the working folder.</summary>
+        private static string Describe(FunctionResult functionResult)
+        {
+            string text = string.Empty;
+            foreach (PropertyInfo property in functionResult == null ? new PropertyInfo[0] : functionResult.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            {
+                object value = property.GetValue(functionResult, null);
+                if (value is byte[])
+                {
+                    File.WriteAllBytes(property.Name + ".bin", (byte[])value);
+                    value = property.Name + ".bin";
+                }
+                text += string.Format(", {0} = {1}", property.Name, value);
+            }
+            return text;
         }
 
         /// <summary>Creates the port classes and the controls of one module assembly.</summary>
