@@ -1,5 +1,4 @@
 using System;
-using CoDIA.Infrastructure.Util;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService;
 using CoDIA.BasicDataTypes;

@@ -430,7 +430,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI
                 new SignalContainer(
                     0,
                     this,
-                    StateMachineSignals.Signals.Module.
+                    StateMachine.StateMachineSignals.Signals.Module.
                          MainStateMachine.InitializationCompleted,
                     new object[0]));
         }

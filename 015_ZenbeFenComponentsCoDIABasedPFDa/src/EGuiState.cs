@@ -12,6 +12,17 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI
         InputSelection,
         Ready,
         ReadingData,
-        Printing
+        Printing,
+        Reading,
+        /// <summary>
+        /// The names the comparison panel (CompareMainPanelDx) switches on: Start is the input
+        /// selection, ReadyToCompare the Ready state, Comparing the ReadingData state (compare
+        /// running, cancel possible), Error the Idle state (start again from the mode selection).
+        /// Reading (nothing operable) above has no state of its own here.
+        /// </summary>
+        Start = InputSelection,
+        ReadyToCompare = Ready,
+        Comparing = ReadingData,
+        Error = Idle
     }
 }

@@ -1092,11 +1092,11 @@ ComparisonTreeNodeParameter parameterNode = comparisonTreeNode as ComparisonTree
 		{
 			// Any state not listed below, including equality, gets image 0.
 			int parityIndex = 0;
-			if(parityState == ComparisonTreeNode.ParityState.NONPARITY)
+			if(parityState == ComparisonTreeNode.ParityState.NotEqual)
 				parityIndex = 1;
-			else if(parityState == ComparisonTreeNode.ParityState.NOTCOMPARABLE)
+			else if(parityState == ComparisonTreeNode.ParityState.NotComparable)
 				parityIndex = 2;
-			else if(parityState == ComparisonTreeNode.ParityState.DYNAMIC)
+			else if(parityState == ComparisonTreeNode.ParityState.Dynamic)
 				parityIndex = 3;
 			return parityIndex;
 		}
@@ -1114,16 +1114,16 @@ ComparisonTreeNodeParameter parameterNode = comparisonTreeNode as ComparisonTree
 			int lineCounter = 1;
 			switch (datasetMetaInformation.DatasetType)
 			{
-				case DatasetMetaInformation.EDatasetType.CRF :
+				case DatasetMetaInformation.EDatasetType.File :
 					stringBuilder.Append(this._ResourceManager.GetString(new LocalizedString("Resources.DatasetComparisonGUI.DxPanel.Resources.Strings", "TreeListFileColumnCaption", "7cd7ff3c-c81e-45cb-ab5c-59f5d10196c2", "File", "Caption of a column in the comparison treelistview if the corresponding dataset comes from a file.", new object[0])));
 					// CRF datasets must be FileDatasetMetaInformation, otherwise this cast throws.
 					stringBuilder.Append(": " + ((FileDatasetMetaInformation)datasetMetaInformation).Name);
 					break;
-				case DatasetMetaInformation.EDatasetType.ONLINE:
+				case DatasetMetaInformation.EDatasetType.Online:
 					stringBuilder.Append(this._ResourceManager.GetString(new LocalizedString("Resources.DatasetComparisonGUI.DxPanel.Resources.Strings", "TreeListOnlineColumnCaption", "49dbe11f-94de-43e7-898a-6c8b3736cfb1", "Online dataset", "Caption of a column in the comparison treelistview if the corresponding dataset is the online dataset.", new object[0])));
 					stringBuilder.Append(": " + datasetMetaInformation.TimeRead.ToShortDateString() + " " + datasetMetaInformation.TimeRead.ToShortTimeString());
 					break;
-				case DatasetMetaInformation.EDatasetType.OFFLINE:
+				case DatasetMetaInformation.EDatasetType.Offline:
 					stringBuilder.Append(this._ResourceManager.GetString(new LocalizedString("Resources.DatasetComparisonGUI.DxPanel.Resources.Strings", "TreeListOfflineColumnCaption", "c92fae3e-fdbd-40c0-a455-d3f7bd059bb9", "Offline dataset", "Caption of a column in the comparison treelistview if the corresponding dataset is the offline dataset.", new object[0])));
 					stringBuilder.Append(": " + datasetMetaInformation.TimeRead.ToShortDateString() + " " + datasetMetaInformation.TimeRead.ToShortTimeString());
 					break;

@@ -4,7 +4,6 @@ using System.Resources;
 //CoDIA specifics
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.PortMapping;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
@@ -12,17 +11,13 @@ using CoDIA.Services.Application.UserInteraction.MessagingService;
 //GUI Framework specifics
 using ZenbeFen.Frameworks.GenericUI.Presentation.CoDIA;
 using ZenbeFen.Frameworks.GenericUI.Presentation.Messages;
-using ZenbeFen.Frameworks.GenericUI.Logic.Messages;
 using ZenbeFen.Frameworks.GenericUI.Presentation;
 using ZenbeFen.Frameworks.GenericUI.DtmBridge.CoDIA;
-using ZenbeFen.Frameworks.GenericUI.Presentation.SubscriptionConfigurators;
 using ZenbeFen.Frameworks.GenericUI.DtmBridge;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Implementation.SubscriptionConfigurators;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.DesignByContract;
 using System.Windows.Forms;
-using CoDIA.Infrastructure.Util;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.StateMachineSignals;
 using CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscriptionService;

@@ -1,16 +1,6 @@
 using System;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.PortMapping;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Implementation;
-using ZenbeFen.Frameworks.GenericUI.Presentation.ActivityConfigurators;
-using ZenbeFen.Frameworks.GenericUI.Presentation.Configurations;
-using ZenbeFen.Frameworks.GenericUI.Presentation.Displays;
-using ZenbeFen.Frameworks.GenericUI.Presentation.Functions;
-using ZenbeFen.Frameworks.GenericUI.Presentation.Logic;
 using ZenbeFen.Frameworks.GenericUI.Presentation.Messages;
-using ZenbeFen.Frameworks.GenericUI.Presentation.SubscriptionConfigurators;
-using ZenbeFen.Frameworks.GenericUI.Presentation.UserInterfaceConfiguration;
-using ZenbeFen.Frameworks.GenericUI.Presentation.UserInterfaceConfiguration.DTMToolBar;
 using ZenbeFen.Frameworks.GenericUI.Presentation;
 using ZenbeFen.Frameworks.GenericUI.DtmBridge;
 using CoDIA.Infrastructure.DesignByContract;

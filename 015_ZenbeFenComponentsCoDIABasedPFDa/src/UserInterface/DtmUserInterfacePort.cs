@@ -3,10 +3,7 @@ using System.Resources;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.PortMapping;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Implementation;
-using CoDIA.Services.Application.StateHandling.StateHandlingService;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscriptionService;
 using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
@@ -16,7 +13,6 @@ using CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Infrastructure.DesignByContract;
 using ZenbeFen.Frameworks.GenericUI.DtmBridge.CoDIA;
-using ZenbeFen.Frameworks.GenericUI.DtmBridge.CoDIA.CodiaLayer;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.MainStateMachine;
@@ -92,7 +88,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.UserInterface
                _BoDatasetReader = new BoDatasetReader(_BoDataAccessServer);
                _BoDatasetReader.OnReadCompleted += new BoDatasetReader.BoDatasetReadCompletedHandler(_BoDatasetReader_OnReadCompleted);
                // A child context ties the read to the activation sequence.
-               _BoDatasetReader.Sequence_Read(activationSequenceContext.NewChild(), BoDatasetMemberId.eShowOnlyDifferences);            
+               _BoDatasetReader.Sequence_Read(activationSequenceContext.NewChild(), BoDatasetMemberId.Configuration);            
           }
           private void _BoDatasetReader_OnReadCompleted(object sender, ExecutionResult result, BoDatasetMemberId[] members, CoDIAValue[] values)
           {
@@ -104,7 +100,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.UserInterface
                     {
                          BoDatasetMemberId _BoDatasetMemberId = members[i];
 
-                         if (_BoDatasetMemberId == BoDatasetMemberId.eShowOnlyDifferences)
+                         if (_BoDatasetMemberId == BoDatasetMemberId.Configuration)
                          {
                               // Assumes the stored value is a BooleanValue; any other type yields
                               // null here.

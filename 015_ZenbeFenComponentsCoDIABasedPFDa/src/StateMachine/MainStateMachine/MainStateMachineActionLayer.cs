@@ -16,7 +16,6 @@ using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.UserInterface;
 
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.StateMachineSignals;
-using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.StateMachineSignals.Signals;
 using ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service.ComparisonTree;
 
 namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.MainStateMachine
@@ -80,7 +79,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.M
             _FunctionExecutionClient.Progress += new FunctionExecutionClient.ProgressEventHandler(FunctionExecutionClient_Progress);
 
             _GuiPanel.SetComparisonConfiguration(controlPort.ComparisonConfiguration, 
-                                                 BoDatasetMemberId.UsePredefinedValueFlags);
+                                                 BoDatasetMemberId.Configuration);
             _GuiPanel.CancelButtonPressed += new EventHandler(_GuiPanel_CancelButtonPressed);
             _GuiPanel.CompareButtonPressed += new EventHandler(_GuiPanel_CompareButtonPressed);
             _GuiPanel.InputModeSelectionChanged += new InputModeSelectionEventHandler(_GuiPanel_InputModeSelectionChanged);
@@ -104,6 +103,33 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.M
         /// At this point dbc post condition can check if all is cleaned up.
         /// </summary>
         internal void Sequence_ShutDownWhileReadingData(SequenceContext context)
+        {
+            SequenceFunction theSequenceImplementation = new SequenceFunction(Sequence_ShutDownWhileReadingData_Proxy_5282eb4f);
+            // A null context starts a fresh sequence; a disposed one cannot be restarted.
+            if (context == null)
+            {
+                context = new SequenceContext();
+            }
+            else if (context.IsDisposed())
+            {
+                throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
+            }
+            context.ContextInformation.SequenceFunction = theSequenceImplementation;
+            CoRoutine.ExecuteSequence(context);
+        }
+
+        /// <summary>
+        /// Entry point used by the coroutine runner; it re-enters the implementation at the stored position.
+        /// </summary>
+        [SynchronousExecutionAllowed()]
+        [SequenceImplementationFound(SequenceSynchronizationType.Async)]
+        private void Sequence_ShutDownWhileReadingData_Proxy_5282eb4f(SequenceContext context)
+        {
+            Sequence_ShutDownWhileReadingData_Impl_5282eb4f(context);
+        }
+
+        [SynchronousExecutionAllowed()]
+        private void Sequence_ShutDownWhileReadingData_Impl_5282eb4f(SequenceContext context)
         {
             // A negative position means the sequence was entered without being started by the
             // coroutine runner.
@@ -291,6 +317,33 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.M
         /// </summary>
         internal void Sequence_StartCompare(SequenceContext context)
         {
+            SequenceFunction theSequenceImplementation = new SequenceFunction(Sequence_StartCompare_Proxy_e7031dba);
+            // A null context starts a fresh sequence; a disposed one cannot be restarted.
+            if (context == null)
+            {
+                context = new SequenceContext();
+            }
+            else if (context.IsDisposed())
+            {
+                throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
+            }
+            context.ContextInformation.SequenceFunction = theSequenceImplementation;
+            CoRoutine.ExecuteSequence(context);
+        }
+
+        /// <summary>
+        /// Entry point used by the coroutine runner; it re-enters the implementation at the stored position.
+        /// </summary>
+        [SynchronousExecutionAllowed()]
+        [SequenceImplementationFound(SequenceSynchronizationType.Async)]
+        private void Sequence_StartCompare_Proxy_e7031dba(SequenceContext context)
+        {
+            Sequence_StartCompare_Impl_e7031dba(context);
+        }
+
+        [SynchronousExecutionAllowed()]
+        private void Sequence_StartCompare_Impl_e7031dba(SequenceContext context)
+        {
             if (context.ExecutionPosition < 0)
             {
                 throw new ExecutionNotStartedException();
@@ -387,6 +440,33 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.M
         /// Process cancel button.
         /// </summary>
         internal void Sequence_ProcessCancelButtonPressed(SequenceContext context)
+        {
+            SequenceFunction theSequenceImplementation = new SequenceFunction(Sequence_ProcessCancelButtonPressed_Proxy_807dabba);
+            // A null context starts a fresh sequence; a disposed one cannot be restarted.
+            if (context == null)
+            {
+                context = new SequenceContext();
+            }
+            else if (context.IsDisposed())
+            {
+                throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
+            }
+            context.ContextInformation.SequenceFunction = theSequenceImplementation;
+            CoRoutine.ExecuteSequence(context);
+        }
+
+        /// <summary>
+        /// Entry point used by the coroutine runner; it re-enters the implementation at the stored position.
+        /// </summary>
+        [SynchronousExecutionAllowed()]
+        [SequenceImplementationFound(SequenceSynchronizationType.Async)]
+        private void Sequence_ProcessCancelButtonPressed_Proxy_807dabba(SequenceContext context)
+        {
+            Sequence_ProcessCancelButtonPressed_Impl_807dabba(context);
+        }
+
+        [SynchronousExecutionAllowed()]
+        private void Sequence_ProcessCancelButtonPressed_Impl_807dabba(SequenceContext context)
         {
             if (context.ExecutionPosition < 0)
             {

@@ -1,6 +1,5 @@
 #region Using directives
 
-using ZenbeFen.SanfordStateMachine;
 
 #endregion Using directives
 
