@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using PrireLin.CommAdapter.Base;
+using PrireLin.CommAdapter.Base.Decorators;
 using PrireLin.CommAdapter.Base.Enumerations;
 using PrireLin.CommAdapter.Base.Environment;
 using PrireLin.CommAdapter.Base.Helper;
@@ -15,32 +17,58 @@ namespace PrireLin.CommAdapter.HART.Decorators
     /// <para>Request (after the transaction id): block instance, item id 0, end-of-transfer
     /// version, compression type. Response: transaction id, block instance, item id, prepare
     /// status (Success or Wait4FUT: done, Busy or NotNow: send again).</para>
+    /// Each end task hands its Prepare, prepare response and Execute on to this class.
     /// </summary>
-    internal static class EndOfTransferHART
+    internal class EndOfTransferHART
     {
-        /// <summary>
-        /// Outcome of one end-of-transfer prepare.
-        /// </summary>
-        internal enum Outcome
+        private readonly TransactionDecorator task;
+        private readonly ICaTaskBus bus;
+        private readonly Action<uint, string> progress;
+        private readonly Action<SMCurveStateResult> execute;
+        private byte transactionId;
+        private byte[] transactionData;
+
+        internal EndOfTransferHART(TransactionDecorator task, ICaTaskBus bus, Action<uint, string> progress,
+            Action<SMCurveStateResult> execute)
         {
-            Done,
-            Repeat,
-            Failed
+            this.task = task;
+            this.bus = bus;
+            this.progress = progress;
+            this.execute = execute;
         }
 
         /// <summary>
-        /// The handshake is sent only when the job's arguments name an end-of-transfer version;
-        /// without it the job's transfers need no closing and the end task finishes at once.
+        /// Sends the handshake. It is sent only when the job's arguments name an end-of-transfer
+        /// version; without it the job's transfers need no closing and the task finishes at once.
         /// </summary>
-        internal static bool IsConfigured(IDictionary arguments)
+        internal void Prepare(IDictionary arguments)
         {
-            return CaArguments.ExistArgument(null, arguments, CaArguments.VersionEndOfTransfer);
+            Logger.WriteInfo(task, task.GetType().Name + " start");
+            progress(92, "EndOfTransfer");
+
+            if (!CaArguments.ExistArgument(null, arguments, CaArguments.VersionEndOfTransfer))
+            {
+                execute(SMCurveStateResult.SUCCESS);
+                return;
+            }
+
+            try
+            {
+                transactionData = CreateRequest(arguments);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteError(task, null, "Argument of the description doesn't exist: " + ex.Message);
+                execute(SMCurveStateResult.ERROR);
+                return;
+            }
+            bus.Prepare(transactionId, transactionData);
         }
 
         /// <summary>
-        /// Builds the specific data of the end-of-transfer prepare and returns its transaction id.
+        /// Builds the specific data of the end-of-transfer prepare and sets its transaction id.
         /// </summary>
-        internal static byte[] CreateRequest(ICaTask task, IDictionary arguments, out byte transactionId)
+        private byte[] CreateRequest(IDictionary arguments)
         {
             transactionId = CaArguments.GetTransactionIDValue(task.ResponseData, arguments, CaTransactionIdTag.EndOfTransfer);
 
@@ -56,30 +84,52 @@ namespace PrireLin.CommAdapter.HART.Decorators
         }
 
         /// <summary>
-        /// Evaluates the prepare response of the end-of-transfer handshake.
+        /// Evaluates the prepare response: done, sent again while the device is busy, or failed.
         /// </summary>
-        internal static Outcome Evaluate(object sender, byte[] responseData, CaResult commResult)
+        internal void PrepareFinished(byte[] responseData, CaResult commResult)
         {
             if (commResult != CaResult.CA_RESULT_SUCCESS || responseData == null || responseData.Length < 4)
             {
-                Logger.WriteError(sender, null, "EndOfTransfer result: " + commResult);
-                return Outcome.Failed;
+                Logger.WriteError(task, null, "EndOfTransfer result: " + commResult);
+                execute(SMCurveStateResult.ERROR);
+                return;
             }
 
             byte status = responseData[3];
             if (status == (byte)CaDevicePrepareCmdStatus.Success || status == (byte)CaDevicePrepareCmdStatus.Wait4FUT)
             {
-                Logger.WriteInfo(sender, "EndOfTransfer done");
-                return Outcome.Done;
+                Logger.WriteInfo(task, "EndOfTransfer done");
+                execute(SMCurveStateResult.SUCCESS);
             }
-            if (status == (byte)CaDevicePrepareCmdStatus.Busy || status == (byte)CaDevicePrepareCmdStatus.NotNow)
+            else if (status == (byte)CaDevicePrepareCmdStatus.Busy || status == (byte)CaDevicePrepareCmdStatus.NotNow)
             {
-                Logger.WriteInfo(sender, "EndOfTransfer busy");
-                return Outcome.Repeat;
+                Logger.WriteInfo(task, "EndOfTransfer busy");
+                bus.Prepare(transactionId, transactionData);
             }
+            else
+            {
+                Logger.WriteError(task, null, "EndOfTransfer response unexpected status: " + status);
+                execute(SMCurveStateResult.ERROR);
+            }
+        }
 
-            Logger.WriteError(sender, null, "EndOfTransfer response unexpected status: " + status);
-            return Outcome.Failed;
+        /// <summary>
+        /// Ends the task: Success after the handshake (or when none is needed), Error otherwise;
+        /// a cancel or abort on the way ends it as Canceled.
+        /// </summary>
+        internal void Finish(SMCurveStateResult smResult)
+        {
+            if (task.Status == CaStatus.Cancelling || task.Status == CaStatus.Aborting)
+            {
+                task.Result = CaResult.Canceled;
+            }
+            else
+            {
+                task.Result = (smResult == SMCurveStateResult.SUCCESS) ? CaResult.Success : CaResult.Error;
+            }
+            progress(97, "EndOfTransfer received");
+            Logger.WriteInfo(task, "End result: " + task.Result);
+            task.Status = CaStatus.Finished;
         }
     }
 }
