@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
@@ -19,6 +20,7 @@ using CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Services.Implementation.Clients.Application.UserInteraction.FunctionExecutionService;
+using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
 
 namespace Host
 {
@@ -136,7 +138,34 @@ namespace Host
             TextBox parameters = new TextBox { Width = 300 };
             Button invoke = new Button { Text = "Invoke" };
             Label result = new Label { AutoSize = true };
-            panel.Controls.AddRange(new Control[] { new Label { Text = "Function", AutoSize = true }, function, new Label { Text = "Parameters", AutoSize = true }, parameters, invoke, result });
+            Button print = new Button { Text = "Print" };
+            CheckBox landscape = new CheckBox { Text = "Landscape", AutoSize = true };
+            panel.Controls.AddRange(new Control[] { new Label { Text = "Function", AutoSize = true }, function, new Label { Text = "Parameters", AutoSize = true }, parameters, invoke, print, landscape, result });
+            // the host's one-click print of the selected port: its pages go to PNG files in the working folder
+            print.Click += (sender, e) =>
+            {
+                DynamicPortBase port = list.SelectedIndex >= 0 && list.SelectedIndex < ports.Count ? ports[list.SelectedIndex] : null;
+                if (port == null || port.GetType().GetMethod("GetService", new[] { typeof(IOneClickPrintCatalogClient) }) == null)
+                {
+                    result.Text = "Select a port that prints.";
+                    return;
+                }
+                bool wide = landscape.Checked;
+                result.Text = "Printing";
+                ThreadPool.QueueUserWorkItem(state =>
+                {
+                    string text;
+                    try
+                    {
+                        text = "Printed: " + string.Join(", ", PrintDriver.Print(port, ".", port.PortName + (wide ? "_landscape" : "_portrait"), wide));
+                    }
+                    catch (Exception ex)
+                    {
+                        text = "Not printed: " + ex.Message;
+                    }
+                    result.BeginInvoke((Action)(() => result.Text = text));
+                });
+            };
             FunctionExecutionClient client = new FunctionExecutionClient();
             Dictionary<DynamicPortBase, IFunctionExecutionServer> servers = new Dictionary<DynamicPortBase, IFunctionExecutionServer>();
             client.FunctionFinished += (error, handle, functionResult) => result.BeginInvoke((Action)(() => result.Text = "Finished: " + (error == null || error.IsSuccess() ? "Success" : error.Message) + Describe(functionResult)));
