@@ -47,12 +47,22 @@ namespace Tests
             Host.Program.Load(typeof(Device.HARTDevicePort).Assembly);
             Host.Program.Load(typeof(UploadDownloadManagerBO.UploadDownloadManager).Assembly);
             Host.Program.Load(typeof(PrireLin.CommAdapter.HART.Ports.CommAdapterPortHART).Assembly);
+            Host.Program.Load(typeof(Host.HostMessagingPort).Assembly);
+            Host.Program.Load(typeof(ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Ports.DatasetComparisonPort).Assembly);
             XmlDocument config = new XmlDocument();
             config.LoadXml(string.Format(@"<Host>
   <Connect Port='ExtendedCommunicationPort' Alias='ExtendedCommunication' To='HARTDevicePort' />
   <Connect Port='UploadDownloadManager' Alias='DeviceModelAlias' To='DirectOnlineDataPort' />
   <Connect Port='CommAdapterMainPort' Alias='CommunicationQueueManagerPortAlias' To='ExtendedCommunicationPort' />
   <Connect Port='CommAdapterMainPort' Alias='DeviceModelAlias' To='DirectOnlineDataPort' />
+  <Connect Port='ModuleMainPort' Alias='DM_OnlineDataAccessPort' To='DirectOnlineDataPort' />
+  <Connect Port='ModuleMainPort' Alias='DM_OfflineDataAccessPort' To='DirectOfflineDataPort' />
+  <Connect Port='ModuleMainPort' Alias='MessagingPort' To='HostMessagingPort' />
+  <Setting Port='ModuleMainPort' Name='Online' Value='Online_LevelExpert_979730454_1828870972_1' />
+  <Setting Port='ModuleMainPort' Name='Offline' Value='Offline_LevelExpert_979730454_1828870972_1' />
+  <Setting Port='ModuleMainPort' Name='Manufacturer' Value='HO_VendorID_1' />
+  <Setting Port='ModuleMainPort' Name='DeviceID' Value='HO_DeviceType_1' />
+  <Setting Port='ModuleMainPort' Name='DeviceRev' Value='HO_RevDevice_1' />
   <Setting Port='HARTDevicePort' Name='DeviceImageFile' Value='{0}' />
   <Setting Port='UploadDownloadManager' Name='FileName' Value='{1}' /></Host>", Image, Saved));
             Host.Program.Start(config);
