@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
+using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
 using CoDIA.Infrastructure.AsynchronousExecution;
@@ -10,6 +10,7 @@ using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
+using EH.DeviceModel.DataAccess.Data;
 
 namespace PrireLin.CommAdapter.Base.Helper
 {
@@ -97,15 +98,29 @@ namespace PrireLin.CommAdapter.Base.Helper
         #region DEH file
 
         /// <summary>
-        /// The DEH file of a data set: the parameters (unique id, data object path) and their
-        /// values, serialized in the order given.
+        /// The DEH file of a data set, a device dataset (.deh) file: each parameter under its data
+        /// object path with its value, valid, no unit, and its unique id as the attribute "UniqueId".
         /// </summary>
         public static byte[] CreateDehFile(string[] uniqueIds, string[] paths, CoDIAValue[] values)
         {
-            using (MemoryStream stream = new MemoryStream())
+            FileDataset dataset = new FileDataset();
+            for (int i = 0; i < paths.Length; i++)
             {
-                new BinaryFormatter().Serialize(stream, new object[] { "DEH", uniqueIds, paths, values });
-                return stream.ToArray();
+                dataset.SetData("$." + paths[i], values[i]);
+                dataset.SetData("$." + paths[i] + ".Validity", new BooleanValue(values[i] != null));
+                dataset.SetData("$." + paths[i] + ".Unit", new StringValue(string.Empty));
+                dataset.SetData("$." + paths[i] + ".UniqueId", new StringValue(uniqueIds[i]));
+            }
+            string file = Path.GetTempFileName();
+            try
+            {
+                CoDIAException result = dataset.SaveFile(file, BinaryHeader.Protocol.HART);
+                DbC.Assert(typeof(CaBlockTransfer), result.IsSuccess(), result.Message);
+                return File.ReadAllBytes(file);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 
@@ -119,25 +134,36 @@ namespace PrireLin.CommAdapter.Base.Helper
             {
                 return false;
             }
+            FileDataset dataset = new FileDataset();
+            string file = Path.GetTempFileName();
             try
             {
-                using (MemoryStream stream = new MemoryStream(dehFile))
+                File.WriteAllBytes(file, dehFile);
+                if (!dataset.LoadFile(file, BinaryHeader.Protocol.HART).IsSuccess())
                 {
-                    object[] content = new BinaryFormatter().Deserialize(stream) as object[];
-                    if (content == null || content.Length != 4 || !"DEH".Equals(content[0]))
-                    {
-                        return false;
-                    }
-                    uniqueIds = (string[])content[1];
-                    paths = (string[])content[2];
-                    values = (CoDIAValue[])content[3];
-                    return uniqueIds.Length == paths.Length && paths.Length == values.Length;
+                    return false;
                 }
             }
-            catch (Exception)
+            finally
             {
-                return false;
+                File.Delete(file);
             }
+            List<string> ids = new List<string>(), names = new List<string>();
+            List<CoDIAValue> read = new List<CoDIAValue>();
+            foreach (string name in dataset.ItemNames)
+            {
+                if (name.StartsWith("$.") && name.EndsWith(".UniqueId"))
+                {
+                    string path = name.Substring(2, name.Length - 2 - ".UniqueId".Length);
+                    ids.Add(dataset.GetData(name).ToString());
+                    names.Add(path);
+                    read.Add(dataset.GetData("$." + path));
+                }
+            }
+            uniqueIds = ids.ToArray();
+            paths = names.ToArray();
+            values = read.ToArray();
+            return true;
         }
 
         /// <summary>
