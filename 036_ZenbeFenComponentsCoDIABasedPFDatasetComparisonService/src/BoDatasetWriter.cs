@@ -57,17 +57,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service
         /// <summary>Writes <paramref name="value"/> to the BO dataset member <paramref name="member"/>.</summary>
         public void Sequence_Write(SequenceContext context, BoDatasetMemberId member, object value)
         {
-            SequenceFunction sequenceFunction = new SequenceFunction(Sequence_Write_Proxy_7a3c41e2);
-            if (context == null)
-            {
-                context = new SequenceContext();
-            }
-            else if (context.IsDisposed())
-            {
-                throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
-            }
-            context.ContextInformation.SequenceFunction = sequenceFunction;
-            CoRoutine.ExecuteSequence(context, new object[] { member, value });
+            SequenceStart.Execute(context, new SequenceFunction(Sequence_Write_Proxy_7a3c41e2), new object[] { member, value });
         }
 
         [SynchronousExecutionAllowed]

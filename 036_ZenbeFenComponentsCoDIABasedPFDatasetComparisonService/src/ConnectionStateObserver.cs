@@ -80,17 +80,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service
         /// <summary>Subscribes the connection state and reads its current value.</summary>
         public void Sequence_StartObserveConnectionState(SequenceContext context)
         {
-            SequenceFunction sequenceFunction = new SequenceFunction(Sequence_StartObserveConnectionState_Proxy_1c0e5a21);
-            if (context == null)
-            {
-                context = new SequenceContext();
-            }
-            else if (context.IsDisposed())
-            {
-                throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
-            }
-            context.ContextInformation.SequenceFunction = sequenceFunction;
-            CoRoutine.ExecuteSequence(context, new object[0]);
+            SequenceStart.Execute(context, new SequenceFunction(Sequence_StartObserveConnectionState_Proxy_1c0e5a21), new object[0]);
         }
 
         [SynchronousExecutionAllowed]
@@ -184,17 +174,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.Service
         /// <summary>Ends the subscription; no change is reported afterwards.</summary>
         public void Sequence_StopObserveConnectionState(SequenceContext context)
         {
-            SequenceFunction sequenceFunction = new SequenceFunction(Sequence_StopObserveConnectionState_Proxy_5e7d2b90);
-            if (context == null)
-            {
-                context = new SequenceContext();
-            }
-            else if (context.IsDisposed())
-            {
-                throw new ObjectDisposedException("SequenceContext", "Sequence execution is already finished and SequenceContext object is disposed. Re-create the SequenceContext object or set it to null to start sequence again.");
-            }
-            context.ContextInformation.SequenceFunction = sequenceFunction;
-            CoRoutine.ExecuteSequence(context, new object[0]);
+            SequenceStart.Execute(context, new SequenceFunction(Sequence_StopObserveConnectionState_Proxy_5e7d2b90), new object[0]);
         }
 
         [SynchronousExecutionAllowed]

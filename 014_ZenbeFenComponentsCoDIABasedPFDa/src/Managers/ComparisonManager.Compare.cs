@@ -248,11 +248,31 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 
 		/// <summary>
 		/// Compares one menu of a file (master) with the variables of a device model dataset
-		/// (slave): each entry of the menu is a sub-menu (an item holding a reference list) or a
-		/// parameter, whose file value is compared with the slave variable of the same name.
+		/// (slave), see <see cref="GetFileMenuSubTreeItems"/>.
 		/// </summary>
 		[SynchronousExecutionAllowed]
 		void Sequence_GetMenuSubTreeItems_Impl_c9a91c31( SequenceContext context, string menuName, FileDataset cmpMaster, EDDVariableDataItem[] cmpSlave )
+		{
+			GetFileMenuSubTreeItems(context, menuName, cmpMaster, cmpSlave);
+		}
+
+		/// <summary>
+		/// Compares one menu of a file (master) with another file (slave), see
+		/// <see cref="GetFileMenuSubTreeItems"/>.
+		/// </summary>
+		[SynchronousExecutionAllowed]
+		void Sequence_GetMenuSubTreeItems_Impl_1b5e4622( SequenceContext context, string menuName, FileDataset cmpMaster, FileDataset cmpSlave )
+		{
+			GetFileMenuSubTreeItems(context, menuName, cmpMaster, cmpSlave);
+		}
+
+		/// <summary>
+		/// Compares one menu of a file (master) with a slave dataset, the variables of a device
+		/// model (EDDVariableDataItem[]) or another file (FileDataset): each entry of the menu is a
+		/// sub-menu (an item holding a reference list), compared one menu down with the same slave,
+		/// or a parameter, whose file value is compared with the slave's value of the same name.
+		/// </summary>
+		private void GetFileMenuSubTreeItems(SequenceContext context, string menuName, FileDataset cmpMaster, object cmpSlave)
 		{
 			CoDIAException result = CoDIAException.Success;
 			ArrayList subTreeItems = new ArrayList();
@@ -266,7 +286,14 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 					ComparisonTreeNode treeNode = null;
 					if(cmpMaster.GetData(itemName) is IDataObjectReferenceList)
 					{
-						Sequence_GetMenuSubTreeItems(context.NewChild(), itemName, cmpMaster, cmpSlave);
+						if(cmpSlave is FileDataset)
+						{
+							Sequence_GetMenuSubTreeItems(context.NewChild(), itemName, cmpMaster, cmpSlave as FileDataset);
+						}
+						else
+						{
+							Sequence_GetMenuSubTreeItems(context.NewChild(), itemName, cmpMaster, cmpSlave as EDDVariableDataItem[]);
+						}
 						context.Yield();
 						if(!context.ExecutionResult.IsSuccessful())
 						{
@@ -290,34 +317,13 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 						{
 							continue;
 						}
-
-						string bareName = itemName.StartsWith("$.") ? itemName.Substring(2) : itemName;
-						EDDVariableDataItem slaveItem = null;
-						for(int slaveIndex = 0; slaveIndex < cmpSlave.Length; slaveIndex++)
-						{
-							if(cmpSlave[slaveIndex] != null && (cmpSlave[slaveIndex].Name == bareName || cmpSlave[slaveIndex].Name == itemName))
-							{
-								slaveItem = cmpSlave[slaveIndex];
-								break;
-							}
-						}
-						if(slaveItem == null || slaveItem.Value == null || slaveItem.IsNotApplicable)
-						{
-							values[1] = new ComparisonDataValue(false, LocalizableStrings.GetString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.String_NotDefined));
-						}
-						else if(!slaveItem.IsValid)
-						{
-							values[1] = new ComparisonDataValue(true, LocalizableStrings.GetString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.String_NotValid));
-						}
-						else
-						{
-							string slaveDisplayValue = slaveItem.IsEnumType ? slaveItem.formatEnumerationValue(slaveItem.Value) : string.Format("{0} {1}", slaveItem.Value.ToString(), slaveItem.Unit);
-							values[1] = new ComparisonDataValue(slaveDisplayValue, slaveItem.Value);
-						}
+						bool isSlaveDynamic;
+						values[1] = SlaveComparisonValue(context, itemName, cmpSlave, out isSlaveDynamic);
 
 						Sequence_GetFileDatasetLabel(context.NewChild(), itemName, cmpMaster);
 						context.Yield();
-						bool isDynamic = IsFileItemDynamic(cmpMaster, itemName) || (slaveItem != null && slaveItem.IsDynamic);
+						string bareName = itemName.StartsWith("$.") ? itemName.Substring(2) : itemName;
+						bool isDynamic = IsFileItemDynamic(cmpMaster, itemName) || isSlaveDynamic;
 						treeNode = new ComparisonTreeNodeParameter(context.ExecutionResult.Result.ResponseParameters[0] as string, bareName, isDynamic, values);
 					}
 					subTreeItems.Add(treeNode);
@@ -328,65 +334,41 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 		}
 
 		/// <summary>
-		/// Compares one menu of a file (master) with another file (slave): the slave item of the
-		/// same name is looked up for each parameter of the master menu.
+		/// The slave's value of a parameter of the master file for the comparison, and whether the
+		/// slave marks it dynamic: the same item of a slave file, or the device model variable of the
+		/// same name (with or without "$."); "not defined" when the slave has none.
 		/// </summary>
-		[SynchronousExecutionAllowed]
-		void Sequence_GetMenuSubTreeItems_Impl_1b5e4622( SequenceContext context, string menuName, FileDataset cmpMaster, FileDataset cmpSlave )
+		private ComparisonDataValue SlaveComparisonValue(SequenceContext context, string itemName, object cmpSlave, out bool isDynamic)
 		{
-			CoDIAException result = CoDIAException.Success;
-			ArrayList subTreeItems = new ArrayList();
-
-			IDataObjectReferenceList entries = cmpMaster.GetData(menuName) as IDataObjectReferenceList;
-			if(entries != null)
+			if(cmpSlave is FileDataset)
 			{
-				foreach(DataObjectReferenceValue entry in entries.Value)
-				{
-					string itemName = entry.ToString();
-					ComparisonTreeNode treeNode = null;
-					if(cmpMaster.GetData(itemName) is IDataObjectReferenceList)
-					{
-						Sequence_GetMenuSubTreeItems(context.NewChild(), itemName, cmpMaster, cmpSlave);
-						context.Yield();
-						if(!context.ExecutionResult.IsSuccessful())
-						{
-							result = context.ExecutionResult.Result.ResponseCode;
-							break;
-						}
-						ComparisonTreeNode[] subMenuItems = context.ExecutionResult.Result.ResponseParameters as ComparisonTreeNode[];
-						if(subMenuItems == null || subMenuItems.Length == 0)
-						{
-							continue;
-						}
-						Sequence_GetFileDatasetLabel(context.NewChild(), itemName, cmpMaster);
-						context.Yield();
-						treeNode = new ComparisonTreeNodeMenu(true, context.ExecutionResult.Result.ResponseParameters[0] as string, itemName, subMenuItems);
-					}
-					else
-					{
-						ComparisonDataValue[] values = new ComparisonDataValue[2];
-						values[0] = FileComparisonValue(context, itemName, cmpMaster);
-						if(values[0] == null)
-						{
-							continue;
-						}
-						values[1] = FileComparisonValue(context, itemName, cmpSlave);
-						if(values[1] == null)
-						{
-							values[1] = new ComparisonDataValue(false, LocalizableStrings.GetString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.String_NotDefined));
-						}
-
-						Sequence_GetFileDatasetLabel(context.NewChild(), itemName, cmpMaster);
-						context.Yield();
-						string bareName = itemName.StartsWith("$.") ? itemName.Substring(2) : itemName;
-						bool isDynamic = IsFileItemDynamic(cmpMaster, itemName) || IsFileItemDynamic(cmpSlave, itemName);
-						treeNode = new ComparisonTreeNodeParameter(context.ExecutionResult.Result.ResponseParameters[0] as string, bareName, isDynamic, values);
-					}
-					subTreeItems.Add(treeNode);
-				}
+				ComparisonDataValue fileValue = FileComparisonValue(context, itemName, cmpSlave as FileDataset);
+				isDynamic = IsFileItemDynamic(cmpSlave as FileDataset, itemName);
+				return fileValue != null ? fileValue : new ComparisonDataValue(false, LocalizableStrings.GetString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.String_NotDefined));
 			}
 
-			context.SetSequenceResult(result, (ComparisonTreeNode[])subTreeItems.ToArray(typeof(ComparisonTreeNode)));
+			EDDVariableDataItem[] slaveVariables = cmpSlave as EDDVariableDataItem[];
+			string bareName = itemName.StartsWith("$.") ? itemName.Substring(2) : itemName;
+			EDDVariableDataItem slaveItem = null;
+			for(int slaveIndex = 0; slaveIndex < slaveVariables.Length; slaveIndex++)
+			{
+				if(slaveVariables[slaveIndex] != null && (slaveVariables[slaveIndex].Name == bareName || slaveVariables[slaveIndex].Name == itemName))
+				{
+					slaveItem = slaveVariables[slaveIndex];
+					break;
+				}
+			}
+			isDynamic = slaveItem != null && slaveItem.IsDynamic;
+			if(slaveItem == null || slaveItem.Value == null || slaveItem.IsNotApplicable)
+			{
+				return new ComparisonDataValue(false, LocalizableStrings.GetString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.String_NotDefined));
+			}
+			if(!slaveItem.IsValid)
+			{
+				return new ComparisonDataValue(true, LocalizableStrings.GetString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.String_NotValid));
+			}
+			string slaveDisplayValue = slaveItem.IsEnumType ? slaveItem.formatEnumerationValue(slaveItem.Value) : string.Format("{0} {1}", slaveItem.Value.ToString(), slaveItem.Unit);
+			return new ComparisonDataValue(slaveDisplayValue, slaveItem.Value);
 		}
 
 		/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using CoDIA.BasicDataTypes;
-using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
@@ -18,21 +17,20 @@ namespace PrireLin.CommAdapter.Base.Decorators
     public partial class DecoratorDEHDownload
     {
         private CaBlockTransfer blockTransfer;
-        private BlockDataTransferHandle blockHandle;
         private WriteRequestData[] writes = new WriteRequestData[0];
-        private CoDIAException transferError;
 
         protected override void Execute(SMCurveStateResult smResult)
         {
             switch (State)
             {
                 case SMCurveState.NONE:
+                    blockTransfer = new CaBlockTransfer(ParentCaJob.RequestData.ServiceEnvironment);
                     string[] fileIds;
                     string[] filePaths;
                     CoDIAValue[] values;
                     if (RequestData == null || !CaBlockTransfer.ReadDehFile(RequestData.DEHFile, out fileIds, out filePaths, out values))
                     {
-                        transferError = new CoDIAException("The DEH file is not valid.");
+                        blockTransfer.Error = new CoDIAException("The DEH file is not valid.");
                         State = SMCurveState.END;
                         Execute(SMCurveStateResult.ERROR);
                         return;
@@ -48,32 +46,26 @@ namespace PrireLin.CommAdapter.Base.Decorators
                         writes[i] = new WriteRequestData(new DataObjectReferenceValue(path), i, values[i]);
                     }
                     Logger.WriteInfo(this, "DEH download of {0} parameter(s)", writes.Length);
-                    blockTransfer = new CaBlockTransfer(ParentCaJob.RequestData.ServiceEnvironment);
                     State = SMCurveState.OPENPORT;
                     ProgressChange(5, "OpenPort");
                     blockTransfer.OpenBlockDataPort(OnBlockDataPortOpened);
                     break;
                 case SMCurveState.WRITEDATA:
                     ProgressChange(20, "WriteData");
-                    blockTransfer.WriteBlockData(blockHandle, writes, OnBlockDataWritten);
+                    blockTransfer.WriteBlockData(blockTransfer.Handle, writes, OnBlockDataWritten);
                     break;
                 case SMCurveState.CLOSEPORT:
                     ProgressChange(90, "ClosePort");
-                    blockTransfer.CloseBlockDataPort(blockHandle, OnBlockDataPortClosed);
+                    blockTransfer.CloseBlockDataPort(OnBlockDataPortClosed);
                     break;
                 case SMCurveState.END:
                     if (IsStopped)
                     {
                         Result = CaResult.Canceled;
                     }
-                    else if (transferError != null)
+                    else if (blockTransfer.Error != null || !IsDataWriteComplete())
                     {
-                        ResponseData.Error = transferError;
-                        Result = CaResult.Error;
-                    }
-                    else if (!IsDataWriteComplete())
-                    {
-                        ResponseData.Error = new CoDIAException("DEH download incomplete.");
+                        ResponseData.Error = blockTransfer.Error ?? new CoDIAException("DEH download incomplete.");
                         Result = CaResult.Error;
                     }
                     ProgressChange(100, "End");
@@ -82,33 +74,15 @@ namespace PrireLin.CommAdapter.Base.Decorators
             }
         }
 
-        private bool IsStopped
+        private void OnBlockDataPortOpened(bool opened)
         {
-            get { return Status == CaStatus.Cancelling || Status == CaStatus.Aborting; }
-        }
-
-        private void OnBlockDataPortOpened(CoDIAException result, object[] data)
-        {
-            blockHandle = data != null && data.Length > 0 ? data[0] as BlockDataTransferHandle : null;
-            if (result != null && !result.IsSuccessful() || blockHandle == null)
-            {
-                transferError = result != null && !result.IsSuccessful() ? result : new CoDIAException("No block data port.");
-                State = SMCurveState.END;
-            }
-            else
-            {
-                State = IsStopped ? SMCurveState.CLOSEPORT : SMCurveState.WRITEDATA;
-            }
+            State = !opened ? SMCurveState.END : IsStopped ? SMCurveState.CLOSEPORT : SMCurveState.WRITEDATA;
             Execute(SMCurveStateResult.NONE);
         }
 
         private void OnBlockDataWritten(CoDIAException result, object[] data)
         {
-            if (result != null && !result.IsSuccessful())
-            {
-                transferError = result;
-            }
-            else
+            if (!blockTransfer.Failed(result))
             {
                 writeDataDeviceOffset = RequestData.DEHFile.Length;
                 ProgressChange(80, "WriteData");
@@ -117,12 +91,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
             Execute(SMCurveStateResult.NONE);
         }
 
-        private void OnBlockDataPortClosed(CoDIAException result, object[] data)
+        private void OnBlockDataPortClosed()
         {
-            if (result != null && !result.IsSuccessful() && transferError == null)
-            {
-                transferError = result;
-            }
             State = SMCurveState.END;
             Execute(SMCurveStateResult.NONE);
         }

@@ -1,6 +1,5 @@
 using System;
 using CoDIA.BasicDataTypes;
-using CoDIA.Extension.Services.Application.Communication.ParameterBlockDataTransferService;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
@@ -17,10 +16,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
     public partial class DecoratorDEHUpload
     {
         private CaBlockTransfer blockTransfer;
-        private BlockDataTransferHandle blockHandle;
         private string[] mappedIds = new string[0];
         private string[] mappedPaths = new string[0];
-        private CoDIAException transferError;
 
         protected override void Execute(SMCurveStateResult smResult)
         {
@@ -41,25 +38,20 @@ namespace PrireLin.CommAdapter.Base.Decorators
                     {
                         references[i] = new DataReference(new DataObjectReferenceValue(mappedPaths[i]), i);
                     }
-                    blockTransfer.ReadBlockData(blockHandle, references, OnBlockDataRead);
+                    blockTransfer.ReadBlockData(blockTransfer.Handle, references, OnBlockDataRead);
                     break;
                 case SMCurveState.CLOSEPORT:
                     ProgressChange(90, "ClosePort");
-                    blockTransfer.CloseBlockDataPort(blockHandle, OnBlockDataPortClosed);
+                    blockTransfer.CloseBlockDataPort(OnBlockDataPortClosed);
                     break;
                 case SMCurveState.END:
                     if (IsStopped)
                     {
                         Result = CaResult.Canceled;
                     }
-                    else if (transferError != null)
+                    else if (blockTransfer.Error != null || !IsDataReadComplete())
                     {
-                        ResponseData.Error = transferError;
-                        Result = CaResult.Error;
-                    }
-                    else if (!IsDataReadComplete())
-                    {
-                        ResponseData.Error = new CoDIAException("DEH upload incomplete.");
+                        ResponseData.Error = blockTransfer.Error ?? new CoDIAException("DEH upload incomplete.");
                         Result = CaResult.Error;
                     }
                     else
@@ -72,33 +64,15 @@ namespace PrireLin.CommAdapter.Base.Decorators
             }
         }
 
-        private bool IsStopped
+        private void OnBlockDataPortOpened(bool opened)
         {
-            get { return Status == CaStatus.Cancelling || Status == CaStatus.Aborting; }
-        }
-
-        private void OnBlockDataPortOpened(CoDIAException result, object[] data)
-        {
-            blockHandle = data != null && data.Length > 0 ? data[0] as BlockDataTransferHandle : null;
-            if (result != null && !result.IsSuccessful() || blockHandle == null)
-            {
-                transferError = result != null && !result.IsSuccessful() ? result : new CoDIAException("No block data port.");
-                State = SMCurveState.END;
-            }
-            else
-            {
-                State = IsStopped ? SMCurveState.CLOSEPORT : SMCurveState.READDATA;
-            }
+            State = !opened ? SMCurveState.END : IsStopped ? SMCurveState.CLOSEPORT : SMCurveState.READDATA;
             Execute(SMCurveStateResult.NONE);
         }
 
         private void OnBlockDataRead(CoDIAException result, object[] data)
         {
-            if (result != null && !result.IsSuccessful())
-            {
-                transferError = result;
-            }
-            else
+            if (!blockTransfer.Failed(result))
             {
                 CoDIAValue[] values = new CoDIAValue[mappedPaths.Length];
                 for (int i = 0; data != null && i < data.Length && i < values.Length; i++)
@@ -106,12 +80,12 @@ namespace PrireLin.CommAdapter.Base.Decorators
                     ReadResponseData item = data[i] as ReadResponseData;
                     if (item == null || (item.RequestResult != null && !item.RequestResult.IsSuccessful()))
                     {
-                        transferError = new CoDIAException(string.Format("{0}: {1}", mappedPaths[i], item == null ? "not read" : item.RequestResult.Message));
+                        blockTransfer.Error = new CoDIAException(string.Format("{0}: {1}", mappedPaths[i], item == null ? "not read" : item.RequestResult.Message));
                         break;
                     }
                     values[i] = item.Value;
                 }
-                if (transferError == null)
+                if (blockTransfer.Error == null)
                 {
                     byte[] file = CaBlockTransfer.CreateDehFile(mappedIds, mappedPaths, values);
                     dehFile = new byte[file.Length];
@@ -127,12 +101,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
             Execute(SMCurveStateResult.NONE);
         }
 
-        private void OnBlockDataPortClosed(CoDIAException result, object[] data)
+        private void OnBlockDataPortClosed()
         {
-            if (result != null && !result.IsSuccessful() && transferError == null)
-            {
-                transferError = result;
-            }
             State = SMCurveState.END;
             Execute(SMCurveStateResult.NONE);
         }

@@ -12,6 +12,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
     using CoDIA.Services.Application.DataAccess;
     using PrireLin.CommAdapter.Base.Enumerations;
     using PrireLin.CommAdapter.Base.Helper;
+    using PrireLin.DataTypes.Implementations;
     using ReadDataObjectsResponse = CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService.DataAccessClientData.ReadDataObjectsResponse;
 
     public abstract partial class TransactionDecorator
@@ -21,6 +22,12 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
         /// <summary>Attribute of an enumerated data object that holds its enumeration (or bit enumeration) list.</summary>
         protected const string EnumerationListAttribute = "EDDEnumerationlist";
+
+        /// <summary>True while the task is being cancelled or aborted.</summary>
+        protected bool IsStopped
+        {
+            get { return Status == CaStatus.Cancelling || Status == CaStatus.Aborting; }
+        }
 
         #region CoRoutine
 
@@ -165,6 +172,141 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 Execute(SMCurveStateResult.ERROR);
             }
             context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+        }
+
+        /// <summary>
+        /// CoRoutine body of the curve reads' Sequence_ReadParameterEnumerationList. For every
+        /// enumerated parameter of the table that has a value, the "EDDEnumerationlist" attribute
+        /// (enumeration or bit enumeration list) is read at the parameter's path, the snapped path
+        /// for a snapped parameter (<paramref name="devicePath"/>), with the client reference
+        /// equal to the index in the request, and the text of the value is stored in the
+        /// parameter's Enumeration. The state machine then goes on with SUCCESS; a list that could
+        /// not be read leaves that text empty, logs ERROR, turns the result into Warning and goes
+        /// on with ERROR.
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="reqParameters">parameter name to CaParameter</param>
+        /// <param name="decoratorName">the decorator its log lines name</param>
+        /// <param name="devicePath">the path a parameter's list is read at, from its name</param>
+        [SynchronousExecutionAllowed]
+        protected void Sequence_ReadParameterEnumerationList_Impl(SequenceContext context, Hashtable reqParameters, string decoratorName, Converter<string, string> devicePath)
+        {
+            CaParameter[] parameters;
+
+            if (context.ExecutionPosition < 0)
+            {
+                throw new ExecutionNotStartedException();
+            }
+            context.ExecutionState = SequenceContext.SequenceExecutionState.Running;
+
+            if (context.ExecutionPosition > 1)
+            {
+                throw new ExecutionFinishedException();
+            }
+
+            if (context.ExecutionPosition == 0)
+            {
+                Logger.MethodEnterSeqRequest(this, MethodBase.GetCurrentMethod().Name);
+                DbC.RequireMemberNotNull(this, reqParameters);
+                // Only enumerated parameters whose value was read have a text to look up.
+                ArrayList enumParameters = new ArrayList(reqParameters.Count);
+                foreach (DictionaryEntry entry in reqParameters)
+                {
+                    CaParameter parameter = entry.Value as CaParameter;
+                    if (parameter != null && parameter.IsEnumeration && parameter.Value != null)
+                    {
+                        enumParameters.Add(parameter);
+                    }
+                }
+                parameters = (CaParameter[])enumParameters.ToArray(typeof(CaParameter));
+                // Nothing to look up: the state machine goes on at once.
+                if (parameters.Length == 0)
+                {
+                    Logger.WriteInfo(this, decoratorName + " Sequence_ReadParameterEnumerationList count is: 0");
+                    Execute(SMCurveStateResult.SUCCESS);
+                    context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+                    return;
+                }
+                ProgressChange(0, parameters.Length, 99u, 100u, "Sequence_ReadParameterEnumerationList");
+                // One list reference per parameter, so response index i belongs to parameter i.
+                DataReference[] dataReferences = new DataReference[parameters.Length];
+                for (int index = 0; index < parameters.Length; index++)
+                {
+                    string paramPath = devicePath(parameters[index].Name);
+                    dataReferences[index] = new DataReference(new DataObjectReferenceValue(string.Format("{0}.{1}", paramPath, EnumerationListAttribute)), index);
+                    Logger.WriteInfo(this, decoratorName + " ReadParameterEnumerationList request Parameter {0}, name: {1}", index, paramPath);
+                }
+                ParentCaJob.RequestData.ServiceEnvironment.CmDataAccessServer.ReadDataObjectsRequest(context.RequestIdentifier, dataReferences);
+                context.Yield();
+                if (context.WaitForResponse(1))
+                {
+                    context.PushObject(parameters);
+                    context.SequenceParameters[0] = reqParameters;
+                    return;
+                }
+                context.BreakAfterYield = true;
+            }
+            else
+            {
+                parameters = (CaParameter[])context.PopObject();
+            }
+
+            Logger.MethodEnterSeqResponse(this, MethodBase.GetCurrentMethod().Name);
+            ReadDataObjectsResponse response = context.ExecutionResult.Result as ReadDataObjectsResponse;
+            if (!GetResponseParameterEnumerations(this, decoratorName, response, parameters))
+            {
+                Logger.WriteError(this, ResponseData, "Sequence_ReadParameterEnumerationList error: " + context.ExecutionResult.Result);
+                // The values are there, only texts are missing: parts of the parameters are not read.
+                if (Result != CaResult.Error)
+                {
+                    Result = CaResult.Warning;
+                }
+                Execute(SMCurveStateResult.ERROR);
+            }
+            else
+            {
+                Execute(SMCurveStateResult.SUCCESS);
+            }
+            context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+        }
+
+        /// <summary>
+        /// Walks the enumeration list response in request order and stores the text of each value.
+        /// Returns false when the response failed or one list could not be read (that parameter
+        /// keeps no text).
+        /// </summary>
+        protected static bool GetResponseParameterEnumerations(object sender, string decoratorName, ReadDataObjectsResponse response, CaParameter[] parameter)
+        {
+            if (response == null || !response.IsSuccessful())
+            {
+                return false;
+            }
+
+            bool allRead = true;
+            for (int index = 0; index < parameter.Length; index++)
+            {
+                try
+                {
+                    var dc = response.DataObjects[index];
+                    Logger.Assert(sender, dc.ClientReference == index, "Response: parameterenumeration index incorrect!");
+                    string text = GetEnumerationText(dc.Value, parameter[index].Value);
+                    if (text == null)
+                    {
+                        // A list without entry for the value is no read error; no list is.
+                        allRead = allRead && dc.Value != null;
+                        Logger.WriteInfo(sender, decoratorName + " ReadParameterEnumerationList Parameter {0}, name: {1}, value: {2} has no text", index, parameter[index].Name, parameter[index].Value);
+                        continue;
+                    }
+                    parameter[index].Enumeration = new LocalizedStringValue(text);
+                    Logger.WriteInfo(sender, decoratorName + " ReadParameterEnumerationList response Parameter {0}, name: {1}, value: {2} = {3}", index, parameter[index].Name, parameter[index].Value, text);
+                }
+                catch (Exception e)
+                {
+                    CoDIA.Infrastructure.Logging.Log.Error(null, MethodBase.GetCurrentMethod().Name, e);
+                    allRead = false;
+                }
+            }
+            return allRead;
         }
 
         #endregion

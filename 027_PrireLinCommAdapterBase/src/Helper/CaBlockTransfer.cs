@@ -36,6 +36,51 @@ namespace PrireLin.CommAdapter.Base.Helper
             get { return environment == null ? null : environment.DmParameterBlockDataTransferServer; }
         }
 
+        /// <summary>The handle of the block data port once it is open, or null.</summary>
+        public BlockDataTransferHandle Handle { get; private set; }
+
+        /// <summary>The first error of the transfer, or null while there is none.</summary>
+        public CoDIAException Error { get; set; }
+
+        /// <summary>
+        /// Opens the block data port and keeps its <see cref="Handle"/>; <paramref name="opened"/>
+        /// learns whether it is open (when not, <see cref="Error"/> says why).
+        /// </summary>
+        public void OpenBlockDataPort(Action<bool> opened)
+        {
+            OpenBlockDataPort((result, data) =>
+            {
+                Handle = data != null && data.Length > 0 ? data[0] as BlockDataTransferHandle : null;
+                bool isOpen = !Failed(result) && Handle != null;
+                if (!isOpen && Error == null)
+                {
+                    Error = new CoDIAException("No block data port.");
+                }
+                opened(isOpen);
+            });
+        }
+
+        /// <summary>Closes the port of <see cref="Handle"/>; its error counts unless an earlier one is kept.</summary>
+        public void CloseBlockDataPort(Action closed)
+        {
+            CloseBlockDataPort(Handle, (result, data) =>
+            {
+                Failed(result);
+                closed();
+            });
+        }
+
+        /// <summary>True when <paramref name="result"/> is an error; the first error of the transfer is kept as <see cref="Error"/>.</summary>
+        public bool Failed(CoDIAException result)
+        {
+            bool failed = result != null && !result.IsSuccessful();
+            if (failed && Error == null)
+            {
+                Error = result;
+            }
+            return failed;
+        }
+
         public void OpenBlockDataPort(AnsweredDelegate answered)
         {
             Run(requestId => Server.OpenBlockDataPortRequest(requestId), answered);
