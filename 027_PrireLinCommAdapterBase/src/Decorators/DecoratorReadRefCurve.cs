@@ -92,9 +92,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
             bool isExternalDLL = CaCurveInvoke.ExistsEHStreamDecoderFacade;
             if (!isExternalDLL)
             {
-                // error: no no exist external binaries for curve compression
+                // no external binaries for curve compression: logged, the curve is read uncompressed
                 String errorMessage = String.Format("{0} or {1} doesn't exist, uncompressed curvedata transfer is possible.", "EHStreamDecoderFacade.dll", "EH_StreamDecoder.dll");
-                Logger.WriteError(this, this.ResponseData, errorMessage);
+                Logger.WriteError(this, null, errorMessage);
             }
 
         }

@@ -126,7 +126,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             if (CaCurveInvoke.ExistsEHStreamDecoderFacade == false)
             {
                 string msg = String.Format("{0} or {1} doesn't exist, uncompressed curvedata transfer is possible.", "EHStreamDecoderFacade.dll", "EH_StreamDecoder.dll");
-                Logger.WriteError(this, ResponseData, msg);
+                Logger.WriteError(this, null, msg);
             }
         }
 

@@ -108,19 +108,6 @@ namespace PrireLin.CommAdapter.HART.Decorators
             get { return task.GetType().BaseType.Name; }
         }
 
-        /// <summary>
-        /// Without the stream decoder a curve is read uncompressed: the missing decoder is
-        /// reported by the base, but it is no error of the read.
-        /// </summary>
-        internal static void AcceptMissingDecoder(CaBinaryTransferResultData responseData)
-        {
-            if (!CaCurveInvoke.ExistsEHStreamDecoderFacade && responseData.Error != null
-                && responseData.Error.Message.IndexOf("EHStreamDecoderFacade") >= 0)
-            {
-                responseData.Error = null;
-            }
-        }
-
         #region Prepare
 
         /// <summary>

@@ -18,7 +18,6 @@ namespace PrireLin.CommAdapter.HART.Decorators
             : base(task)
         {
             transfer = new BlockTransferHART(this, BusTask, ProgressChange, ProgressChange, Execute, BlockRead);
-            BlockTransferHART.AcceptMissingDecoder(ResponseData);
         }
 
         /// <summary>
