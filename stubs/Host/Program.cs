@@ -144,7 +144,7 @@ namespace Host
             // the host's one-click print of the selected port: its pages go to PNG files in the working folder
             print.Click += (sender, e) =>
             {
-                DynamicPortBase port = list.SelectedIndex >= 0 && list.SelectedIndex < ports.Count ? ports[list.SelectedIndex] : null;
+                DynamicPortBase port = Selected(list);
                 if (port == null || port.GetType().GetMethod("GetService", new[] { typeof(IOneClickPrintCatalogClient) }) == null)
                 {
                     result.Text = "Select a port that prints.";
@@ -172,7 +172,7 @@ namespace Host
             client.Progressed += (handle, text, percent) => result.BeginInvoke((Action)(() => result.Text = percent + " %"));
             invoke.Click += (sender, e) =>
             {
-                DynamicPortBase port = list.SelectedIndex >= 0 && list.SelectedIndex < ports.Count ? ports[list.SelectedIndex] : null;
+                DynamicPortBase port = Selected(list);
                 MethodInfo getService = port == null ? null : port.GetType().GetMethod("GetService", new[] { typeof(IFunctionExecutionClient) });
                 if (getService == null)
                 {
@@ -199,6 +199,12 @@ namespace Host
                 server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text), (FunctionParameters)constructor.Invoke(arguments));
             };
             return panel;
+        }
+
+        /// <summary>The port selected in the Ports list, or null.</summary>
+        private static DynamicPortBase Selected(ListBox list)
+        {
+            return list.SelectedIndex >= 0 && list.SelectedIndex < ports.Count ? ports[list.SelectedIndex] : null;
         }
 
         /// <summary>The texts a function result carries; its data (a file) is saved as "name.bin" in the working folder.</summary>
