@@ -282,8 +282,10 @@ namespace Host
                 }
                 port.PortInitialize();
             }
-            foreach (DynamicPortBase port in ports)
+            List<DynamicPortBase> instances = new List<DynamicPortBase>();
+            for (int i = 0; i < ports.Count + instances.Count; i++)
             {
+                DynamicPortBase port = i < ports.Count ? ports[i] : instances[i - ports.Count];
                 // a control port runs as a GUI function of the host
                 RequiredServices services = IsControlPort(port)
                     ? new RequiredServices(new GUIFunctionInitializationData(new FunctionInstanceHandle()))
@@ -293,6 +295,16 @@ namespace Host
                     XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format(
                         "/Host/Connect[(@Port='{0}' or @Port='{2}/{0}') and @Alias='{1}']", port.PortName, required.PortAlias, port.ModuleName));
                     DynamicPortBase provider = connect == null ? null : Find(connect.GetAttribute("To"));
+                    if (provider != null && connect.GetAttribute("Instance") == "new")
+                    {
+                        // a dynamic port that serves one client gets an instance of its own for each further client
+                        DynamicPortBase instance = (DynamicPortBase)Activator.CreateInstance(provider.GetType());
+                        instance.ModuleName = provider.ModuleName;
+                        instance.MainPort = provider.MainPort;
+                        instance.PortInitialize();
+                        instances.Add(instance);
+                        provider = instance;
+                    }
                     if (provider != null)
                     {
                         services.ConnectService(required.PortAlias, required.ServerType, port, provider);
@@ -304,6 +316,7 @@ namespace Host
                 }
                 port.InitializeServices(services);
             }
+            ports.AddRange(instances);
             foreach (DynamicPortBase port in ports)
             {
                 MainPortBase mainPort = port as MainPortBase;
