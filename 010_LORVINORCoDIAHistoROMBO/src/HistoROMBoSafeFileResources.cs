@@ -1,8 +1,7 @@
 namespace LORVINOR.CoDIA.HistoROM.BO
 {
-	using CoDIA.Infrastructure.Localization;
+	using global::CoDIA.Infrastructure.Localization;
 	
-	using sl = CoDIA.Infrastructure.Localization.StringLocalizer;
 	
 	public class HistoROMBoSafeFileResources
 	{

@@ -9,7 +9,6 @@ using CoDIA.Extension.DataTypes;
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using CoDIA.Infrastructure.CommanderClient;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Localization;
@@ -17,13 +16,13 @@ using CoDIA.Infrastructure.Logging;
 
 using CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
-using CoDIA.Services.Application.DataAccess.TransactionExecutionService;
 using CoDIA.Services.Application.UserInteraction.ProgressInformationService;
 
 using CoDIA.BasicDataTypes;
 
 using CoDIA.Extension.EDDDataTypes.List;
 using CoDIA.Extension.EDDDataTypes.ListItem;
+using CoDIA.Extension.BasicDataTypes.BasicLists;
 
 using LORVINOR.CoDIA.Base.BO.Common;
 using LORVINOR.CoDIA.Base.BO.Common.BusinessLogic;
@@ -1016,7 +1015,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 				
 				Log.Debug(this, String.Format("Starting binary transaction (id={0})", dataManager.InvokeId));
 				CommAdapterBinaryTransactionConsumer.StartBinaryTransactionResponseHandler startBinaryTransactionResponseHandler = new PrireLin.Services.Implementations.Clients.CommAdapterBinaryTransactionConsumer.StartBinaryTransactionResponseHandler(this.HandleStartBinaryTransactionResponse);
-				binaryTransactionConsumer.StartBinaryTransaction(dataManager.InvokeId, dataManager.RequestData, startBinaryTransactionResponseHandler);
+				binaryTransactionConsumer.StartBinaryTransaction(dataManager.InvokeId, new CaBinaryTransferRequestDataValue(dataManager.RequestData), startBinaryTransactionResponseHandler);
 			}// try
 			catch (Exception e)
 			{

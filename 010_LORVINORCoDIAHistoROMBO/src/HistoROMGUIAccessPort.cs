@@ -2,7 +2,6 @@ using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
-using LORVINOR.CoDIA.Base.BO.Common.Data.Access;
 using LORVINOR.CoDIA.Base.BO.Common.Port;
 using LORVINOR.CoDIA.Base.BO.Common.UserInteraction;
 using LORVINOR.CoDIA.HistoROM.BO.Services;
@@ -23,7 +22,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
     [ProvidedService(typeof(IBaseSubscriptionServer), typeof(IBaseSubscriptionClient))]
     [ProvidedService(typeof(IDataAccessServer), typeof(IDataAccessClient))]
     [ProvidedService(typeof(IFunctionExecutionServer), typeof(IFunctionExecutionClient))]
-    public class HistoROMGUIAccessPort : GuiAccessPortBase, IHistoROMBOGUIAccessPort
+    public class HistoROMGUIAccessPort : GuiAccessPortBase, IHistoROMBOGUIAccessPort, LORVINOR.CoDIA.Interface.Port.IFuncExePort
     {
         public HistoROMGUIAccessPort() : base(false) { }
 

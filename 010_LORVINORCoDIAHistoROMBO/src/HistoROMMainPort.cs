@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
-using CoDIA.Infrastructure.Exceptions.Reporting;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;

@@ -9,7 +9,6 @@ using LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters;
 using LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration;
 using LORVINOR.CoDIA.Interface.Port;
 using LORVINOR.CoDIA.Base.Common.UserInteraction;
-using LORVINOR.CoDIA.Interface.Library.Types.Enumeration;
 using LORVINOR.CoDIA.HistoROM.Common.Parameters;
 using LORVINOR.CoDIA.HistoROM.Common.Enumerations;
 using CoDIA.Infrastructure;
@@ -20,6 +19,8 @@ using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Services.Application.UserInteraction;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Frameworks.BasicDataObjects;
+using AsynchronousExecution = global::CoDIA.Infrastructure.AsynchronousExecution;
+using FunctionExecutionService = global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 
 namespace LORVINOR.CoDIA.HistoROM.BO
 {
@@ -150,7 +151,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 					// used.
 					if (hasParameter)
 					{
-						(GetBusinessObject(instanceName) as IHistoROMBusinessLogic).StartUpdate(-1,new Int32[]{parameter.RequestId});
+						(GetBusinessObject(instanceName) as IHistoROMBusinessLogic).StartUpdate(-1,new Int32[]{parameter.RequestId}, null);
 					}else
 					{
 						(GetBusinessObject(instanceName) as IHistoROMBusinessLogic).StartUpdate();
@@ -368,7 +369,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 					// must not be null for this sequence. It uses the same StartUpdate overload
 					// with -1 that Update uses when it has a parameter.
 					accessPort.AddRequestToQueue("Sequence_CancelRead"+context.RequestIdentifier);
-					(GetBusinessObject(instanceName) as IHistoROMBusinessLogic).StartUpdate(-1,new Int32[]{parameter.RequestId});
+					(GetBusinessObject(instanceName) as IHistoROMBusinessLogic).StartUpdate(-1,new Int32[]{parameter.RequestId}, null);
 
 					
 					context.Yield();

@@ -4,7 +4,6 @@ using CoDIA.BasicDataTypes;
 using CoDIA.Services;
 using CoDIA.Services.AbstractService;
 using PrireLin.DataTypes.EC;
-using IXRORO.Remoting;
 using CoDIA.Infrastructure.Logging;
 
 namespace DorsaLix.BO

@@ -20,7 +20,6 @@ using DorsaLix.BO.CurveTransmitting;
 using DorsaLix.BO.DescriptionServices;
 using DorsaLix.BO.OperationControl;
 using DorsaLix.BO.Printing;
-using PrireLin.Services.UIData;
 using PrireLin.BaseLib.CALTEZO.Interfaces;
 using PrireLin.BaseLib.CALTEZO.Interfaces.Ports;
 using EH.PCSW.Remoting.Channels.InteropChannel;

@@ -1,7 +1,6 @@
 using PrireLin.BaseLib.CALTEZO.Ports;
 using PrireLin.BaseLib.CALTEZO.UserInteraction;
 using PrireLin.BaseLib.CALTEZO.UserInteraction.Parameters;
-using PrireLin.BaseLib.CALTEZO.Values;
 using System;
 
 using CoDIA.BasicDataTypes;
@@ -11,9 +10,7 @@ using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.Services.Extension.Fdt;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
-using CoDIA.Services.Domain.FunctionTree;
 using DorsaLix.Calculation;
 
 namespace DorsaLix.BO

@@ -439,7 +439,7 @@ namespace DorsaLix.BO
             DbC.RequireMemberNotNull(this, this.businessObject);
 
             // Every state override ends with FinalizeState to complete its transition.
-            this.FinalizeState();
+            this.FinalizeState(-1);
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace DorsaLix.BO
             this._ExtractorServer.Initialize(businessObject.PersistenceControl);
             this._PersistenceProviderServer.Initialize(businessObject.PersistenceProvider);
             this._PrintConfigServer.Initialize(businessObject.PrintManager);
-            this.FinalizeState();
+            this.FinalizeState(-1);
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace DorsaLix.BO
         /// </summary>
         public override void Inactive()
         {
-            this.FinalizeState();
+            this.FinalizeState(-1);
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace DorsaLix.BO
         /// </summary>
         public override void Active()
         {
-            this.FinalizeState();
+            this.FinalizeState(-1);
         }
 
         /// <summary>

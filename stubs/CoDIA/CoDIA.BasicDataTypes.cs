@@ -5,9 +5,15 @@ using System.Collections.Generic;
 
 namespace CoDIA.BasicDataTypes
 {
+    /// <summary>Base of the parameters the services carry (every CoDIAValue is one).</summary>
+    [Serializable]
+    public abstract class ServiceParameterBase
+    {
+    }
+
     /// <summary>Base of every value the services carry; <see cref="BoxedValue"/> is the plain .NET value.</summary>
     [Serializable]
-    public class CoDIAValue : ICloneable
+    public class CoDIAValue : ServiceParameterBase, ICloneable
     {
         /// <summary>The value as a plain object (the value object itself unless a subclass holds a simple value).</summary>
         public virtual object BoxedValue
@@ -18,6 +24,16 @@ namespace CoDIA.BasicDataTypes
         public virtual object Clone()
         {
             return MemberwiseClone();
+        }
+
+        /// <summary>The .NET type of the value held (BoxedValue); the value's own type when it holds no simple value.</summary>
+        public virtual Type InternalType
+        {
+            get
+            {
+                object boxed = BoxedValue;
+                return ReferenceEquals(boxed, this) || boxed == null ? GetType() : boxed.GetType();
+            }
         }
 
         /// <summary>Adds the fields that identify the value; together with its type they make up its hash data.</summary>
@@ -78,9 +94,21 @@ namespace CoDIA.BasicDataTypes
         }
     }
 
+    /// <summary>A value that carries the state flags of its data object (none unless a subclass sets them).</summary>
+    [Serializable]
+    public abstract class BasicDataType : CoDIAValue
+    {
+        private BasicDataObjectFlagsValue _Flags = new BasicDataObjectFlagsValue(EBasicDataObjectFlags.None);
+
+        public IBasicDataObjectFlagsValue Flags
+        {
+            get { return _Flags; }
+        }
+    }
+
     /// <summary>Base of the structured value types.</summary>
     [Serializable]
-    public abstract class ValueType : CoDIAValue
+    public abstract class ValueType : BasicDataType
     {
     }
 
@@ -100,6 +128,9 @@ namespace CoDIA.BasicDataTypes
     public interface IBasicDataObjectFlagsValue
     {
         EBasicDataObjectFlags Value { get; }
+
+        /// <summary>The data object does not apply in the device's current configuration.</summary>
+        bool IsNotApplicable { get; }
     }
 
     [Serializable]
@@ -122,6 +153,8 @@ namespace CoDIA.BasicDataTypes
         {
             return (_Value & flag) == flag && flag != EBasicDataObjectFlags.None;
         }
+
+        public bool IsNotApplicable { get { return Has(EBasicDataObjectFlags.IsNotApplicable); } }
     }
 
     /// <summary>
@@ -350,6 +383,12 @@ namespace CoDIA.BasicDataTypes
         }
     }
 
+    /// <summary>A value holding a text.</summary>
+    public interface IStringDataType
+    {
+        string Value { get; }
+    }
+
     /// <summary>A value holding a culture (e.g. the language of the environment, EnvironmentInformation.LanguageId).</summary>
     public interface ICultureInfoDataType
     {
@@ -384,7 +423,7 @@ namespace CoDIA.BasicDataTypes
     }
     /// <summary>A text value.</summary>
     [Serializable]
-    public class StringValue : SimpleValue<string>
+    public class StringValue : SimpleValue<string>, IStringDataType
     {
         public StringValue(string value) : base(value) { }
     }
@@ -436,6 +475,13 @@ namespace CoDIA.BasicDataTypes
     public class FloatValue : SimpleValue<float>
     {
         public FloatValue(float value) : base(value) { }
+    }
+
+    /// <summary>A point in time.</summary>
+    [Serializable]
+    public class DateTimeValue : SimpleValue<DateTime>
+    {
+        public DateTimeValue(DateTime value) : base(value) { }
     }
 
     /// <summary>A double precision floating point value.</summary>

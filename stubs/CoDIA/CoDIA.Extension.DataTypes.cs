@@ -51,4 +51,31 @@ namespace CoDIA.Extension.DataTypes
         Performing,
         Taking
     }
+
+    /// <summary>The status of a device function as a value (e.g. published for "Parameter.Status").</summary>
+    [System.Serializable]
+    public class Status : global::CoDIA.BasicDataTypes.SimpleValue<EStatus>
+    {
+        public Status(EStatus value) : base(value) { }
+    }
+
+    /// <summary>A valid range of a numeric variable: its minimum and maximum (a variable's "Range" is an array of these).</summary>
+    [System.Serializable]
+    public class NumericRange : global::CoDIA.BasicDataTypes.CoDIAValue
+    {
+        public NumericRange(global::CoDIA.BasicDataTypes.CoDIAValue min, global::CoDIA.BasicDataTypes.CoDIAValue max)
+        {
+            Min = min;
+            Max = max;
+        }
+
+        public global::CoDIA.BasicDataTypes.CoDIAValue Min { get; private set; }
+
+        public global::CoDIA.BasicDataTypes.CoDIAValue Max { get; private set; }
+
+        public override string ToString()
+        {
+            return string.Format("[{0}; {1}]", Min, Max);
+        }
+    }
 }

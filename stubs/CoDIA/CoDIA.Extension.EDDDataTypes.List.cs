@@ -59,6 +59,12 @@ namespace CoDIA.Extension.EDDDataTypes.List
             return _Items.FindAll(item => item.Value == value).ToArray();
         }
 
+        /// <summary>All entries, in list order.</summary>
+        public IEnumListItem[] GetCompleteList()
+        {
+            return _Items.ToArray();
+        }
+
         protected override IEnumerator GetListEnumerator() { return _Items.GetEnumerator(); }
 
         public IEnumerator<IEnumListItem> GetEnumerator() { return _Items.GetEnumerator(); }

@@ -14,6 +14,9 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
 
         /// <summary>The text of the entry (its Text).</summary>
         LocalizedString Description { get; }
+
+        /// <summary>The help text of the entry (its remedy; empty when it has none).</summary>
+        ILocalizedStringValue Help { get; }
     }
 
     public class EnumListItem : IEnumListItem
@@ -46,6 +49,17 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public LocalizedString Text { get; private set; }
 
         public LocalizedString Description { get { return Text; } }
+
+        /// <summary>The help text of the entry: its remedy, empty when it has none.</summary>
+        public ILocalizedStringValue Help
+        {
+            get
+            {
+                return Remedy == null
+                    ? new LocalizedStringValue(string.Empty, string.Empty, string.Empty, string.Empty, null)
+                    : new LocalizedStringValue(Remedy.Category, Remedy.Key, Remedy.Guid, Remedy.DefaultText, null);
+            }
+        }
 
         public override string ToString()
         {
@@ -132,8 +146,14 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
     }
 
     /// <summary>A parameter entry; the parameter is resolved by name.</summary>
-    public class ParameterMenuListItem : MenuListItem
+    public class ParameterMenuListItem : MenuListItem, IParameterMenuListItem
     {
+        /// <summary>The name of the parameter (its reference).</summary>
+        public StringValue Name { get { return new StringValue(Reference ?? string.Empty); } }
+
+        /// <summary>The label of the entry: the parameter reference, resolved by the reader.</summary>
+        public StringValue Label { get { return new StringValue(Reference ?? string.Empty); } }
+
         public ParameterMenuListItem(string parameterName) : base(parameterName, MenuListItemAttribute.None) { }
 
         public ParameterMenuListItem(int size, MenuListItemAttribute attributes, string parameterName) : base(parameterName, attributes) { }
@@ -207,5 +227,30 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         {
             return Text == null ? string.Empty : Text.Text;
         }
+    }
+
+    /// <summary>A menu entry that shows a parameter (its Reference names the parameter).</summary>
+    public interface IParameterMenuListItem
+    {
+        string Reference { get; }
+
+        StringValue Name { get; }
+
+        StringValue Label { get; }
+    }
+
+    /// <summary>A menu of a device description.</summary>
+    public interface IEDDMenu
+    {
+    }
+
+    /// <summary>The kind of a menu of a device description.</summary>
+    public enum EDDMenuStyle
+    {
+        Menu,
+        Page,
+        Group,
+        Window,
+        Dialog
     }
 }

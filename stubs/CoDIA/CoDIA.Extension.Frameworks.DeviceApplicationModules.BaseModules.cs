@@ -51,15 +51,27 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
         private IHARTTransactionChannel _TransactionChannel;
         private readonly List<IHARTOnlineContainer> _OnlineContainers = new List<IHARTOnlineContainer>();
         private readonly ConnectionStateDataObject _ConnectionState = new ConnectionStateDataObject();
+        private readonly CommunicationEnabledDataObject _CommunicationEnabled;
 
         /// <summary>Name under which the online ports serve <see cref="ConnectionState"/>.</summary>
         public const string ConnectionStateReference = "CommunicationInformation.ConnectionState";
+
+        /// <summary>Name under which the online ports serve <see cref="CommunicationEnabled"/>.</summary>
+        public const string CommunicationEnabledReference = "CommunicationInformation.CommunicationEnabled";
 
         private DeviceModelModule(string name, Assembly assembly)
         {
             _Name = name;
             _Assembly = assembly;
             _ConnectionState.Name = "ConnectionState";
+            _CommunicationEnabled = new CommunicationEnabledDataObject(_ConnectionState);
+            _CommunicationEnabled.Name = "CommunicationEnabled";
+        }
+
+        /// <summary>Whether the module communicates with its device (served as "CommunicationInformation.CommunicationEnabled").</summary>
+        public CommunicationEnabledDataObject CommunicationEnabled
+        {
+            get { return _CommunicationEnabled; }
         }
 
         /// <summary>State of the module's connection to the device (served as "CommunicationInformation.ConnectionState").</summary>
@@ -312,6 +324,55 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
         public override void SetValue(CoDIAValue value)
         {
             throw new DataObjectValueRefusedException("The connection state is read-only");
+        }
+    }
+
+    /// <summary>
+    /// Whether a module communicates with its device, as a read-only boolean data object whose
+    /// changes can be subscribed: true while the module's connection is open (Connected), false
+    /// otherwise; it follows the module's connection state.
+    /// </summary>
+    public class CommunicationEnabledDataObject : DataObjectBase
+    {
+        private readonly ConnectionStateDataObject _ConnectionState;
+        private bool _Value;
+
+        public CommunicationEnabledDataObject(ConnectionStateDataObject connectionState)
+        {
+            IsDeviceWritable = false;
+            IsPersistent = false;
+            _ConnectionState = connectionState;
+            _Value = connectionState.Value == EConnectionState.Connected;
+            connectionState.ValueChanged += (sender, e) =>
+            {
+                bool value = _ConnectionState.Value == EConnectionState.Connected;
+                if (value != _Value)
+                {
+                    _Value = value;
+                    OnValueChanged();
+                }
+            };
+        }
+
+        public bool Value
+        {
+            get { return _Value; }
+        }
+
+        public override object ValueObject
+        {
+            get { return _Value; }
+            set { throw new DataObjectValueRefusedException("Whether communication is enabled is read-only"); }
+        }
+
+        public override CoDIAValue GetValue()
+        {
+            return new BooleanValue(_Value);
+        }
+
+        public override void SetValue(CoDIAValue value)
+        {
+            throw new DataObjectValueRefusedException("Whether communication is enabled is read-only");
         }
     }
 
@@ -798,6 +859,10 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
             if (reference != null && module != null && reference.ToString() == DeviceModelModule.ConnectionStateReference)
             {
                 return module.ConnectionState;
+            }
+            if (reference != null && module != null && reference.ToString() == DeviceModelModule.CommunicationEnabledReference)
+            {
+                return module.CommunicationEnabled;
             }
             if (container == null || reference == null)
             {

@@ -21,6 +21,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         AsynchronousOnly,
         Asynchronously,
         CS,
+        CS_Version,
         CommandSynchronized,
         ContextSynchronized,
         DomainNeutral,
@@ -47,6 +48,12 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
     /// <summary>Marks a sequence method that may run synchronously on the caller's thread.</summary>
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
     public sealed class SynchronousExecutionAllowedAttribute : Attribute
+    {
+    }
+
+    /// <summary>Marks a parameter of a sequence implementation that travels in the sequence's parameter array.</summary>
+    [AttributeUsage(AttributeTargets.Parameter, AllowMultiple = false, Inherited = true)]
+    public sealed class SequenceExecutionParameterAttribute : Attribute
     {
     }
 
@@ -145,6 +152,23 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             return _Result == null || _Result.IsSuccessful();
         }
 
+        private ArrayList _UnhandledExceptions;
+
+        /// <summary>Exceptions raised in the sequence and left unhandled; null when there were none.</summary>
+        public ArrayList UnhandledExceptions
+        {
+            get { return _UnhandledExceptions; }
+        }
+
+        internal void AddUnhandledException(Exception exception)
+        {
+            if (_UnhandledExceptions == null)
+            {
+                _UnhandledExceptions = new ArrayList();
+            }
+            _UnhandledExceptions.Add(exception);
+        }
+
         internal void Add(AsyncResult result)
         {
             _Result = result ?? new AsyncResult();
@@ -191,6 +215,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             Running,
             SEQUENCE,
             SEQUENCE_RUNNING,
+            SEQUENCE_FINISHED,
             SERVICE,
             SectionExecutionRunning,
             SectionFinished,
@@ -276,6 +301,26 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         public void Yield()
         {
             BreakAfterYield = false;
+        }
+
+        /// <summary>
+        /// As <see cref="WaitForResponse(int)"/> with the sense turned round: true when the response is
+        /// already there (in <see cref="ExecutionResult"/>); false when it must be awaited, the sequence
+        /// then resumes at the step after the last of <paramref name="executionPositions"/>.
+        /// </summary>
+        public bool WaitForResponse(int[] executionPositions)
+        {
+            int last = (executionPositions != null && executionPositions.Length > 0) ? executionPositions[executionPositions.Length - 1] : _ExecutionPosition;
+            return !WaitForResponse(last + 1);
+        }
+
+        /// <summary>Advances the resume position by one step (generated code calls it before it sends a request).</summary>
+        public void NextStep()
+        {
+            lock (_SyncRoot)
+            {
+                _ExecutionPosition++;
+            }
         }
 
         /// <summary>

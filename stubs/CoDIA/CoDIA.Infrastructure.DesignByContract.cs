@@ -106,4 +106,16 @@ namespace CoDIA.Infrastructure.DesignByContract
             }
         }
     }
+
+    /// <summary>Marks a parameter that must not be null (a precondition stated on the signature).</summary>
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue, AllowMultiple = false)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
+
+    /// <summary>Marks a parameter that may be null.</summary>
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue, AllowMultiple = false)]
+    public sealed class AllowNullAttribute : Attribute
+    {
+    }
 }

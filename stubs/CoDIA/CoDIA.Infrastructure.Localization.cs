@@ -56,6 +56,12 @@ namespace CoDIA.Infrastructure.Localization
         /// <summary>Identifier of the text (its key).</summary>
         public string Id { get { return Key; } }
 
+        /// <summary>The resource namespace of the text (its category).</summary>
+        public string ResourceNamespace { get { return Category; } }
+
+        /// <summary>The uuid of the text (its guid).</summary>
+        public string Uuid { get { return Guid; } }
+
         /// <summary>The text in the current language (this stand-in has the default language only).</summary>
         public string Text { get { return DefaultText; } }
 
@@ -285,6 +291,52 @@ namespace CoDIA.Infrastructure.Localization
                     return null;
                 }
             }
+        }
+    }
+
+    /// <summary>Reads objects (e.g. image list streams) from the embedded ".resources" of the loaded assemblies.</summary>
+    public static class ResourceManagerExtensions
+    {
+        /// <summary>A text that is already resolved (e.g. the text of a LocalizedStringValue): returned as it is.</summary>
+        public static string GetString(this IResourceManager resourceManager, string text)
+        {
+            return text ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The object named <paramref name="name"/> in the embedded resource file
+        /// "…<paramref name="resourceNamespace"/>.resources" of a loaded assembly; null when there is none.
+        /// </summary>
+        public static object GetObject(this IResourceManager resourceManager, string resourceNamespace, string name)
+        {
+            string suffix = resourceNamespace + ".resources";
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (assembly.IsDynamic)
+                {
+                    continue;
+                }
+                string[] names;
+                try { names = assembly.GetManifestResourceNames(); }
+                catch (NotSupportedException) { continue; }
+                foreach (string resource in names)
+                {
+                    if (!resource.EndsWith(suffix, StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
+                    using (Stream stream = assembly.GetManifestResourceStream(resource))
+                    using (System.Resources.ResourceSet set = new System.Resources.ResourceSet(stream))
+                    {
+                        object value = set.GetObject(name, true);
+                        if (value != null)
+                        {
+                            return value;
+                        }
+                    }
+                }
+            }
+            return null;
         }
     }
 }

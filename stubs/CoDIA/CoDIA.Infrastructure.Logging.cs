@@ -128,6 +128,11 @@ namespace CoDIA.Infrastructure.Logging
             Log.Trace(sender, "Terminate normally: " + method + Join(results));
         }
 
+        public void TerminateAbnormal(object sender, string method)
+        {
+            Log.Info(sender, "Terminate abnormally: " + method);
+        }
+
         public void TerminateAbnormal(object sender, string method, string reason, params object[] args)
         {
             Log.Info(sender, "Terminate abnormally: " + method + ": " + reason + Join(args));

@@ -47,4 +47,14 @@ namespace CoDIA.Services.Application.Communication.CommunicationManagementServic
             }
         }
     }
+
+    /// <summary>Communication management service of a communication port (open, close, abort of the connection); ports ask for it by this type.</summary>
+    public interface ICommunicationManagementServer : CoDIA.Services.AbstractService.IAbstractServer
+    {
+    }
+
+    /// <summary>Client side of the communication management service.</summary>
+    public interface ICommunicationManagementClient : CoDIA.Services.AbstractService.IAbstractClient
+    {
+    }
 }

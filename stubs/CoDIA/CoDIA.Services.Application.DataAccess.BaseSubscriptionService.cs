@@ -51,5 +51,8 @@ namespace CoDIA.Services.Application.DataAccess.BaseSubscriptionService
         public bool IsValid { get; private set; }
 
         public bool IsChanged { get; private set; }
+
+        /// <summary>Whether the value changed (as <see cref="IsChanged"/>).</summary>
+        public bool ValueChanged { get { return IsChanged; } }
     }
 }

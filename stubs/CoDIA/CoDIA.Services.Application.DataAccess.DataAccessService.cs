@@ -48,20 +48,22 @@ namespace CoDIA.Services.Application.DataAccess.DataAccessService
 
     /// <summary>One value to write: the data object, the client's reference number and the new value.</summary>
     [Serializable]
-    public class WriteRequestData
+    public class WriteRequestData : global::CoDIA.Services.Application.DataAccess.DataContainer
     {
         public WriteRequestData(DataObjectReferenceValue dataObjectReference, int clientReference, CoDIAValue value)
         {
             DataObjectReference = dataObjectReference;
-            ClientReference = clientReference;
-            Value = value;
+            base.ClientReference = clientReference;
+            base.Value = value;
         }
 
         public DataObjectReferenceValue DataObjectReference { get; private set; }
 
-        public int ClientReference { get; private set; }
+        /// <summary>The client's reference number (kept on this type for callers built against it).</summary>
+        public new int ClientReference { get { return base.ClientReference; } }
 
-        public CoDIAValue Value { get; private set; }
+        /// <summary>The new value (kept on this type for callers built against it).</summary>
+        public new CoDIAValue Value { get { return base.Value; } }
     }
 
     /// <summary>One value read: its flags, the client's reference number, the value and the per-item result.</summary>
@@ -76,14 +78,15 @@ namespace CoDIA.Services.Application.DataAccess.DataAccessService
         public ReadResponseData(IBasicDataObjectFlagsValue flags, int clientReference, CoDIAValue value, CoDIAException requestResult)
         {
             Flags = flags ?? new BasicDataObjectFlagsValue(EBasicDataObjectFlags.None);
-            ClientReference = clientReference;
+            base.ClientReference = clientReference;
             Value = value;
             RequestResult = requestResult ?? CoDIAException.Success;
         }
 
         public IBasicDataObjectFlagsValue Flags { get; private set; }
 
-        public int ClientReference { get; private set; }
+        /// <summary>The client's reference number (kept on this type for callers built against it).</summary>
+        public new int ClientReference { get { return base.ClientReference; } }
 
         public CoDIAException RequestResult { get; private set; }
     }

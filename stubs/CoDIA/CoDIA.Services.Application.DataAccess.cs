@@ -9,12 +9,20 @@ namespace CoDIA.Services.Application.DataAccess
     public class DataContainer
     {
         public CoDIAValue Value { get; protected set; }
+
+        /// <summary>The client's reference number of the data object.</summary>
+        public int ClientReference { get; protected set; }
     }
 
     /// <summary>A data object asked for in a request, with the client's own reference number for it.</summary>
     [Serializable]
     public class DataReference
     {
+        /// <summary>An empty reference (no data object, reference number 0).</summary>
+        public DataReference()
+        {
+        }
+
         public DataReference(DataObjectReferenceValue dataObjectReference, int clientReference)
         {
             DataObjectReference = dataObjectReference;

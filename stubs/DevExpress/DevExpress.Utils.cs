@@ -127,4 +127,20 @@ namespace DevExpress.Utils
 		Center,
 		Far
 	}
+
+	/// <summary>The kind of a display or edit format.</summary>
+	public enum FormatType
+	{
+		None,
+		Numeric,
+		DateTime,
+		Custom
+	}
+
+	/// <summary>How an editor formats its value for display or editing.</summary>
+	public class FormatInfo
+	{
+		public FormatType FormatType { get; set; }
+		public string FormatString { get; set; } = string.Empty;
+	}
 }

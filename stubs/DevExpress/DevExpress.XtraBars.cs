@@ -29,6 +29,22 @@ namespace DevExpress.XtraBars
 		/// <summary>Raised when any bar item of this manager is clicked.</summary>
 		public event ItemClickEventHandler ItemClick;
 
+		private readonly System.Collections.Generic.Dictionary<Control, PopupMenu> contextMenus = new System.Collections.Generic.Dictionary<Control, PopupMenu>();
+
+		/// <summary>Names the context menu of a control (null removes it).</summary>
+		public void SetPopupContextMenu(Control control, PopupMenu menu)
+		{
+			if (control == null) return;
+			if (menu == null) contextMenus.Remove(control); else contextMenus[control] = menu;
+		}
+
+		/// <summary>The context menu named for a control, or null.</summary>
+		public PopupMenu GetPopupContextMenu(Control control)
+		{
+			PopupMenu menu;
+			return control != null && contextMenus.TryGetValue(control, out menu) ? menu : null;
+		}
+
 		public BarManager()
 		{
 			items = new BarItems(this);
@@ -621,6 +637,14 @@ namespace DevExpress.XtraBars
 		{
 			BarItemLink link = item == null ? new BarItemLink(item) : item.CreateLink();
 			List.Add(link);
+			return link;
+		}
+
+		/// <summary>Places an item at the end, starting a new group when beginGroup is set.</summary>
+		public BarItemLink Add(BarItem item, bool beginGroup)
+		{
+			BarItemLink link = Add(item);
+			link.BeginGroup = beginGroup;
 			return link;
 		}
 
@@ -1425,6 +1449,12 @@ namespace DevExpress.XtraBars
 			linksPersistInfo = new LinksInfo(itemLinks);
 		}
 
+		/// <summary>Height of the item in a menu (the system menu height).</summary>
+		public int Height
+		{
+			get { return SystemInformation.MenuHeight; }
+		}
+
 		public BarItemLinkCollection ItemLinks
 		{
 			get { return itemLinks; }
@@ -1530,12 +1560,29 @@ namespace DevExpress.XtraBars
 			return itemLinks.Add(item);
 		}
 
+		/// <summary>Raised before the menu opens (e.g. to adapt its items).</summary>
+		public event EventHandler BeforePopup;
+
+		/// <summary>Whether the menu is open now.</summary>
+		public bool Opened { get; private set; }
+
+		/// <summary>Removes all links of the menu.</summary>
+		public void ClearLinks()
+		{
+			itemLinks.Clear();
+		}
+
 		/// <summary>Shows the menu at a screen position.</summary>
 		public void ShowPopup(System.Drawing.Point screenPosition)
 		{
+			if (BeforePopup != null)
+			{
+				BeforePopup(this, EventArgs.Empty);
+			}
 			ContextMenuStrip menu = new ContextMenuStrip();
 			BarSubItem.FillDropDown(menu.Items, itemLinks);
-			menu.Closed += delegate { menu.BeginInvoke(new MethodInvoker(menu.Dispose)); };
+			menu.Closed += delegate { Opened = false; menu.BeginInvoke(new MethodInvoker(menu.Dispose)); };
+			Opened = true;
 			menu.Show(screenPosition);
 		}
 	}

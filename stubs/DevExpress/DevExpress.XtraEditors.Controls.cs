@@ -361,4 +361,17 @@ namespace DevExpress.XtraEditors.Controls
 			return List.IndexOf(item);
 		}
 	}
+
+	/// <summary>Look of a check box (Radio: a radio button).</summary>
+	[Flags]
+	public enum CheckStyles
+	{
+		Standard = 0,
+		Style1 = 1,
+		Style2 = 2,
+		Style3 = 4,
+		Style4 = 8,
+		Radio = 16,
+		UserDefined = 32
+	}
 }

@@ -68,6 +68,26 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemTextEdit : RepositoryItem
 	{
 		public int MaxLength { get; set; }
+
+		public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
+
+		/// <summary>Text shown while the value is null.</summary>
+		public string NullText { get; set; } = string.Empty;
+
+		public FormatInfo DisplayFormat { get; } = new FormatInfo();
+
+		public FormatInfo EditFormat { get; } = new FormatInfo();
+
+		/// <summary>Raised by the editor after its value changed.</summary>
+		public event EventHandler EditValueChanged;
+
+		internal void RaiseEditValueChanged(object sender)
+		{
+			if (EditValueChanged != null)
+			{
+				EditValueChanged(sender, EventArgs.Empty);
+			}
+		}
 	}
 
 	/// <summary>A list of editor settings (e.g. those of a bar manager).</summary>
@@ -195,6 +215,12 @@ namespace DevExpress.XtraEditors.Repository
 	/// <summary>Settings of a check box editor: the text beside the box.</summary>
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
+		/// <summary>How the box is drawn (Radio: as a radio button).</summary>
+		public CheckStyles CheckStyle { get; set; }
+
+		/// <summary>Check boxes of one parent with the same index (>= 0) act as radio buttons.</summary>
+		public int RadioGroupIndex { get; set; } = -1;
+
 		private string caption;
 
 		public string Caption
@@ -208,5 +234,33 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			caption = value;
 		}
+	}
+
+	/// <summary>Settings of a spin editor: step and range.</summary>
+	public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+	{
+		public decimal Increment { get; set; } = 1m;
+		public decimal MinValue { get; set; }
+		public decimal MaxValue { get; set; }
+		public bool IsFloatValue { get; set; } = true;
+	}
+
+	/// <summary>Settings of a date editor.</summary>
+	public class RepositoryItemDateEdit : RepositoryItemPopupBase
+	{
+	}
+
+	/// <summary>Settings of a time editor.</summary>
+	public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+	{
+	}
+
+	/// <summary>Settings of a track bar: its range.</summary>
+	public class RepositoryItemTrackBar : RepositoryItem
+	{
+		public int Minimum { get; set; }
+		public int Maximum { get; set; } = 10;
+		public FormatInfo DisplayFormat { get; } = new FormatInfo();
+		public FormatInfo EditFormat { get; } = new FormatInfo();
 	}
 }

@@ -7,8 +7,24 @@ namespace DevExpress.XtraTab
 	/// <summary>One page of an XtraTabControl.</summary>
 	public class XtraTabPage : TabPage
 	{
+		private bool pageEnabled = true;
+
 		public XtraTabPage()
 		{
+		}
+
+		/// <summary>Tool tip text of the page's tab.</summary>
+		public string Tooltip
+		{
+			get { return ToolTipText; }
+			set { ToolTipText = value ?? string.Empty; }
+		}
+
+		/// <summary>False disables the page and its controls; a disabled page cannot be selected.</summary>
+		public bool PageEnabled
+		{
+			get { return pageEnabled; }
+			set { pageEnabled = value; Enabled = value; }
 		}
 
 		public XtraTabPage(string text)
@@ -43,9 +59,28 @@ namespace DevExpress.XtraTab
 	public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
 	/// <summary>Tab control whose pages are XtraTabPages; raises SelectedPageChanged after each change of page.</summary>
-	public class XtraTabControl : TabControl
+	public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
 	{
 		private XtraTabPage lastPage;
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
+		/// <summary>A page whose PageEnabled is false cannot be selected.</summary>
+		protected override void OnSelecting(TabControlCancelEventArgs e)
+		{
+			XtraTabPage page = e.TabPage as XtraTabPage;
+			if (page != null && !page.PageEnabled)
+			{
+				e.Cancel = true;
+			}
+			base.OnSelecting(e);
+		}
 
 		public event TabPageChangedEventHandler SelectedPageChanged;
 

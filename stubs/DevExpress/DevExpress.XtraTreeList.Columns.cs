@@ -12,6 +12,10 @@ namespace DevExpress.XtraTreeList.Columns
 		public bool AllowSort = true;
 		public bool ReadOnly;
 		public bool ShowInCustomizationForm = true;
+		/// <summary>Whether the user may resize the column.</summary>
+		public bool AllowSize = true;
+		/// <summary>Whether the column keeps its width when the tree is resized.</summary>
+		public bool FixedWidth;
 	}
 
 	/// <summary>One column of a tree list: which node value it shows (FieldName) and where.</summary>

@@ -1,4 +1,6 @@
 // Stand-in for the DevExpress library, written from this project's callers.
+using System;
+
 namespace DevExpress.XtraTreeList.Nodes
 {
 	/// <summary>One node of a tree list.</summary>
@@ -46,15 +48,30 @@ namespace DevExpress.XtraTreeList.Nodes
 			get { return parentNode == null ? 0 : parentNode.Level + 1; }
 		}
 
+		private bool? hasChildren;
+
+		/// <summary>Whether the node shows an expand button: it has child nodes, or was marked (children loaded on expanding).</summary>
 		public bool HasChildren
 		{
-			get { return nodes.Count > 0; }
+			get { return nodes.Count > 0 || (hasChildren ?? false); }
+			set { hasChildren = value; Refresh(); }
 		}
 
 		public bool Expanded
 		{
 			get { return expanded; }
-			set { expanded = value; Refresh(); }
+			set
+			{
+				if (value && !expanded && treeList != null && !treeList.RaiseBeforeExpand(this)) return;
+				expanded = value;
+				Refresh();
+			}
+		}
+
+		/// <summary>Whether this is the focused node of its tree.</summary>
+		public bool Focused
+		{
+			get { return treeList != null && treeList.FocusedNode == this; }
 		}
 
 		public object Tag { get; set; }
@@ -172,6 +189,14 @@ namespace DevExpress.XtraTreeList.Nodes
 		public int IndexOf(TreeListNode node)
 		{
 			return List.IndexOf(node);
+		}
+
+		/// <summary>Moves the node at index from to index to, without removing it from the tree.</summary>
+		internal void Move(int from, int to)
+		{
+			object node = InnerList[from];
+			InnerList.RemoveAt(from);
+			InnerList.Insert(Math.Max(0, Math.Min(to, InnerList.Count)), node);
 		}
 
 		internal DevExpress.XtraTreeList.TreeList TreeList

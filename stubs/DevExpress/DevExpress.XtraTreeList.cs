@@ -52,9 +52,28 @@ namespace DevExpress.XtraTreeList
 		}
 	}
 
+	/// <summary>Appearances of the parts of a tree list: Row is used for the rows, Empty for the space below them.</summary>
+	public class TreeListAppearanceCollection
+	{
+		private readonly DevExpress.Utils.AppearanceObject empty = new DevExpress.Utils.AppearanceObject();
+		private readonly DevExpress.Utils.AppearanceObject row = new DevExpress.Utils.AppearanceObject();
+
+		public DevExpress.Utils.AppearanceObject Empty
+		{
+			get { return empty; }
+		}
+
+		public DevExpress.Utils.AppearanceObject Row
+		{
+			get { return row; }
+		}
+	}
+
 	public class TreeListOptionsBehavior
 	{
 		public bool Editable = true;
+		/// <summary>Whether a click on a selected node keeps the other selected nodes.</summary>
+		public bool KeepSelectedOnClick = true;
 	}
 
 	public class TreeListOptionsSelection
@@ -119,6 +138,63 @@ namespace DevExpress.XtraTreeList
 	}
 
 	public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+
+	/// <summary>A node an event is about.</summary>
+	public class NodeEventArgs : EventArgs
+	{
+		public NodeEventArgs(TreeListNode node)
+		{
+			Node = node;
+		}
+
+		public TreeListNode Node { get; private set; }
+	}
+
+	public delegate void NodeEventHandler(object sender, NodeEventArgs e);
+
+	/// <summary>The node about to take the focus; set CanFocus to false to refuse it.</summary>
+	public class BeforeFocusNodeEventArgs : NodeEventArgs
+	{
+		public BeforeFocusNodeEventArgs(TreeListNode node) : base(node)
+		{
+			CanFocus = true;
+		}
+
+		public bool CanFocus { get; set; }
+	}
+
+	public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
+
+	/// <summary>The node about to expand; set CanExpand to false to keep it collapsed.</summary>
+	public class BeforeExpandEventArgs : NodeEventArgs
+	{
+		public BeforeExpandEventArgs(TreeListNode node) : base(node)
+		{
+			CanExpand = true;
+		}
+
+		public bool CanExpand { get; set; }
+	}
+
+	public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
+
+	/// <summary>A click on a node at a point of the tree list.</summary>
+	public class NodeClickEventArgs : NodeEventArgs
+	{
+		private readonly Point point;
+
+		public NodeClickEventArgs(TreeListNode node, Point point) : base(node)
+		{
+			this.point = point;
+		}
+
+		public Point Point
+		{
+			get { return point; }
+		}
+	}
+
+	public delegate void NodeClickEventHandler(object sender, NodeClickEventArgs e);
 
 	/// <summary>Lets a handler draw one cell; Handled skips the default drawing.</summary>
 	public class CustomDrawNodeCellEventArgs : EventArgs
@@ -190,7 +266,7 @@ namespace DevExpress.XtraTreeList
 			return found;
 		}
 
-		internal void Clear()
+		public void Clear()
 		{
 			InnerList.Clear();
 		}
@@ -222,6 +298,22 @@ namespace DevExpress.XtraTreeList
 
 		/// <summary>Raised when FocusedNode changes.</summary>
 		public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+		/// <summary>Raised before a node takes the focus; CanFocus = false keeps the old one.</summary>
+		public event BeforeFocusNodeEventHandler BeforeFocusNode;
+
+		/// <summary>Raised after a node took the focus.</summary>
+		public event NodeEventHandler AfterFocusNode;
+
+		private readonly DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel();
+
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel
+		{
+			get { return lookAndFeel; }
+		}
+
+		/// <summary>Raised when the state image of a node is clicked.</summary>
+		public event NodeClickEventHandler StateImageClick;
 
 		/// <summary>Raised when nodes were added to or removed from Selection.</summary>
 		public event EventHandler SelectionChanged;
@@ -281,6 +373,12 @@ namespace DevExpress.XtraTreeList
 		}
 
 		private readonly TreeListOptionsMenu optionsMenu = new TreeListOptionsMenu();
+		private readonly TreeListAppearanceCollection appearance = new TreeListAppearanceCollection();
+
+		public TreeListAppearanceCollection Appearance
+		{
+			get { return appearance; }
+		}
 
 		public TreeListOptionsMenu OptionsMenu
 		{
@@ -344,11 +442,18 @@ namespace DevExpress.XtraTreeList
 			set
 			{
 				if (focusedNode == value) return;
+				if (BeforeFocusNode != null)
+				{
+					BeforeFocusNodeEventArgs before = new BeforeFocusNodeEventArgs(value);
+					BeforeFocusNode(this, before);
+					if (!before.CanFocus) return;
+				}
 				TreeListNode oldNode = focusedNode;
 				focusedNode = value;
 				UpdateSelection(value);
 				EnsureVisible(value);
 				if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(oldNode, value));
+				if (AfterFocusNode != null) AfterFocusNode(this, new NodeEventArgs(value));
 				Invalidate();
 			}
 		}
@@ -367,6 +472,39 @@ namespace DevExpress.XtraTreeList
 			}
 			if (parentNode == null) nodes.Add(node); else parentNode.Nodes.Add(node);
 			return node;
+		}
+
+		/// <summary>Puts a node at the given position among its siblings.</summary>
+		public void SetNodeIndex(TreeListNode node, int index)
+		{
+			if (node == null) return;
+			TreeListNodes list = node.ParentNode == null ? nodes : node.ParentNode.Nodes;
+			int current = list.IndexOf(node);
+			if (current < 0 || current == index) return;
+			list.Move(current, index);
+			Invalidate();
+		}
+
+		/// <summary>The column that has the focus (null: none).</summary>
+		public TreeListColumn FocusedColumn { get; set; }
+
+		/// <summary>Raised before a node is expanded; CanExpand = false keeps it collapsed.</summary>
+		public event BeforeExpandEventHandler BeforeExpand;
+
+		internal bool RaiseBeforeExpand(TreeListNode node)
+		{
+			if (BeforeExpand == null) return true;
+			BeforeExpandEventArgs e = new BeforeExpandEventArgs(node);
+			BeforeExpand(this, e);
+			return e.CanExpand;
+		}
+
+		/// <summary>Removes the selected nodes (with their children).</summary>
+		public void DeleteSelectedNodes()
+		{
+			System.Collections.ArrayList selected = new System.Collections.ArrayList();
+			foreach (TreeListNode node in selection) selected.Add(node);
+			foreach (TreeListNode node in selected) DeleteNode(node);
 		}
 
 		public void DeleteNode(TreeListNode node)
@@ -486,6 +624,7 @@ namespace DevExpress.XtraTreeList
 			{
 				if (info.HitInfoType == HitInfoType.Button) info.Node.Expanded = !info.Node.Expanded;
 				FocusedNode = info.Node;
+				if (info.HitInfoType == HitInfoType.StateImage && StateImageClick != null) StateImageClick(this, new NodeClickEventArgs(info.Node, e.Location));
 			}
 			base.OnMouseDown(e);
 		}
@@ -544,6 +683,7 @@ namespace DevExpress.XtraTreeList
 		{
 			base.OnPaint(e);
 			Graphics g = e.Graphics;
+			if (appearance.Empty.Options.UseBackColor && !appearance.Empty.BackColor.IsEmpty) g.Clear(appearance.Empty.BackColor);
 			int header = HeaderHeight;
 			ArrayList shown = ShownColumns();
 			if (header > 0)

@@ -13,6 +13,7 @@ using Microsoft.Win32;
 using CoDIA.Frameworks.DeviceApplicationModules.BasicBaseModules;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
+using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.ApplicationServices;
 using CoDIA.Infrastructure.AsynchronousExecution;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
@@ -265,6 +266,13 @@ namespace Host
         /// <summary>Initializes every port, connects its required services and activates it.</summary>
         public static void Start(XmlDocument config)
         {
+            // a port alias that a module opens at run time through its application server is connected
+            // like a required service: <Connect Port="module" Alias="alias" To="port" />
+            ApplicationServer.Default.PortResolver = (module, alias) =>
+            {
+                XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format("/Host/Connect[(@Port='{0}' or starts-with(@Port, '{0}/')) and @Alias='{1}']", module, alias));
+                return connect == null ? null : Find(connect.GetAttribute("To"));
+            };
             foreach (XmlElement setting in config.SelectNodes("/Host/Setting"))
             {
                 Find(setting.GetAttribute("Port")).ConfigData[setting.GetAttribute("Name")] = setting.GetAttribute("Value");

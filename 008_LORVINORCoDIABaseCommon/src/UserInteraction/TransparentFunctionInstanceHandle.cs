@@ -46,6 +46,12 @@ namespace LORVINOR.CoDIA.Base.Common.UserInteraction
             this._PrivateFunctionHandle = null;
         }
 
+        /// <summary>A handle of the function of the instance and request, without a private handle.</summary>
+        public TransparentFunctionInstanceHandle(string instance, int requestID, FunctionIdentifier funcID)
+            : this(instance, requestID, funcID, null)
+        {
+        }
+
         public TransparentFunctionInstanceHandle(string instance, int requestID, FunctionIdentifier funcID, PrivateFunctionHandle privateHandle)
         {
             this._CurrentRequestID = requestID;

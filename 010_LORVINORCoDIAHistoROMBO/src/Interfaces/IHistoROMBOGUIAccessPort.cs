@@ -1,14 +1,11 @@
 namespace LORVINOR.CoDIA.HistoROM.BO.Interfaces
 {
     using System;
-    using CoDIA.Services.Application.UserInteraction.ProgressInformationService;
+    using global::CoDIA.Services.Application.UserInteraction.ProgressInformationService;
     using LORVINOR.CoDIA.Base.BO.Common.UserInteraction;
     using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
     using LORVINOR.CoDIA.HistoROM.Common.Enumerations;
     using LORVINOR.CoDIA.Interface.Port;
-    using PrireLin.BaseLib.CALTEZO.DiagramBase.DataManagement;
-    using LORVINOR.PCSW.GUI.Services.Interfaces;
-    using OneClickPrint.Services;
 
 	/// <summary>
     /// The GUI Access Port for the Business Object Layeer of HistoROM.

@@ -1,8 +1,8 @@
 namespace LORVINOR.CoDIA.HistoROM.BO.Interfaces
 {
     using System.Collections;
-    using CoDIA.Infrastructure.AsynchronousExecution;
-    using CoDIA.Services.Application.DataAccess.DataAccessService;
+    using global::CoDIA.Infrastructure.AsynchronousExecution;
+    using global::CoDIA.Services.Application.DataAccess.DataAccessService;
     using LORVINOR.CoDIA.Base.BO.Common.UserInteraction;
     using LORVINOR.CoDIA.HistoROM.BO.Data.Processors;
     using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;

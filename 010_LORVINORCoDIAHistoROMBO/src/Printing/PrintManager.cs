@@ -36,7 +36,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing
         /// <param name="businessObject">The Business Logic Object.</param>
         public PrintManager(IBusinessLogicBase businessObject)
         {
-            CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: PrintManager");
+            global::CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: PrintManager");
             businessObjctItem = businessObject;
             printJobInformation = new PrintJobInformation();
         }
@@ -54,7 +54,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing
         /// <returns>An initialized print job</returns>
         protected override IPrintJobBase OnCreateJob(bool colored, bool landscape, params object[] parameter)
         {
-            CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OnCreateJob");
+            global::CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OnCreateJob");
             DbC.RequireParameterNotNull(this, parameter);
             // The first parameter picks the job; it is compared by reference with the resource
             // objects, not by text.

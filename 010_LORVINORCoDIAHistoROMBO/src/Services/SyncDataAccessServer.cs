@@ -1,19 +1,14 @@
 using System;
 using CoDIA.BasicDataTypes;
-using CoDIA.Infrastructure.DataTypes;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Services.Application.DataAccess;
-using CoDIA.Services.Application.DataAccess.Constants;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Implementation.Clients.Application.DataAccess.DataAccessService;
 using LORVINOR.CoDIA.BO.Common.Data.Access;
-using PrireLin.Services.DataModel;
-using CoDIA.Infrastructure.Annotations;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.AsynchronousExecution;
-using ZenbeFen.PrireLin.Services.Schema;
 using LORVINOR.CoDIA.HistoROM.BO.Interfaces;
 
 

@@ -14,6 +14,13 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Enumerations
     ActivCursor = 4,
     PositionDiagram = 5,
     PositionList = 6,
-    ClickedOnShape = 7
+    ClickedOnShape = 7,
+    Next = NextPosition,
+    Previous = PreviousPosition,
+    Visible = VisibleCursor,
+    Activate = ActivCursor,
+    Jump = PositionDiagram,
+    JumpToEntry = PositionList,
+    MarkerLabelSync = ClickedOnShape
   }
 }

@@ -15,6 +15,16 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Enumerations
     MaxY3 = 7,
     MaxY4 = 8,
     MinX = 9,
-    MaxX = 10
+    MaxX = 10,
+    ViewRangeMinY1 = MinY1,
+    ViewRangeMinY2 = MinY2,
+    ViewRangeMinY3 = MinY3,
+    ViewRangeMinY4 = MinY4,
+    ViewRangeMaxY1 = MaxY1,
+    ViewRangeMaxY2 = MaxY2,
+    ViewRangeMaxY3 = MaxY3,
+    ViewRangeMaxY4 = MaxY4,
+    ViewRangeMinX = MinX,
+    ViewRangeMaxX = MaxX
   }
 }

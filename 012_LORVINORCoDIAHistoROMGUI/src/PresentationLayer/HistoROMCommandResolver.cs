@@ -5,9 +5,8 @@ using LORVINOR.PCSW.ComponentLayer.Presentation;
 using LORVINOR.PCSW.ComponentLayer.Data.Arguments;
 using LORVINOR.PCSW.ComponentLayer;
 
-using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View.DiagramView;
-using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controller;
-using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View.DeviceEventListView;
+using static LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View.DiagramView;
+using static LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View.DeviceEventListView;
 
 
 

@@ -9,16 +9,8 @@
 
 	using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 
-	using LORVINOR.CoDIA.Base.GUI.PresentationLayer.Event;
-	using LORVINOR.CoDIA.Base.GUI.PresentationLayer.Manager;
-	using LORVINOR.CoDIA.Base.GUI.PresentationLayer.Tools;
-	using LORVINOR.CoDIA.Base.GUI.Properties;
-	using LORVINOR.CoDIA.HistoROM.Common.Definitions;
-	using LORVINOR.CoDIA.HistoROM.Common.Event;
 
 	using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls;
-	using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.EventViewer;
-	using LORVINOR.PCSW.PresentationLayer.GraphicUtilityBase.Tooltip.WinformControl;
 	using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls;
 	using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Dtm;
 
@@ -190,7 +182,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         this.tcHistoROM.TabIndex = 0;
         // The array order is the order in which the tabs appear, and it matches the TabIndex
         // values 1 to 4 set on the pages.
-        this.tcHistoROM.TabPages.AddRange (new EH.PCSW.DevXPress.XtraTab.XtraTabPage[] {
+        this.tcHistoROM.TabPages.AddRange (new DevExpress.XtraTab.XtraTabPage[] {
             this.tpEventlist,
             this.tpMeasuredValue,
             this.tpStatistics,
@@ -651,9 +643,9 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         this.cmbMessages.Size = new System.Drawing.Size(1016, 20);
         this.cmbMessages.TabIndex = 0;
         // The predefined Combo button gives the message box its drop-down arrow.
-        this.cmbMessages.Properties.Buttons.AddRange (new EH.PCSW.DevXPress.XtraEditors.Controls.EditorButton[] {
-            new EH.PCSW.DevXPress.XtraEditors.Controls.EditorButton (
-                EH.PCSW.DevXPress.Utils.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbMessages.Properties.Buttons.AddRange (new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton (
+                DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 
         //
         // gbVisibilityMeasuredValue
@@ -701,7 +693,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         this.filterMeasureList.TabIndex = 2;
         // Clicks on a row's state image and changes of a node's state go to two separate handlers.
         // The event list below has its own pair of handlers.
-        this.filterMeasureList.StateImageClick += new EH.PCSW.DevXPress.XtraTreeList.NodeClickEventHandler (this.OnMeasureStateImageClick);
+        this.filterMeasureList.StateImageClick += new DevExpress.XtraTreeList.NodeClickEventHandler (this.OnMeasureStateImageClick);
         this.filterMeasureList.StateNodeChanged += new LORVINOR.PCSW.Interface.WinFormBase.Controls.StateNodeChangeEventHandler (this.OnMeasureStateNodeChanged);
 
         //
@@ -745,7 +737,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         this.filterEventList.TabIndex = 4;
         // These are the event-list counterparts of the two measurement handlers, kept apart so
         // each filter list reports to its own methods.
-        this.filterEventList.StateImageClick += new EH.PCSW.DevXPress.XtraTreeList.NodeClickEventHandler (this.OnEventStateImageClick);
+        this.filterEventList.StateImageClick += new DevExpress.XtraTreeList.NodeClickEventHandler (this.OnEventStateImageClick);
         this.filterEventList.StateNodeChanged += new LORVINOR.PCSW.Interface.WinFormBase.Controls.StateNodeChangeEventHandler (this.OnEventStateNodeChanged);
 
         #region Statistics
@@ -826,7 +818,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtNumberValuesPerChannel
         //
-        this.txtNumberValuesPerChannel.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtNumberValuesPerChannel.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtNumberValuesPerChannel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtNumberValuesPerChannel.Location = new System.Drawing.Point(250, 25);
         this.txtNumberValuesPerChannel.Name = "txtNumberValuesPerChannel";
@@ -840,7 +832,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtLoggingInterval
         //
-        this.txtLoggingInterval.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtLoggingInterval.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtLoggingInterval.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtLoggingInterval.Location = new System.Drawing.Point(250, 55);
         this.txtLoggingInterval.Name = "txtLoggingInterval";
@@ -852,7 +844,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtTimeFirstValue
         //
-        this.txtTimeFirstValue.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtTimeFirstValue.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtTimeFirstValue.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtTimeFirstValue.Location = new System.Drawing.Point(250, 87);
         this.txtTimeFirstValue.Name = "txtTimeFirstValue";
@@ -864,7 +856,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtTimeLastValue
         //
-        this.txtTimeLastValue.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtTimeLastValue.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtTimeLastValue.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtTimeLastValue.Location = new System.Drawing.Point(250, 119);
         this.txtTimeLastValue.Name = "txtTimeLastValue";
@@ -978,7 +970,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtMeanValueChanel1
         //
-        this.txtMeanValueChanel1.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtMeanValueChanel1.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtMeanValueChanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         // Boxes are 20 px high while row captions and unit labels are 16 px high. The labels
         // therefore sit 2 px lower than their box, at 56 against 54, to line up with the box text.
@@ -992,7 +984,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtStandardDeviationChanel1
         //
-        this.txtStandardDeviationChanel1.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtStandardDeviationChanel1.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtStandardDeviationChanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtStandardDeviationChanel1.Location = new System.Drawing.Point(200, 86);
         this.txtStandardDeviationChanel1.Name = "txtStandardDeviationChanel1";
@@ -1004,7 +996,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtMinimumChanel1
         //
-        this.txtMinimumChanel1.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtMinimumChanel1.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtMinimumChanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMinimumChanel1.Location = new System.Drawing.Point(200, 118);
         this.txtMinimumChanel1.Name = "txtMinimumChanel1";
@@ -1016,7 +1008,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtMaximumChanel1
         //
-        this.txtMaximumChanel1.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtMaximumChanel1.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtMaximumChanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMaximumChanel1.Location = new System.Drawing.Point(200, 150);
         this.txtMaximumChanel1.Name = "txtMaximumChanel1";
@@ -1088,7 +1080,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMeanValueChanel2
         //
         this.txtMeanValueChanel2.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMeanValueChanel2.BackColor = System.Drawing.Color.FromArgb(
             ((int)(((byte)(247)))),
             ((int)(((byte)(245)))),
@@ -1105,7 +1097,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtStandardDeviationChanel2
         //
         this.txtStandardDeviationChanel2.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtStandardDeviationChanel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtStandardDeviationChanel2.Location = new System.Drawing.Point(376, 86);
         this.txtStandardDeviationChanel2.Name = "txtStandardDeviationChanel2";
@@ -1118,7 +1110,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMinimumChanel2
         //
         this.txtMinimumChanel2.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMinimumChanel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMinimumChanel2.Location = new System.Drawing.Point(376, 118);
         this.txtMinimumChanel2.Name = "txtMinimumChanel2";
@@ -1131,7 +1123,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMaximumChanel2
         //
         this.txtMaximumChanel2.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMaximumChanel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMaximumChanel2.Location = new System.Drawing.Point(376, 150);
         this.txtMaximumChanel2.Name = "txtMaximumChanel2";
@@ -1201,7 +1193,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMeanValueChanel3
         //
         this.txtMeanValueChanel3.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMeanValueChanel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMeanValueChanel3.Location = new System.Drawing.Point(552, 54);
         this.txtMeanValueChanel3.Name = "txtMeanValueChanel3";
@@ -1214,7 +1206,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtStandardDeviationChanel3
         //
         this.txtStandardDeviationChanel3.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtStandardDeviationChanel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtStandardDeviationChanel3.Location = new System.Drawing.Point(552, 86);
         this.txtStandardDeviationChanel3.Name = "txtStandardDeviationChanel3";
@@ -1227,7 +1219,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMinimumChanel3
         //
         this.txtMinimumChanel3.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMinimumChanel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMinimumChanel3.Location = new System.Drawing.Point(552, 118);
         this.txtMinimumChanel3.Name = "txtMinimumChanel3";
@@ -1240,7 +1232,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMaximumChanel3
         //
         this.txtMaximumChanel3.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMaximumChanel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMaximumChanel3.Location = new System.Drawing.Point(552, 150);
         this.txtMaximumChanel3.Name = "txtMaximumChanel3";
@@ -1310,7 +1302,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMeanValueChanel4
         //
         this.txtMeanValueChanel4.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMeanValueChanel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMeanValueChanel4.Location = new System.Drawing.Point(728, 54);
         this.txtMeanValueChanel4.Name = "txtMeanValueChanel4";
@@ -1323,7 +1315,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtStandardDeviationChanel4
         //
         this.txtStandardDeviationChanel4.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtStandardDeviationChanel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtStandardDeviationChanel4.Location = new System.Drawing.Point(728, 86);
         this.txtStandardDeviationChanel4.Name = "txtStandardDeviationChanel4";
@@ -1336,7 +1328,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMinimumChanel4
         //
         this.txtMinimumChanel4.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMinimumChanel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMinimumChanel4.Location = new System.Drawing.Point(728, 118);
         this.txtMinimumChanel4.Name = "txtMinimumChanel4";
@@ -1349,7 +1341,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         // txtMaximumChanel4
         //
         this.txtMaximumChanel4.HAlignment =
-            EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+            DevExpress.Utils.HorzAlignment.Far;
         this.txtMaximumChanel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtMaximumChanel4.Location = new System.Drawing.Point(728, 150);
         this.txtMaximumChanel4.Name = "txtMaximumChanel4";
@@ -1428,7 +1420,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtRangeChanel1
         //
-        this.txtRangeChanel1.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtRangeChanel1.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         // The range row at Y = 182 ends at 202, inside the 215 px height of the group. A further
         // row at the 32 px step would need the group height raised.
         this.txtRangeChanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
@@ -1451,7 +1443,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtRangeChanel2
         //
-        this.txtRangeChanel2.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtRangeChanel2.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtRangeChanel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtRangeChanel2.Location = new System.Drawing.Point(376, 182);
         this.txtRangeChanel2.Name = "txtRangeChanel2";
@@ -1472,7 +1464,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtRangeChanel3
         //
-        this.txtRangeChanel3.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtRangeChanel3.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtRangeChanel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtRangeChanel3.Location = new System.Drawing.Point(552, 182);
         this.txtRangeChanel3.Name = "txtRangeChanel3";
@@ -1493,7 +1485,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // txtRangeChanel4
         //
-        this.txtRangeChanel4.HAlignment = EH.PCSW.DevXPress.Utils.HorzAlignment.Far;
+        this.txtRangeChanel4.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.txtRangeChanel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
         this.txtRangeChanel4.Location = new System.Drawing.Point(728, 182);
         this.txtRangeChanel4.Name = "txtRangeChanel4";

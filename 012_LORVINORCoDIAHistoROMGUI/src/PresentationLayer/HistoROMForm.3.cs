@@ -11,19 +11,12 @@ using CoDIA.Extension.DataTypes;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.Diagram;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.EventList;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View;
-using LORVINOR.CoDIA.HistoROM.GUI.GUIMain.Language;
-using LORVINOR.CoDIA.HistoROM.Common.BasicTypes;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Cursors;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Scales;
 using CoDIA.Infrastructure.DesignByContract;
-using LORVINOR.CoDIA.HistoROM.GUI.GUIMain.ComponentFactory;
-using LORVINOR.CoDIA.Interface.Common.BasicTypes;
 
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.CoDIA.Interface.ServiceInterface.Communication;
-using LORVINOR.CoDIA.Interface.ServiceInterface.Communication.BasicStuff.Device.State;
-using LORVINOR.CoDIA.Interface.Common; 
 
 namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
 {
@@ -504,7 +497,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
 
             // Event list clicks and focus changes are sent to the form's handlers.
             deviceEventListControl.Click += new EventHandler(deviceEventListControl_Click);
-            deviceEventListControl.FocusedNodeChanged += new LANLAVAN.PCSW.DevXPress.XtraTreeList.FocusedNodeChangedEventHandler(deviceEventListControl_FocusedNodeChanged);
+            deviceEventListControl.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(deviceEventListControl_FocusedNodeChanged);
         }
         /// <summary>
         /// Called when [scalestripe mouse wheel].

@@ -7,15 +7,11 @@ using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.I
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
-using LANLAVAN.PCSW.DevXPress.XtraTreeList;
-using LANLAVAN.PCSW.DevXPress.XtraTreeList.Nodes;
-using LORVINOR.CoDIA.Base.GUI.PresentationLayer;
-using LORVINOR.CoDIA.HistoROM.GUI.Data;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.Diagram;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.EventList;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View;
-using LORVINOR.PCSW.Interface.Common.Data;
-using LORVINOR.PCSW.Interface.Common.Presentation;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.PresentationLayer.Layout;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls;
@@ -24,9 +20,6 @@ using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
 
 using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 using LORVINOR.PCSW.Interface.WinFormBase.View;
-using LORVINOR.PCSW.Interface.Framework.ViewContent;
-using LORVINOR.CoDIA.HistoROM.Common.Interface.Data;
-using LORVINOR.CoDIA.HistoROM.GUI.Properties;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Cursors;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Scales;
 using LORVINOR.CoDIA.HistoROM.Common.Data;

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.CoDIA.HistoROM.Common.Util;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.Diagram;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.EventList;

@@ -3,14 +3,11 @@ using System.Reflection;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
-using LORVINOR.CoDIA.HistoROM.Common.Definitions.KeySet;
 using LORVINOR.PCSW.ComponentLayer;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.PresentationLayer;
-using LORVINOR.PCSW.PresentationLayer.Exchange;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls;
-using LORVINOR.PCSW.PresentationLayer.WinFormBase.Exchange.EventArgs;
-using DevXPress = EH.PCSW.DevXPress;
+using DevXPress = DevExpress;
 
 namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
 {

@@ -307,6 +307,14 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 						}
 						Log.Trace(NameSpace, sb.ToString());
 						break;
+					case LogType.Debug:
+						foreach (object o in parameter)
+						{
+							sb.Append(Environment.NewLine);
+							sb.Append(o.ToString());
+						}
+						Log.Debug(NameSpace, sb.ToString());
+						break;
 					case LogType.Error:
 						foreach (object o in parameter)
 						{

@@ -7,6 +7,7 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 	{
 		Info	= 0,
 		Trace	= 1,
-		Error	= 2
+		Error	= 2,
+		Debug	= 3
 	}
 }

@@ -44,6 +44,11 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 			_PrivateFunctionHandle = null;
 		}
 
+		public TransparentFunctionInstanceHandle(string instance, int requestID, FunctionIdentifier funcID)
+			: this(instance, requestID, funcID, null)
+		{
+		}
+
 		public TransparentFunctionInstanceHandle(string instance, int requestID, FunctionIdentifier funcID, PrivateFunctionHandle privateHandle)
 		{
 			_CurrentRequestID = requestID;

@@ -24,7 +24,14 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			CannotInsertBeforeFirstPoint,
 			PointsTooCloseToInsert,
 			CannotDeleteFirstPoint,
-			DeleteMustLeaveTwoPointsAtLeast
+			DeleteMustLeaveTwoPointsAtLeast,
+
+			// Names the envelope curve view uses for the incidents above.
+			MAX_POINT_COUNT_REACHED = MaxPointCountReached,
+			INSERT_AT_FIRST = CannotInsertBeforeFirstPoint,
+			TOO_CLOSE_INSERT = PointsTooCloseToInsert,
+			DELETE_AT_FIRST = CannotDeleteFirstPoint,
+			RECORDING_NOT_POSSIBLE_AT_MIN_COUNT = DeleteMustLeaveTwoPointsAtLeast
 		}
 
 		public delegate void IncidentOccuredHandler(MapVectorEditor editor, Incident incident);

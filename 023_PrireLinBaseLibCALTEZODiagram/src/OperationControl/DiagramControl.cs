@@ -519,6 +519,12 @@ public virtual void AddCursor(string uniqueId, uint orderKey, string curveId) {
 	AddCursor(uniqueId, orderKey, false, PointF.Empty, curveId);
 }
 /// <summary>
+/// Adds a new curve cursor bound to no curve (see <see cref="AddCursor(string, uint, string)"/>).
+/// </summary>
+public void AddCursor(string uniqueId, uint orderKey) {
+	AddCursor(uniqueId, orderKey, string.Empty);
+}
+/// <summary>
 /// Adds a new curve cursor at a specific position to the diagram control. The
 /// cursor is visible.
 /// </summary>

@@ -84,6 +84,13 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
     /// cross with vertical white lines
     /// </summary>
     PunchedCross
+      ,
+    /// <summary>
+    /// symbols of the envelope curve descriptions and printouts (drawn as a dot unless a
+    /// drawing of their own exists)
+    /// </summary>
+    SolidCircle, HollowCircle, SolidSquare, SolidTriangleUp, SolidTriangleDown, HollowSquare,
+    HollowTriangleDown, HollowTriangleUp, HorizontalCrossLine, SimpleCross, SimpleWindowCross
   };
 
 }//namespace

@@ -60,6 +60,24 @@ namespace PrireLin.BaseLib.GUI.Presentation
 			}
 		}
 
+		/// <summary>
+		/// The button of this command in its container control: the control named command +
+		/// "Button" (e.g. "simpleNoticeButton" for "simpleNotice"), or null.
+		/// </summary>
+		public DevExpress.XtraEditors.SimpleButton Button
+		{
+			get
+			{
+				Control container = _Container as Control;
+				if (container == null || _Name == null)
+				{
+					return null;
+				}
+				Control[] found = container.Controls.Find(_Name + "Button", true);
+				return found.Length > 0 ? found[0] as DevExpress.XtraEditors.SimpleButton : null;
+			}
+		}
+
 		public void Update()
 		{
 			if (_UpdateMethod != null && _Target != null)

@@ -130,8 +130,24 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
 
 		public IDataAccessServer GetDataAccessService(string portAlias)
 		{
+			if (!_Released && portAlias != null && _StoredDataAccessServices.ContainsKey(portAlias))
+			{
+				return (IDataAccessServer)_StoredDataAccessServices[portAlias];
+			}
 			return GetServer(portAlias, typeof(IDataAccessServer)) as IDataAccessServer;
 		}
+
+		/// <summary>
+		/// Keeps the data access server a derived manager took for an (optional) port alias;
+		/// <see cref="GetDataAccessService(string)"/> returns it for that alias from then on.
+		/// </summary>
+		protected void StoreDataAccessService(string portAlias, IDataAccessServer server)
+		{
+			DbC.RequireParameterNotNull(this, portAlias);
+			_StoredDataAccessServices[portAlias] = server;
+		}
+
+		private readonly System.Collections.Hashtable _StoredDataAccessServices = new System.Collections.Hashtable();
 
 		public IBaseSubscriptionServer GetBaseSubscriptionService()
 		{

@@ -74,6 +74,11 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
 			get { return ControlPort != null && ControlPort.IsCommunicationEnabled; }
 		}
 
+		public bool IsTransmittable
+		{
+			get { return IsOnline && IsCommunicationEnabled; }
+		}
+
 		public bool IsLockedDataset
 		{
 			get { return ControlPort != null && ControlPort.IsLockedDataset; }

@@ -11,7 +11,11 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces
 		None,
 		Both,
 		XDirection,
-		YDirection
+		YDirection,
+
+		XY = Both,
+		X = XDirection,
+		Y = YDirection
 	}
 
 	public delegate void ZoomRectEventHandler(bool started, ZoomDirection directionExceeded);

@@ -24,6 +24,8 @@ namespace PrireLin.DataTypes.Enumerations
 		/// <summary>Transaction id the device's server gives an end of transfer (argument "TransactionIdServerTransactionId").</summary>
 		ServerTransactionId,
 		/// <summary>Transaction id of the close-port frame of the HistoROM event read (argument "TransactionIdClosePortTransacNo").</summary>
-		ClosePortTransacNo
+		ClosePortTransacNo,
+		// The diagnostic curve read.
+		ReadDiagCurve
 	}
 }

@@ -8,9 +8,33 @@ namespace PrireLin.DataTypes.Implementations
 	[Serializable]
 	public class CaTankTracePointSet : ICloneable
 	{
+		protected System.Collections.ArrayList _Points = new System.Collections.ArrayList();
+
+		/// <summary>Number of points.</summary>
+		public int Count
+		{
+			get { return _Points.Count; }
+		}
+
+		/// <summary>Appends a point (x: position, y: amplitude).</summary>
+		public void AddPoint(float x, float y)
+		{
+			_Points.Add(new System.Drawing.PointF(x, y));
+		}
+
+		/// <summary>The point at <paramref name="index"/>.</summary>
+		public void GetPoint(int index, out float x, out float y)
+		{
+			System.Drawing.PointF point = (System.Drawing.PointF)_Points[index];
+			x = point.X;
+			y = point.Y;
+		}
+
 		public virtual object Clone()
 		{
-			return MemberwiseClone();
+			CaTankTracePointSet clone = (CaTankTracePointSet)MemberwiseClone();
+			clone._Points = new System.Collections.ArrayList(_Points);
+			return clone;
 		}
 	}
 

@@ -1,5 +1,4 @@
 using System.Collections;
-using CoDIA.Infrastructure.Collections;
 using CoDIA.Infrastructure.DesignByContract;
 using DorsaLix.Calculation.Common;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.Infrastructure.Logging.Entries;
 using DorsaLix.Calculation.Common;
 
 namespace DorsaLix.BO.Calculation

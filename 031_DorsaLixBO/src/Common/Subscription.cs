@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.BasicDataTypes;
-using CoDIA.Infrastructure.Application.InformationManagement;
 using CoDIA.Services.Application.DataAccess;
 using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
 using CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscriptionService;
@@ -197,7 +196,7 @@ namespace DorsaLix.BO.Common {
 				case ClientReferenceUnit:
 					DbC.Assert(this, item.Value != null, "Published unit is null");
 					DbC.Assert(this, item.Value is LocalizedStringValue, "Invalid type " + item.Value.GetType() + " for published unit value");
-					unit = (item.Value as LocalizedStringValue).Value.DefaultText;
+					unit = (item.Value as LocalizedStringValue).Value;
 					break;
 				
 				default:

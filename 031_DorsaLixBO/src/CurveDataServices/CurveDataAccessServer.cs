@@ -6,6 +6,7 @@ using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Services;
+using CoDIA.Services.Application.DataAccess;
 using CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Implementation;
 using EHEnvelopeCurve.DataExchange.Interfaces;
@@ -573,7 +574,7 @@ namespace DorsaLix.BO.CurveDataServices
 
 				// Loop over all persistence requests of the curve data request item that
 				// we got back from the process record table service call
-				foreach (var curveDataRequestItem in curveDataRequest.Items)
+				foreach (CurveDataRequestItem curveDataRequestItem in curveDataRequest.Items)
 				{
 					// For all curve data request items that already contain an error there
 					// is no need to query the process record table service since the
@@ -973,7 +974,7 @@ namespace DorsaLix.BO.CurveDataServices
 
 				// Loop over all persistence requests of the curve data request item that
 				// we got back from the process record table service call
-				foreach (var curveDataRequestItem in curveDataRequest.Items)
+				foreach (CurveDataRequestItem curveDataRequestItem in curveDataRequest.Items)
 				{
 					// For all curve data request items that already contain an error there
 					// is no need to query the process record table service since the
@@ -1250,7 +1251,7 @@ namespace DorsaLix.BO.CurveDataServices
 			// response. The first error found stops the scan and becomes the error for the whole
 			// request. Example: items [ok, pending, ok] return at the second item; items [ok,
 			// failed, failed] report only the first failure.
-			foreach (var item in request.Items)
+			foreach (CurveDataRequestItem item in request.Items)
 			{
 				if (!item.IsComplete)
 				{

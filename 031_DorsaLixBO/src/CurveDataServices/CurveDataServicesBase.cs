@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using RenvoNix.DataExchange.Interfaces;
+using EHEnvelopeCurve.DataExchange.Interfaces;
 using PrireLin.DataTypes.EC.Implementations;
 
 namespace DorsaLix.BO.CurveDataServices
@@ -12,7 +12,6 @@ namespace DorsaLix.BO.CurveDataServices
   public delegate void ServerPopulateFinishedHandler( Guid invokeId, Exception error );
   public delegate void ServerUpdateSeqFinishedHandler( Guid invokeId, uint number, Exception error );
   public delegate void ServerUpdateSpecialFinishedHandler( Guid invokeId, string specialId, Exception error );
-  public delegate void ServerAppendSeqFinishedHandler( Guid invokeId, uint number, Exception error );
   public delegate void ServerSeqProvidedHandler( Guid invokeId, uint number, Exception error, BoRecord record );
   public delegate void ServerSpecialProvidedHandler( Guid invokeId, string specialId, Exception error, BoRecord record );
   public delegate void ServerExtractFinishedHandler( Guid invokeId, bool canceled, Exception error );

@@ -2,14 +2,11 @@ using System;
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
-using LORVINOR.CoDIA.EC.EnvelopeCurve;
 using PrireLin;
 using PrireLin.DataTypes;
 using PrireLin.DataTypes.EC.Enumerations;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
-using PrireLin.GBO;
-using DorsaLix.BO.Interfaces;
 using DorsaLix.BO.Common;
 
 namespace DorsaLix.BO.CurveDataServices

@@ -9,9 +9,6 @@ using PrireLin.DataTypes;
 using PrireLin.DataTypes.EC.Enumerations;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
-using PrireLin.GBO;
-using LORVINOR.CoDIA.EC.EnvelopeCurve;
-using DorsaLix.BO.Interfaces;
 using DorsaLix.BO.Common;
 
 namespace DorsaLix.BO.CurveDataServices

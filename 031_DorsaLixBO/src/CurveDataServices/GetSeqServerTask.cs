@@ -3,7 +3,6 @@ using System.Collections;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
 using EHEnvelopeCurve.DataExchange.Interfaces;
-using LORVINOR.CoDIA.EC.EnvelopeCurve;
 using PrireLin;
 using PrireLin.DataTypes;
 using PrireLin.DataTypes.EC.Enumerations;

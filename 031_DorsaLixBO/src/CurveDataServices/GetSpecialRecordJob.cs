@@ -4,10 +4,8 @@ using System.Collections;
 using CoDIA.BasicDataTypes;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.Infrastructure.Persistence.CachedData;
 
 using PrireLin;
-using PrireLin.DataTypes.EC.Common;
 using PrireLin.DataTypes.EC.Implementations;
 
 using DorsaLix.BO.Common;

@@ -11,7 +11,7 @@ using PrireLin.DataTypes.EC.Implementations;
 using EHEnvelopeCurve.DataExchange.Interfaces;
 
 using DorsaLix.Calculation;
-using DorsaLix.Calculation.Interfaces;
+using Trace = PrireLin.Trace;
 
 namespace DorsaLix.BO.CurveDataServices
 {

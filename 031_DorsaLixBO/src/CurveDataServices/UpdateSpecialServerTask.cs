@@ -7,7 +7,7 @@ using CoDIA.Infrastructure.DesignByContract;
 using PrireLin.DataTypes.EC.Interfaces;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Enumerations;
-using PrireLin.DataTypes.EC.Results;
+using Trace = PrireLin.Trace;
 
 using EHEnvelopeCurve.DataExchange.Interfaces;
 

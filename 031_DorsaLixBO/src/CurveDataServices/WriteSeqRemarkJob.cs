@@ -2,18 +2,13 @@ using System;
 
 using CoDIA.Infrastructure.Logging;
 using EHEnvelopeCurve.DataExchange.Interfaces;
-using PrireLin.DataTypes.PC.Enumerations;
-using PFDataTypes.BO.Log;
-using CoDIA.DataTypes;
 
 using LORVINOR.CoDIA.BO.Common;
 
-using CoDIA.PersistenceObjects;
 
 using PrireLin;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
-using PrireLin.DataTypes.EC.Transfer.PropertyObjects;
 
 namespace DorsaLix.BO.CurveDataServices
 {

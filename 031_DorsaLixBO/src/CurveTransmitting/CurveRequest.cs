@@ -7,8 +7,6 @@ using PrireLin.DataTypes.EC;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Enumerations;
 
-using CoDIA.Services.EHTransmission;
-using CoDIA.Services.EHTransmission.Local;
 
 using CoDIA.Infrastructure.Logging;
 

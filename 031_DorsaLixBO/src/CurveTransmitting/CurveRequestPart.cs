@@ -4,8 +4,6 @@ using PrireLin.DataTypes.EC;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Enumerations;
 using System;
-using CoDIA.Services.EHTransmission;
-using CoDIA.Services.EHTransmission.Local;
 
 using CoDIA.Infrastructure.Logging;
 

@@ -1,14 +1,9 @@
 #region Using directives
 
 using CoDIA.Infrastructure;
-using CoDIA.Infrastructure.CodingTechniques;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Infrastructure.CodingTechniques.Implementations.HashTablePopulator;
-using CoDIA.Infrastructure.CodingTechniques.Implementations.DomainPopulator;
-using CoDIA.Infrastructure.Environment;
 using CoDIA.BasicDataTypes;
-using CoDIA.BasicDataTypes.Implementations;
 
 using PrireLin.DataTypes;
 using PrireLin.DataTypes.Implementations;

@@ -2,14 +2,11 @@
 
 using System.Collections;
 using CoDIA.Infrastructure;
-using CoDIA.Infrastructure.CodingTechniques;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
-using CoDIA.Infrastructure.Interfaces;
 using PrireLin.DataTypes;
 using CoDIA.Frameworks;
 using CoDIA.Frameworks.BasicDataObjects;
-using CoDIA.Frameworks.BasicDataObjects.Interfaces;
 using PrireLin.DataTypes.Implementations;
 using PrireLin.DataTypes.EC;
 using PrireLin.DataTypes.EC.Implementations;

@@ -16,15 +16,11 @@ using PrireLin.DataTypes.Helper;
 using DorsaLix.BO.DescriptionServices;
 using DorsaLix.BO.Calculation;
 using LORVINOR.CoDIA.OCPBase;
-using DorsaLix.BO.CurveTransmitting.Codecs;
-using CoDIA.Base.Interfaces.Types;
-using CoDIA.Base.Interfaces;
 
 using static PrireLin.Trace;
 using Trace = PrireLin.Trace;
 using TankTraceSet = PrireLin.DataTypes.EC.Implementations.BoTankTraceSet;
 using TankTrace = PrireLin.DataTypes.EC.Implementations.BoTankTrace;
-using TraceTargets = PrireLin.DataTypes.EC.Implementations.BoTankTraceTargetSet;
 
 namespace DorsaLix.BO.CurveTransmitting {
    /// <summary>
@@ -668,7 +664,7 @@ namespace DorsaLix.BO.CurveTransmitting {
       protected virtual CaBinaryTransferPropertySet BuildReadTankTracePointsPropertySet(CurveReadJob job) {
 
          var transmittableDesc = _DescriptionModel.Root.CurveSet.DynamicAlgorithms.TankTracePoints.Transmittable;
-         CaBinaryTransferPropertySet propertySet = new CaBinaryTransferPropertySet(CaTransactionIdTag.getTankTraces);
+         CaBinaryTransferPropertySet propertySet = new CaBinaryTransferPropertySet(CaTransactionIdTag.ReadTankTraces);
          propertySet.Version = transmittableDesc.Version;
          propertySet.ReadOrderKey = transmittableDesc.ReadOrderKey;
          propertySet.XUnit = METER_UNIT_CODE;
@@ -989,7 +985,7 @@ namespace DorsaLix.BO.CurveTransmitting {
                   throw new CoDIAException("Null result in binary transfer response.");
                }
                switch (result.TransactionIdTag) {
-                  case CaTransactionIdTag.getMeasurementSM:
+                  case CaTransactionIdTag.ReadSMData:
                      // The error doc result arrives under the getMeasurementSM tag, so the result
                      // type decides; a result of any other type under this tag is skipped without
                      // a log entry.
@@ -1004,19 +1000,19 @@ namespace DorsaLix.BO.CurveTransmitting {
                         errorDoc = ExtractErrorDoc(result);
                      }
                      break;
-                  case CaTransactionIdTag.getMeasurementMV:
+                  case CaTransactionIdTag.ReadMapVector:
                      fwCurveData = ExtractReadMapVector(result, out curveDesc);
                      fwCurves.Add(curveDesc.UniqueId, fwCurveData);
                      break;
-                  case CaTransactionIdTag.getDiagnoseCurve:
+                  case CaTransactionIdTag.ReadDiagCurve:
                      fwCurveData = ExtractReadDiagCurve(result, out curveDesc);
                      fwCurves.Add(curveDesc.UniqueId, fwCurveData);
                      break;
-                  case CaTransactionIdTag.getMeasurementReferenceCurveSegment:
+                  case CaTransactionIdTag.ReadRefCurve:
                      fwCurveData = ExtractReadRefCurve(result, out curveDesc);
                      fwCurves.Add(curveDesc.UniqueId, fwCurveData);
                      break;
-                  case CaTransactionIdTag.getTankTraces:
+                  case CaTransactionIdTag.ReadTankTraces:
                      tankTraces = ExtractReadTankTraces(result);
                      break;
                   default:
@@ -1262,7 +1258,7 @@ namespace DorsaLix.BO.CurveTransmitting {
          CurveDesc curveDesc;
          foreach (CaBinaryTransferResultData result in responseData) {
             switch (result.TransactionIdTag) {
-               case CaTransactionIdTag.getMeasurementMV:
+               case CaTransactionIdTag.ReadMapVector:
                   error = ExtractMapVectorWriteError(result, out curveDesc);
                   break;
                default:

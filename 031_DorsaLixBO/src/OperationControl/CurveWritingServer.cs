@@ -345,7 +345,7 @@ namespace DorsaLix.BO.OperationControl
                 // Transfer progress is only answered while a special write sequence is running; an
                 // inactive reader or a sequence of another mode is reported to the client as an
                 // error.
-                if ((_CurveReader.SequenceState == CurveReaderState.Inactive) ||
+                if ((_CurveReader.SequenceState == CurveSequenceState.Inactive) ||
                     (_CurveReader.SequenceMode != CurveSequenceMode.OneShotSpecialWrite))
                 {
                     Log.Error(this, "Not writing");

@@ -1,5 +1,4 @@
 using System;
-using RenvoNix.DataExchange.Interfaces;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.BaseLib.CALTEZO.UserInteraction;
 
@@ -14,6 +13,7 @@ namespace DorsaLix.BO.OperationControl
     CyclicSeqRead,        // read loop sequences until it is stopped (x times waittime, read, process)
     OneShotSpecialRead,   // read an special curve
     OneShotSpecialWrite,  // write an special curve to the device
+    NotSet,               // no sequence has run yet
   }
 
   /// <summary>
@@ -26,6 +26,7 @@ namespace DorsaLix.BO.OperationControl
     Retrieving,           // retrieving sequence - sequence is executed
     Transmitting,         // transmitting sequence - sequence is executed
     Terminating,          // terminating sequence - sequence is terminating
+    NotSet,               // no sequence state known yet
   }
 
   public enum CurveReadingStrategyState

@@ -5,7 +5,6 @@ using CoDIA.BasicDataTypes;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
-using OneClickPrint.Services.TraceServices;
 using PrireLin.DataTypes.EC.Enumerations;
 using PrireLin.DataTypes.EC.Implementations;
 using DorsaLix.BO.Common;

@@ -129,7 +129,7 @@ namespace DorsaLix.BO.OperationControl
 					// out of the list.
 					if (curveDesc.Transmitable != null && !curveDesc.SpecialReading)
 					{
-						BoReadSettingsCurve readSettingsCurve;
+						BoReadSettingsCurve readSettingsCurve = new BoReadSettingsCurve();
 						readSettingsCurve._CurveId = curveDesc.UniqueId;
 						readSettingsCurve._Selected = curveDesc.ReadByDefault;
 

@@ -9,7 +9,7 @@ using DorsaLix.BO.Printing.Helper;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Localization;
-using Localization = ZenbeFen.Components.CoDIABased.EH.EHEnvelopeCurve.Localization;
+using Localization = DorsaLix.BO.Localization;
 
 using Description = DorsaLix.BO.DescriptionServices;
 

@@ -5,7 +5,6 @@ using LORVINOR.CoDIA.OCPBase.Printing;
 
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.CoDIA.OCPBase.Printing.View;
 
 namespace DorsaLix.BO.Printing
 {

@@ -1,10 +1,11 @@
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
+using OneClickPrintCatalogService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
 
 using LORVINOR.CoDIA.OCPBase.Printing;
-using Localization = ZenbeFen.Components.CoDIABased.EH.EHEnvelopeCurve.Localization;
+using Localization = DorsaLix.BO.Localization;
 
 namespace DorsaLix.BO.Printing
 {

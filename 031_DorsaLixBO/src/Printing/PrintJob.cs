@@ -415,7 +415,7 @@ namespace DorsaLix.BO.Printing
 
          // get logic services
 
-         var resourceManager = this.businessLogic.ResourceManager;
+         var resourceManager = ((BusinessObject)this.businessLogic).ResourceManager;
 
          // initialize page state
 
@@ -496,7 +496,7 @@ namespace DorsaLix.BO.Printing
 
          // get logic services
 
-         var resourceManager = this.businessLogic.ResourceManager;
+         var resourceManager = ((BusinessObject)this.businessLogic).ResourceManager;
 
          // initialize page state
 
@@ -677,7 +677,7 @@ namespace DorsaLix.BO.Printing
 
          // WORKAROUND
 
-         if (curveReaderClientManager.SequenceState == SequenceState.NotSet)
+         if (curveReaderClientManager.SequenceState == CurveSequenceState.NotSet)
          {
             if (curveReaderClientManager.ReadingAvailable)
             {
@@ -774,7 +774,7 @@ namespace DorsaLix.BO.Printing
 
          // WORKAROUND
 
-         if (curveReaderClientManager.SequenceState == SequenceState.NotSet)
+         if (curveReaderClientManager.SequenceState == CurveSequenceState.NotSet)
          {
             oneShotStart = true;
          }
@@ -1385,7 +1385,7 @@ namespace DorsaLix.BO.Printing
          // table is complete, which ends the print.
          if (_RenderState == RenderState.None)
          {
-            string documentTitle = this.businessLogic.ResourceManager.GetString(Localization.Printing.Printout.Title);
+            string documentTitle = ((BusinessObject)this.businessLogic).ResourceManager.GetString(Localization.Printing.Printout.Title);
 
             PrintTitle(context, documentTitle);
 
@@ -1753,7 +1753,7 @@ namespace DorsaLix.BO.Printing
             markerInfo.Color = markerDesc.Color;
             markerInfo.Label = label;
             markerInfo.SymbolShape = markerDesc.Symbol.Shape;
-            markerInfo.Type = markerDesc.Kind;
+            markerInfo.Type = (MarkerType)markerDesc.Kind;
             markerInfo.DisplayValue = markerDesc.DisplayValue;
             markerInfo.DisplayOppositeEdge = markerDesc.DisplayOppositeEdge;
             markerInfo.ToolTipText = markerDesc.Description;
@@ -1778,7 +1778,7 @@ namespace DorsaLix.BO.Printing
                targetInfos[targetIndex].Color	= targetDesc.Color;
                targetInfos[targetIndex].Label = targetDesc.Label;
                targetInfos[targetIndex].SymbolShape = targetDesc.Symbol.Shape;
-               targetInfos[targetIndex].Kind = targetDesc.Kind;
+               targetInfos[targetIndex].Kind = (TargetKind)targetDesc.Kind;
                targetInfos[targetIndex].DisplayValue = false;
                targetInfos[targetIndex].ToolTipText = targetDesc.Description;
             }

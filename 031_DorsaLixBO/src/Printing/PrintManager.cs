@@ -1,7 +1,6 @@
 using System.Collections;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Localization;
-using CoDIA.Infrastructure.Debugging;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 using LORVINOR.CoDIA.OCPBase.Printing;
 using DorsaLix.BO.DescriptionServices;

@@ -1,7 +1,7 @@
 using System;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Enumerations;
-using RenvoNix.DataExchange.Interfaces;
+using EHEnvelopeCurve.DataExchange.Interfaces;
 using LORVINOR.CoDIA.OCPBase.Printing;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 using System.Collections;

@@ -1,4 +1,3 @@
-using CoDIA.Services.Application.AsynchronousExecutionServices;
 using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.DesignByContract;

@@ -6,9 +6,7 @@ using System.Drawing;
 using DevExpress.XtraBars;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.BasicDataTypes.ResultTypes;
 using CoDIA.Extension.EDDDataTypes;
-using CoDIA.Extension.EDDDataTypes.AttributeDataTypes;
 
 
 // CoDIA Extension components
@@ -17,7 +15,6 @@ using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.I
 using PrireLin.BaseLib.GUI;
 using PrireLin.BaseLib.GUI.Forms;
 using PrireLin.BaseLib.GUI.Interfaces;
-using PrireLin.BaseLib.GUI.Interfaces.Dialogs;
 using PrireLin.BaseLib.GUI.Presentation.Interfaces;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
 using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces;
@@ -30,7 +27,6 @@ using PrireLin.BaseLib.CALTEZO;
 using PrireLin.DataTypes.EC.Implementations;
 
 using DorsaLix.GUI;
-using DorsaLix.GUI.EnvelopeCurveResources;
 using DorsaLix.GUI.PresentationModel.Interfaces;
 using DorsaLix.GUI.Presentation.Interfaces;
 
@@ -298,6 +294,8 @@ namespace DorsaLix.GUI.Presentation
             // 
             this.Name = "EnvelopeCurveFormLabeling";
         }
+
+        private Controls.CurveDisplayExtension envelopeCurveDisplay;
 
         protected override void OnUpdateUI( object sender, PrireLin.BaseLib.GUI.Core.Interfaces.UpdateEventArgsBase args )
         {

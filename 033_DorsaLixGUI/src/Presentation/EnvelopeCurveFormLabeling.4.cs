@@ -3,37 +3,18 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using PrireLin.BaseLib.GUI.CompositeControls.StatusBar;
-using PrireLin.BaseLib.GUI.CompositeControls.StatusBar.Interfaces;
-using PrireLin.BaseLib.GUI.Data.Support;
-using PrireLin.BaseLib.GUI.Editor.PropertyEditors.Forms;
 using PrireLin.BaseLib.GUI.Forms;
 using PrireLin.BaseLib.GUI.Presentation;
 using PrireLin.BaseLib.GUI.Presentation.Interfaces;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
-using PrireLin.BaseLib.GUI.Serialiser.Interfaces;
-using PrireLin.BaseLib.GUI.UtilityControl.PropertyPanel;
-using PrireLin.BaseLib.GUI.UtilityControl.PropertyPanel.Interfaces;
 using PrireLin.DataTypes.EC.Implementations;
-using PrireLin.ResultTypes.EC;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.EDDDataTypes;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Infrastructure.Exceptions;
-using DorsaLix.BaseLib.GUI.Presentation;
-using DorsaLix.BaseLib.Resources;
-using DorsaLix.GUI.Resources.StringResources;
 using DorsaLix.GUI.PresentationModel.Interfaces;
 using DorsaLix.GUI.Presentation.Controls;
-using DorsaLix.GUI.Presentation.Controls.Dialogs;
-using DorsaLix.GUI.Presentation.Controls.Dialogs.CommandHandler;
 using DorsaLix.GUI.Presentation.Interfaces;
-using DorsaLix.GUI.Presentation.Visualization.Figures;
-using DorsaLix.Properties;
-using CoDIA.Frameworks.DeviceApplicationModules.Generic.MeasIds.Interfaces;
-using DorsaLix.GUI.Services.DialogUsingServices;
-using DorsaLix.GUI.Presentation.Interfaces.CurveExport;
-using DorsaLix.GUI.Data.References;
 
 namespace DorsaLix.GUI.Presentation
 {

@@ -9,15 +9,11 @@ namespace DorsaLix.GUI.Presentation
 	#endregion
 
 	#region Codia using directives
-	using CoDIA.Infrastructure.EventTracing;
 	using CoDIA.Infrastructure.Exceptions;
 	using CoDIA.Services.Application.UserInteraction.MessagingService;
-	using CoDIA.Infrastructure.Messaging;
 	using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
 	using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
-	using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Enum;
 	using CoDIA.BasicDataTypes;
-	using CoDIA.Services.Application.Services.ResourceService;
 	using CoDIA.Services;
 	#endregion
 
@@ -27,24 +23,15 @@ namespace DorsaLix.GUI.Presentation
 	using PrireLin.BaseLib.GUI.Forms;
 	using PrireLin.BaseLib.GUI.Helper;
 	using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
-	using PrireLin.BaseLib.GUI.Plugs.Interfaces;
 	using PrireLin.BaseLib.CALTEZO.Diagram.Common;
-	using PrireLin.BaseLib.CALTEZO.Diagram.Core.GraphicObjects;
-	using PrireLin.BaseLib.CALTEZO.Diagram.Persistence;
 	using PrireLin.BaseLib.CALTEZO.Diagram.OperationControl;
 	using PrireLin.BaseLib.GUI.Presentation;
-	using PrireLin.BaseLib.GUI.Presentation.Commands;
-	using PrireLin.BaseLib.GUI.ProcessCenter.Interfaces;
-	using PrireLin.BaseLib.GUI.ProcessCenter;
 	using PrireLin.BaseLib.GUI.CompositeControls.DataLayer;
 	using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces;
-	using PrireLin.BaseLib.GUI.CompositeControls.InfrastructureLayer.Interfaces;
 	using PrireLin.DataTypes.EC;
 	using PrireLin.DataTypes.EC.Interfaces;
 	using PrireLin.DataTypes.EC.Implementations;
-	using PrireLin.BaseLib.CALTEZO.DataTypes.Interfaces;
 	using PrireLin.DataTypes.EC.Enumerations;
-	using PrireLin.Services.Data;
 
 	using DorsaLix.GUI.Core;
 	using DorsaLix.GUI.Core.Interfaces;
@@ -53,21 +40,11 @@ namespace DorsaLix.GUI.Presentation
 	using DorsaLix.GUI.Presentation.Controls;
 	using DorsaLix.GUI.Presentation.Interfaces;
 	using DorsaLix.GUI;
-	using PrireLin.BaseLib.GUI.CompositeControls.InfrastructureLayer;
-	using PrireLin.BaseLib.GUI.CompositeControls.InfrastructureLayer.PresenterCore.Interfaces;
 	using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer;
-	using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces.EventArgs;
-	using PrireLin.BaseLib.GUI.CompositeControls.DataLayer.Interfaces;
-	using PrireLin.BaseLib.GUI.CompositeControls.GraphicObjects;
-	using PrireLin.BaseLib.GUI.CompositeControls.GraphicObjects.Enumerations;
-	using PrireLin.BaseLib.GUI.CompositeControls.GraphicObjects.Interfaces;
-	using PrireLin.BaseLib.GUI.CompositeControls.GraphicObjects.InfrastructureLayer;
-	using PrireLin.BaseLib.GUI.CompositeControls.GraphicObjects.GUIDataObjects.Interfaces;
 	using PrireLin.BaseLib.GUI.Interfaces;
 
 	using PrireLin.ResultTypes;
 	using PrireLin.ResultTypes.Interfaces;
-	using PrireLin.ResultTypes.Enumerations;
 	#endregion
 
 	#region Framework using directives

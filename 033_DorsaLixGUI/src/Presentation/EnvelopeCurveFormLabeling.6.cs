@@ -11,24 +11,15 @@ using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
-using CoDIA.Services.Application.Config;
 using CoDIA.Services.Application.UserInteraction.MessagingService;
-using CoDIA.Extension.EDD.EDDDataTypes.GBO.CommonModels.Interfaces;
-using CoDIA.Extension.EDD.EDDDataTypes.Models;
 using CoDIA.BasicDataTypes;
-using CoDIA.BasicDataTypes.Numeric;
 
-using PrireLin.BaseLib.GUI.Utils.Documents;
 using PrireLin.BaseLib.GUI.Core;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
-using PrireLin.BaseLib.GUI.Controls.Interfaces;
 using PrireLin.BaseLib.GUI.Forms;
 using DorsaLix.GUI;
 using DorsaLix.GUI.PresentationModel.Interfaces;
-using DorsaLix.Interfaces.Exceptions;
 using DorsaLix.GUI.Presentation.Interfaces;
-using DorsaLix.GUI.Controls;
-using PrireLin.DataTypes.EC.Communication;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
 
@@ -38,7 +29,6 @@ using DevExpress.XtraBars;
 using PrireLin.BaseLib.GUI.Interfaces;
 using PrireLin.BaseLib.GUI.CompositeControls;
 using PrireLin.BaseLib.GUI.Presentation.Interfaces;
-using PrireLin.DataTypes.Enums;
 
 namespace DorsaLix.GUI.Presentation
 {

@@ -6,15 +6,10 @@ namespace DorsaLix.GUI.Presentation
   using System.Drawing;
   using CoDIA.Services;
   using PrireLin.BaseLib.GUI.Forms;
-  using PrireLin.Services.Application;
-  using PrireLin.Services.Reader;
-  using PrireLin.Services.Writer;
   using PrireLin.DataTypes.EC;
-  using PrireLin.Services.MemoryValueService;
   using CoDIA.Frameworks.DeviceApplicationModules;
   using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces;
   using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
-  using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Implementations;
   using DorsaLix.GUI.PresentationModel.Interfaces;
   using DorsaLix.GUI.Presentation.Interfaces;
   using PrireLin.BaseLib.GUI.Helper;
@@ -23,12 +18,9 @@ namespace DorsaLix.GUI.Presentation
   using CoDIA.BasicDataTypes;
   using PrireLin.BaseLib.GUI.CompositeControls;
   using PrireLin.BaseLib.GUI.CompositeControls.DataLayer;
-  using CoDIA.Services.ExternMemberDataServices.ExternMemberDataService.Enums;
-    using CoDIA.Infrastructure.PluginData;
 
   #endregion
 
-  [Control()]
   public partial class EnvelopeCurveFormLabeling : PrireLinBaseForm, IEnvelopCurvePresentation
   {
     #region ShutDownHandling, DO NOT MODIFY

@@ -22,9 +22,9 @@ namespace DorsaLix.GUI.PresentationModel
         private bool _IsReadRangeInitialized;
         private double _InitiallyReadRangeLower;
         private double _InitiallyReadRangeUpper;
-        private IPresentationModelBase _PresentationModel;
+        private PrireLin.BaseLib.GUI.PresentationModel.ControlPortBase _PresentationModel;
 
-        public DeviceModelData(IPresentationModelBase presentationModel)
+        public DeviceModelData(PrireLin.BaseLib.GUI.PresentationModel.ControlPortBase presentationModel)
         {
             _PresentationModel = presentationModel;
         }

@@ -21,9 +21,6 @@ using PrireLin.BaseLib.GUI.DataAccess;
 using PrireLin.BaseLib.GUI.Interfaces;
 using PrireLin.BaseLib.GUI.PresentationModel;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
-using PrireLin.BaseLib.GUI.UserInteraction;
-using PrireLin.BaseLib.GUI.UserInteraction.Parameters;
-using PrireLin.BaseLib.CALTEZO.Interfaces.Common;
 using PrireLin.BaseLib.CALTEZO.Interfaces.Printing;
 using PrireLin.BaseLib.CALTEZO.UserInteraction.Parameters;
 using PrireLin.DataTypes.EC;
@@ -1473,6 +1470,17 @@ namespace DorsaLix.GUI.PresentationModel
             ((IEnvelopeCurveServiceEvents) ServiceEvents).SpecialRecordsReaderEvent +=
                 OnSpecialRecordsReaderEvent;
             ReadDataAccess(IGUI.SpecialRecordValueRequest, typeof(IBoRecordValue), curveId);
+        }
+
+        /// <summary>
+        /// Writes the edited special record of a curve (e.g. the map vector); OnSpecialRecordWriterEvent
+        /// drops the edited copy and hands the result to the callback.
+        /// </summary>
+        public void SetSpecialBoRecordValue(ResultEventHandler callback, string curveId, IBoRecordValue dataValue)
+        {
+            _SpecialRecordWriterCallback = callback;
+            ServiceEvents.AddResultEvent(SpecialRecordWriterRequest, OnSpecialRecordWriterEvent);
+            WriteDataAccess(SpecialRecordWriterRequest, dataValue as BoRecordValue, curveId);
         }
 
         #endregion

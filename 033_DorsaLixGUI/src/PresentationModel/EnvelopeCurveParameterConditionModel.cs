@@ -516,7 +516,7 @@ namespace DorsaLix.GUI.PresentationModel
                     // closing level. This is sent before the parameter read is requested.
                     _Proxy.SendMessage(_Proxy,(int)MessageType.ResultMessage,
                     CoDIAException.Success,
-                    (int)DeviceApplicationModules.DeviceApplicationBaseModules.Constants.ClosingLevels.Dialog,
+                    (int)CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationBaseModules.Constants.ClosingLevels.Dialog,
                     _Proxy.ResourceManager.GetString(
                         DorsaLix.GUI.EnvelopeCurveResources.Localization.MessageBoxes.Errors.ResponseError));
                 }

@@ -7,6 +7,7 @@ using PrireLin.Services.EC.Interfaces;
 using DorsaLix.GUI.PresentationModel.Interfaces;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Services.Application.DataAccess;
+using DataAccessService = CoDIA.Services.Application.DataAccess.DataAccessService;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Enumerations;
 using PrireLin.Services.EC.Implementations.Clients;

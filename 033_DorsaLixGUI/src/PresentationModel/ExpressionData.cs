@@ -1,17 +1,12 @@
 using System;
 using System.Collections;
 
-using PrireLin.BaseLib.Interfaces;
-using PrireLin.BaseLib.Enumerations;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
 using PrireLin.DataTypes.EC.Enumerations;
 
 using CoDIA.BasicDataTypes;
 using CoDIA.Services;
-using CoDIA.Devices.DeviceApplicationModules.Interfaces;
-using CoDIA.Devices.DeviceApplicationModules;
-using CoDIA.Infrastructure.CommunicationSynchronization;
 using CoDIA.Infrastructure;
 
 using PrireLin.ResultTypes;

@@ -10,6 +10,12 @@ namespace PrireLin.ResultTypes.Interfaces
 		Invalid,
 		Nonexistent,
 		NotReadable,
-		NotreadableLabel
+		NotreadableLabel,
+
+		// The valid qualities as the user interface names them: valid (readable), and valid from a test or
+		// from the device.
+		TEST_VALID,
+		DEVICE_VALID,
+		VALID = Readable
 	}
 }

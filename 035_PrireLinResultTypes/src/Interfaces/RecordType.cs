@@ -7,6 +7,10 @@ namespace PrireLin.ResultTypes.Interfaces
 	public enum RecordType
 	{
 		SequentialRec,
-		SpecialRec
+		SpecialRec,
+
+		// Names the user interface uses: a full (sequential) record and a special record.
+		FULL = SequentialRec,
+		SPECIAL = SpecialRec
 	}
 }

@@ -17,10 +17,8 @@ using LORVINOR.CoDIA.HistoROM.BO.Data.Types;
 using LORVINOR.CoDIA.HistoROM.BO.Data.Builder;
 
 using LORVINOR.CoDIA.Base.BO.Common.Data.Processors;
-using LORVINOR.CoDIA.HistoROM.BO.Properties;
 using LORVINOR.CoDIA.HistoROM.BO;
 using LORVINOR.CoDIA.Interface.BusinessLogic.License;
-using LORVINOR.CoDIA.HistoROM.Tools;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Infrastructure.DesignByContract;
 

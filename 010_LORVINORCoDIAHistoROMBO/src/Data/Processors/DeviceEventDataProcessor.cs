@@ -8,7 +8,6 @@ using CoDIA.Extension.EDDDataTypes.List;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Extension.EDDDataTypes.ListItem;
 using LORVINOR.CoDIA.HistoROM.BO.Data.Types;
-using LORVINOR.CoDIA.HistoROM.BO.Properties;
 using LORVINOR.CoDIA.HistoROM.Common.Data;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
 using LORVINOR.CoDIA.HistoROM.Common.Enumerations;
@@ -146,7 +145,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
                                 {
                                     Log.Warn(this, MethodInfo.GetCurrentMethod().Name, ex);
                                 }
-                                boHistoRomEvent.OperationTime = GetWellFormedDeviceTimeStamp(deviceEventTimeStamp);
+                                boHistoRomEvent.OperationTime = GetWellFormedDeviceTimeStamp(GetTimeSpanFromDeviceTimeStamp(deviceEventTimeStamp));
                                 boHistoRomEvent.Icon = GetImIcon(oNode.Category);
                                 boHistoRomEvent.Text = eventText;
                                 boHistoRomEvent.Description = description;

@@ -5,7 +5,6 @@ using CoDIA.Infrastructure.Logging;
 using LORVINOR.CoDIA.HistoROM.BO.Data.Types;
 using LORVINOR.CoDIA.HistoROM.Common.Data;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
-using LORVINOR.CoDIA.Base.BO.Common.Data.Types.Transport;
 
 using LORVINOR.PCSW.ComponentLayer;
 

@@ -7,9 +7,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
     using System.IO;
     using System.Text;
 
-    using CoDIA.Infrastructure.DesignByContract;
-    using CoDIA.Infrastructure.Localization;
-    using CoDIA.Infrastructure.Logging;
+    using global::CoDIA.Infrastructure.DesignByContract;
+    using global::CoDIA.Infrastructure.Localization;
+    using global::CoDIA.Infrastructure.Logging;
 
     using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
     using LORVINOR.CoDIA.HistoROM.BO.Data.Types;

@@ -1,9 +1,9 @@
 namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
 {
-    using CoDIA.Extension.EDDDataTypes.List;
-    using CoDIA.Infrastructure.DesignByContract;
-    using CoDIA.Infrastructure.Localization;
-    using CoDIA.Infrastructure.Logging;
+    using global::CoDIA.Extension.EDDDataTypes.List;
+    using global::CoDIA.Infrastructure.DesignByContract;
+    using global::CoDIA.Infrastructure.Localization;
+    using global::CoDIA.Infrastructure.Logging;
     using LORVINOR.CoDIA.Base.BO.Common.Data.Processors;
     using LORVINOR.CoDIA.HistoROM.BO.Data.Types;
     using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;

@@ -1,6 +1,6 @@
 namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
 {
-    using CoDIA.Infrastructure.Localization;
+    using global::CoDIA.Infrastructure.Localization;
     using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
     using LORVINOR.CoDIA.HistoROM.Common.Enumerations;
     using LORVINOR.PCSW.ComponentLayer;

@@ -1,7 +1,7 @@
 namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
 {
-    using CoDIA.Infrastructure.DesignByContract;
-    using CoDIA.Infrastructure.Logging;
+    using global::CoDIA.Infrastructure.DesignByContract;
+    using global::CoDIA.Infrastructure.Logging;
     using LORVINOR.CoDIA.HistoROM.BO.Data.Types;
     using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
     using LORVINOR.CoDIA.HistoROM.Common.Enumerations;

@@ -1,7 +1,6 @@
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Infrastructure.Logging;
-using CoDIA.Infrastructure.Units;
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintService;

@@ -1,6 +1,5 @@
 using System;
 
-using CoDIA.Extension.EDDDataTypes.Common.DataTypes;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 
-using CoDIA.Extension.EDDDataTypes.Common.DataTypes;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;

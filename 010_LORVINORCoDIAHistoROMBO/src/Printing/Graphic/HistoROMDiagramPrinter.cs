@@ -1,6 +1,5 @@
 using System.Drawing;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.CoDIA.HistoROM.BO.Data.Resources;
 using LORVINOR.CoDIA.HistoROM.Common.Interfaces;
 using LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram;
 using LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram.ViewModel;
@@ -10,7 +9,6 @@ using CoDIA.Infrastructure.DesignByContract;
 using LORVINOR.CoDIA.HistoROM.BO.Data.Types;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Scales;
-using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Implementation;
 
 namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
 {

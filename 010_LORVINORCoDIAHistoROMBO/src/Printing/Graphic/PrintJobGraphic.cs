@@ -7,7 +7,6 @@ using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
 using LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic;
 using LORVINOR.CoDIA.Interface.BusinessLogic;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
-using LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Legend;
 using LORVINOR.CoDIA.HistoROM.BO.Interfaces;
 using LORVINOR.CoDIA.Common.Data.Types.Implementation;
 

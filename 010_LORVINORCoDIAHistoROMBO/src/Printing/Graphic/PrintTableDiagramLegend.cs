@@ -5,8 +5,7 @@ using CoDIA.Infrastructure.Logging;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
 using LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram;
 using LORVINOR.CoDIA.OCPBase.Printing;
-using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Implementation;
-using PrireLin.BaseLib.CALTEZO.DebugTools;
+using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 using LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram.ViewModel;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel;
 

@@ -1,4 +1,5 @@
 using ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services;
+using OneClickPrintCatalogService = ZenbeFen.Components.CoDIABased.EH.OneClickPrint.Services.OneClickPrintCatalogService;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Localization;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
@@ -19,7 +20,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic
         /// <param name="printManager">The print manager.</param>
         public PrintItemStatistic(IPrintManagerBase printManager) : base(printManager)
         {
-            CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: PrintItemStatistic");
+            global::CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: PrintItemStatistic");
         }
         #endregion
 
@@ -36,7 +37,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic
         /// <returns></returns>
         protected override OneClickPrintCatalogService.OneClickPrintItem CreateOcpItem(OneClickPrintConfiguration config, OneClickPrintCatalogService.OneClickPrintItem[] children)
         {
-            CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OneClickPrintItem");
+            global::CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OneClickPrintItem");
             DbC.RequireParameterNotNull(this, config);
 
             LocalizedString itemHeader;

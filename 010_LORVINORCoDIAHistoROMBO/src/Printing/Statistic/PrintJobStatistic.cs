@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
-using LORVINOR.CoDIA.HistoROM.Common.Resources.Printing;
 using LORVINOR.CoDIA.Interface.BusinessLogic;
 using LORVINOR.CoDIA.Interface.Data.Types;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
@@ -10,7 +9,6 @@ using CoDIA.Frameworks.BasicDataObjects.Framework;
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.CoDIA.OCPBase.Interface.Diagram;
 
 namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
-using LORVINOR.CoDIA.HistoROM.Common.Resources.Printing;
 using LORVINOR.CoDIA.Interface.Data.Types;
 using LORVINOR.CoDIA.OCPBase.Interface.Printing;
 using LORVINOR.CoDIA.OCPBase.Printing;

@@ -1,5 +1,5 @@
 using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
-using EH.PCSW.DevXPress.Utils;
+using DevExpress.Utils;
 
 namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Presentation
 {

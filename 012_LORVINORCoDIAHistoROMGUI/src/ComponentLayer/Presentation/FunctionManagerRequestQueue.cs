@@ -59,12 +59,12 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Presentation
   public class FunctionManagerRequestQueueObject
   {
     public readonly int RequestId;
-    public readonly CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionIdentifier Identifier;
-    public readonly CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters Parameters;
+    public readonly global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionIdentifier Identifier;
+    public readonly global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters Parameters;
     public readonly bool DirectToBusinesObejct;
 
-    public FunctionManagerRequestQueueObject(int requestId, CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionIdentifier identifier,
-                           CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters parameters, bool directToBusinesObejct)
+    public FunctionManagerRequestQueueObject(int requestId, global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionIdentifier identifier,
+                           global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters parameters, bool directToBusinesObejct)
     {
       this.RequestId = requestId;
       this.Identifier = identifier;

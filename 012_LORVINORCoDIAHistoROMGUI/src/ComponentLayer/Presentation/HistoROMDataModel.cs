@@ -1,18 +1,13 @@
-using LORVINOR.PCSW.ComponentLayer.DataModel;
 using System.Globalization;
 using LORVINOR.PCSW.ComponentLayer.Data.Presentation;
-using LORVINOR.PCSW.PresentationLayer.ToolTipService;
 using CoDIA.Infrastructure.DesignByContract;
-using LORVINOR.PCSW.ComponentLayer.DataModel.Configuration;
 using CoDIA.Infrastructure.Logging;
 using System.Reflection;
 using CoDIA.BasicDataTypes;
 using LORVINOR.CoDIA.Interface.Data;
-using CoDIA.Extension.Graphic.Drawing;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
 using LORVINOR.CoDIA.HistoROM.Common.Enumerations;
 using LORVINOR.CoDIA.Base.GUI.Presentation;
-using LORVINOR.CoDIA.Base.GUI.Presentation.LanguageFile;
 using CoDIA.Infrastructure.Exceptions;
 using LORVINOR.CoDIA.Base.Common.Data.Arguments;
 

@@ -18,7 +18,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls
             base.OnUpdateNode(newTreeListRepository);
 
             //Filterlist nachfuehren
-            LANLAVAN.PCSW.DevXPress.XtraTreeList.Nodes.TreeListNode node = base.GetNode(this.rootNode, newTreeListRepository.UniqueId);
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = base.GetNode(this.rootNode, newTreeListRepository.UniqueId);
             // Only a node found under the root is synced. An unknown UniqueId leaves the list as
             // it is.
             if (node != null)

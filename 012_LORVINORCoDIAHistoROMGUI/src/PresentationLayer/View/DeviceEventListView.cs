@@ -2,19 +2,12 @@ using System;
 
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.PCSW.Interface.Common.NLSResourceManagement;
-using LORVINOR.PCSW.ComponentLayer.Presentation.Commands;
+using static LORVINOR.PCSW.ComponentLayer.Presentation.Commands;
 using LORVINOR.PCSW.ComponentLayer.Data;
 using LORVINOR.PCSW.ComponentLayer.Data.Arguments;
 using LORVINOR.PCSW.Interface.Data;
-using LORVINOR.PCSW.Controls.WinFormBase;
-using LORVINOR.PCSW.Controls.WinFormBase.DtmBaseControls;
-using LORVINOR.PCSW.Controls.WinFormBase.ResultBaseControls;
 using LORVINOR.PCSW.Interface.WinFormBase.ViewModel;
-using LORVINOR.PCSW.PresentationLayer.Common;
-using LORVINOR.PCSW.PresentationLayer.Dtm;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
-using LORVINOR.CoDIA.HistoROM.GUI.Common;
 using LORVINOR.CoDIA.HistoROM.GUI.Interface;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.ViewModel;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.EventList;
@@ -120,7 +113,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View{
 				// The value name joins "SelectionChanged" with the model's ReferenceId, so several
 				// event lists can share one command handler and still be told apart. The sequence
 				// id is passed through unchanged.
-				InvokePCSWCommand(new PCSWEventArgsCommand(TreeList.FilterCompanyClicked, new PCSWValueInt32("SelectionChanged" + treeListViewModel.ReferenceId, SequenceID), new EhAction(treeListViewModel.ExecuteClick), new Func(treeListViewModel.CanClick)));
+				InvokePCSWCommand(new PCSWEventArgsCommand(TreeList.Select, new PCSWValueInt32("SelectionChanged" + treeListViewModel.ReferenceId, SequenceID), new EhAction(treeListViewModel.ExecuteClick), new Func(treeListViewModel.CanClick)));
 			}			
 		}		
 		#endregion

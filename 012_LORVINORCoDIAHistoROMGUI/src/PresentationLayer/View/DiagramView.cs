@@ -6,7 +6,7 @@ using System.Reflection;
 
 using CoDIA.Infrastructure.DesignByContract;
 using CoDIA.Infrastructure.Logging;
-using LORVINOR.PCSW.ComponentLayer.Presentation.Commands;
+using static LORVINOR.PCSW.ComponentLayer.Presentation.Commands;
 using LORVINOR.PCSW.ComponentLayer.Data;
 using LORVINOR.PCSW.ComponentLayer.Data.Arguments;
 using LORVINOR.PCSW.Interface.Data;

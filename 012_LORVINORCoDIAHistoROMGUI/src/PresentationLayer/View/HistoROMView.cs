@@ -8,7 +8,6 @@ using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.ViewModel;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.EventList;
 using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.Diagram;
-using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.CursorControl;
 
 namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View{
 	/// <summary>

@@ -2,16 +2,10 @@ using System;
 using System.Reflection;
 using CoDIA.Infrastructure.Logging;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
-using LORVINOR.CoDIA.HistoROM.Common.Definitions.KeySet;
-using LORVINOR.CoDIA.HistoROM.Exchange.Response;
-using LORVINOR.CoDIA.HistoROM.GUI.Behavior;
 using LORVINOR.CoDIA.HistoROM.GUI.Interface;
-using LORVINOR.PCSW.Common.Data.Types.Transport;
-using LORVINOR.PCSW.Interface.Behavior;
 using LORVINOR.PCSW.Interface.Data;
 using LORVINOR.PCSW.Interface.Data.Arguments;
 using LORVINOR.PCSW.Interface.WinFormBase.ViewModel;
-using LORVINOR.PCSW.PresentationLayer.WinFormBase.Exchange.EventArgs;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel.Dtm;
 
 namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.ViewModel

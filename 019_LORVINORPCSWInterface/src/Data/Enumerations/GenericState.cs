@@ -69,6 +69,7 @@ namespace LORVINOR.PCSW.Interface.Data.Enumerations
 		CancelReservation = 34359738368,
 		Undefined = 68719476736,
 		Error = 137438953472,
+		UnknownError = Error,				// an error of unknown cause (same as Error);
 		NotConfigured = 274877906944,
 		EnabledInactive = 549755813888,
 		Active = 1099511627776,

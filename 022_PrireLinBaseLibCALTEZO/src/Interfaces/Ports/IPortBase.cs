@@ -46,6 +46,12 @@ namespace PrireLin.BaseLib.CALTEZO.Interfaces.Ports
 		/// Shuts the port down as soon as no request is open any more.
 		/// </summary>
 		void ShutdownAfterReleaseAllRequests();
+
+		/// <summary>
+		/// Sequence that waits <paramref name="milliSeconds"/> (through the timer service) before it answers its
+		/// parent sequence.
+		/// </summary>
+		void Sequence_DelayRequest(CoDIA.Infrastructure.AsynchronousExecution.SequenceContext context, System.TimeSpan milliSeconds);
 	}
 
 	/// <summary>
@@ -60,5 +66,9 @@ namespace PrireLin.BaseLib.CALTEZO.Interfaces.Ports
 	/// </summary>
 	public interface IMainPortBase : IPortBase
 	{
+		/// <summary>
+		/// Value of an attribute of the port's configuration, null when the configuration has none.
+		/// </summary>
+		string GetConfigAttribute(string configAttribute);
 	}
 }

@@ -89,6 +89,9 @@ namespace PrireLin.BaseLib.GUI.PresentationModel.Interfaces
 
 		bool IsCommunicationEnabled { get; }
 
+		/// <summary>Whether curves can be transmitted to and from the device: online with communication enabled.</summary>
+		bool IsTransmittable { get; }
+
 		bool IsLockedDataset { get; }
 
 		bool IsModalDialogPermit { get; }

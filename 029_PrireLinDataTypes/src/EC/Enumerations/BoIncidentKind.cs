@@ -20,6 +20,8 @@ namespace PrireLin.DataTypes.EC.Enumerations
 		CurveReadGlobalJob,
 		CurveWriteGlobal,
 		CurveWriteSpecial,
-		CurveCalculator
+		CurveCalculator,
+		// Saving or opening the data set through the persistence server failed.
+		PersistenceFailed
 	}
 }

@@ -10,6 +10,16 @@ namespace PrireLin.DataTypes.EC.Enumerations
 		Error,
 		Failure,
 		HazardousError,
-		Fatal
+		Fatal,
+		// An informing incident.
+		Info,
+
+		// Names the user interface uses.
+		INFO = Info,
+		WARNING = Alarm,
+		ERROR = Error,
+		FATAL = Fatal,
+		BO_ICD_SEVE_WARNING = Alarm,
+		BO_ICD_SEVE_ERROR = Error
 	}
 }

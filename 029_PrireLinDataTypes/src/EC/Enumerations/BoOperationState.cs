@@ -9,6 +9,17 @@ namespace PrireLin.DataTypes.EC.Enumerations
 		Normal,
 		Malfunction,
 		Failed,
-		Terminating
+		Terminating,
+
+		// Further states the user interface knows (of products that report them); the envelope curve
+		// business logic does not enter them.
+		Busy,
+		Stopped,
+		Started,
+		Error,
+		GoodTrip,
+		BadTrip,
+		MANUAL_CONFIG,
+		GUIDED_CONFIG
 	}
 }

@@ -13,6 +13,19 @@ namespace PrireLin.DataTypes.EC.Enumerations
 		Int32,
 		Float4,
 		Float8,
-		String
+		String,
+
+		// Further names the callers use for the types above.
+		U8 = UInt8,
+		U16 = UInt16,
+		U32 = UInt32,
+		I8 = Int8,
+		I16 = Int16,
+		I32 = Int32,
+		Float = Float4,
+		Double = Float8,
+		longUnsignedInteger = UInt32,
+		floating = Float4,
+		string_t = String
 	}
 }

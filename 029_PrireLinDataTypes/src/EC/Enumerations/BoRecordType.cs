@@ -6,6 +6,11 @@ namespace PrireLin.DataTypes.EC.Enumerations
 	public enum BoRecordType
 	{
 		SequentialRec,
-		SpecialRec
+		SpecialRec,
+
+		// Further names the callers use.
+		SEQUENTIAL = SequentialRec,
+		SeqRecord = SequentialRec,
+		SpecialRecord = SpecialRec
 	}
 }

@@ -15,12 +15,18 @@ namespace PrireLin.DataTypes.EC.Enumerations
 		EMPTY,
 		/// <summary>Attribute could not be read, so its validity is not known.</summary>
 		Unknown,
+		// A parameter without a usable label or value, shown as TEST_INVALID.
+		TEST_INVALID,
 
 		// Spellings the comm adapter decorators use for the members above.
 		NotRead = EMPTY,
 		STANDARD = Readable,
 		Normal = Readable,
 		NOTREADABLE = NotReadable,
-		NONE = Unknown
+		NONE = Unknown,
+		// A read value (printed as a result) and a failed decoding.
+		Good = Readable,
+		resultValue = Readable,
+		Bad = Invalid
 	}
 }

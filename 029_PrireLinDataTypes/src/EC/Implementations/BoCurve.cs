@@ -45,6 +45,29 @@ namespace PrireLin.DataTypes.EC.Implementations
 			_Points1 = new ArrayList(source._Points1);
 			_Points2 = new ArrayList(source._Points2);
 			_Error = source._Error;
+			_XDelta = source._XDelta;
+			_Quality = source._Quality;
+		}
+
+		protected float _XDelta;
+		protected PrireLin.DataTypes.EC.Enumerations.CaCurveQuality _Quality;
+
+		/// <summary>
+		/// Distance between two points on the x axis as read from the device.
+		/// </summary>
+		public float XDelta
+		{
+			get { return _XDelta; }
+			set { _XDelta = value; }
+		}
+
+		/// <summary>
+		/// Quality of the curve as read from the device.
+		/// </summary>
+		public PrireLin.DataTypes.EC.Enumerations.CaCurveQuality Quality
+		{
+			get { return _Quality; }
+			set { _Quality = value; }
 		}
 
 		[XmlAttribute]

@@ -11,5 +11,15 @@ namespace PrireLin.DataTypes.EC.Implementations
 		public BoErrorDoc()
 		{
 		}
+
+		/// <summary>
+		/// The error of reading the error documentation, CoDIAException.Success or null when it was read.
+		/// </summary>
+		public CoDIA.Infrastructure.Exceptions.CoDIAException Error { get; set; }
+
+		/// <summary>
+		/// The error documentation read, as hex pairs joined by hyphens (e.g. "0A-FF").
+		/// </summary>
+		public string Data { get; set; }
 	}
 }

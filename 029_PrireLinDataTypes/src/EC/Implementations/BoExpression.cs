@@ -9,8 +9,23 @@ namespace PrireLin.DataTypes.EC.Implementations
 	[Serializable]
 	public class BoExpression
 	{
+		private BoExpressionNode _Root;
+
 		public BoExpression()
 		{
+		}
+
+		public BoExpression(BoExpressionNode root)
+		{
+			_Root = root;
+		}
+
+		/// <summary>
+		/// The top node of the condition, null for an empty condition.
+		/// </summary>
+		public BoExpressionNode Root
+		{
+			get { return _Root; }
 		}
 	}
 }

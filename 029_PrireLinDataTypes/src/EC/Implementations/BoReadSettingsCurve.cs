@@ -8,8 +8,8 @@ namespace PrireLin.DataTypes.EC.Implementations
 	[Serializable]
 	public class BoReadSettingsCurve
 	{
-		protected internal string _CurveId;
-		protected internal bool _Selected;
+		public string _CurveId;
+		public bool _Selected;
 
 		public BoReadSettingsCurve()
 		{

@@ -1,3 +1,5 @@
+using PrireLin.DataTypes.EC.Implementations;
+
 namespace PrireLin.DataTypes.EC.Interfaces
 {
 	/// <summary>
@@ -6,5 +8,9 @@ namespace PrireLin.DataTypes.EC.Interfaces
 	/// </summary>
 	public interface IBoGlobalInfoValue
 	{
+		/// <summary>
+		/// The carried BoGlobalInfo.
+		/// </summary>
+		BoGlobalInfo Value { get; }
 	}
 }

@@ -1,3 +1,5 @@
+using PrireLin.DataTypes.EC.Implementations;
+
 namespace PrireLin.DataTypes.EC.Interfaces
 {
 	/// <summary>
@@ -6,5 +8,9 @@ namespace PrireLin.DataTypes.EC.Interfaces
 	/// </summary>
 	public interface IBoParameterIdSetValue
 	{
+		/// <summary>
+		/// The carried BoParameterIdSet.
+		/// </summary>
+		BoParameterIdSet Value { get; }
 	}
 }

@@ -41,5 +41,22 @@ namespace PrireLin.Services.EC.Interfaces
 		void ReadRangeChanged(bool valid, float rangeLower, float rangeUpper, string unitCode);
 
 		void DynAlgFeaturesChanged(bool valid, bool available);
+
+		// Notifications passed on to the client's subscribers.
+		event ReadCurvesCompletedEventHandler ReadCurvesCompletedEvent;
+
+		event ReadCurvesStartedEventHandler ReadCurvesStartedEvent;
+
+		event ReadCurvesTriggeredEventHandler ReadCurvesTriggeredEvent;
+
+		event ReadSequenceEndedEventHandler ReadSequenceEndedEvent;
+
+		event ReadSequenceStartedEventHandler ReadSequenceStartedEvent;
+
+		event ReadCurvesXmitStateChangedEventHandler ReadCurvesXmitStateChangedEvent;
+
+		event CurveReadingAvailableChangedEventHandler CurveReadingAvailableChangedEvent;
+
+		event ReadRangeChangedEventHandler ReadRangeChangedEvent;
 	}
 }

@@ -33,5 +33,20 @@ namespace PrireLin.Services.EC.Interfaces
 		void GetCurveWritingAvailableResponse(int requestId, CoDIAException error, bool available);
 
 		void CurveWritingAvailableChanged(bool available);
+
+		// Notifications passed on to the client's subscribers.
+		event WriteCurvesCompletedEventHandler WriteCurvesCompletedEvent;
+
+		event WriteCurvesStartedEventHandler WriteCurvesStartedEvent;
+
+		event WriteCurvesTriggeredEventHandler WriteCurvesTriggeredEvent;
+
+		event WriteSequenceEndedEventHandler WriteSequenceEndedEvent;
+
+		event WriteSequenceStartedEventHandler WriteSequenceStartedEvent;
+
+		event WriteCurvesXmitStateChangedEventHandler WriteCurvesXmitStateChangedEvent;
+
+		event CurveWritingAvailableChangedEventHandler CurveWritingAvailableChangedEvent;
 	}
 }

@@ -21,5 +21,8 @@ namespace PrireLin.Services.EC.Interfaces
 		void GetOperationModeResponse(int requestId, CoDIAException error, BoOperationMode opMode);
 
 		void SetOperationModeResponse(int requestId, CoDIAException error);
+
+		// Notifications passed on to the client's subscribers.
+		event OperationStateChangedEventHandler OperationStateChangedEvent;
 	}
 }

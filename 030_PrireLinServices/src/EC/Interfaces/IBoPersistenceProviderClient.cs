@@ -31,5 +31,22 @@ namespace PrireLin.Services.EC.Interfaces
 		void OnModifiedStateChanged(bool modified);
 
 		void OnPersistenceFailed(BoPersistenceError error);
+
+		// Notifications passed on to the client's subscribers.
+		event PersistenceFailedEventHandler PersistenceFailedEvent;
+
+		event ModifiedStateChangedEventHandler ModifiedStateChangedEvent;
+
+		event FunctionRefCurveChangedHandler FunctionRefCurveChangedEvent;
+
+		event OpenProceededEventHandler OpenProceededEvent;
+
+		event SaveProceededEventHandler SaveProceededEvent;
+
+		/// <summary>Whether the reference curve function is available, as last notified.</summary>
+		bool IsFunctionRefCurveAvailable { get; }
+
+		/// <summary>Why the reference curve function is (not) available, as last notified.</summary>
+		string IsFunctionRefCurveAvailableReason { get; }
 	}
 }

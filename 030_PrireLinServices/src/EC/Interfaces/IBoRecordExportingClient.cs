@@ -23,5 +23,10 @@ namespace PrireLin.Services.EC.Interfaces
 		void ExportProgressChanged(Guid invokeId, uint currentProgress, uint finalProgress);
 
 		void ExportCompleted(Guid invokeId, CoDIAException error);
+
+		// Notifications passed on to the client's subscribers.
+		event ExportCompletedEventHandler ExportCompletedEvent;
+
+		event ExportProgressChangedEventHandler ExportProgressChangedEvent;
 	}
 }

@@ -21,5 +21,10 @@ namespace PrireLin.Services.EC.Interfaces
 		void ExtractProgressChanged(Guid invokeID, uint currentProgress, uint finalProgress);
 
 		void ExtractCompleted(Guid invokeID, CoDIAException error);
+
+		// Notifications passed on to the client's subscribers.
+		event ExtractCompletedEventHandler ExtractCompletedEvent;
+
+		event ExtractProgressChangedEventHandler ExtractProgressChangedEvent;
 	}
 }

@@ -19,5 +19,10 @@ namespace PrireLin.Services.EC.Interfaces
 		void FilteringProgressChanged(uint currentProgress, uint finalProgress);
 
 		void FilteringCompleted(CoDIAException error);
+
+		// Notifications passed on to the client's subscribers.
+		event FilteringCompletedEventHandler FilteringCompletedEvent;
+
+		event FilteringProgressChangedEventHandler FilteringProgressChangedEvent;
 	}
 }

@@ -162,7 +162,7 @@ namespace DorsaLix.BO.OperationControl.Provider
         public void SetLevelRole(CoDIAValue value)
         {
             if (value == null ||
-                value.BoxedValue == null || !(value.BoxedValue is ValueType))
+                value.BoxedValue == null || !(value.BoxedValue is System.ValueType))
             {
                 return;
             }
@@ -202,7 +202,7 @@ namespace DorsaLix.BO.OperationControl.Provider
         public void SetSoftwareOption(CoDIAValue value)
         {
             if (value == null ||
-                value.BoxedValue == null || !(value.BoxedValue is ValueType))
+                value.BoxedValue == null || !(value.BoxedValue is System.ValueType))
             {
                 return;
             }

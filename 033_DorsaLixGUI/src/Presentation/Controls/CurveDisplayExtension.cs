@@ -28,7 +28,6 @@ namespace DorsaLix.GUI.Presentation.Controls {
 	using PrireLin.BaseLib.CALTEZO.Diagram.OperationControl;
 	using PrireLin.BaseLib.CALTEZO.Diagram.Scales;
 	using PrireLin.BaseLib.GUI;
-	using PrireLin.BaseLib.GUI.CompositeControls.Helper;
 	using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer;
 	using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces;
 	using PrireLin.BaseLib.GUI.Core;
@@ -1153,8 +1152,8 @@ namespace DorsaLix.GUI.Presentation.Controls {
 								markerInfos[index].UniqueId = markerDescData.UniqueId;
 								markerInfos[index].Color = markerDescData.Color;
 								markerInfos[index].Label = markerDescData.Label;
-								markerInfos[index].SymbolShape = markerDescData.SymbolShape;
-								markerInfos[index].Type = markerDescData.Kind;
+								markerInfos[index].SymbolShape = (PrireLin.BaseLib.CALTEZO.DiagramBase.Common.SymbolShape)Enum.Parse(typeof(PrireLin.BaseLib.CALTEZO.DiagramBase.Common.SymbolShape), markerDescData.SymbolShape.ToString());
+								markerInfos[index].Type = (PrireLin.BaseLib.CALTEZO.DiagramBase.Common.MarkerType)markerDescData.Kind;
 								markerInfos[index].DisplayValue = markerDescData.DisplayValue;
 								markerInfos[index].DisplayOppositeEdge = markerDescData.DisplayOppositeEdge;
 								markerInfos[index].ToolTipText = markerDescData.Description;
@@ -1167,8 +1166,8 @@ namespace DorsaLix.GUI.Presentation.Controls {
 								targetInfos[index].UniqueId = targetDescData.UniqueId;
 								targetInfos[index].Color = targetDescData.Color;
 								targetInfos[index].Label = targetDescData.Label;
-								targetInfos[index].SymbolShape = targetDescData.SymbolShape;
-								targetInfos[index].Kind = targetDescData.Kind;
+								targetInfos[index].SymbolShape = (PrireLin.BaseLib.CALTEZO.DiagramBase.Common.SymbolShape)Enum.Parse(typeof(PrireLin.BaseLib.CALTEZO.DiagramBase.Common.SymbolShape), targetDescData.SymbolShape.ToString());
+								targetInfos[index].Kind = (TargetKind)targetDescData.Kind;
 								targetInfos[index].DisplayValue = false;
 								targetInfos[index].ToolTipText = targetDescData.Description;
 							}
@@ -1982,7 +1981,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 						case MapVectorEditor.Incident.MAX_POINT_COUNT_REACHED: messageText = GuiResources.DtmEditMap.MaxPointCountReached; break;
 						case MapVectorEditor.Incident.TOO_CLOSE_INSERT: messageText = GuiResources.DtmEditMap.PointsTooCloseToInsert; break;
 						// Unknown incidents produce an empty message.
-						default: messageText = new UnlocalizedString(); break;
+						default: messageText = new UnlocalizedString(string.Empty); break;
 					}
 					GetUserInterface().UserInteractionProxy.SendMessage(
 						null,

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using PrireLin.BaseLib.CALTEZO.Diagram.Interaction.Views;
 using PrireLin.BaseLib.GUI.Core;
 using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer;
 using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces;

@@ -16,7 +16,6 @@ using DorsaLix.GUI.PresentationModel;
 using PrireLin.BaseLib.GUI.Presentation.Interfaces;
 using PrireLin.BaseLib.GUI.Core;
 using CoDIA.Infrastructure.Localization;
-using CoDIA.Infrastructure.Entity.Interfaces;
 using DorsaLix.GUI.Core.Interfaces;
 using DorsaLix.GUI;
 using PrireLin.DataTypes.EC.Implementations;

@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Core;
 using CoDIA.Infrastructure.Localization;
 using PrireLin.BaseLib.GUI.Dialogs;
 using PrireLin.BaseLib.GUI.Presentation.Interfaces;
 using DorsaLix.GUI.Presentation.Interfaces;
-using DorsaLix.GUI.EnvelopeCurveResources;
+using static DorsaLix.GUI.EnvelopeCurveResources;
 using PrireLin.DataTypes.EC.Implementations;
 using DorsaLix.GUI.PresentationModel;
 

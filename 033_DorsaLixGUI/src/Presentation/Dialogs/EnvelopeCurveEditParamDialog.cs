@@ -13,6 +13,7 @@ using CoDIA.Extension.EDDDataTypes.ListItem;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Services.Application.DataAccess;
+using DataAccessService = CoDIA.Services.Application.DataAccess.DataAccessService;
 using CoDIA.Services.Application.UserInteraction.MessagingService;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
@@ -29,7 +30,6 @@ using PrireLin.DataTypes.EC;
 using PrireLin.DataTypes.EC.Implementations;
 using PrireLin.DataTypes.EC.Interfaces;
 using DorsaLix.GUI.Core.Interfaces;
-using DorsaLix.GUI.EnvelopeCurveResources;
 using DorsaLix.GUI.PresentationModel.Interfaces;
 using DorsaLix.GUI.Presentation.Interfaces;
 using System.Xml;
@@ -980,6 +980,118 @@ namespace DorsaLix.GUI.Presentation.Dialogs
             }
         }
         
+        /// <summary>
+        /// Handles the menu tree replies for the device tree. A menu (the root "OnlineDeviceMenu"
+        /// for the tree's own request id, otherwise the menu of the node the request id points to)
+        /// adds a child node per sub menu, to be read when it is expanded, and asks the validity
+        /// of its parameters, which OnUpdateDeviceParameterList (multiple values) turns into
+        /// leaves; a text reply is the label of the leaf the request id points to.
+        /// </summary>
+        private void OnUpdateDeviceParameterList(int requestId, CoDIAException result, CoDIAValue data, params string[] args)
+        {
+            Presentation.UserInteractionProxy.ServiceEvents.RemoveDeviceModelEvent(requestId);
+            bool isRoot = (requestId == treeListDeviceParameter.Handle.ToInt32());
+            TreeListNode currentNode = isRoot ? null : treeListDeviceParameter.FindNodeByID(ExtractNodeID(requestId));
+            if ((!isRoot && currentNode == null) || data == null || !result.IsSuccess())
+            {
+                return;
+            }
+
+            ILocalizedStringValue label = data as ILocalizedStringValue;
+            if (label != null)
+            {
+                if (currentNode != null)
+                {
+                    currentNode.SetValue(0, label.Text);
+                }
+                return;
+            }
+
+            IEnumerable items = (data as IEnumerable) ?? (data.BoxedValue as IEnumerable);
+            if (items == null)
+            {
+                return;
+            }
+
+            ArrayList validityPaths = new ArrayList();
+            treeListDeviceParameter.BeginUnboundLoad();
+            foreach (object item in items)
+            {
+                MenuMenuListItem menu = item as MenuMenuListItem;
+                ParameterMenuListItem parameter = item as ParameterMenuListItem;
+                if (menu != null)
+                {
+                    TreeListNode child = treeListDeviceParameter.AppendNode(new object[] { menu.Reference }, currentNode);
+                    child.Tag = menu;
+                    child.HasChildren = true;
+                }
+                else if (parameter != null && currentNode == null)
+                {
+                    // Parameters right below the root have no menu node to validate under; they
+                    // are shown as they are.
+                    TreeListNode leaf = treeListDeviceParameter.AppendNode(new object[] { parameter.Reference }, null);
+                    leaf.Tag = parameter;
+                }
+                else if (parameter != null)
+                {
+                    validityPaths.Add("OnlineDeviceMenu." + parameter.Reference + ".Validity");
+                }
+            }
+            treeListDeviceParameter.EndUnboundLoad();
+
+            if (validityPaths.Count > 0)
+            {
+                foreach (string path in validityPaths)
+                {
+                    _ValidationInc++;
+                    _ParameterValidationQueue.Enqueue(path);
+                }
+                Presentation.UserInteractionProxy.SendMessage(Presentation, (int)PresentationMsgIds.PM_ECC_PARAMETERLABEL_READ, CoDIAException.Success,
+                    GenerateRequestID(currentNode.Id) + _ValidateOffset, new CoDIAValueMultiReaderCallback(OnUpdateDeviceParameterList),
+                    (string[])validityPaths.ToArray(typeof(string)));
+            }
+        }
+
+        /// <summary>
+        /// A menu node is read when it is first expanded; until its answer arrives it has no
+        /// children.
+        /// </summary>
+        private void OnBeforeExpand(object sender, BeforeExpandEventArgs e)
+        {
+            MenuMenuListItem menu = (e.Node == null) ? null : e.Node.Tag as MenuMenuListItem;
+            if (menu != null && e.Node.Nodes.Count == 0
+                && Presentation.UserInteractionProxy.IsOnline && Presentation.UserInteractionProxy.IsCommunicationEnabled)
+            {
+                Presentation.UserInteractionProxy.SendMessage(Presentation, (int)PresentationMsgIds.PM_ECC_COMPLETEPARAMETERINFO_READ, CoDIAException.Success,
+                    GenerateRequestID(e.Node.Id), new CoDIAValueReaderCallback(OnUpdateDeviceParameterList), new string[] { menu.Reference });
+            }
+        }
+
+        /// <summary>
+        /// Label reply for a parameter put back into the device tree: the label is shown, or the
+        /// node is removed when the device does not know the parameter.
+        /// </summary>
+        private void OnVerifyDeviceParameterList(int requestId, CoDIAException result, CoDIAValue data, params string[] args)
+        {
+            Presentation.UserInteractionProxy.ServiceEvents.RemoveDeviceModelEvent(requestId);
+            TreeListNode currentNode = treeListDeviceParameter.FindNodeByID(ExtractNodeID(requestId - _VerifyOffset));
+            if (currentNode == null)
+            {
+                return;
+            }
+            ILocalizedStringValue label = data as ILocalizedStringValue;
+            if (result.IsSuccess() && label != null)
+            {
+                currentNode.SetValue(0, label.Text);
+            }
+            else
+            {
+                treeListDeviceParameter.BeginUnboundLoad();
+                treeListDeviceParameter.DeleteNode(currentNode);
+                treeListDeviceParameter.EndUnboundLoad();
+            }
+        }
+
         /// <summary>
         /// Method needs to be called to initialize tree list of parameters loaded.
         /// online behavior

@@ -14,7 +14,6 @@ namespace DorsaLix.GUI.Presentation.Dialogs
     using global::DorsaLix.GUI;
     using System;
     #region Using (CodeGuard)
-    using CoDIA.Infrastructure.Diagnostics.CodeGuard;
     #endregion
 
     public class EnvelopeCurveExtractDialog : PrireLinBaseDialog, IPresentationExtractCurveDialog

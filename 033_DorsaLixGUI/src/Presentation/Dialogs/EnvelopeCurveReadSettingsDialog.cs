@@ -13,6 +13,7 @@ using PrireLin.BaseLib.GUI.Dialogs;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Localization;
 using CoDIA.Services.Application.UserInteraction;
+using MessagingService = CoDIA.Services.Application.UserInteraction.MessagingService;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;

@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using CoDIA.BasicDataTypes;
-using CoDIA.Extension.EDDDataTypes.ResponseCode;
-using DevExpress.XtraPrinting;
 using PrireLin.BaseLib.CALTEZO;
-using PrireLin.BaseLib.CALTEZO.DeviceStates;
-using PrireLin.BaseLib.CALTEZO.Filing.Printing;
 using PrireLin.BaseLib.CALTEZO.Interfaces;
 using PrireLin.BaseLib.CALTEZO.Interfaces.Printing;
 using PrireLin.BaseLib.GUI.PresentationModel;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
-using PrireLin.BaseLib.Interfaces;
 using PrireLin.DataTypes;
 using PrireLin.DataTypes.Interfaces;
 using PrireLin.DataTypes.EC.Implementations;
@@ -306,6 +301,11 @@ namespace DorsaLix.GUI.PresentationModel.Interfaces
         public bool IsReadingWritingAvailable
         {
             get { return _Model.IsReadingWritingAvailable; }
+        }
+
+        public bool DeviceIsLocked
+        {
+            get { return ControlPort != null && ControlPort.DeviceIsLocked; }
         }
         #endregion
 

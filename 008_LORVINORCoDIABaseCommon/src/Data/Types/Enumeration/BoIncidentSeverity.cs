@@ -28,6 +28,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration
 		/// <summary>
 		/// Message about success result of business object function execution.
 		/// </summary>
-		Success
+		Success,
+		/// <summary>
+		/// Message of medium severity (same as Warning).
+		/// </summary>
+		Medium = Warning
 	}
 }

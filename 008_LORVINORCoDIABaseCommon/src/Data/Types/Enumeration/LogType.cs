@@ -27,6 +27,13 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration
 		/// <summary>
 		/// Debug output; added after Error so the numbers above stay unchanged.
 		/// </summary>
-		Debug
+		Debug,
+		/// <summary>
+		/// Spellings used by the HistoROM module: INFO is Info, ERR is Error, Logfile (written to the
+		/// log file) is Error.
+		/// </summary>
+		INFO = Info,
+		ERR = Error,
+		Logfile = Error
 	}
 }

@@ -1,7 +1,5 @@
 using System ;
 using CoDIA.Infrastructure ;
-using CoDIA.Infrastructure.Data.Types;
-using CoDIA.Infrastructure.LogicLayer ;
 
 
 namespace LORVINOR.CoDIA.HistoROM.BO.Data.Types.Enumeration

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using LORVINOR.CoDIA.Interface.Element;
 
 namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport
 {

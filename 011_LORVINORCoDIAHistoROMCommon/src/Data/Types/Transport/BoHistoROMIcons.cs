@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Xml.Serialization;
 
-using LORVINOR.CoDIA.Interface.Element;
 
 namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport
 {

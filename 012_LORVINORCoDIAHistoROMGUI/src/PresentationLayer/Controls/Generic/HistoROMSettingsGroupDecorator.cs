@@ -3,7 +3,6 @@ using LORVINOR.PCSW.Interface.WinFormBase.View;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Management.Decorator;
 using System.IO;
 using System.Windows.Forms;
-using LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Management.Factory;
 using System.Reflection;
 
 namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.Controls.Generic

@@ -53,6 +53,16 @@ namespace LORVINOR.CoDIA.OCPBase.Printing {
         }
 
         protected BaseDiagramPrinter _Diagram;
+
+        /// <summary>
+        /// The diagram printer of the job (null when the job prints no diagram).
+        /// </summary>
+        protected BaseDiagramPrinter Diagram
+        {
+            get { return _Diagram; }
+            set { _Diagram = value; }
+        }
+
         protected PrintJobState _JobState;
         protected IPrintSettingsBase _Settings;
         protected bool _Canceled;

@@ -193,6 +193,17 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel
         }
 
         /// <summary>
+        /// Sends a command of a view on to the sink, with the view model as sender.
+        /// </summary>
+        protected void DelegateCommand(object sender, ICommand parameter)
+        {
+            if (eventSink != null && parameter != null)
+            {
+                eventSink.SendCommand(sender, parameter);
+            }
+        }
+
+        /// <summary>
         /// True while the model is enabled and not locked.
         /// </summary>
         public virtual bool CanExecute()

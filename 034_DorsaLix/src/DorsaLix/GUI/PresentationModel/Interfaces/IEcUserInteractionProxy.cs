@@ -181,6 +181,12 @@ namespace DorsaLix.GUI.PresentationModel.Interfaces
 			get;
 		}
 
+		/// <summary>Gets a flag indicating whether the device reports itself locked.</summary>
+		bool DeviceIsLocked
+		{
+			get;
+		}
+
 		/// <summary>Gets a flag indicating whether the record stepping is active.</summary>
 		bool IsRecordSteppingStarted
 		{
