@@ -3,16 +3,22 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
+using System.Threading;
 using CoDIA.Infrastructure.AsynchronousExecution.Implementation;
 using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
 
 namespace CoDIA.Infrastructure.AsynchronousExecution
 {
-    /// <summary>How a sequence is synchronized with others (kept for the attributes; the runner treats all alike).</summary>
+    /// <summary>How a sequence is synchronized with others (kept for the attributes; the runner treats all but InPlace alike).</summary>
     public enum SequenceSynchronizationType
     {
         None = 0,
+        /// <summary>
+        /// Value 1 (generated code names it by number): the sequence runs in place; it starts at
+        /// <see cref="CoRoutine.NextExecutionPosition"/> and waits for its responses where it stands.
+        /// </summary>
+        InPlace,
         Unknown,
         DEFAULT,
         All,
@@ -244,6 +250,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         internal bool Running;
         internal bool Waiting;
         internal int PendingResponses;
+        internal bool InPlace;
 
         public SequenceContext() : this((string)null) { }
 
@@ -332,6 +339,11 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         {
             lock (_SyncRoot)
             {
+                // an in-place sequence waits here for its response (a minute at most)
+                if (InPlace && PendingResponses == 0)
+                {
+                    Monitor.Wait(_SyncRoot, 60000);
+                }
                 if (PendingResponses > 0)
                 {
                     PendingResponses--;
@@ -458,7 +470,10 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                     context.RequestIdentifier = NewRequestIdentifier();
                 }
                 context.SequenceParameters = parameters;
-                context.ExecutionPosition = 0;
+                SequenceImplementationFoundAttribute found = (SequenceImplementationFoundAttribute)Attribute.GetCustomAttribute(
+                    context.ContextInformation.SequenceFunction.Method, typeof(SequenceImplementationFoundAttribute));
+                context.InPlace = found != null && found.SynchronizationType == SequenceSynchronizationType.InPlace;
+                context.ExecutionPosition = context.InPlace ? NextExecutionPosition : 0;
                 context.ExecutionState = SequenceContext.SequenceExecutionState.Running;
                 lock (_Sync)
                 {
@@ -557,6 +572,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                 else
                 {
                     context.PendingResponses++;
+                    Monitor.PulseAll(context.SyncRoot);
                 }
             }
         }

@@ -86,8 +86,8 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
     PunchedCross
       ,
     /// <summary>
-    /// symbols of the envelope curve descriptions and printouts (drawn as a dot unless a
-    /// drawing of their own exists)
+    /// symbols of the envelope curve descriptions and printouts (Solid* filled, Hollow*
+    /// outlined)
     /// </summary>
     SolidCircle, HollowCircle, SolidSquare, SolidTriangleUp, SolidTriangleDown, HollowSquare,
     HollowTriangleDown, HollowTriangleUp, HorizontalCrossLine, SimpleCross, SimpleWindowCross

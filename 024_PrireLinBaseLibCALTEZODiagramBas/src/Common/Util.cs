@@ -469,6 +469,41 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
                         case SymbolShape.Dot:
                             pad.FillEllipse(brush, cx - extent / 2, cy - extent / 2, extent, extent);
                             break;
+                        // the symbols of the envelope curve descriptions: Solid* filled, Hollow* outlined
+                        case SymbolShape.SolidCircle:
+                        case SymbolShape.HollowCircle:
+                            if (shape == SymbolShape.SolidCircle)
+                                pad.FillEllipse(brush, r);
+                            pad.DrawEllipse(pen, r);
+                            break;
+                        case SymbolShape.SolidSquare:
+                        case SymbolShape.HollowSquare:
+                            filled = shape == SymbolShape.SolidSquare;
+                            polygon = new Point[] { new Point(r.Left, r.Top), new Point(r.Right, r.Top), new Point(r.Right, r.Bottom), new Point(r.Left, r.Bottom) };
+                            break;
+                        case SymbolShape.SolidTriangleUp:
+                        case SymbolShape.HollowTriangleUp:
+                            filled = shape == SymbolShape.SolidTriangleUp;
+                            polygon = new Point[] { new Point(cx, r.Top), new Point(r.Right, r.Bottom), new Point(r.Left, r.Bottom) };
+                            break;
+                        case SymbolShape.SolidTriangleDown:
+                        case SymbolShape.HollowTriangleDown:
+                            filled = shape == SymbolShape.SolidTriangleDown;
+                            polygon = new Point[] { new Point(r.Left, r.Top), new Point(r.Right, r.Top), new Point(cx, r.Bottom) };
+                            break;
+                        case SymbolShape.HorizontalCrossLine:
+                            pad.DrawLine(pen, r.Left, cy, r.Right, cy);
+                            pad.DrawLine(pen, cx, cy - extent / 2, cx, cy + extent / 2);
+                            break;
+                        case SymbolShape.SimpleCross:
+                            pad.DrawLine(pen, r.Left, r.Top, r.Right, r.Bottom);
+                            pad.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Top);
+                            break;
+                        case SymbolShape.SimpleWindowCross:
+                            pad.DrawRectangle(pen, r);
+                            pad.DrawLine(pen, cx, r.Top, cx, r.Bottom);
+                            pad.DrawLine(pen, r.Left, cy, r.Right, cy);
+                            break;
                         case SymbolShape.Cursor:
                             pad.DrawLine(pen, r.Left, r.Top, cx, cy);
                             pad.DrawLine(pen, r.Right, r.Top, cx, cy);
