@@ -49,6 +49,7 @@ namespace Tests
             Host.Program.Load(typeof(PrireLin.CommAdapter.HART.Ports.CommAdapterPortHART).Assembly);
             Host.Program.Load(typeof(Host.HostMessagingPort).Assembly);
             Host.Program.Load(typeof(ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Ports.DatasetComparisonPort).Assembly);
+            Host.Program.Load(typeof(LORVINOR.CoDIA.HistoROM.BO.HistoROMMainPort).Assembly);
             XmlDocument config = new XmlDocument();
             config.LoadXml(string.Format(@"<Host>
   <Connect Port='ExtendedCommunicationPort' Alias='ExtendedCommunication' To='HARTDevicePort' />
@@ -63,6 +64,13 @@ namespace Tests
   <Setting Port='ModuleMainPort' Name='Manufacturer' Value='HO_VendorID_1' />
   <Setting Port='ModuleMainPort' Name='DeviceID' Value='HO_DeviceType_1' />
   <Setting Port='ModuleMainPort' Name='DeviceRev' Value='HO_RevDevice_1' />
+  <Connect Port='HistoROMMainPort' Alias='DeviceModelAlias' To='DirectOnlineDataPort' />
+  <Connect Port='HistoROMMainPort' Alias='OfflineDeviceModelAlias' To='DirectOfflineDataPort' />
+  <Connect Port='HistoROMMainPort' Alias='CommunicationAdapterAlias' To='CommAdapterPort' Instance='new' />
+  <Setting Port='HistoROMMainPort' Name='CurrentSysConditionUnion' Value='SPV_CurrentSysConditionUnion_1' />
+  <Setting Port='HistoROMMainPort' Name='HistoROMDataContainer' Value='HistoROMDataContainer' />
+  <Setting Port='LORVINOR.CoDIA.HistoROM.BO/DataAccessPort' Name='SpecificConfigurationFile' Value='LTC5x.historom.xml' />
+  <Setting Port='LORVINOR.CoDIA.HistoROM.BO/OcpServerPort' Name='SpecificConfigurationFile' Value='LTC5x.historom.xml' />
   <Setting Port='HARTDevicePort' Name='DeviceImageFile' Value='{0}' />
   <Setting Port='UploadDownloadManager' Name='FileName' Value='{1}' /></Host>", Image, Saved));
             Host.Program.Start(config);

@@ -78,4 +78,11 @@ namespace CoDIA.Extension.DataTypes
             return string.Format("[{0}; {1}]", Min, Max);
         }
     }
+
+    /// <summary>The ranges of a numeric variable as one value (read as the variable's "Range" attribute).</summary>
+    [System.Serializable]
+    public class NumericRangeListValue : global::CoDIA.BasicDataTypes.SimpleValue<NumericRange[]>
+    {
+        public NumericRangeListValue(NumericRange[] ranges) : base(ranges) { }
+    }
 }

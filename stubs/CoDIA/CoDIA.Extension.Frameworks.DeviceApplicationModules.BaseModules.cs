@@ -903,6 +903,10 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
                     return new StringValue(owner.GetType().FullName);
                 case "Validity":
                     return new BooleanValue(owner.IsDeviceReadable);
+                case "Range":
+                    // the data object's valid range (none: an empty list)
+                    return new NumericRangeListValue(owner.MinValue == null || owner.MaxValue == null ? new NumericRange[0]
+                        : new[] { new NumericRange(new DoubleValue(Convert.ToDouble(owner.MinValue)), new DoubleValue(Convert.ToDouble(owner.MaxValue))) });
                 case "EDDEnumerationlist":
                     if (owner is CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.IEDDEnumeratedDataObject)
                     {

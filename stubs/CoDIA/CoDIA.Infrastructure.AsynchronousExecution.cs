@@ -339,10 +339,15 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         {
             lock (_SyncRoot)
             {
-                // an in-place sequence waits here for its response (a minute at most)
-                if (InPlace && PendingResponses == 0)
+                // an in-place sequence waits here for its response (a minute at most), serving the host's pump meanwhile
+                DateTime end = DateTime.Now.AddMilliseconds(60000);
+                while (InPlace && PendingResponses == 0 && DateTime.Now < end)
                 {
-                    Monitor.Wait(_SyncRoot, 60000);
+                    Monitor.Wait(_SyncRoot, CoRoutine.InPlaceWaitPump == null ? 60000 : 20);
+                    if (CoRoutine.InPlaceWaitPump != null)
+                    {
+                        CoRoutine.InPlaceWaitPump();
+                    }
                 }
                 if (PendingResponses > 0)
                 {
@@ -422,6 +427,12 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         /// sequence is running is still taken at once. Null: resume on the caller's thread.
         /// </summary>
         public static Action<Action> ResumeDispatcher;
+
+        /// <summary>
+        /// When set, a thread that waits in place for a response calls it every few milliseconds (for
+        /// example to serve the UI thread's messages, through which the response may come).
+        /// </summary>
+        public static Action InPlaceWaitPump;
 
         /// <summary>Number of sequences started and not yet finished.</summary>
         public static int ActiveSequenceCount

@@ -191,7 +191,44 @@ namespace CoDIA.Infrastructure.Localization
     {
         public virtual string GetString(LocalizedString text)
         {
-            return text == null ? string.Empty : text.Text;
+            if (text == null)
+            {
+                return string.Empty;
+            }
+            // A text kept as a file among the resources ("…Category.Key.xml" or ".txt", e.g. a bar
+            // description) is read from there; other texts have their default text.
+            string stored = LoadText(text.Category + "." + text.Key);
+            return stored ?? text.Text;
+        }
+
+        private static string LoadText(string key)
+        {
+            if (string.IsNullOrEmpty(key) || key == ".")
+            {
+                return null;
+            }
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (assembly.IsDynamic)
+                {
+                    continue;
+                }
+                string[] names;
+                try { names = assembly.GetManifestResourceNames(); }
+                catch (NotSupportedException) { continue; }
+                foreach (string name in names)
+                {
+                    if (name.EndsWith(key + ".xml", StringComparison.OrdinalIgnoreCase) || name.EndsWith(key + ".txt", StringComparison.OrdinalIgnoreCase))
+                    {
+                        using (Stream stream = assembly.GetManifestResourceStream(name))
+                        using (StreamReader reader = new StreamReader(stream))
+                        {
+                            return reader.ReadToEnd();
+                        }
+                    }
+                }
+            }
+            return null;
         }
 
         public virtual string GetString(string resourceNamespace, string id, string uuid, string defaultText)

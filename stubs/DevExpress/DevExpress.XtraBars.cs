@@ -88,10 +88,28 @@ namespace DevExpress.XtraBars
 		}
 
 		/// <summary>The control the bars are docked to.</summary>
+		/// <summary>
+		/// The container of the bars: dock controls already placed in another container move to
+		/// it, so a form named here shows the bars of a manager built elsewhere.
+		/// </summary>
 		public Control Form
 		{
 			get { return form; }
-			set { form = value; Rebuild(); }
+			set
+			{
+				form = value;
+				if (form != null)
+				{
+					foreach (BarDockControl dock in dockControls)
+					{
+						if (dock.Parent != null && dock.Parent != form)
+						{
+							form.Controls.Add(dock);
+						}
+					}
+				}
+				Rebuild();
+			}
 		}
 
 		/// <summary>The bar shown as the main menu.</summary>

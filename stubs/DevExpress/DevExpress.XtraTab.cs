@@ -71,6 +71,23 @@ namespace DevExpress.XtraTab
 		{
 		}
 
+		/// <summary>
+		/// The window is made inside its parent's window: a parent without a window gets one first
+		/// (e.g. a form that measures the control on screen while it is being built). Mono would
+		/// otherwise make the control's window without a parent and never place it in the form.
+		/// </summary>
+		protected override void CreateHandle()
+		{
+			if (Parent != null && !Parent.IsHandleCreated)
+			{
+				IntPtr parentHandle = Parent.Handle;
+			}
+			if (!IsHandleCreated)
+			{
+				base.CreateHandle();
+			}
+		}
+
 		/// <summary>A page whose PageEnabled is false cannot be selected.</summary>
 		protected override void OnSelecting(TabControlCancelEventArgs e)
 		{

@@ -167,7 +167,6 @@ namespace EHEnvelopeCurve.DataExchange.Interfaces
 
         public uint Lower { get { return _Lower; } }
         public uint Upper { get { return _Upper; } }
-        public uint Count { get { return _Upper - _Lower + 1; } }
 
         public bool Contains(uint number)
         {

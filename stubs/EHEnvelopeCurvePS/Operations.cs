@@ -126,7 +126,9 @@ namespace EHEnvelopeCurve.PS
             if (_Running) throw new PersistenceException("The export runs already.");
             if (string.IsNullOrEmpty(Path)) throw new PersistenceException("No export file given.");
             if (!_DataSet.IsOpen) throw new PersistenceException("The data set is not open.");
-            // The file is created here, so that a file that cannot be written is reported to the caller.
+            // Selection and file creation happen here, so that a bad selection or a file that
+            // cannot be written is reported to the caller.
+            List<KeyValuePair<uint, StoredRecord>> selected = Select(Snapshot());
             StreamWriter writer;
             try
             {
@@ -141,7 +143,7 @@ namespace EHEnvelopeCurve.PS
             {
                 try
                 {
-                    using (writer) Export(writer);
+                    using (writer) Export(writer, selected);
                 }
                 catch (Exception e)
                 {
@@ -184,9 +186,8 @@ namespace EHEnvelopeCurve.PS
             return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
-        private void Export(StreamWriter w)
+        private void Export(StreamWriter w, List<KeyValuePair<uint, StoredRecord>> selected)
         {
-            List<KeyValuePair<uint, StoredRecord>> selected = Select(Snapshot());
             uint total = (uint)selected.Count;
             List<RecordInfoReader> infos = new List<RecordInfoReader>();
             foreach (KeyValuePair<uint, StoredRecord> r in selected) infos.Add(new RecordInfoReader(r.Value.Info, r.Key));
@@ -306,6 +307,9 @@ namespace EHEnvelopeCurve.PS
             if (_Running) throw new PersistenceException("The extract runs already.");
             if (!_DataSet.IsOpen) throw new PersistenceException("The data set is not open.");
             if (Condition == null && _Indexes == null) throw new PersistenceException("Neither condition nor indexes given.");
+            // The selection is tried here, so that a bad selection is reported to the caller; it
+            // is made again in turn with the data set's other work.
+            Select(Snapshot());
             _Running = true;
             _DataSet.Worker.Post(delegate
             {

@@ -1,5 +1,5 @@
 // Stand-in for the persistence server EHEnvelopeCurve.PS.exe, written from this project's callers (DorsaLix.BO PersistenceAccess).
-// Start: EHEnvelopeCurve.PS.exe [--port N] [--idle-seconds N]. It listens on pcswipc://localhost:<port>/Persistence
+// Start: EHEnvelopeCurve.PS.exe [--port N] [--idle-seconds N] [--lease-seconds N]. It listens on pcswipc://localhost:<port>/Persistence
 // (127.0.0.1 only), serves sessions, data sets and views, and ends once no session has been open for the idle time
 // (default 10 s).
 using System;
@@ -20,13 +20,15 @@ namespace EHEnvelopeCurve.PS
         {
             int port = PersistenceDefs.IpcPort;
             int idleSeconds = 10;
+            int leaseSeconds = 0; // 0: the lease times of PersistenceDefs
             for (int i = 0; i < args.Length; i++)
             {
                 if ((args[i] == "--port" || args[i] == "-port") && i + 1 < args.Length) port = int.Parse(args[++i]);
                 else if (args[i] == "--idle-seconds" && i + 1 < args.Length) idleSeconds = int.Parse(args[++i]);
+                else if (args[i] == "--lease-seconds" && i + 1 < args.Length) leaseSeconds = int.Parse(args[++i]);
                 else
                 {
-                    Console.Error.WriteLine("usage: EHEnvelopeCurve.PS.exe [--port N] [--idle-seconds N]");
+                    Console.Error.WriteLine("usage: EHEnvelopeCurve.PS.exe [--port N] [--idle-seconds N] [--lease-seconds N]");
                     return 2;
                 }
             }
@@ -44,6 +46,13 @@ namespace EHEnvelopeCurve.PS
                 LifetimeServices.RenewOnCallTime = PersistenceDefs.DefaultRenewOnCallTime;
                 LifetimeServices.SponsorshipTimeout = PersistenceDefs.DefaultSponsorshipTimeout;
                 LifetimeServices.LeaseManagerPollTime = TimeSpan.FromSeconds(5);
+                if (leaseSeconds > 0)
+                {
+                    LifetimeServices.LeaseTime = TimeSpan.FromSeconds(leaseSeconds);
+                    LifetimeServices.RenewOnCallTime = TimeSpan.FromSeconds(leaseSeconds);
+                    LifetimeServices.SponsorshipTimeout = TimeSpan.FromSeconds(leaseSeconds);
+                    LifetimeServices.LeaseManagerPollTime = TimeSpan.FromSeconds(1);
+                }
 
                 InteropChannel channel;
                 try

@@ -61,10 +61,6 @@ namespace EH.PCSW.Remoting.Channels.InteropChannel
         private readonly TcpClientChannel _Client;
         private readonly TcpServerChannel _Server;
 
-        public InteropChannel() : this(new Hashtable(), null, null) { }
-
-        public InteropChannel(int port) : this(MakeProps(port), null, new InteropIServerFormatterSinkProvider()) { }
-
         public InteropChannel(IDictionary properties, IClientChannelSinkProvider clientSinkProvider,
                               IServerChannelSinkProvider serverSinkProvider)
         {
@@ -91,13 +87,6 @@ namespace EH.PCSW.Remoting.Channels.InteropChannel
                 serverProps["rejectRemoteRequests"] = true;
                 _Server = new TcpServerChannel(serverProps, serverSinkProvider);
             }
-        }
-
-        private static IDictionary MakeProps(int port)
-        {
-            Hashtable props = new Hashtable();
-            props["port"] = port;
-            return props;
         }
 
         public string ChannelName { get { return _Name; } }

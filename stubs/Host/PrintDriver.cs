@@ -17,9 +17,10 @@ namespace Host
 {
     /// <summary>
     /// Drives the one-click print of a module's print port as the host's print driver does:
-    /// opens the print catalog, sets the orientation of the root print item, prepares the print
-    /// and asks for one page after the other, each drawn onto a white bitmap of the page size
-    /// (A4 at 96 dpi) and saved as PNG, then closes the catalog.
+    /// connects its catalog and print clients, opens the print catalog, selects the root and each
+    /// item that prints (an item without children) in the orientation asked for, then for each such
+    /// item prepares the print and asks for one page after the other, each drawn onto a white bitmap
+    /// of the page size (A4 at 96 dpi) and saved as PNG, then closes the catalog.
     /// </summary>
     public static class PrintDriver
     {
@@ -45,6 +46,9 @@ namespace Host
 
             CatalogClient catalogClient = new CatalogClient();
             IOneClickPrintCatalogServer catalogServer = (IOneClickPrintCatalogServer)GetService(printPort, typeof(IOneClickPrintCatalogClient), catalogClient);
+            // both clients are connected before the catalog opens: the port answers the open to both
+            PrintClient printClient = new PrintClient();
+            IOneClickPrintServer printServer = (IOneClickPrintServer)GetService(printPort, typeof(IOneClickPrintClient), printClient);
             catalogServer.OpenCatalogRequest(CoRoutine.NewRequestIdentifier());
             Wait(() => catalogClient.OpenResult != null, "open the print catalog");
             Check(catalogClient.OpenResult, "open the print catalog");
@@ -55,17 +59,28 @@ namespace Host
             {
                 Wait(() => catalogClient.Catalog != null, "receive the print catalog");
                 OneClickPrintItem root = catalogClient.Catalog.RootPrintItem;
-
-                OneClickPrintConfiguration configuration = (OneClickPrintConfiguration)root.Configuration.Clone();
+                // the catalog's items that print (those without children; a root alone prints itself), each selected
+                List<OneClickPrintItem> items = Leaves(root);
+                List<OneClickPrintItem> selected = new List<OneClickPrintItem>(items);
+                if (!selected.Contains(root))
+                {
+                    selected.Insert(0, root);
+                }
+                foreach (OneClickPrintItem item in selected)
+                {
+                OneClickPrintConfiguration configuration = (OneClickPrintConfiguration)item.Configuration.Clone();
                 configuration.PrintPageOrientation = landscape ? PrintPageOrientation.Landscape : PrintPageOrientation.Portrait;
                 configuration.IsSelected = true;
-                catalogServer.ApplyConfigurationRequest(CoRoutine.NewRequestIdentifier(), catalogHandle, root.PrintItemId, configuration);
+                catalogClient.ApplyResult = null;
+                catalogServer.ApplyConfigurationRequest(CoRoutine.NewRequestIdentifier(), catalogHandle, item.PrintItemId, configuration);
                 Wait(() => catalogClient.ApplyResult != null, "apply the print configuration");
                 Check(catalogClient.ApplyResult, "apply the print configuration");
+                }
 
-                PrintClient printClient = new PrintClient();
-                IOneClickPrintServer printServer = (IOneClickPrintServer)GetService(printPort, typeof(IOneClickPrintClient), printClient);
-                printServer.PreparePrintRequest(CoRoutine.NewRequestIdentifier(), root.PrintItemId);
+                foreach (OneClickPrintItem item in items)
+                {
+                printClient.PrepareResult = printClient.PreparingFinished = printClient.Finished = null;
+                printServer.PreparePrintRequest(CoRoutine.NewRequestIdentifier(), item.PrintItemId);
                 Wait(() => printClient.PrepareResult != null, "prepare the print");
                 Check(printClient.PrepareResult, "prepare the print");
                 Wait(() => printClient.PreparingFinished != null || printClient.Finished != null, "finish preparing the print");
@@ -95,6 +110,7 @@ namespace Host
                 }
                 Wait(() => printClient.Finished != null, "finish the print");
                 Check(printClient.Finished, "finish the print");
+                }
             }
             finally
             {
@@ -103,6 +119,21 @@ namespace Host
                 Wait(() => catalogClient.CloseResult != null, "close the print catalog");
             }
             return pages.ToArray();
+        }
+
+        /// <summary>The items of a catalog tree without children, in order (the root itself when it has none).</summary>
+        private static List<OneClickPrintItem> Leaves(OneClickPrintItem item)
+        {
+            List<OneClickPrintItem> leaves = new List<OneClickPrintItem>();
+            if (item.Children == null || item.Children.Length == 0)
+            {
+                leaves.Add(item);
+            }
+            foreach (OneClickPrintItem child in item.Children ?? new OneClickPrintItem[0])
+            {
+                leaves.AddRange(Leaves(child));
+            }
+            return leaves;
         }
 
         /// <summary>The server the port's GetService(client) method hands out for a client of <paramref name="clientType"/>.</summary>

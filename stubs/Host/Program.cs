@@ -60,6 +60,11 @@ namespace Host
             {
                 if (window.IsHandleCreated && window.InvokeRequired) window.BeginInvoke(action); else action();
             };
+            // a function sequence that waits in place on the UI thread keeps the window's messages served
+            CoRoutine.InPlaceWaitPump = () =>
+            {
+                if (window.IsHandleCreated && !window.InvokeRequired) Application.DoEvents();
+            };
 
             Load(typeof(Program).Assembly);
             foreach (XmlElement module in config.SelectNodes("/Host/Module"))
@@ -275,6 +280,12 @@ namespace Host
             };
             foreach (XmlElement setting in config.SelectNodes("/Host/Setting"))
             {
+                if (Find(setting.GetAttribute("Port")) == null)
+                {
+                    // a setting of a module that is not loaded
+                    Log.Warn(typeof(Program).Name, "No port " + setting.GetAttribute("Port") + " for the setting " + setting.GetAttribute("Name"));
+                    continue;
+                }
                 Find(setting.GetAttribute("Port")).ConfigData[setting.GetAttribute("Name")] = setting.GetAttribute("Value");
             }
             foreach (DynamicPortBase port in ports)
@@ -313,7 +324,19 @@ namespace Host
                         instances.Add(instance);
                         provider = instance;
                     }
-                    if (provider != null)
+                    if (provider != null && required.IsOptional)
+                    {
+                        // an optional service the provider refuses stays unconnected
+                        try
+                        {
+                            services.ConnectService(required.PortAlias, required.ServerType, port, provider);
+                        }
+                        catch (Exception e)
+                        {
+                            Log.Warn(port, "Optional service " + required.ServerType.Name + " of " + port.PortName + " / " + required.PortAlias + " not connected: " + (e.InnerException ?? e).Message);
+                        }
+                    }
+                    else if (provider != null)
                     {
                         services.ConnectService(required.PortAlias, required.ServerType, port, provider);
                     }

@@ -291,7 +291,7 @@ namespace DorsaLix.BO.OperationControl
 				// If the response is not yet available, the locals are saved and the method
 				// returns; the framework re-enters at position 1 and continues at the queue
 				// removal below.
-				if (!context.WaitForResponse( 1 ))
+				if (context.WaitForResponse( 1 ))
 				{
 					context.BreakAfterYield = true;
 
@@ -430,7 +430,7 @@ namespace DorsaLix.BO.OperationControl
 				context.Yield();
 				// Same suspend-and-resume handling as the multi-path sequence; the push order must
 				// stay the exact reverse of the pop order above.
-				if (!context.WaitForResponse( 1 ))
+				if (context.WaitForResponse( 1 ))
 				{
 					context.BreakAfterYield = true;
 

@@ -64,14 +64,14 @@ namespace DorsaLix.BO.Services
 
             // Function names are matched exactly and case-sensitively; each match starts a new
             // sequence with a fresh SequenceContext.
-            if (func.FunctionName.Equals("ReadCurve"))
+            if (func.FunctionName.Equals("ReadCurve") || func.FunctionName.Equals(FunctionExecutionServerPort.FMReadCurveFunction))
             {
                 (_Manager as EnvelopeCurveManager).Sequence_ReadCurve(
                     new SequenceContext(),
                     ExternalProvidedFunctionExecutionClient,
                     requestID, func, id, parameter as RequestParameters);
             }
-            else if (func.FunctionName.Equals("CyclicReadCurve"))
+            else if (func.FunctionName.Equals("CyclicReadCurve") || func.FunctionName.Equals(FunctionExecutionServerPort.FMCyclicReadCurveFunction))
             {
                 (_Manager as EnvelopeCurveManager).Sequence_CyclicReadCurve(
                     new SequenceContext(),
@@ -79,14 +79,14 @@ namespace DorsaLix.BO.Services
                     requestID, func, id);
             }
             // StringParameters erforderlich
-            else if (func.FunctionName.Equals("WriteSpecialCurve"))
+            else if (func.FunctionName.Equals("WriteSpecialCurve") || func.FunctionName.Equals(FunctionExecutionServerPort.FMWriteSpecialCurveFunction))
             {
                 (_Manager as EnvelopeCurveManager).Sequence_WriteSpecialCurve(
                     new SequenceContext(),
                     ExternalProvidedFunctionExecutionClient,
                     requestID, func, id, parameter as StringParameters);
             }
-            else if (func.FunctionName.Equals("ReadReferenceCurve"))
+            else if (func.FunctionName.Equals("ReadReferenceCurve") || func.FunctionName.Equals(FunctionExecutionServerPort.FMReadRefCurveFunction))
             {
                 (_Manager as EnvelopeCurveManager).Sequence_ReadRefCurve(
                     new SequenceContext(),

@@ -24,6 +24,7 @@ using LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer.View;
 using LORVINOR.CoDIA.Interface;
 using LORVINOR.CoDIA.Interface.ComponentLayer;
 using LORVINOR.CoDIA.Interface.Data;
+using LORVINOR.CoDIA.Interface.Data.Types.Implementation;
 using LORVINOR.CoDIA.Interface.Port;
 using LORVINOR.PCSW.ComponentLayer.Data;
 using LORVINOR.PCSW.ComponentLayer.Data.Arguments;
@@ -125,6 +126,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                     form.AttachRootModelToProxy(this.proxy);
                     this.proxy.Attach(this);
                     this.InitBars();
+                    this.ActivateForm(form, invoker as System.Windows.Forms.UserControl);
                 }
                 this.Subscribe();
                 SendNotification(this, new CoDIAResultEventArgs((int)StateControllerActions.Activate, CoDIAException.Success));
@@ -144,6 +146,11 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             if (this.activating)
             {
                 return;
+            }
+            IForm form = this.invoker as IForm;
+            if (form != null && form.RootView != null)
+            {
+                form.RootView.Deactivate();
             }
             SendNotification(this, new CoDIAResultEventArgs((int)StateControllerActions.Deactivate, CoDIAException.Success));
         }
@@ -243,6 +250,28 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             }
         }
 
+        /// <summary>
+        /// Lets the window build its user interface (the settings page) and asks its root view to
+        /// activate it, which switches its controls on. A window hides its controls while it loads
+        /// (DtmFormControl.OnLoad), so a window not loaded yet is activated once it has loaded.
+        /// </summary>
+        private void ActivateForm(IForm form, System.Windows.Forms.UserControl control)
+        {
+            SendNotification(this, new PCSWEventArgsNotification(null, new PCSWValueBoolean("RootViewModel.CreateUserInterface", true)));
+            if (control == null || control.Created)
+            {
+                form.RootView.Activate();
+                return;
+            }
+            EventHandler loaded = null;
+            loaded = delegate
+            {
+                control.Load -= loaded;
+                control.BeginInvoke(new System.Windows.Forms.MethodInvoker(form.RootView.Activate));
+            };
+            control.Load += loaded;
+        }
+
         /// <summary>Subscribes once to the business object's data container.</summary>
         private void Subscribe()
         {
@@ -267,7 +296,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             }
             this.subscriptionClient.Published += new BaseSubscriptionClient.PublishedEventHandler(OnPublished);
             DataReference reference = new DataReference(
-                new DataObjectReferenceValue(HistoROMDataReferences.instanceName + DataObjectReferenceValue.Separator + HistoROMDataReferences.HistoROMDataContainer),
+                new DataObjectReferenceValue(HistoROMDataReferences.HistoROMDataContainer),
                 SubscribeRequestId);
             server.SubscribeRequest(SubscribeRequestId, new DataReference[] { reference });
         }
@@ -283,9 +312,15 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                 BoHistoROMDataContainer container = entry.Value == null ? null : entry.Value.BoxedValue as BoHistoROMDataContainer;
                 if (container != null)
                 {
+                    // The window keeps a copy as published (dirty flags included): the business
+                    // object goes on changing its own container, and the diagram redraws on a new one.
+                    container = (BoHistoROMDataContainer)container.Clone();
                     this.lastContainer = container;
                     this.visibleFilters = container.HistoROMFilterVisible;
                     SendNotification(this, new CoDIAResultEventArgs((int)HistoROMModuleActionsId.UpdateHistoROMData,
+                        CoDIAException.Success, new object[] { container }));
+                    // the data model reports what changed in it: software option, file name, incidents
+                    SendNotification(this, new CoDIAResultEventArgs((int)NotifyMessageResults.BO_CHANGED,
                         CoDIAException.Success, new object[] { container }));
                     this.ShowContainer(container);
                 }
@@ -394,6 +429,43 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                 {
                     this.lastContainer = container;
                     this.ShowContainer(container);
+                }
+            }
+            else if (result != null && result.HasArguments() && result.ClientReferenceId == (int)NotifyMessageResults.CONNECTION_STATE)
+            {
+                // An inactive software option counts as a refused activation key: the window shows the message.
+                bool active = Convert.ToBoolean(result.Arguments[0]);
+                LORVINOR.PCSW.ComponentLayer.Data.Enumerations.ConnectionState state = active
+                    ? LORVINOR.PCSW.ComponentLayer.Data.Enumerations.ConnectionState.Connected
+                    : LORVINOR.PCSW.ComponentLayer.Data.Enumerations.ConnectionState.ConnectionFailedAuthenticationFailed;
+                SendNotification(this, new PCSWEventArgsNotification(null, new PCSWValueGeneric("RootViewModel.SoftwareOptionChanged",
+                    new DictionaryEntry(active, new DictionaryEntry(state, Convert.ToString(result.Arguments[1]))))));
+            }
+            else if (result != null && result.HasArguments() && result.ClientReferenceId == (int)NotifyMessageResults.PROPOSE_PERSIST_FILENAME_STATE)
+            {
+                // The window asks for the file in a dialog: it opens after the business object's
+                // call has returned (the business object resets its proposal once it is sent).
+                PCSWEventArgsNotification propose = new PCSWEventArgsNotification(null, new PCSWValueGeneric("RootViewModel.ProposePersistFilename",
+                    new DictionaryEntry(Convert.ToString(result.Arguments[0]), Convert.ToString(result.Arguments[1]))));
+                if (this.invoker != null)
+                {
+                    this.invoker.BeginInvoke(new PCSWEventHandler(SendNotification), new object[] { this, propose });
+                }
+                else
+                {
+                    SendNotification(this, propose);
+                }
+            }
+            else if (result != null && result.HasArguments() && result.ClientReferenceId == (int)NotifyMessageResults.INCIDENT)
+            {
+                // The newest incident goes to the message list of the window.
+                IBoIncidentList incidents = result.Arguments.Length > 1 ? result.Arguments[1] as IBoIncidentList : null;
+                IBoIncident incident = incidents == null || incidents.IncidentCount == 0 ? null : incidents.GetIncidentAt(incidents.IncidentCount - 1);
+                if (incident != null)
+                {
+                    SendNotification(this, new PCSWEventArgsNotification(null, new LORVINOR.PCSW.ComponentLayer.Data.Presentation.PCSWValueMessageRepository("MessagesListViewModel.UpdateMessageData",
+                        new LORVINOR.PCSW.ComponentLayer.Data.Presentation.MessageRepository(incidents.IncidentCount, incident.Icon,
+                            incident.Error == null ? incident.Kind : incident.Error.Message, incident.SeverityStr, incident.TimeStamp))));
                 }
             }
         }
@@ -514,13 +586,15 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                     InvokeFileFunction(HistoROMDataReferences.HRSaveToFile, file);
                     break;
                 case (int)DeviceApplicationState.SaveAs:
+                    // Without a file the business object proposes a new name (the window asks the
+                    // user); the name chosen comes back here and is saved to.
                     if (!string.IsNullOrEmpty(file))
                     {
-                        InvokeFileFunction(HistoROMDataReferences.HRSaveAsToFile, file);
+                        InvokeFileFunction(HistoROMDataReferences.HRSaveToFile, file);
                     }
                     else
                     {
-                        ProposeFile(HistoROMDataReferences.instanceName + "." + HistoROMDataReferences.fileExtension);
+                        InvokeFileFunction(HistoROMDataReferences.HRSaveAsToFile, null);
                     }
                     break;
                 case (int)DeviceApplicationState.Export:
@@ -545,15 +619,16 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
         private void ProposeFile(string fileName)
         {
             SendNotification(this, new PCSWEventArgsNotification(null,
-                new PCSWValueGeneric("ProposePersistFilename", new DictionaryEntry(Environment.CurrentDirectory, fileName))));
+                new PCSWValueGeneric("RootViewModel.ProposePersistFilename", new DictionaryEntry(Environment.CurrentDirectory, fileName))));
         }
 
         private void InvokeFileFunction(string function, string file)
         {
             HstoROMRequestParameters parameters = new HstoROMRequestParameters(HistoROMDataReferences.instanceName, 0);
-            parameters.UpdateValues = new ArrayList();
+            // No values (not an empty list) tells the business object that no file was chosen.
             if (file != null)
             {
+                parameters.UpdateValues = new ArrayList();
                 parameters.UpdateValues.Add(file);
             }
             InvokeFunction(function, parameters);

@@ -23,4 +23,25 @@ namespace PrireLin.BaseLib.GUI.Presentation.BarComponents
 	public class RepositoryItemExtensionProgressBar : RepositoryItemProgressBar
 	{
 	}
+
+	/// <summary>Push button item of a bar or menu, creatable by name from a bar description.</summary>
+	public class BarButtonItemExtension : BarButtonItem
+	{
+	}
+
+	/// <summary>Check item of a bar or menu, creatable by name from a bar description.</summary>
+	public class BarCheckItemExtension : BarCheckItem
+	{
+	}
+
+	/// <summary>Sub menu of a bar or menu, creatable by name from a bar description.</summary>
+	public class BarSubItemExtension : BarSubItem
+	{
+	}
+
+	/// <summary>Context menu, creatable by name from a bar description; Id is its id in the description.</summary>
+	public class PopupMenuExtension : PopupMenu
+	{
+		public int Id { get; set; }
+	}
 }

@@ -26,7 +26,7 @@ namespace PrireLin.DataTypes.EC.Implementations
 			_UniqueId = string.Empty;
 			_Points1 = new ArrayList();
 			_Points2 = new ArrayList();
-			_Error = null;
+			_Error = CoDIAException.Success;
 		}
 
 		public BoCurve(string uniqueId) : this()
@@ -106,7 +106,7 @@ namespace PrireLin.DataTypes.EC.Implementations
 		}
 
 		/// <summary>
-		/// The error of reading the curve, or null.
+		/// The error of reading the curve; CoDIAException.Success when it was read.
 		/// </summary>
 		[XmlIgnore]
 		public CoDIAException Error

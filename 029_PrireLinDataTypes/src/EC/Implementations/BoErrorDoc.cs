@@ -15,6 +15,7 @@ namespace PrireLin.DataTypes.EC.Implementations
 		/// <summary>
 		/// The error of reading the error documentation, CoDIAException.Success or null when it was read.
 		/// </summary>
+		[System.Xml.Serialization.XmlIgnore]
 		public CoDIA.Infrastructure.Exceptions.CoDIAException Error { get; set; }
 
 		/// <summary>

@@ -193,6 +193,7 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
                 case RequestsInCommunicator.CloseCatalogRequest:
                     oneClickPrintCatalogClient.CloseCatalogResponse(requestId, CoDIAException.Success);
                     catalogState = OneClickPrintCatalogServiceStates.Idle;
+                    changeCatalogState = true;
                     changeServiceState = true;
                     break;
 

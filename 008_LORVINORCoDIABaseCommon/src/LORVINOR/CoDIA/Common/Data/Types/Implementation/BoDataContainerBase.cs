@@ -102,6 +102,22 @@ namespace LORVINOR.CoDIA.Common.Data.Types.Implementation
             set { this.areasList = value; }
         }
 
+        /// <summary>The labels and captions as a saved file holds them (XML of <see cref="LabelCaptionsTable"/>).</summary>
+        [XmlElement("LabelsAndCaptions")]
+        public LabelCaptionsTable LabelsAndCaptionsTable
+        {
+            get { return (this.labelsAndCaptions == null || this.labelsAndCaptions is LabelCaptionsTable) ? this.labelsAndCaptions as LabelCaptionsTable : new LabelCaptionsTable(this.labelsAndCaptions); }
+            set { this.labelsAndCaptions = value; }
+        }
+
+        /// <summary>The GUI areas as a saved file holds them (XML of <see cref="AreaContainerTable"/>); loaded areas belong to a new list.</summary>
+        [XmlElement("AreasList")]
+        public AreaContainerTable AreasTable
+        {
+            get { return (this.areasList == null) ? null : new AreaContainerTable(this.areasList.Areas); }
+            set { this.areasList = (value == null) ? null : new AreaContainerList(new AreaContainerList { Areas = value }); }
+        }
+
         [XmlIgnore]
         public bool LabelsAndCaptionsDirty
         {

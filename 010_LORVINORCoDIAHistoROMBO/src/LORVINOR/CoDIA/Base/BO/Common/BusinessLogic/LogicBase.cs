@@ -253,7 +253,8 @@ namespace LORVINOR.CoDIA.Base.BO.Common.BusinessLogic
 				return false;
 			}
 
-			IObserver observer = observerManager.GetObserver(GetSubscriptionAccess(), portAlias, variableName, callback, attributes);
+			// No attribute named: the value itself is subscribed (its notifications also keep the observer alive).
+			IObserver observer = observerManager.GetObserver(GetSubscriptionAccess(), portAlias, variableName, callback, ((attributes == null) || (attributes.Length == 0)) ? new AttributeSubscribeIDs[] { AttributeSubscribeIDs.Value } : attributes);
 			return (observer != null);
 		}
 

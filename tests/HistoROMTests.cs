@@ -1,0 +1,233 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CoDIA.BasicDataTypes;
+using CoDIA.Infrastructure.AsynchronousExecution;
+using CoDIA.Infrastructure.Exceptions;
+using CoDIA.Services.Application.DataAccess;
+using CoDIA.Services.Application.DataAccess.BaseSubscriptionService;
+using CoDIA.Services.Application.UserInteraction.FunctionExecutionService;
+using CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscriptionService;
+using CoDIA.Services.Implementation.Clients.Application.UserInteraction.FunctionExecutionService;
+using LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters;
+using LORVINOR.CoDIA.HistoROM.BO;
+using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
+using LORVINOR.CoDIA.HistoROM.Common.Enumerations;
+using LORVINOR.CoDIA.HistoROM.Common.Parameters;
+using PrireLin.DataTypes.Implementations;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>HistoROM (HR1-HR5) through the BO's data access port, as the window (012) reaches it.</summary>
+    [Collection("Host")]
+    public class HistoROMTests
+    {
+        private readonly DeviceModelHost host;
+        private static readonly Subscriber subscriber = new Subscriber();
+        private static readonly Functions functions = new Functions();
+        private static IFunctionExecutionServer server;
+
+        public HistoROMTests(DeviceModelHost host)
+        {
+            this.host = host;
+            if (server == null)
+            {
+                dynamic port = Host.Program.Find("LORVINOR.CoDIA.HistoROM.BO/DataAccessPort");
+                IBaseSubscriptionServer subscription = port.GetService((IBaseSubscriptionClient)subscriber);
+                subscription.SubscribeRequest(CoRoutine.NewRequestIdentifier(), new[] { new DataReference(new DataObjectReferenceValue("HistoROMDataContainer"), 1) });
+                dynamic functionPort = Host.Program.Find("HistoRomFunctionExecutionPort");
+                server = functionPort.GetService((IFunctionExecutionClient)functions);
+            }
+        }
+
+        private class Subscriber : BaseSubscriptionClient
+        {
+            public volatile BoHistoROMDataContainer Last;
+
+            public override void PublishNotification(int subscriptionId, SubscriptionData[] data)
+            {
+                foreach (SubscriptionData item in data)
+                {
+                    BoHistoROMDataContainer container = ((CoDIAValue)item.Value).BoxedValue as BoHistoROMDataContainer;
+                    if (container != null)
+                    {
+                        Last = container;
+                    }
+                }
+            }
+        }
+
+        private class Functions : FunctionExecutionClient
+        {
+            public readonly AutoResetEvent Done = new AutoResetEvent(false);
+            public CoDIAException Result;
+
+            public override void FunctionFinishedNotification(CoDIAException result, FunctionInstanceHandle functionHandle, FunctionResult functionResult)
+            {
+                Result = result;
+                Done.Set();
+            }
+        }
+
+        private static HistoROMBusinessLogic Logic
+        {
+            get { return (HistoROMBusinessLogic)((HistoROMMainPort)Host.Program.Find("HistoROMMainPort")).BusinessLogic; }
+        }
+
+        /// <summary>Invokes a function as the window does; an in-place sequence holds its caller until it ends.</summary>
+        private static void Invoke(string function, FunctionParameters parameters)
+        {
+            new Thread(() => server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function), parameters)) { IsBackground = true }.Start();
+            Assert.True(functions.Done.WaitOne(30000), function + " ends");
+            Assert.True(functions.Result.IsSuccessful(), function + ": " + functions.Result.Message);
+        }
+
+        private static HstoROMRequestParameters Request(ArrayList requests, ArrayList values)
+        {
+            return new HstoROMRequestParameters("HistoROM", requests, values, 0);
+        }
+
+        /// <summary>Incident texts of the last container the BO published.</summary>
+        private static string[] Incidents()
+        {
+            BoHistoROMDataContainer container = subscriber.Last;
+            return Enumerable.Range(0, container.Incidents == null ? 0 : container.Incidents.IncidentCount)
+                .Select(i => container.Incidents.GetIncidentAt(i).Error)
+                .Where(error => error != null).Select(error => error.Message).ToArray();
+        }
+
+        /// <summary>What the adapter hands the business logic when a read completes: 4 channels of 40 values, 3 events.</summary>
+        private static void CompleteRead()
+        {
+            CaHistoRomData data = new CaHistoRomData();
+            data.Channel1Data = Enumerable.Range(0, 40).Select(i => 20f + i % 5).ToArray();
+            data.Channel2Data = Enumerable.Range(0, 40).Select(i => 4f + i * 0.5f).ToArray();
+            data.Channel3Data = Enumerable.Range(0, 40).Select(i => 50f - i).ToArray();
+            data.Channel4Data = Enumerable.Range(0, 40).Select(i => 1f).ToArray();
+            data.Channel1InputSelector = 1;
+            data.Channel2InputSelector = 2;
+            data.Channel3InputSelector = 3;
+            data.Channel4InputSelector = 4;
+            data.InputSelectorOff = 33004;
+            data.TrendIntervall = 60;
+            data.OperationHourInSeconds = 7200;
+            data.TrendStorageTimeInSeconds = 7000;
+            data.OperationHourEqualDateTime = new DateTime(2026, 12, 1, 12, 0, 0);
+            data.EventListData = new CaEventListData(new[]
+            {
+                new CaEventListDataNode { TimeStamp = "0d01h50m00s", EventId = 1, Category = 0, EventText = "F801", EventDescription = "Supply voltage too low" },
+                new CaEventListDataNode { TimeStamp = "0d01h20m00s", EventId = 2, Category = 4, EventText = "M941", EventDescription = "Echo lost" },
+                new CaEventListDataNode { TimeStamp = "0d00h40m00s", EventId = 3, Category = 8, EventText = "C484", EventDescription = "Simulation failure mode" },
+            }, "0d02h00m00s", "0d02h00m00s", new DateTime(2026, 12, 1, 12, 0, 0));
+            CaBinaryTransferResultDataHistoRom result = new CaBinaryTransferResultDataHistoRom();
+            result.HistoRomData = data;
+            CaBinaryTransferResponseData response = new CaBinaryTransferResponseData();
+            response.Add(result);
+            subscriber.Last = null;
+            Logic.DataManager.CleanUpContainerBeforeRead();
+            Logic.BinaryTransactionConsumer.BinaryTransactionCompletedNotification(Logic.DataManager.InvokeId, 0u, response);
+            Assert.True(SpinWait.SpinUntil(() => subscriber.Last != null && subscriber.Last.HistoROMCurveData != null, 10000));
+        }
+
+        [Fact]
+        public void HR1_UpdateReachesTheAdapterAndEndsBehindTheOptionCheck()
+        {
+            subscriber.Last = null;
+            Invoke("Update", new RequestParameters("HistoROM", 114));
+            Assert.True(SpinWait.SpinUntil(() => subscriber.Last != null && Incidents().Length > 0, 10000));
+            Assert.Contains(Incidents(), text => text.Contains("Software option Extended HistoRom is not active."));
+        }
+
+        [Fact]
+        public void HR1_CancelEndsTheRunningRead()
+        {
+            Device.HARTDevicePort device = host.Port<Device.HARTDevicePort>();
+            device.ResponseDelayMs = 200;
+            try
+            {
+                new Thread(() => server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier("Update"), new RequestParameters("HistoROM", 114))) { IsBackground = true }.Start();
+                Thread.Sleep(1000);
+                subscriber.Last = null;
+                Functions canceller = new Functions();
+                dynamic port = Host.Program.Find("LORVINOR.CoDIA.HistoROM.BO/DataAccessPort");
+                IFunctionExecutionServer cancel = port.GetService((IFunctionExecutionClient)canceller);
+                cancel.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier("HRCancelRead"), new RequestParameters("HistoROM", 0));
+                Assert.True(functions.Done.WaitOne(30000), "the read ends");
+                // a read that is not cancelled ends behind the option check
+                Assert.True(SpinWait.SpinUntil(() => subscriber.Last != null, 10000));
+                Assert.DoesNotContain(Incidents(), text => text.Contains("Software option"));
+                Assert.False(Logic.IsReadRunning);
+            }
+            finally
+            {
+                device.ResponseDelayMs = 0;
+            }
+        }
+
+        [Fact]
+        public void HR2_FiltersScalesCursorAndResetChangeTheView()
+        {
+            CompleteRead();
+            Invoke("HR_Visible_Filter", new RequestParameters("HistoROM", (int)(HistoROMFilters.Channel1 | HistoROMFilters.Channel3)));
+            Assert.Equal(new[] { true, false, true, false }, subscriber.Last.HistoROMCurveData.Select(curve => curve.Visible));
+
+            Invoke("HR_Update_BoHistoROMView", Request(new ArrayList { UpdateViewRequests.MinX, UpdateViewRequests.MaxX }, new ArrayList { -2000f, -500f }));
+            Assert.Equal(-2000f, subscriber.Last.HistoROMView.ViewRangeMinX);
+            Assert.Equal(-500f, subscriber.Last.HistoROMView.ViewRangeMaxX);
+
+            Invoke("HRSetCursorData", Request(new ArrayList { CursorRequests.Visible, 1 }, new ArrayList { 0, true }));
+            Invoke("HRSetCursorData", Request(new ArrayList { CursorRequests.Jump }, new ArrayList { -1500f, true }));
+            Assert.Contains(subscriber.Last.HistoROMCursors, cursor => cursor != null && cursor.Visible && Math.Abs(cursor.Position + 1500f) < 120f);
+
+            Invoke("HRReset", Request(null, null));
+            Assert.NotEqual(-2000f, subscriber.Last.HistoROMView.ViewRangeMinX);
+        }
+
+        [Fact]
+        public void HR2_TheStatisticsOfACompletedRead()
+        {
+            CompleteRead();
+            BoHistoROMStatistic statistic = subscriber.Last.HistoRomStatistic;
+            Assert.StartsWith("1", (string)statistic.MeanValues[3]);
+            Assert.StartsWith("0", (string)statistic.StandardDeviations[3]);
+            Assert.StartsWith("50", (string)statistic.Maximum[2]);
+            Assert.StartsWith("22", (string)statistic.MeanValues[0]);
+        }
+
+        [Fact]
+        public void HR3_SaveNewAndLoadOfAHisFileAndADamagedFileRefused()
+        {
+            string his = Path.Combine(Path.GetTempPath(), "hr3.his");
+            CompleteRead();
+            Invoke("HRSaveToFile", Request(null, new ArrayList { his }));
+            byte[] bytes = File.ReadAllBytes(his);
+            Assert.StartsWith("<?xml", System.Text.Encoding.UTF8.GetString(bytes, 64, 10));
+
+            Invoke("HRNew", new RequestParameters("HistoROM", 0));
+            Assert.True(subscriber.Last.HistoROMCurveData == null || subscriber.Last.HistoROMCurveData.All(curve => curve == null || curve.CurvePoints == null || curve.CurvePoints.Length == 0));
+
+            Invoke("HRLoadFromFile", Request(null, new ArrayList { his }));
+            Assert.Equal(40, subscriber.Last.HistoROMCurveData[0].CurvePoints.Length);
+            Assert.Equal(3, subscriber.Last.HistoROMEventData.Length);
+
+            bytes[100] ^= 0x55;
+            File.WriteAllBytes(his, bytes);
+            Invoke("HRLoadFromFile", Request(null, new ArrayList { his }));
+            Assert.Contains(Incidents(), text => text.Contains("The file could not be loaded."));
+        }
+
+        [Fact]
+        public void HR5_OneClickPrintSavesTheChartAndTheEventListPages()
+        {
+            CompleteRead();
+            string directory = Path.Combine(Path.GetTempPath(), "hr5");
+            Directory.CreateDirectory(directory);
+            string[] pages = Host.PrintDriver.Print(Host.Program.Find("LORVINOR.CoDIA.HistoROM.BO/OcpServerPort"), directory, "HistoROM", false);
+            Assert.True(pages.Length >= 2);
+            Assert.All(pages, page => Assert.True(File.Exists(page)));
+        }
+    }
+}
