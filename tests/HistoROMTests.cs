@@ -220,6 +220,28 @@ namespace Tests
         }
 
         [Fact]
+        public void HR4_TheExcelExportIsFollowedToTheJetProvider()
+        {
+            CompleteRead();
+            Exception failure = null;
+            Action<SequenceContext, Exception> failed = (context, exception) => failure = exception;
+            CoRoutine.SequenceFailed += failed;
+            try
+            {
+                new Thread(() => server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier("HRExportExcel"),
+                    Request(null, new ArrayList { Path.Combine(Path.GetTempPath(), "hr4.xls") }))) { IsBackground = true }.Start();
+                Assert.True(SpinWait.SpinUntil(() => failure != null, 20000));
+            }
+            finally
+            {
+                CoRoutine.SequenceFailed -= failed;
+            }
+            // Mono has no OLE DB: the connection to the Jet provider cannot be made
+            Assert.Contains("OleDb", failure.Message);
+            Assert.Contains("HistoROMExcelWriter.Export", failure.StackTrace);
+        }
+
+        [Fact]
         public void HR5_OneClickPrintSavesTheChartAndTheEventListPages()
         {
             CompleteRead();

@@ -352,6 +352,9 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                 if (PendingResponses > 0)
                 {
                     PendingResponses--;
+                    // the code goes on at once, at the position it would have resumed at (straight-line
+                    // generated code tests ExecutionPosition after the wait)
+                    _ExecutionPosition = nextExecutionPosition;
                     return false;
                 }
                 _ExecutionPosition = nextExecutionPosition;
