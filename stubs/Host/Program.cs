@@ -176,6 +176,17 @@ namespace Host
             Dictionary<DynamicPortBase, IFunctionExecutionServer> servers = new Dictionary<DynamicPortBase, IFunctionExecutionServer>();
             client.FunctionFinished += (error, handle, functionResult) => result.BeginInvoke((Action)(() => result.Text = "Finished: " + (error == null || error.IsSuccess() ? "Success" : error.Message) + Describe(functionResult)));
             client.Progressed += (handle, text, percent) => result.BeginInvoke((Action)(() => result.Text = percent + " %"));
+            // the host's function manager connects to the ports <FunctionManager Port="..."/> names (a window's
+            // functions that run through the function manager, e.g. HistoROM's read, need it)
+            foreach (XmlElement manager in config.SelectNodes("/Host/FunctionManager"))
+            {
+                DynamicPortBase port = Find(manager.GetAttribute("Port"));
+                MethodInfo getService = port == null ? null : port.GetType().GetMethod("GetService", new[] { typeof(IFunctionExecutionClient) });
+                if (getService != null)
+                {
+                    servers[port] = (IFunctionExecutionServer)getService.Invoke(port, new object[] { client });
+                }
+            }
             invoke.Click += (sender, e) =>
             {
                 DynamicPortBase port = Selected(list);

@@ -352,6 +352,34 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             }
             this.ShowFilters(container);
             this.ShowEventList(container);
+            this.ShowStatistic(container.HistoRomStatistic);
+        }
+
+        /// <summary>Fills the statistics page: the overall values and, per channel, mean, deviation, minimum, maximum and range.</summary>
+        private void ShowStatistic(BoHistoROMStatistic statistic)
+        {
+            if (statistic == null)
+            {
+                return;
+            }
+            ShowText("TextNumberValuesPerChannelViewModel", statistic.NumberOfValues);
+            ShowText("TextLoggingIntervalViewModel", statistic.LoggingInterval);
+            ShowText("TextTimeFirstValueViewModel", statistic.TimeFirstValue);
+            ShowText("TextTimeLastValueViewModel", statistic.TimeLastValue);
+            string[] names = new string[] { "MeanValue", "StandardDeviation", "Minimum", "Maximum", "Range" };
+            ArrayList[] values = new ArrayList[] { statistic.MeanValues, statistic.StandardDeviations, statistic.Minimum, statistic.Maximum, statistic.Range };
+            for (int i = 0; i < names.Length; i++)
+            {
+                for (int channel = 0; values[i] != null && channel < values[i].Count && channel < 4; channel++)
+                {
+                    ShowText("Text" + names[i] + "Chanel" + (channel + 1) + "ViewModel", Convert.ToString(values[i][channel]));
+                }
+            }
+        }
+
+        private void ShowText(string viewModel, string text)
+        {
+            SendNotification(this, new PCSWEventArgsNotification(null, new PCSWValueString(viewModel + ".Text", text ?? string.Empty)));
         }
 
         /// <summary>Fills the device event list with the rows of the event value list.</summary>
