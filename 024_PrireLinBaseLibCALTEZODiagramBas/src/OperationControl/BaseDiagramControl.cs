@@ -621,7 +621,9 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 		/// <param name="eventArgs">Action parameters.</param>
 		protected override void							OnHandleCreated(System.EventArgs eventArgs) {
 			try {
+				System.Console.Error.WriteLine("TMPDBG enter OnHandleCreated " + GetType().Name + " " + _Core.View);
 				base.OnHandleCreated(eventArgs);
+				System.Console.Error.WriteLine("TMPDBG after base " + GetType().Name);
 				// The view is built for the display against this window. A handle can be recreated
 				// in WinForms, so building here and disposing in OnHandleDestroyed may pair up
 				// more than once.
@@ -630,7 +632,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 				// This hook is removed in OnHandleDestroyed before the view is disposed.
 				_Core.View.RedrawRequest += new RootViewRedrawRequestHandler(HandleRedrawRequest);
 				ProcessHandleCreated();
-			} catch (System.Exception) {
+			} catch (System.Exception TMPDBG) { System.Console.Error.WriteLine("TMPDBG OnHandleCreated " + TMPDBG);
 			}
 		}
 
@@ -641,6 +643,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 		/// <param name="e">Action parameters.</param>
 		protected override void							OnHandleDestroyed(System.EventArgs e) {
 			try {
+				System.Console.Error.WriteLine("TMPDBG OnHandleDestroyed " + GetType().Name);
 				ProcessHandleDestroyed();
 				// The check skips release when no view exists.
 				if (_Core.View != null) {
