@@ -50,6 +50,7 @@ namespace Tests
             Host.Program.Load(typeof(Host.HostMessagingPort).Assembly);
             Host.Program.Load(typeof(ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Ports.DatasetComparisonPort).Assembly);
             Host.Program.Load(typeof(LORVINOR.CoDIA.HistoROM.BO.HistoROMMainPort).Assembly);
+            Host.Program.Load(typeof(DorsaLix.BO.MainPort).Assembly);
             XmlDocument config = new XmlDocument();
             config.LoadXml(string.Format(@"<Host>
   <Connect Port='ExtendedCommunicationPort' Alias='ExtendedCommunication' To='HARTDevicePort' />
@@ -71,6 +72,14 @@ namespace Tests
   <Setting Port='HistoROMMainPort' Name='HistoROMDataContainer' Value='HistoROMDataContainer' />
   <Setting Port='LORVINOR.CoDIA.HistoROM.BO/DataAccessPort' Name='SpecificConfigurationFile' Value='LTC5x.historom.xml' />
   <Setting Port='LORVINOR.CoDIA.HistoROM.BO/OcpServerPort' Name='SpecificConfigurationFile' Value='LTC5x.historom.xml' />
+  <Connect Port='DorsaLix.BO/MainPort' Alias='UiDataAccessAlias' To='DirectOnlineDataPort' />
+  <Connect Port='DorsaLix.BO/MainPort' Alias='OnlineParamAccessAlias' To='DirectOnlineDataPort' />
+  <Connect Port='DorsaLix.BO/MainPort' Alias='CommunicationAdapterAlias' To='CommAdapterPort' Instance='new' />
+  <Connect Port='DorsaLix.BO/DataAccessPort' Alias='DeviceModelAlias' To='DirectOnlineDataPort' />
+  <Connect Port='DorsaLix.BO/DataAccessPort' Alias='MessagingPortAlias' To='HostMessagingPort' />
+  <Setting Port='DorsaLix.BO/MainPort' Name='SpecificConfigurationFile' Value='LTC5x.envelopecurve.xml' />
+  <Setting Port='DorsaLix.BO/MainPort' Name='SpecificConfigurationSchema' Value='EnvelopeCurveDescription.xsd' />
+  <Setting Port='DorsaLix.BO/MainPort' Name='SpecificResourceFolderPath' Value='.' />
   <Setting Port='HARTDevicePort' Name='DeviceImageFile' Value='{0}' />
   <Setting Port='UploadDownloadManager' Name='FileName' Value='{1}' /></Host>", Image, Saved));
             Host.Program.Start(config);

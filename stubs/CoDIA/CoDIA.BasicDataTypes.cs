@@ -170,7 +170,8 @@ namespace CoDIA.BasicDataTypes
 
         public DataObjectReferenceValue(string reference)
         {
-            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : new string[] { reference };
+            // a path written with '.' between its segments ("Functions.EC_Dialog.IsVisible" has three)
+            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : reference.Split(Separator);
         }
 
         public DataObjectReferenceValue(string root, string[] path)

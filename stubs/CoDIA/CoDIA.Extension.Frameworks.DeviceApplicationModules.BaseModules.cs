@@ -59,6 +59,17 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
         /// <summary>Name under which the online ports serve <see cref="CommunicationEnabled"/>.</summary>
         public const string CommunicationEnabledReference = "CommunicationInformation.CommunicationEnabled";
 
+        /// <summary>Name under which the online ports serve whether the host permits modal dialogs (it does: it shows them over its window).</summary>
+        public const string ModalDialogsAllowedReference = "EnvironmentInformation.ModalDialogsAllowed";
+
+        private readonly ConstantDataObject _ModalDialogsAllowed = new ConstantDataObject(new BooleanValue(true)) { Name = "ModalDialogsAllowed" };
+
+        /// <summary>Whether the host permits modal dialogs (served as "EnvironmentInformation.ModalDialogsAllowed").</summary>
+        public DataObjectBase ModalDialogsAllowed
+        {
+            get { return _ModalDialogsAllowed; }
+        }
+
         private DeviceModelModule(string name, Assembly assembly)
         {
             _Name = name;
@@ -324,6 +335,35 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
         public override void SetValue(CoDIAValue value)
         {
             throw new DataObjectValueRefusedException("The connection state is read-only");
+        }
+    }
+
+    /// <summary>A read-only data object of the host's environment whose value does not change while the host runs.</summary>
+    public class ConstantDataObject : DataObjectBase
+    {
+        private readonly CoDIAValue _Value;
+
+        public ConstantDataObject(CoDIAValue value)
+        {
+            IsDeviceWritable = false;
+            IsPersistent = false;
+            _Value = value;
+        }
+
+        public override object ValueObject
+        {
+            get { return _Value.BoxedValue; }
+            set { throw new DataObjectValueRefusedException(Name + " is read-only"); }
+        }
+
+        public override CoDIAValue GetValue()
+        {
+            return _Value;
+        }
+
+        public override void SetValue(CoDIAValue value)
+        {
+            throw new DataObjectValueRefusedException(Name + " is read-only");
         }
     }
 
@@ -863,6 +903,10 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
             if (reference != null && module != null && reference.ToString() == DeviceModelModule.CommunicationEnabledReference)
             {
                 return module.CommunicationEnabled;
+            }
+            if (reference != null && module != null && reference.ToString() == DeviceModelModule.ModalDialogsAllowedReference)
+            {
+                return module.ModalDialogsAllowed;
             }
             if (container == null || reference == null)
             {

@@ -460,9 +460,11 @@ namespace Device
             Array.Copy(session.Written, value, value.Length);
             session.Block.Data = value;
             session.Block.Element.SetAttribute("Data", DeviceImage.ToHex(value));
-            if (session.Block.Layout == "Curve" && session.Prepare.Length >= 15)
+            if (session.Block.Layout == "Curve" && session.Prepare.Length >= 15
+                && BigEndianFloat(session.Prepare, 7) < BigEndianFloat(session.Prepare, 11))
             {
-                // the range the writer gave with its prepare (x min, x max)
+                // the range the writer gave with its prepare (x min, x max); a writer that gives none (0, 0, as the
+                // map vector write: its points carry their own x) leaves the block's range as it was
                 session.Block.XMin = BigEndianFloat(session.Prepare, 7);
                 session.Block.XMax = BigEndianFloat(session.Prepare, 11);
                 session.Block.Element.SetAttribute("XMin", session.Block.XMin.Value.ToString("R", CultureInfo.InvariantCulture));

@@ -139,7 +139,7 @@ namespace EHEnvelopeCurve.DataExchange.Interfaces.Expr
             }
         }
 
-        /// <summary>Numbers compare as numbers, times as times, anything else as invariant text.</summary>
+        /// <summary>Numbers compare as numbers, times as times, texts as invariant text; other mixes are refused.</summary>
         public static int Compare(object left, object right)
         {
             if (left is DateTime || right is DateTime)
@@ -153,6 +153,12 @@ namespace EHEnvelopeCurve.DataExchange.Interfaces.Expr
             if (left is bool && right is bool)
             {
                 return ((bool)left).CompareTo((bool)right);
+            }
+            // As the BO's own comparison (ExpressionNodeEvaluator.CompareValues): a number or a truth value is
+            // compared only with its own kind, e.g. a record number with a text is refused.
+            if (IsNumber(left) || IsNumber(right) || left is bool || right is bool)
+            {
+                throw new PersistenceException(string.Format("Comparison operand value type mismatch: {0} <> {1}", left.GetType(), right.GetType()));
             }
             string l = Convert.ToString(left, CultureInfo.InvariantCulture);
             string r = Convert.ToString(right, CultureInfo.InvariantCulture);

@@ -34,6 +34,7 @@ namespace Host
         private static readonly List<Type> datasets = new List<Type>();
         /// <summary>The host window while it runs.</summary>
         public static Form Window;
+        private static TabControl Tabs;
 
         static Program()
         {
@@ -71,15 +72,19 @@ namespace Host
             {
                 Load(Assembly.LoadFrom(Path.Combine(folder, module.GetAttribute("Assembly") + ".dll")));
             }
+            // a control port's control is shown (has a window handle) before its port starts: the
+            // module's first answers come during the start
+            TabControl tabs = Tabs = new TabControl { Dock = DockStyle.Fill };
+            window.Controls.Add(tabs);
+            IntPtr windowHandle = window.Handle;
             Start(config);
 
-            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
             // a control without a control port is created once its module's ports have started
             foreach (Type type in controls)
             {
                 shown.Add((Control)Activator.CreateInstance(type));
             }
-            foreach (Control control in shown)
+            foreach (Control control in shown.FindAll(control => control.Parent == null))
             {
                 TabPage page = new TabPage(control.GetType().Name);
                 control.Dock = DockStyle.Fill;
@@ -116,7 +121,6 @@ namespace Host
             portsPage.Controls.Add(list);
             portsPage.Controls.Add(FunctionPanel(list, config));
             tabs.TabPages.Add(portsPage);
-            window.Controls.Add(tabs);
             window.FormClosed += (sender, e) => Stop();
 
             Application.Run(window);
@@ -287,7 +291,15 @@ namespace Host
             ApplicationServer.Default.PortResolver = (module, alias) =>
             {
                 XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format("/Host/Connect[(@Port='{0}' or starts-with(@Port, '{0}/')) and @Alias='{1}']", module, alias));
-                return connect == null ? null : Find(connect.GetAttribute("To"));
+                DynamicPortBase provider = connect == null ? null : Find(connect.GetAttribute("To"));
+                if (provider != null && connect.GetAttribute("Instance") == "new")
+                {
+                    provider = NewInstance(provider);
+                    provider.InitializeServices(new RequiredServices());
+                    provider.PortConnectClient.RequestActivate(CoRoutine.NewRequestIdentifier());
+                    ports.Add(provider);
+                }
+                return provider;
             };
             foreach (XmlElement setting in config.SelectNodes("/Host/Setting"))
             {
@@ -309,6 +321,11 @@ namespace Host
                     port.PortControl = (Control)Activator.CreateInstance(controlType);
                     shown.Add(port.PortControl);
                     controls.Remove(controlType);
+                    if (Tabs != null)
+                    {
+                        Add(Tabs, controlType.Name, port.PortControl);
+                        IntPtr handle = port.PortControl.Handle;
+                    }
                 }
                 port.PortInitialize();
             }
@@ -322,18 +339,16 @@ namespace Host
                     : new RequiredServices();
                 foreach (RequiredServiceAttribute required in port.GetType().GetCustomAttributes(typeof(RequiredServiceAttribute), true))
                 {
-                    XmlElement connect = (XmlElement)config.SelectSingleNode(string.Format(
-                        "/Host/Connect[(@Port='{0}' or @Port='{2}/{0}') and @Alias='{1}']", port.PortName, required.PortAlias, port.ModuleName));
+                    // a Connect may name the service (Service="IDataAccessServer") it connects: it goes before one that names none
+                    XmlElement connect = (XmlElement)(config.SelectSingleNode(string.Format(
+                        "/Host/Connect[(@Port='{0}' or @Port='{2}/{0}') and @Alias='{1}' and @Service='{3}']", port.PortName, required.PortAlias, port.ModuleName, required.ServerType.Name))
+                        ?? config.SelectSingleNode(string.Format(
+                        "/Host/Connect[(@Port='{0}' or @Port='{2}/{0}') and @Alias='{1}' and not(@Service)]", port.PortName, required.PortAlias, port.ModuleName)));
                     DynamicPortBase provider = connect == null ? null : Find(connect.GetAttribute("To"));
                     if (provider != null && connect.GetAttribute("Instance") == "new")
                     {
-                        // a dynamic port that serves one client gets an instance of its own for each further client
-                        DynamicPortBase instance = (DynamicPortBase)Activator.CreateInstance(provider.GetType());
-                        instance.ModuleName = provider.ModuleName;
-                        instance.MainPort = provider.MainPort;
-                        instance.PortInitialize();
-                        instances.Add(instance);
-                        provider = instance;
+                        provider = NewInstance(provider);
+                        instances.Add(provider);
                     }
                     if (provider != null && required.IsOptional)
                     {
@@ -368,6 +383,16 @@ namespace Host
                 }
                 port.PortConnectClient.RequestActivate(CoRoutine.NewRequestIdentifier());
             }
+        }
+
+        /// <summary>A dynamic port that serves one client gets an instance of its own for each further client.</summary>
+        private static DynamicPortBase NewInstance(DynamicPortBase provider)
+        {
+            DynamicPortBase instance = (DynamicPortBase)Activator.CreateInstance(provider.GetType());
+            instance.ModuleName = provider.ModuleName;
+            instance.MainPort = provider.MainPort;
+            instance.PortInitialize();
+            return instance;
         }
 
         /// <summary>Deactivates and disposes the ports in reverse order.</summary>

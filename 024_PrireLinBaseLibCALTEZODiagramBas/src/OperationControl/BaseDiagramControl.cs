@@ -621,9 +621,6 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 		/// <param name="eventArgs">Action parameters.</param>
 		protected override void							OnHandleCreated(System.EventArgs eventArgs) {
 			try {
-				System.Console.Error.WriteLine("TMPDBG enter OnHandleCreated " + GetType().Name + " " + _Core.View);
-				base.OnHandleCreated(eventArgs);
-				System.Console.Error.WriteLine("TMPDBG after base " + GetType().Name);
 				// The view is built for the display against this window. A handle can be recreated
 				// in WinForms, so building here and disposing in OnHandleDestroyed may pair up
 				// more than once.
@@ -631,8 +628,10 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 				_Core.BuildView(RenderDeviceKind.Display,pad);
 				// This hook is removed in OnHandleDestroyed before the view is disposed.
 				_Core.View.RedrawRequest += new RootViewRedrawRequestHandler(HandleRedrawRequest);
+				// HandleCreated listeners (values kept for the control until it has a window) run once the view exists
+				base.OnHandleCreated(eventArgs);
 				ProcessHandleCreated();
-			} catch (System.Exception TMPDBG) { System.Console.Error.WriteLine("TMPDBG OnHandleCreated " + TMPDBG);
+			} catch (System.Exception) {
 			}
 		}
 
@@ -643,7 +642,6 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 		/// <param name="e">Action parameters.</param>
 		protected override void							OnHandleDestroyed(System.EventArgs e) {
 			try {
-				System.Console.Error.WriteLine("TMPDBG OnHandleDestroyed " + GetType().Name);
 				ProcessHandleDestroyed();
 				// The check skips release when no view exists.
 				if (_Core.View != null) {

@@ -361,7 +361,13 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
 		public void ResultEvent(int requestId, CoDIAException result, params object[] args)
 		{
 			ResultEventHandler callback = _ServiceAdapterBase.GetResultEvent(requestId);
-			if (callback != null)
+			// a callback written with object[] arguments (registered as a ResultEventHandler) gets the objects themselves
+			ResultReturnEventHandler objectCallback = callback == null ? null : Delegate.CreateDelegate(typeof(ResultReturnEventHandler), callback.Target, callback.Method, false) as ResultReturnEventHandler;
+			if (objectCallback != null && args != null && args.Length > 0)
+			{
+				Deliver(GUIRequestIDs.GUIReqId_ResultReturn, objectCallback, requestId, result, args);
+			}
+			else if (callback != null)
 			{
 				string[] texts = new string[args == null ? 0 : args.Length];
 				for (int i = 0; i < texts.Length; i++)

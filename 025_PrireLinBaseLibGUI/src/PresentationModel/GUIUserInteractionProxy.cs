@@ -110,10 +110,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
 		/// </summary>
 		public void SendMessage(object sender, int clientRefId, CoDIAException result, params object[] args)
 		{
-			if (args == null)
-			{
-				args = new object[0];
-			}
+			// args stays null when the sender passes (object[])null: the receivers tell "no arguments" by it
 			ReceiveMessageHandler handler = ReferenceEquals(sender, _PresentationModel) ? ReceiveDataFromModel : ReceiveDataFromUI;
 			if (handler != null)
 			{

@@ -7,6 +7,14 @@ namespace PrireLin.DataTypes.Implementations {
     [Serializable]
     public class CaBinaryTransferResultDataWriteMapVector : CaBinaryTransferResultDataWrite,ICloneable {
 
+        /// <summary>
+        /// Tagged as the map vector transfer, the tag under which the envelope curve BO decodes
+        /// the results of a map vector write (TransmissionControl.ExtractWriteErrors).
+        /// </summary>
+        public CaBinaryTransferResultDataWriteMapVector() {
+            _TransactionIdTag = Enumerations.CaTransactionIdTag.ReadMapVector;
+        }
+
         #region Object.Equals and Object.GetHashCode
         public override bool Equals(object obj) {
             CaBinaryTransferResultDataWriteMapVector lOther = obj as CaBinaryTransferResultDataWriteMapVector;
@@ -31,8 +39,7 @@ namespace PrireLin.DataTypes.Implementations {
         #region ICloneable Members
 
         public override object Clone() {
-            // The clone gets the EndOfTransfer tag from the base constructor, not the original
-            // tag.
+            // The clone gets its tag from the constructor, not from the original.
             CaBinaryTransferResultDataWriteMapVector lResultDataWriteMapVector = new CaBinaryTransferResultDataWriteMapVector();
             lResultDataWriteMapVector._Error = Error;
             return lResultDataWriteMapVector;

@@ -353,6 +353,22 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             this.ShowFilters(container);
             this.ShowEventList(container);
             this.ShowStatistic(container.HistoRomStatistic);
+            this.ShowChannelCaptions(container);
+        }
+
+        /// <summary>The statistics page's channel captions (the channel labels) and units (those of the curves).</summary>
+        private void ShowChannelCaptions(BoHistoROMDataContainer container)
+        {
+            string[] keys = new string[] { HistoROMDataReferences.LabelChannelOne, "LabelChannelTwo", "LabelChannelThree", "LabelChannelFour" };
+            for (int channel = 0; channel < keys.Length; channel++)
+            {
+                ShowText("LabelCaptionChanel" + (channel + 1) + "ViewModel", Caption(container, keys[channel], "Channel " + (channel + 1)));
+                BoHistoROMCurveData curve = container.HistoROMCurveData != null && channel < container.HistoROMCurveData.Length ? container.HistoROMCurveData[channel] : null;
+                foreach (string name in new string[] { "MeanValue", "StandardDeviation", "Minimum", "Maximum", "Range" })
+                {
+                    ShowText("Label" + name + "UnitChanel" + (channel + 1) + "ViewModel", curve == null ? null : curve.CurveUnit);
+                }
+            }
         }
 
         /// <summary>Fills the statistics page: the overall values and, per channel, mean, deviation, minimum, maximum and range.</summary>
@@ -551,7 +567,8 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                     else if (name == "CursorPositionChanged" && value is BaseCursorManager)
                     {
                         BaseCursorManager cursors = (BaseCursorManager)value;
-                        if (cursors.CurrentCursor != null)
+                        // a cursor the diagram puts where the container shown has it is no jump of the user
+                        if (cursors.CurrentCursor != null && !IsShownCursorPosition(cursors))
                         {
                             SetCursorData(CursorRequests.Jump, cursors.GetCurrentCursorPosition().X, false);
                         }
@@ -574,6 +591,20 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                     }
                     break;
             }
+        }
+
+        /// <summary>True when the current cursor stands where the container shown puts it (a move of the renderer).</summary>
+        private bool IsShownCursorPosition(BaseCursorManager cursors)
+        {
+            BoHistoROMCursors[] shown = this.lastContainer == null ? null : this.lastContainer.HistoROMCursors;
+            for (int i = 0; shown != null && i < shown.Length; i++)
+            {
+                if (shown[i] != null && shown[i].Id.ToString() == cursors.CurrentCursor.UniqueId && shown[i].Position == cursors.GetCurrentCursorPosition().X)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void OnTreeListCommand(Commands.TreeList command, string name, object value)

@@ -18,7 +18,8 @@ namespace PrireLin.DataTypes.EC.Implementations
 		/// </summary>
 		public BoCurveCycleCompletionInfo()
 		{
-			_Error = null;
+			// the window reads Error.IsSuccess() of every completion: a completed cycle carries Success
+			_Error = CoDIAException.Success;
 			_Canceled = false;
 		}
 

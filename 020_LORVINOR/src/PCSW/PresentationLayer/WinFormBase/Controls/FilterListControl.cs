@@ -78,6 +78,11 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
             {
                 return;
             }
+            // the root is gone once the nodes were cleared (InitNodes, ClearAllNodes)
+            if (this.rootNode != null && this.Nodes.IndexOf(this.rootNode) < 0)
+            {
+                this.rootNode = null;
+            }
             TreeListNode node = this.GetNode(this.rootNode, newTreeListRepository.UniqueId);
             if (node == null)
             {

@@ -73,7 +73,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
             {
                 return;
             }
-            ViewBase newView = new ViewBase(GetType(), viewModelRef, areaId, supportTooltip);
+            ViewBase newView = new ViewBase(GetType(), new LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel.MessageListViewModel(viewModelRef, areaId), supportTooltip);
             newView.AttachComponent(this);
             this.view = newView;
             rootView.AttachToModel(this.view, true);

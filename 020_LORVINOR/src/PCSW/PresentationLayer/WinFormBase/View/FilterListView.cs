@@ -41,6 +41,11 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.View
         public void StateCheck(TreeListNode node)
         {
             FilterListControl control = ComponentElement as FilterListControl;
+            // the form passes a clicked child as its parent: the child clicked is the focused one
+            if (control != null && control.FocusedNode != null && node != null && control.FocusedNode.ParentNode == node)
+            {
+                node = control.FocusedNode;
+            }
             ITreeListRepository repository = node == null ? null : node.Tag as ITreeListRepository;
             if (control == null || repository == null)
             {

@@ -29,12 +29,12 @@ namespace DorsaLix.GUI.Presentation.Interfaces
         Init = Initializing,
         /// <summary>Current mode is transmitting (same as Transmitting).</summary>
         Transmit = Transmitting,
-        /// <summary>No operation is running.</summary>
-        None = PersistenceAccess + 1,
-        /// <summary>Current mode is plot analysis.</summary>
-        PlotAnalysis,
+        /// <summary>No operation is running (the window is idle: same as Idle).</summary>
+        None = Idle,
+        /// <summary>Current mode is plot analysis, the window's idle state (same as Idle).</summary>
+        PlotAnalysis = Idle,
         /// <summary>Current mode is the control's default operation.</summary>
-        ControlDefaultOperation,
+        ControlDefaultOperation = PersistenceAccess + 1,
         /// <summary>Current mode is display mode.</summary>
         DisplayMode,
         /// <summary>Current mode is map edit mode.</summary>
