@@ -9,20 +9,20 @@ using PrireLin.DataTypes.EC.Interfaces;
 namespace PrireLin.DataTypes.EC
 {
 	/// <summary>
-	/// Global info of a data set wrapped as a CoDIA value, so that it can be passed through the data access
-	/// service.
+	/// A data set part wrapped as a CoDIA value, so that it can be passed through the data access service;
+	/// each wrapper below names its part and says how it is cloned.
 	/// </summary>
 	[Serializable]
-	public class BoGlobalInfoValue : CoDIA.BasicDataTypes.ValueType, IBoGlobalInfoValue
+	public abstract class BoValue<T> : CoDIA.BasicDataTypes.ValueType
 	{
-		protected BoGlobalInfo _Value;
+		protected T _Value;
 
-		public BoGlobalInfoValue(BoGlobalInfo value)
+		protected BoValue(T value)
 		{
 			_Value = value;
 		}
 
-		public BoGlobalInfo Value
+		public T Value
 		{
 			get { return _Value; }
 		}
@@ -32,14 +32,26 @@ namespace PrireLin.DataTypes.EC
 			get { return _Value; }
 		}
 
-		public override object Clone()
-		{
-			return new BoGlobalInfoValue(_Value == null ? null : _Value.Clone());
-		}
-
 		protected override void OnGetHashData(ArrayList customHashFields)
 		{
 			customHashFields.Add(_Value);
+		}
+	}
+
+	/// <summary>
+	/// Global info of a data set wrapped as a CoDIA value, so that it can be passed through the data access
+	/// service.
+	/// </summary>
+	[Serializable]
+	public class BoGlobalInfoValue : BoValue<BoGlobalInfo>, IBoGlobalInfoValue
+	{
+		public BoGlobalInfoValue(BoGlobalInfo value) : base(value)
+		{
+		}
+
+		public override object Clone()
+		{
+			return new BoGlobalInfoValue(_Value == null ? null : _Value.Clone());
 		}
 	}
 
@@ -47,33 +59,15 @@ namespace PrireLin.DataTypes.EC
 	/// Cyclic read settings wrapped as a CoDIA value, so that they can be passed through the data access service.
 	/// </summary>
 	[Serializable]
-	public class BoCyclicReadSettingsValue : CoDIA.BasicDataTypes.ValueType, IBoCyclicReadSettingsValue
+	public class BoCyclicReadSettingsValue : BoValue<BoCyclicReadSettings>, IBoCyclicReadSettingsValue
 	{
-		protected BoCyclicReadSettings _Value;
-
-		public BoCyclicReadSettingsValue(BoCyclicReadSettings value)
+		public BoCyclicReadSettingsValue(BoCyclicReadSettings value) : base(value)
 		{
-			_Value = value;
-		}
-
-		public BoCyclicReadSettings Value
-		{
-			get { return _Value; }
-		}
-
-		public override object BoxedValue
-		{
-			get { return _Value; }
 		}
 
 		public override object Clone()
 		{
 			return new BoCyclicReadSettingsValue(_Value == null ? null : _Value.Clone());
-		}
-
-		protected override void OnGetHashData(ArrayList customHashFields)
-		{
-			customHashFields.Add(_Value);
 		}
 	}
 
@@ -81,33 +75,15 @@ namespace PrireLin.DataTypes.EC
 	/// Read settings wrapped as a CoDIA value, so that they can be passed through the data access service.
 	/// </summary>
 	[Serializable]
-	public class BoReadSettingsValue : CoDIA.BasicDataTypes.ValueType, IBoReadSettingsValue
+	public class BoReadSettingsValue : BoValue<BoReadSettings>, IBoReadSettingsValue
 	{
-		protected BoReadSettings _Value;
-
-		public BoReadSettingsValue(BoReadSettings value)
+		public BoReadSettingsValue(BoReadSettings value) : base(value)
 		{
-			_Value = value;
-		}
-
-		public BoReadSettings Value
-		{
-			get { return _Value; }
-		}
-
-		public override object BoxedValue
-		{
-			get { return _Value; }
 		}
 
 		public override object Clone()
 		{
 			return new BoReadSettingsValue(_Value == null ? null : _Value.Clone());
-		}
-
-		protected override void OnGetHashData(ArrayList customHashFields)
-		{
-			customHashFields.Add(_Value);
 		}
 	}
 
@@ -116,33 +92,15 @@ namespace PrireLin.DataTypes.EC
 	/// service.
 	/// </summary>
 	[Serializable]
-	public class BoParameterIdSetValue : CoDIA.BasicDataTypes.ValueType, IBoParameterIdSetValue
+	public class BoParameterIdSetValue : BoValue<BoParameterIdSet>, IBoParameterIdSetValue
 	{
-		protected BoParameterIdSet _Value;
-
-		public BoParameterIdSetValue(BoParameterIdSet value)
+		public BoParameterIdSetValue(BoParameterIdSet value) : base(value)
 		{
-			_Value = value;
-		}
-
-		public BoParameterIdSet Value
-		{
-			get { return _Value; }
-		}
-
-		public override object BoxedValue
-		{
-			get { return _Value; }
 		}
 
 		public override object Clone()
 		{
 			return new BoParameterIdSetValue(_Value);
-		}
-
-		protected override void OnGetHashData(ArrayList customHashFields)
-		{
-			customHashFields.Add(_Value);
 		}
 	}
 
@@ -151,33 +109,15 @@ namespace PrireLin.DataTypes.EC
 	/// service.
 	/// </summary>
 	[Serializable]
-	public class BoRecordValue : CoDIA.BasicDataTypes.ValueType, IBoRecordValue
+	public class BoRecordValue : BoValue<BoRecord>, IBoRecordValue
 	{
-		protected BoRecord _Value;
-
-		public BoRecordValue(BoRecord value)
+		public BoRecordValue(BoRecord value) : base(value)
 		{
-			_Value = value;
-		}
-
-		public BoRecord Value
-		{
-			get { return _Value; }
-		}
-
-		public override object BoxedValue
-		{
-			get { return _Value; }
 		}
 
 		public override object Clone()
 		{
 			return new BoRecordValue(_Value);
-		}
-
-		protected override void OnGetHashData(ArrayList customHashFields)
-		{
-			customHashFields.Add(_Value);
 		}
 	}
 
@@ -186,33 +126,15 @@ namespace PrireLin.DataTypes.EC
 	/// service.
 	/// </summary>
 	[Serializable]
-	public class BoCurveSetDescDataValue : CoDIA.BasicDataTypes.ValueType, IBoCurveSetDescDataValue
+	public class BoCurveSetDescDataValue : BoValue<BoCurveSetDescData>, IBoCurveSetDescDataValue
 	{
-		protected BoCurveSetDescData _Value;
-
-		public BoCurveSetDescDataValue(BoCurveSetDescData value)
+		public BoCurveSetDescDataValue(BoCurveSetDescData value) : base(value)
 		{
-			_Value = value;
-		}
-
-		public BoCurveSetDescData Value
-		{
-			get { return _Value; }
-		}
-
-		public override object BoxedValue
-		{
-			get { return _Value; }
 		}
 
 		public override object Clone()
 		{
 			return new BoCurveSetDescDataValue(_Value);
-		}
-
-		protected override void OnGetHashData(ArrayList customHashFields)
-		{
-			customHashFields.Add(_Value);
 		}
 	}
 
@@ -220,33 +142,15 @@ namespace PrireLin.DataTypes.EC
 	/// Ids of the curve sets wrapped as a CoDIA value, so that they can be passed through the data access service.
 	/// </summary>
 	[Serializable]
-	public class BoCurveSetIdListValue : CoDIA.BasicDataTypes.ValueType, IBoCurveSetIdListValue
+	public class BoCurveSetIdListValue : BoValue<BoCurveSetIdList>, IBoCurveSetIdListValue
 	{
-		protected BoCurveSetIdList _Value;
-
-		public BoCurveSetIdListValue(BoCurveSetIdList value)
+		public BoCurveSetIdListValue(BoCurveSetIdList value) : base(value)
 		{
-			_Value = value;
-		}
-
-		public BoCurveSetIdList Value
-		{
-			get { return _Value; }
-		}
-
-		public override object BoxedValue
-		{
-			get { return _Value; }
 		}
 
 		public override object Clone()
 		{
 			return new BoCurveSetIdListValue(_Value);
-		}
-
-		protected override void OnGetHashData(ArrayList customHashFields)
-		{
-			customHashFields.Add(_Value);
 		}
 	}
 }

@@ -105,7 +105,7 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
                 }
                 // The queue key here is built from requestId; the remove after resuming must build
                 // the identical string or the entry stays queued.
-                _owner.AddRequestToQueue("ProxySubscriptionServerPublish" + requestId);
+                AddRequestToQueue("ProxySubscriptionServerPublish" + requestId);
                 // The server gets the context's RequestIdentifier rather than requestId, so its
                 // response is routed back to this suspended context; the client still receives its
                 // own requestId.
@@ -121,7 +121,7 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
                 }
                 context.BreakAfterYield = true;
             }
-            _owner.RemoveRequestFromQueue("ProxySubscriptionServerPublish" + requestId);
+            RemoveRequestFromQueue("ProxySubscriptionServerPublish" + requestId);
             response = context.ExecutionResult.Result as BaseSubscriptionClientData.PublishResponse;
             if ( ! response.IsSuccessful() )
             {
@@ -205,7 +205,7 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
                 }
                 // Keyed by the context's RequestIdentifier, unlike publish (requestId) and
                 // unsubscribe (SubscriptionId).
-                _owner.AddRequestToQueue("ProxySubscriptionSubscribeRequest" + context.RequestIdentifier);
+                AddRequestToQueue("ProxySubscriptionSubscribeRequest" + context.RequestIdentifier);
                 _server.SubscribeRequest(context.RequestIdentifier, DataObjects);
                 context.Yield();
                 if (context.WaitForResponse(1)) {
@@ -222,7 +222,7 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
                 }
                 context.BreakAfterYield = true;
             }
-            _owner.RemoveRequestFromQueue("ProxySubscriptionSubscribeRequest" + context.RequestIdentifier);
+            RemoveRequestFromQueue("ProxySubscriptionSubscribeRequest" + context.RequestIdentifier);
             response = context.ExecutionResult.Result as BaseSubscriptionClientData.SubscribeResponse;
             DbC.RequireParameterNotNull( this, response  );
 
@@ -297,7 +297,7 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
                 }
                 // Keyed by SubscriptionId, so two unsubscribes for the same subscription at once
                 // share one queue key.
-                _owner.AddRequestToQueue("ProxySubscriptionUnsubscribeRequest" + SubscriptionId);
+                AddRequestToQueue("ProxySubscriptionUnsubscribeRequest" + SubscriptionId);
                 _server.UnsubscribeRequest(context.RequestIdentifier, SubscriptionId);
                 context.Yield();
                 if (context.WaitForResponse(1)) {
@@ -308,7 +308,7 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
                 }
                 context.BreakAfterYield = true;
             }
-            _owner.RemoveRequestFromQueue("ProxySubscriptionUnsubscribeRequest" + SubscriptionId);
+            RemoveRequestFromQueue("ProxySubscriptionUnsubscribeRequest" + SubscriptionId);
             response = context.ExecutionResult.Result as BaseSubscriptionClientData.UnsubscribeResponse;
             if ( ! response.IsSuccessful() )
             {
@@ -340,6 +340,20 @@ namespace LORVINOR.CoDIA.BO.Common.Data.Access
         }
 
         #region local Helper methods
+
+        /// <summary>
+        /// Tracks a pending request on the owning port's queue; a subclass owned by another port
+        /// type overrides this and RemoveRequestFromQueue.
+        /// </summary>
+        protected virtual void AddRequestToQueue(string uniqueIdentifier)
+        {
+            _owner.AddRequestToQueue(uniqueIdentifier);
+        }
+
+        protected virtual void RemoveRequestFromQueue(string uniqueIdentifier)
+        {
+            _owner.RemoveRequestFromQueue(uniqueIdentifier);
+        }
 
         private void OnPublishNotification( int Subscription, SubscriptionData[] Data )
         {
