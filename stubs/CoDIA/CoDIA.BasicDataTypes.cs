@@ -170,8 +170,7 @@ namespace CoDIA.BasicDataTypes
 
         public DataObjectReferenceValue(string reference)
         {
-            // a path written with '.' between its segments ("Functions.EC_Dialog.IsVisible" has three)
-            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : reference.Split(Separator);
+            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : new string[] { reference };
         }
 
         public DataObjectReferenceValue(string root, string[] path)

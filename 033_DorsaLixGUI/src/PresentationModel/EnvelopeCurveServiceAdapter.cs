@@ -2542,7 +2542,7 @@ namespace DorsaLix.GUI.PresentationModel
             // config.
             _Owner.ControlPort.FireResultEvent(requestId
                                               ,resultCode
-                                              ,resultCode.IsSuccess() ? new object[] { config.Value } : null
+                                              ,resultCode.IsSuccess() ? new object[] { config == null ? null : config.Value } : null
                                               );
           }
           
