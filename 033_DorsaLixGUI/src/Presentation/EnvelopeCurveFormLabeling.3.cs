@@ -242,6 +242,10 @@ namespace DorsaLix.GUI.Presentation
 
             if (result.IsSuccess())
             {               
+               // Just after the connection the display is reset: it asks the port for the curve sets
+               // (UpdateJustAfterConnect), whose description initialises it (message 1015), once the
+               // form's messages are served again.
+               BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate { ResetDisplay(true); }));
                //log error messages
                IEcUserInteractionProxy proxy = this.UserInteractionProxy as IEcUserInteractionProxy;
 

@@ -29,6 +29,38 @@ namespace DorsaLix.GUI.PresentationModel
   /// </summary>
   public partial class EnvelopeCurveServiceAdapter
   {
+    /// <summary>
+    /// The answer of one of the adapter's reads (Invoke...Reader) is raised as the reader event of
+    /// its data object, chosen by the reference read; args: the reference path, then the curve set
+    /// id of a curve set description.
+    /// </summary>
+    protected override void OnReaderAnswer(ServiceRequest request, CoDIAException result, CoDIAValue value)
+    {
+      DataObjectReferenceValue reference = request.References[0];
+      string[] args = new string[] { reference.ToString() };
+      int requestId = request.RequestId;
+      if (reference is DataReferences.BoCurveSetListReferenceValue && _curveSetListReaderEvent != null)
+        _curveSetListReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoCurveSetIdListValue, args);
+      else if (reference is DataReferences.BoCurveSetReferenceValue && _curveSetReaderEvent != null)
+        _curveSetReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoCurveSetDescDataValue, args[0], ((DataReferences.BoCurveSetReferenceValue)reference).CurveId);
+      else if (reference is DataReferences.BoGlobalInfoReferenceValue && _globalInfoReaderEvent != null)
+        _globalInfoReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoGlobalInfoValue, args);
+      else if (reference is DataReferences.BoReadSettingsReferenceValue && _readSettingsReaderEvent != null)
+        _readSettingsReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoReadSettingsValue, args);
+      else if (reference is DataReferences.BoCyclicReadSettingsReferenceValue && _cyclicReadSettingsReaderEvent != null)
+        _cyclicReadSettingsReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoCyclicReadSettingsValue, args);
+      else if (reference is DataReferences.BoCustomParametersReferenceValue && _customParametersReaderEvent != null)
+        _customParametersReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoParameterIdSetValue, args);
+      else if (reference is DataReferences.BoSpecialRecordReferenceValue && _specialRecordsReaderEvent != null)
+        _specialRecordsReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoRecordValue, args);
+      else if (reference is DataReferences.BoSequentialRecordReferenceValue && _sequentialRecordsReaderEvent != null)
+        _sequentialRecordsReaderEvent(requestId, result, value as PrireLin.DataTypes.EC.Interfaces.IBoRecordValue, args);
+      else if (reference is DataReferences.BoSequentialRecordCountReferenceValue && _sequentialRecordsViewCountReaderEvent != null)
+        _sequentialRecordsViewCountReaderEvent(requestId, result, value, args);
+      else if (reference is DataReferences.BoSequentialRecordTotalReferenceValue && _sequentialRecordsTotalCountReaderEvent != null)
+        _sequentialRecordsTotalCountReaderEvent(requestId, result, value, args);
+    }
+
         #region Method Sequence_SingleReadCurves body
         /// <summary>
         /// Starts a single read of the curves (one record) through the curve reading service and raises

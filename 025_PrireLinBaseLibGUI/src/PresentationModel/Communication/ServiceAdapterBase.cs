@@ -328,6 +328,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel.Communication
 							{
 								result = data[0].RequestResult;
 							}
+							OnReaderAnswer(request, result, value);
 							_Owner.ControlPort.FireReaderEvent(request.RequestId, result, value);
 						}
 						break;
@@ -349,6 +350,14 @@ namespace PrireLin.BaseLib.GUI.PresentationModel.Communication
 					_Owner.ControlPort.FireResultEvent(request.RequestId, result);
 					break;
 			}
+		}
+
+		/// <summary>
+		/// A single read answer, before it goes to the reader callback registered for its request id: a
+		/// derived adapter raises here the reader events its own data objects have.
+		/// </summary>
+		protected virtual void OnReaderAnswer(ServiceRequest request, CoDIAException result, CoDIAValue value)
+		{
 		}
 
 		private static CoDIAException NoServer(string portAlias)

@@ -17,9 +17,11 @@ namespace PrireLin.DataTypes.EC.Enumerations
 		Stopped,
 		Started,
 		Error,
-		GoodTrip,
-		BadTrip,
-		MANUAL_CONFIG,
+		// The window's menus work in a "good trip" (no incident: Normal) or a "bad trip" (incidents the
+		// business logic still works with: Malfunction), not while initializing, failed or terminating.
+		GoodTrip = Normal,
+		BadTrip = Malfunction,
+		MANUAL_CONFIG = Error + 1,
 		GUIDED_CONFIG
 	}
 }

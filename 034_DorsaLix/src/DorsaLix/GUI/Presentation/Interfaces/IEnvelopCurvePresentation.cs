@@ -33,26 +33,26 @@ namespace DorsaLix.GUI.Presentation.Interfaces
         None = Idle,
         /// <summary>Current mode is plot analysis, the window's idle state (same as Idle).</summary>
         PlotAnalysis = Idle,
-        /// <summary>Current mode is the control's default operation.</summary>
-        ControlDefaultOperation = PersistenceAccess + 1,
-        /// <summary>Current mode is display mode.</summary>
-        DisplayMode,
-        /// <summary>Current mode is map edit mode.</summary>
-        MapEditMode,
-        /// <summary>Current mode is waiting for a message box result.</summary>
-        MessageBoxResult,
-        /// <summary>Current mode is resetting the display.</summary>
-        ResetDisplay,
-        /// <summary>Current mode is sending data.</summary>
-        SendData,
-        /// <summary>Current mode is handling a special curve.</summary>
-        SpecialCurve,
+        /// <summary>Current mode is the control's default operation: a data set new, open or save (a persistence access, ended with it).</summary>
+        ControlDefaultOperation = PersistenceAccess,
+        /// <summary>Current mode is display mode: a record read from the data set (a persistence access, ended with it).</summary>
+        DisplayMode = PersistenceAccess,
+        /// <summary>Current mode is map edit mode: a special curve fetched for editing (ended with the special curve's reply).</summary>
+        MapEditMode = SpecialCurve,
+        /// <summary>Current mode is waiting for a message box result that goes on with a data set access (a persistence access).</summary>
+        MessageBoxResult = PersistenceAccess,
+        /// <summary>Current mode is resetting the display after a data set access (same as PersistenceAccess).</summary>
+        ResetDisplay = PersistenceAccess,
+        /// <summary>Current mode is sending data: export, extract or curve selection of the data set (a persistence access).</summary>
+        SendData = PersistenceAccess,
+        /// <summary>Current mode is handling a special curve read from or written to the device (same as Transmitting).</summary>
+        SpecialCurve = Transmitting,
         /// <summary>Current mode is toggling the dynamic algorithm.</summary>
-        ToggleDynAlgo,
-        /// <summary>Current mode is a write operation with extension scale.</summary>
-        WriteOperationWithExtensionScale,
-        /// <summary>Current mode is writing.</summary>
-        Writing
+        ToggleDynAlgo = PersistenceAccess + 1,
+        /// <summary>Current mode is a write operation with extension scale: the record read again for the overlap mode (a persistence access).</summary>
+        WriteOperationWithExtensionScale = PersistenceAccess,
+        /// <summary>Current mode is writing a curve to the device (same as Transmitting).</summary>
+        Writing = Transmitting
     }
 
     /// <summary>Represents the pop up menu actions.</summary>
