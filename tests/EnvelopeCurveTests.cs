@@ -208,15 +208,15 @@ namespace Tests
 
             IBoRecordFilteringServer filter = Server<IBoRecordFilteringServer, IBoRecordFilteringClient>("CurveDataAccessPort");
             mark = Mark;
+            filter.FilterByExpressionRequest(CoRoutine.NewRequestIdentifier(), new BoExpression(new BoExpressionRelational((BoExpressionRelationalKind)99, new BoExpressionRecordNumber(), new BoExpressionVariable(new U32Value(1)))));
+            Exception rejected = (CoDIAException)Wait("FilterByExpressionResponse", mark)[1];
+            Assert.Contains("Invalid relational expression kind 99", rejected.Message + rejected.InnerException);
+
+            mark = Mark;
             filter.FilterByExpressionRequest(CoRoutine.NewRequestIdentifier(), first);
             Wait("FilterByExpressionResponse", mark);
             Wait("FilteringCompleted", mark);
             Assert.Equal(1u, Count());
-
-            mark = Mark;
-            filter.FilterByExpressionRequest(CoRoutine.NewRequestIdentifier(), new BoExpression(new BoExpressionRelational((BoExpressionRelationalKind)99, new BoExpressionRecordNumber(), new BoExpressionVariable(new U32Value(1)))));
-            Exception rejected = (CoDIAException)Wait("FilterByExpressionResponse", mark)[1];
-            Assert.Contains("Invalid relational expression kind 99", rejected.Message + rejected.InnerException);
         }
 
         [Fact]
