@@ -760,6 +760,42 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 		}
 
 		/// <summary>
+		/// This method is invoked when a mouse button is pressed over the control.
+		/// A left press records its position and starts the drag gesture.
+		/// </summary>
+		/// <param name="e">Event arguments.</param>
+		protected override void							OnMouseDown(MouseEventArgs e) {
+			try {
+				base.OnMouseDown(e);
+				if (e.Button == MouseButtons.Left) {
+					this.Focus();
+					_MouseLeftPressed = true;
+					_MouseLeftDownPosition = new Point(e.X,e.Y);
+					ProcessLeftMouseDown();
+				}
+			} catch (System.Exception) {
+			}
+		}
+
+		/// <summary>
+		/// This method is invoked when a mouse button is released over the control.
+		/// A left release ends the drag gesture (commits a zoom rect or range).
+		/// </summary>
+		/// <param name="e">Event arguments.</param>
+		protected override void							OnMouseUp(MouseEventArgs e) {
+			try {
+				base.OnMouseUp(e);
+				if (e.Button == MouseButtons.Left && _MouseLeftPressed) {
+					_MouseLeftUpPosition = new Point(e.X,e.Y);
+					ProcessLeftMouseUp();
+					_MouseLeftPressed = false;
+				}
+			} catch (System.Exception) {
+				_MouseLeftPressed = false;
+			}
+		}
+
+		/// <summary>
 		/// This method is invoked when the mouse moves over the control.
 		/// We put it to work to detect the drag gesture.
 		/// </summary>
