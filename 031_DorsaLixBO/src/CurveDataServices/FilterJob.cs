@@ -88,8 +88,13 @@ namespace DorsaLix.BO.CurveDataServices
 			try
 			{
 				// Uses the id set in ExecuteInitialTasks; before the job runs it is still the
-				// empty Guid.
-				_Context.View.CancelPopulate( _PopulateInvokeId);
+				// empty Guid. A job not run yet, or completed (Complete drops the context before
+				// Finished is raised), has no populate to cancel.
+				PersistenceContext context = _Context;
+				if ( context != null)
+				{
+					context.View.CancelPopulate( _PopulateInvokeId);
+				}
 
 				LogTrace.Method.TerminateNormally( this, "Cancel");
 			}
