@@ -1492,6 +1492,8 @@ namespace DevExpress.XtraBars
 		/// <summary>Adds an item before the given link and returns the new link.</summary>
 		public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item)
 		{
+			// an item made at run time joins the submenu's manager, which reports its clicks
+			if (item != null && item.Manager == null && Manager != null) Manager.Items.Add(item);
 			return itemLinks.Insert(beforeLink, item);
 		}
 

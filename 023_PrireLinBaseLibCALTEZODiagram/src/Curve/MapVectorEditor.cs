@@ -1592,7 +1592,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 		/// cursor.
 		/// </summary>
 		public override bool CanChangeCurrentCursor(CurveCursor cursor) {
-			if (_Active) {
+			if (_Active && cursor != _Cursor) {
 				return false;
 			}
 			return base.CanChangeCurrentCursor(cursor);

@@ -329,7 +329,8 @@ namespace PrireLin.BaseLib.GUI.PresentationModel.Communication
 								result = data[0].RequestResult;
 							}
 							OnReaderAnswer(request, result, value);
-							_Owner.ControlPort.FireReaderEvent(request.RequestId, result, value);
+							// the path read comes back as the arguments, segment by segment
+							_Owner.ControlPort.FireReaderEvent(request.RequestId, result, value, request.References.Length > 0 ? request.References[0].Value : new string[0]);
 						}
 						break;
 					}
@@ -346,6 +347,10 @@ namespace PrireLin.BaseLib.GUI.PresentationModel.Communication
 						}
 						break;
 					}
+				case ServiceRequestKind.Write:
+					// the written object's path below its root (a special record's curve id, a record number) comes back as the arguments
+					_Owner.ControlPort.FireResultEvent(request.RequestId, result, request.References[0].Path);
+					break;
 				default:
 					_Owner.ControlPort.FireResultEvent(request.RequestId, result);
 					break;

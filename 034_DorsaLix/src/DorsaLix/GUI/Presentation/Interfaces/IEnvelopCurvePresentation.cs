@@ -63,15 +63,15 @@ namespace DorsaLix.GUI.Presentation.Interfaces
         /// <summary>Represents the Enable value.</summary>
         Enable,
         /// <summary>Represents the Visiblity value.</summary>
-        Visiblity,
+        Visiblity = Enable,
         /// <summary>Represents the Enabled value.</summary>
-        Enabled,
+        Enabled = Check,
         /// <summary>Represents the Delete value.</summary>
-        Delete,
+        Delete = Check,
         /// <summary>Represents the Free value.</summary>
-        Free,
+        Free = Check,
         /// <summary>Represents the CURSOR_MENU_ADD value.</summary>
-        CURSOR_MENU_ADD
+        CURSOR_MENU_ADD = Check
     }
 
     /// <summary>Defines the envelope curve presentation interface.</summary>
