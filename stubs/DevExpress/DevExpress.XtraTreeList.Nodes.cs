@@ -96,13 +96,13 @@ namespace DevExpress.XtraTreeList.Nodes
 		/// </summary>
 		public object GetValue(object column)
 		{
-			string key = KeyOf(column);
+			object key = KeyOf(column);
 			return key == null ? null : values[key];
 		}
 
 		public void SetValue(object column, object value)
 		{
-			string key = KeyOf(column);
+			object key = KeyOf(column);
 			if (key == null) return;
 			values[key] = value;
 			if (treeList != null) treeList.RaiseCellValueChanged(this, column as DevExpress.XtraTreeList.Columns.TreeListColumn, value);
@@ -122,14 +122,15 @@ namespace DevExpress.XtraTreeList.Nodes
 			set { SetValue(column, value); }
 		}
 
-		private string KeyOf(object column)
+		/// <summary>A column's value is kept under its field name, or, in a column without one (unbound), under the column itself.</summary>
+		private object KeyOf(object column)
 		{
 			DevExpress.XtraTreeList.Columns.TreeListColumn col = column as DevExpress.XtraTreeList.Columns.TreeListColumn;
-			if (col != null) return col.FieldName;
+			if (col != null) return col.FieldName.Length > 0 ? (object)col.FieldName : col;
 			if (column is int)
 			{
 				if (treeList == null || (int)column < 0 || (int)column >= treeList.Columns.Count) return null;
-				return treeList.Columns[(int)column].FieldName;
+				return KeyOf(treeList.Columns[(int)column]);
 			}
 			return column == null ? null : column.ToString();
 		}

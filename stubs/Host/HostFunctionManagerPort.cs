@@ -72,7 +72,8 @@ namespace Host
                 {
                     case "Text":
                     case "Help":
-                        return new LocalizedStringValue(modules[path[1]]);
+                        // a label the host localizes: its reference as id, the setting's text as default text
+                        return new LocalizedStringValue(string.Empty, reference.ToString(), string.Empty, modules[path[1]], null);
                     case "IsVisible":
                     case "IsEnabled":
                         return new BooleanValue(true);
@@ -130,9 +131,15 @@ namespace Host
                     return new SubscriptionData(null, reference.ClientReference, value, value != null, true);
                 });
                 subscriptions[subscriptionId] = data;
-                subscriptionClient.SubscribeResponse(requestId, CoDIAException.Success, Array.ConvertAll(dataObjects, reference => reference.ClientReference), subscriptionId);
-                // the values do not change while the host runs: they are published once
-                subscriptionClient.PublishNotification(subscriptionId, data);
+                // the host answers after the request has returned, from its message loop (a subscriber names its
+                // observer once its request is made, and reads that name in the value's callback)
+                Action answer = () =>
+                {
+                    subscriptionClient.SubscribeResponse(requestId, CoDIAException.Success, Array.ConvertAll(dataObjects, reference => reference.ClientReference), subscriptionId);
+                    // the values do not change while the host runs: they are published once
+                    subscriptionClient.PublishNotification(subscriptionId, data);
+                };
+                if (Program.Window != null && Program.Window.IsHandleCreated) Program.Window.BeginInvoke(answer); else answer();
             }
 
             public void UnsubscribeRequest(int requestId, int subscriptionId)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
@@ -1104,7 +1105,11 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 			}
 			else if (!StaticHelper.IsNullOrEmptyString(parameter.DisplayFormat) && value is IFormattable)
 			{
-				text = ((IFormattable)value).ToString(parameter.DisplayFormat, CultureInfo.CurrentCulture);
+				// the display format is C's printf conversion without its '%', e.g. "6.2f" (two decimals); its
+				// type and precision give the .NET format ("f2"), the width is left out
+				Match conversion = Regex.Match(parameter.DisplayFormat, @"(?:\.(\d+))?([diueEfFgGxX])$");
+				string format = conversion.Success ? ("iu".Contains(conversion.Groups[2].Value) ? "d" : conversion.Groups[2].Value) + conversion.Groups[1].Value : parameter.DisplayFormat;
+				text = ((IFormattable)value).ToString(format, CultureInfo.CurrentCulture);
 			}
 			else
 			{
