@@ -148,11 +148,11 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
     /// <summary>A parameter entry; the parameter is resolved by name.</summary>
     public class ParameterMenuListItem : MenuListItem, IParameterMenuListItem
     {
-        /// <summary>The name of the parameter (its reference).</summary>
-        public StringValue Name { get { return new StringValue(Reference ?? string.Empty); } }
+        /// <summary>The name of the parameter, as the reference "OnlineDeviceMenu.&lt;reference&gt;.Name" (the callers take the parameter from between the first and the last dot).</summary>
+        public DataObjectReferenceValue Name { get { return new DataObjectReferenceValue("OnlineDeviceMenu", Reference ?? string.Empty, "Name"); } }
 
-        /// <summary>The label of the entry: the parameter reference, resolved by the reader.</summary>
-        public StringValue Label { get { return new StringValue(Reference ?? string.Empty); } }
+        /// <summary>The label of the entry: the reference "OnlineDeviceMenu.&lt;reference&gt;.Label" of its label attribute, read by the callers.</summary>
+        public DataObjectReferenceValue Label { get { return new DataObjectReferenceValue("OnlineDeviceMenu", Reference ?? string.Empty, "Label"); } }
 
         public ParameterMenuListItem(string parameterName) : base(parameterName, MenuListItemAttribute.None) { }
 
@@ -234,9 +234,9 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
     {
         string Reference { get; }
 
-        StringValue Name { get; }
+        DataObjectReferenceValue Name { get; }
 
-        StringValue Label { get; }
+        DataObjectReferenceValue Label { get; }
     }
 
     /// <summary>A menu of a device description.</summary>

@@ -921,8 +921,8 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
         }
 
         /// <summary>
-        /// An attribute read as "Name.Attribute": Label, Unit (texts), DisplayFormat, Type (the full
-        /// name of the data object's type), Validity (true when the value can be read) or
+        /// An attribute read as "Name.Attribute": Label, Unit (texts), DisplayFormat, Type (the variable
+        /// type of a number, else the full name of the data object's type), Validity (true when the value can be read) or
         /// EDDEnumerationlist (the enumeration or bit enumeration list of an enumerated data
         /// object); null for anything else.
         /// </summary>
@@ -930,7 +930,7 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
         {
             string name = reference == null ? null : reference.ToString();
             int dot = name == null ? -1 : name.LastIndexOf('.');
-            DataObjectBase owner = dot <= 0 ? null : Resolve(container, module, new DataObjectReferenceValue(name.Substring(0, dot)));
+            DataObjectBase owner = dot <= 0 ? null : Resolve(container, module, new DataObjectReferenceValue(name.Substring(0, dot).Split('.')));
             if (owner == null)
             {
                 return null;
@@ -938,13 +938,13 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
             switch (name.Substring(dot + 1))
             {
                 case "Label":
-                    return new LocalizedStringValue(owner.Label ?? owner.Name);
+                    return new LocalizedStringValue(string.Empty, owner.Name, string.Empty, owner.Label ?? owner.Name, null);
                 case "Unit":
                     return new LocalizedStringValue(owner.Unit ?? string.Empty);
                 case "DisplayFormat":
                     return new StringValue(owner.DisplayFormat ?? string.Empty);
                 case "Type":
-                    return new StringValue(owner.GetType().FullName);
+                    return CoDIA.Extension.EDDDataTypes.VariableType.VariableTypeName.Of(owner);
                 case "Validity":
                     return new BooleanValue(owner.IsDeviceReadable);
                 case "Range":

@@ -16,7 +16,7 @@ namespace PrireLin.BaseLib.GUI.Controls
 	/// <summary>
 	/// Text editor for a number within Min and Max (Min = Max = 0: any number). The number is shown
 	/// in ValueFmt (a C format such as "%6.2f"); typed text is read back in the current culture.
-	/// ValidationUpdate reports each change of validity; while the text is no valid number the
+	/// ValidationUpdate reports the validity after each change of the text; while the text is no valid number the
 	/// editor shows the warning of OnShowInvalidateValue as tool tip. Initialize takes the value
 	/// given or, for a parameter id, reads the parameter through the user interface's proxy, and
 	/// raises InitializeFinished when the value is there.
@@ -202,7 +202,7 @@ namespace PrireLin.BaseLib.GUI.Controls
 				}
 			}
 			_ToolTip.SetToolTip(this, warning);
-			if (changed && ValidationUpdate != null)
+			if (ValidationUpdate != null)
 			{
 				ValidationUpdate(isValid);
 			}

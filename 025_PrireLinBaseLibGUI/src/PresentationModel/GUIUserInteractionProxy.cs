@@ -105,13 +105,13 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
 		}
 
 		/// <summary>
-		/// From the model to the user interface when sender is the model, else from the user
-		/// interface to the model.
+		/// From the model to the user interface when sender is the model (or this proxy, as the
+		/// dialogs' presentation models send), else from the user interface to the model.
 		/// </summary>
 		public void SendMessage(object sender, int clientRefId, CoDIAException result, params object[] args)
 		{
 			// args stays null when the sender passes (object[])null: the receivers tell "no arguments" by it
-			ReceiveMessageHandler handler = ReferenceEquals(sender, _PresentationModel) ? ReceiveDataFromModel : ReceiveDataFromUI;
+			ReceiveMessageHandler handler = ReferenceEquals(sender, _PresentationModel) || ReferenceEquals(sender, this) ? ReceiveDataFromModel : ReceiveDataFromUI;
 			if (handler != null)
 			{
 				handler(sender, clientRefId, result, args);

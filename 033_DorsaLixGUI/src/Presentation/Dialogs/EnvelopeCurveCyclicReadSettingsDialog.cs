@@ -265,12 +265,12 @@ namespace DorsaLix.GUI.Presentation.Dialogs
 			base.OnLoad(e);
 			if(_Data != null)
 			{
-				// Called with null to start loading; the device answer comes back through
-				// OnUpdateUI with ClientRefId 1046.
-				_Data.InitializeModel(null);
 				// The dialog stays locked until the model reports CyclicReadSettingsFinishedEvent,
 				// which unlocks it; the string is the error shown if no response arrives.
 				Lock(Presentation.UserInteractionProxy.ResourceManager.GetString(Localization.MessageBoxes.Errors.ResponseError));
+				// Called with null to start loading; the device answer comes back through
+				// OnUpdateUI with ClientRefId 1046 (it may come before this call returns).
+				_Data.InitializeModel(null);
 			}
 		}
 
@@ -386,6 +386,8 @@ namespace DorsaLix.GUI.Presentation.Dialogs
 			TimeEdit.Text = _Data.CycleTime;
 			CondTimeEdit.Text = _Data.ConditionalCycleTime;
 			Unlock();
+			// Set before the check, whose Init may fill the rows from it before returning.
+			envelopeCurveParameterCondition1.Expression = expression;
 			EvaluateCheck.Checked = openConditions;
 			// Must run after the edits are filled from _Data; snapshotting earlier would let Undo
 			// restore stale or empty text.

@@ -1007,6 +1007,16 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                 return;
             }
 
+            IDataObjectReferenceList entries = data as IDataObjectReferenceList;
+            if (entries != null)
+            {
+                // A menu reads as the references of its entries; reading those tells sub menus
+                // (a list again) from parameters, under the same request id.
+                Presentation.UserInteractionProxy.SendMessage(Presentation, (int)PresentationMsgIds.PM_ECC_PARAMETERLABEL_READ, CoDIAException.Success,
+                    requestId, new CoDIAValueMultiReaderCallback(OnMenuEntriesRead), Array.ConvertAll(entries.Value, entry => entry.ToString()));
+                return;
+            }
+
             IEnumerable items = (data as IEnumerable) ?? (data.BoxedValue as IEnumerable);
             if (items == null)
             {
@@ -1050,6 +1060,31 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                     GenerateRequestID(currentNode.Id) + _ValidateOffset, new CoDIAValueMultiReaderCallback(OnUpdateDeviceParameterList),
                     (string[])validityPaths.ToArray(typeof(string)));
             }
+        }
+
+        /// <summary>
+        /// The entries of a menu read: a list is a sub menu, to be read when expanded; anything
+        /// else a parameter leaf.
+        /// </summary>
+        private void OnMenuEntriesRead(int requestId, CoDIAException result, DataAccessService.ReadResponseData[] data, params string[] args)
+        {
+            Presentation.UserInteractionProxy.ServiceEvents.RemoveDeviceModelEvent(requestId);
+            bool isRoot = (requestId == treeListDeviceParameter.Handle.ToInt32());
+            TreeListNode currentNode = isRoot ? null : treeListDeviceParameter.FindNodeByID(ExtractNodeID(requestId));
+            if ((!isRoot && currentNode == null) || data == null || !result.IsSuccess())
+            {
+                return;
+            }
+            treeListDeviceParameter.BeginUnboundLoad();
+            foreach (DataAccessService.ReadResponseData entry in data)
+            {
+                string reference = args[entry.ClientReference - requestId];
+                bool isMenu = entry.Value is IDataObjectReferenceList;
+                TreeListNode node = treeListDeviceParameter.AppendNode(new object[] { reference }, currentNode);
+                node.Tag = isMenu ? (object)new MenuMenuListItem(reference) : new ParameterMenuListItem(reference);
+                node.HasChildren = isMenu;
+            }
+            treeListDeviceParameter.EndUnboundLoad();
         }
 
         /// <summary>
@@ -1117,7 +1152,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                         // reply.
                         _ValidationInc++;
 
-                        param = String.Format(System.Globalization.CultureInfo.InvariantCulture,"{0}.{1}", parameterId,"Validity");
+                        param = String.Format(System.Globalization.CultureInfo.InvariantCulture,"OnlineDeviceMenu.{0}.{1}", parameterId,"Validity");
                         
                         args2[count++] = param;
                     }
