@@ -1,0 +1,229 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The envelope curve window (EC7) and its dialogs (EC9) under the host's own start (devicemodel.xml), in an
+    /// application domain of its own: the host keeps one set of ports, and the window takes the business logic's
+    /// services for itself.
+    /// </summary>
+    [Collection("Host")]
+    public partial class EnvelopeCurveWindowTests : IClassFixture<EnvelopeCurveWindowTests.Window>
+    {
+        private readonly Window window;
+
+        public EnvelopeCurveWindowTests(Window window)
+        {
+            this.window = window;
+        }
+
+        /// <summary>The host started in its domain, with the device image in a file of its own.</summary>
+        public class Window
+        {
+            public readonly string Image = Path.GetTempFileName();
+            public readonly Run Run;
+
+            public Window()
+            {
+                string bin = AppDomain.CurrentDomain.BaseDirectory;
+                File.Copy(Path.Combine(bin, "LTC5x.device.xml"), Image, true);
+                XmlDocument config = new XmlDocument();
+                config.Load(Path.Combine(bin, "devicemodel.xml"));
+                ((XmlElement)config.SelectSingleNode("/Host/Setting[@Port='HARTDevicePort']")).SetAttribute("Value", Image);
+                ((XmlElement)config.SelectSingleNode("/Host/Setting[@Port='UploadDownloadManager']")).SetAttribute("Value", Path.GetTempFileName());
+                string file = Path.GetTempFileName();
+                config.Save(file);
+                AppDomain domain = AppDomain.CreateDomain("Window", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "Host.exe.config") });
+                Run = (Run)domain.CreateInstanceFromAndUnwrap(typeof(Run).Assembly.Location, typeof(Run).FullName);
+                Run.Start(file);
+            }
+        }
+
+        /// <summary>Runs the host in the window's domain and reaches its envelope curve window on the window's thread.</summary>
+        public class Run : MarshalByRefObject
+        {
+            private Control form;
+
+            public void Start(string config)
+            {
+                Exception failed = null;
+                Thread thread = new Thread(() => { try { Host.Program.Main(new[] { config }); } catch (Exception e) { failed = e; } }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                SpinWait.SpinUntil(() => failed != null || Host.Program.Window != null && Host.Program.Window.Visible, 60000);
+                if (failed != null) throw new Exception(failed.ToString());
+                form = On(() => Find(Host.Program.Window, "EnvelopeCurveFormLabeling"));
+                // its tab is shown, as a user selects it
+                On(() =>
+                {
+                    Control page = form;
+                    while (!(page is TabPage)) page = page.Parent;
+                    return ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                });
+            }
+
+            private T On<T>(Func<T> action)
+            {
+                return (T)Host.Program.Window.Invoke(action);
+            }
+
+            private static Control Find(Control control, string type)
+            {
+                return control.GetType().Name == type ? control : control.Controls.Cast<Control>().Select(child => Find(child, type)).FirstOrDefault(found => found != null);
+            }
+
+            /// <summary>Clicks the window's menu item of <paramref name="uniqueId"/>, as a user does, on the window's thread once it is free.</summary>
+            public void Click(string uniqueId)
+            {
+                Host.Program.Window.BeginInvoke((MethodInvoker)(() => Member(Member(form, "MenuBar.GetItemById", uniqueId), "PerformClick")));
+            }
+
+            /// <summary>
+            /// Calls a method of the window, or with "@Type." first of its open dialog of that type, on the window's thread once
+            /// it is free (a dialog's modal loop keeps serving it); the arguments are converted to the parameters' types, the
+            /// missing ones are null.
+            /// </summary>
+            public void Call(string path, params string[] arguments)
+            {
+                Host.Program.Window.BeginInvoke((MethodInvoker)(() => Member(Target(ref path), path, arguments)));
+            }
+
+            /// <summary>A member of the window or of its open dialog ("@Type."), "a.b" walking members, as text.</summary>
+            public string Get(string path, params string[] arguments)
+            {
+                return On(() => { object target = Target(ref path); return target == null ? null : Convert.ToString(Member(target, path, arguments), CultureInfo.InvariantCulture); });
+            }
+
+            public void Set(string path, string value)
+            {
+                On(() =>
+                {
+                    object target = Target(ref path);
+                    int dot = path.LastIndexOf('.');
+                    target = dot < 0 ? target : Member(target, path.Substring(0, dot));
+                    MemberInfo member = Find(target.GetType(), path.Substring(dot + 1));
+                    if (member is PropertyInfo) ((PropertyInfo)member).SetValue(target, Convert.ChangeType(value, ((PropertyInfo)member).PropertyType), null);
+                    else ((FieldInfo)member).SetValue(target, Convert.ChangeType(value, ((FieldInfo)member).FieldType));
+                    return 0;
+                });
+            }
+
+            public bool Until(string path, string value, int milliseconds, params string[] arguments)
+            {
+                return SpinWait.SpinUntil(() => Get(path, arguments) == value, milliseconds);
+            }
+
+            private object Target(ref string path)
+            {
+                if (!path.StartsWith("@")) return form;
+                string type = path.Substring(1, path.IndexOf('.') - 1);
+                path = path.Substring(type.Length + 2);
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == type);
+            }
+
+            private static MemberInfo Find(Type type, string name)
+            {
+                for (; type != null; type = type.BaseType)
+                {
+                    MemberInfo member = type.GetMember(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                        .Concat(type.GetInterfaces().SelectMany(face => face.GetMember(name))).FirstOrDefault();
+                    if (member != null) return member;
+                }
+                throw new MissingMemberException(name);
+            }
+
+            /// <summary>An argument from its text: a mouse event as "x, y" of a left button, else by the type's converter.</summary>
+            private static object Argument(string text, Type type)
+            {
+                if (type != typeof(MouseEventArgs)) return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+                Point point = (Point)TypeDescriptor.GetConverter(typeof(Point)).ConvertFromInvariantString(text);
+                return new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+            }
+
+            private static object Member(object target, string path, params string[] arguments)
+            {
+                foreach (string name in path.Split('.'))
+                {
+                    MemberInfo member = Find(target.GetType(), name);
+                    if (member is MethodInfo)
+                    {
+                        ParameterInfo[] parameters = ((MethodInfo)member).GetParameters();
+                        target = ((MethodInfo)member).Invoke(target, parameters.Select((parameter, i) => i >= arguments.Length ? null : Argument(arguments[i], parameter.ParameterType)).ToArray());
+                    }
+                    else
+                    {
+                        target = member is PropertyInfo ? ((PropertyInfo)member).GetValue(target, null) : ((FieldInfo)member).GetValue(target);
+                    }
+                }
+                return target;
+            }
+        }
+
+        private const string Diagram = "envelopeCurveDisplay.diagramControl.";
+
+        /// <summary>Reads the curves from the window's menu and waits for the new record.</summary>
+        private int Read()
+        {
+            int count = int.Parse(window.Run.Get("UserInteractionProxy.GetRecordCount")) + 1;
+            window.Run.Click("idReadCurve");
+            Assert.True(window.Run.Until("UserInteractionProxy.GetRecordCount", count.ToString(), 30000));
+            Assert.True(window.Run.Until("IsIdleMode", "True", 30000));
+            return count;
+        }
+
+        [Fact]
+        public void EC7_TheWindowDrawsReadRecordsStepsThroughThemAndHidesACurve()
+        {
+            Read();
+            int count = Read();
+            Assert.Equal("True", window.Run.Get(Diagram + "IsEcLayerVisible", "crvEnvelope"));
+            window.Run.Click("idFirstEnvelope");
+            Assert.True(window.Run.Until("UserInteractionProxy.GetCurrentRecordNumber", "1", 10000));
+            window.Run.Click("idLastEnvelope");
+            Assert.True(window.Run.Until("UserInteractionProxy.GetCurrentRecordNumber", count.ToString(), 10000));
+
+            window.Run.Call("envelopeCurveDisplay.OnCheckCurve", "crvEnvelope", "Unchecked");
+            Assert.True(window.Run.Until(Diagram + "IsEcLayerVisible", "False", 10000, "crvEnvelope"));
+            window.Run.Call("envelopeCurveDisplay.OnCheckCurve", "crvEnvelope", "Checked");
+            Assert.True(window.Run.Until(Diagram + "IsEcLayerVisible", "True", 10000, "crvEnvelope"));
+        }
+
+        [Fact]
+        public void EC7_ADragZoomsTheDiagramAndUndoGoesBack()
+        {
+            Read();
+            string full = window.Run.Get("envelopeCurveDisplay.CurrentDisplayRange.EchoUpper");
+            window.Run.Call(Diagram + "OnMouseDown", "200, 150");
+            window.Run.Call(Diagram + "OnMouseMove", "300, 200");
+            window.Run.Call(Diagram + "OnMouseUp", "300, 200");
+            Assert.True(SpinWait.SpinUntil(() => window.Run.Get("envelopeCurveDisplay.CurrentDisplayRange.EchoUpper") != full, 10000), full + " " + window.Run.Get(Diagram + "Size"));
+            window.Run.Click("idUndoZoom");
+            Assert.True(window.Run.Until("envelopeCurveDisplay.CurrentDisplayRange.EchoUpper", full, 10000));
+        }
+
+        [Fact]
+        public void EC7_AMapPointAddedInTheEditorIsWrittenToTheDevice()
+        {
+            Read();
+            string before = File.ReadAllText(window.Image);
+            window.Run.Click("idEditMap");
+            Assert.True(window.Run.Until(Diagram + "ActiveCurveEditor.IsActive", "True", 30000));
+            int points = int.Parse(window.Run.Get(Diagram + "ActiveCurveEditor._Curve.Points1.Length"));
+            window.Run.Click("idMapAddPoint");
+            Assert.True(window.Run.Until(Diagram + "ActiveCurveEditor._Curve.Points1.Length", (points + 1).ToString(), 10000), window.Run.Get(Diagram + "ActiveCurveEditor._Curve.Points1.Length"));
+            window.Run.Click("idWriteMapToDevice");
+            Assert.True(SpinWait.SpinUntil(() => File.ReadAllText(window.Image) != before, 30000));
+        }
+
+    }
+}
