@@ -74,7 +74,9 @@ namespace Tests
 
             private T On<T>(Func<T> action)
             {
-                return (T)Host.Program.Window.Invoke(action);
+                IAsyncResult call = Host.Program.Window.BeginInvoke(action);
+                if (!call.AsyncWaitHandle.WaitOne(30000)) throw new TimeoutException("The window does not answer.");
+                return (T)Host.Program.Window.EndInvoke(call);
             }
 
             private static Control Find(Control control, string type)
@@ -108,12 +110,15 @@ namespace Tests
             {
                 On(() =>
                 {
-                    object target = Target(ref path);
+                    object root = Target(ref path);
                     int dot = path.LastIndexOf('.');
-                    target = dot < 0 ? target : Member(target, path.Substring(0, dot));
+                    object target = dot < 0 ? root : Member(root, path.Substring(0, dot));
                     MemberInfo member = Find(target.GetType(), path.Substring(dot + 1));
-                    if (member is PropertyInfo) ((PropertyInfo)member).SetValue(target, Convert.ChangeType(value, ((PropertyInfo)member).PropertyType), null);
-                    else ((FieldInfo)member).SetValue(target, Convert.ChangeType(value, ((FieldInfo)member).FieldType));
+                    Type type = member is PropertyInfo ? ((PropertyInfo)member).PropertyType : ((FieldInfo)member).FieldType;
+                    // "=a.b": another member of the same window or dialog
+                    object converted = value.StartsWith("=") ? Member(root, value.Substring(1)) : Convert.ChangeType(value, type);
+                    if (member is PropertyInfo) ((PropertyInfo)member).SetValue(target, converted, null);
+                    else ((FieldInfo)member).SetValue(target, converted);
                     return 0;
                 });
             }
