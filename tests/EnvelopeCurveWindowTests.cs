@@ -217,6 +217,17 @@ namespace Tests
         }
 
         [Fact]
+        public void EC7_ACursorBoundToTheEnvelopeCurveShowsItsValue()
+        {
+            Read();
+            window.Run.Click("crvEnvelope[1]");
+            window.Run.Call(Diagram + "MoveCurrentCursorToEcPixelPosition", "223, 150");
+            Assert.True(SpinWait.SpinUntil(() => window.Run.Get("envelopeCurveDisplay.labelControlGroupCursorValue1.Text").StartsWith("<Envelope curve>"), 10000),
+                window.Run.Get("envelopeCurveDisplay.labelControlGroupCursorValue1.Text"));
+            Assert.Contains("[dB]", window.Run.Get("envelopeCurveDisplay.labelControlGroupCursorValue1.Text"));
+        }
+
+        [Fact]
         public void EC7_AMapPointAddedInTheEditorIsWrittenToTheDevice()
         {
             Read();
