@@ -72,6 +72,11 @@ namespace Tests
                 Read = dataObjects;
                 Done.Set();
             }
+
+            public override void WriteDataObjectsResponse(int requestId, CoDIAException result, int[] clientReferences)
+            {
+                Done.Set();
+            }
         }
 
         private static object Service(string port, Type client, object instance)
@@ -117,6 +122,20 @@ namespace Tests
         private static uint Count()
         {
             return Convert.ToUInt32(Read(new Refs.BoSequentialRecordCountReferenceValue()));
+        }
+
+        /// <summary>Stores the range to read through the BO's settings port, as the window's read settings dialog does.</summary>
+        private static void ReadRange(float lower, float upper)
+        {
+            Reader reader = new Reader();
+            IDataAccessServer settings = (IDataAccessServer)Service(BO + "SettingsPort", typeof(IDataAccessClient), reader);
+            settings.ReadDataObjectsRequest(CoRoutine.NewRequestIdentifier(), new[] { new DataReference(new Refs.BoReadSettingsReferenceValue(), 0) });
+            Assert.True(reader.Done.WaitOne(20000));
+            BoReadSettings range = (BoReadSettings)((CoDIAValue)reader.Read[0].Value).BoxedValue;
+            range.ReadRangeLower = lower;
+            range.ReadRangeUpper = upper;
+            settings.WriteDataObjectsRequest(CoRoutine.NewRequestIdentifier(), new[] { new WriteRequestData(new Refs.BoReadSettingsReferenceValue(), 0, new BoReadSettingsValue(range)) });
+            Assert.True(reader.Done.WaitOne(20000));
         }
 
         private static void SingleRead()
@@ -238,8 +257,19 @@ namespace Tests
         }
 
         [Fact]
+        public void EC1_AReadKeepsToTheStoredRange()
+        {
+            ReadRange(0, 1.5f);
+            SingleRead();
+            BoCurve envelope = (BoCurve)((BoRecord)Read(new Refs.BoSequentialRecordReferenceValue(Count()))).Curves["crvEnvelope"];
+            // the device's samples lie 10/99 m apart from 0 m: the last within the range
+            Assert.Equal(1.414f, envelope.XMax, 3);
+        }
+
+        [Fact]
         public void EC6_TheBuiltInAndTheCompiledMarkersOfARead()
         {
+            ReadRange(0, 10);
             SingleRead();
             BoRecord record = (BoRecord)Read(new Refs.BoSequentialRecordReferenceValue(Count()));
             // empty calibration (XIdentity of LE_Empty_1, 2 m); the level: the device's highest echo, point 42 of 100 over 10 m

@@ -24,7 +24,8 @@ namespace Device
     /// </code>
     /// Block attributes: Name, Layout, TransactionId, ItemId, XUnit, YUnit, SampleDataType (0 float,
     /// 1 unsigned 8, 2 unsigned 16, 3 unsigned 32, 4 signed 8, 5 signed 16, 6 signed 32), XMin and
-    /// XMax (the range the device answers; else the requested one), PointSize (bytes a point, else
+    /// XMax (the range of the block's samples: a read answers those within the range it asks for; else
+    /// the requested range), PointSize (bytes a point, else
     /// the sample size), Entries or RecordSize (Events: the entry count answered, else data length
     /// / record size), Data (hex).
     /// A session runs: prepare (the device picks the block the request names and answers its
@@ -102,6 +103,9 @@ namespace Device
         {
             public Block Block;
             public byte[] Prepare;
+            public byte[] Data;
+            public float? XMin;
+            public float? XMax;
             public int PollsLeft;
             public int BusyLeft;
             public int BusyTransfersLeft;
@@ -289,6 +293,7 @@ namespace Device
             Session session = new Session();
             session.Block = block;
             session.Prepare = data;
+            Select(session);
             session.PollsLeft = StatusPolls;
             session.BusyLeft = BusyOpens;
             session.BusyTransfersLeft = BusyTransfers;
@@ -347,7 +352,7 @@ namespace Device
                     answer[1] = data.Length > 1 ? data[1] : prepare[1];
                     answer[2] = data.Length > 2 ? data[2] : prepare[2];
                     answer[3] = status;
-                    int length = block.Data.Length;
+                    int length = session.Data.Length;
                     int points = length / (block.PointSize > 0 ? block.PointSize : block.SampleSize);
                     answer[4] = (byte)(length >> 8);
                     answer[5] = (byte)length;
@@ -355,8 +360,8 @@ namespace Device
                     answer[7] = (byte)points;
                     answer[8] = 0;
                     answer[9] = 0;
-                    Float(block.XMin, prepare, 7, answer, 10);
-                    Float(block.XMax, prepare, 11, answer, 14);
+                    Float(session.XMin, prepare, 7, answer, 10);
+                    Float(session.XMax, prepare, 11, answer, 14);
                     Array.Copy(prepare, 15, answer, 18, 4);
                     answer[22] = prepare[4];
                     return Answer(command, HartTransactionResponse.Success, answer);
@@ -429,7 +434,7 @@ namespace Device
                 session.BusyTransfersLeft--;
                 return Answer(command, BusyResponseCode, null);
             }
-            byte[] block = session.Block.Data;
+            byte[] block = session.Data;
             if (offset >= block.Length)
             {
                 return Answer(command, HartTransactionResponse.InvalidSelection, null);
@@ -500,6 +505,35 @@ namespace Device
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// The data a session answers: of a curve with a range (one sample a point), the samples within the range its
+        /// prepare asks for (x min, x max), with the x of the first and the last of them; else the whole block.
+        /// </summary>
+        private static void Select(Session session)
+        {
+            Block block = session.Block;
+            session.Data = block.Data;
+            session.XMin = block.XMin;
+            session.XMax = block.XMax;
+            int points = block.Data.Length / block.SampleSize;
+            if (block.Layout != "Curve" || block.PointSize > 0 || !(block.XMin < block.XMax) || points < 2 || session.Prepare.Length < 15
+                || !(BigEndianFloat(session.Prepare, 7) < BigEndianFloat(session.Prepare, 11)))
+            {
+                return;
+            }
+            float delta = (block.XMax.Value - block.XMin.Value) / (points - 1);
+            int first = Math.Max(0, (int)Math.Ceiling((BigEndianFloat(session.Prepare, 7) - block.XMin.Value) / delta - 0.001f));
+            int last = Math.Min(points - 1, (int)Math.Floor((BigEndianFloat(session.Prepare, 11) - block.XMin.Value) / delta + 0.001f));
+            if (first > last)
+            {
+                return;
+            }
+            session.Data = new byte[(last - first + 1) * block.SampleSize];
+            Array.Copy(block.Data, first * block.SampleSize, session.Data, 0, session.Data.Length);
+            session.XMin = block.XMin.Value + first * delta;
+            session.XMax = block.XMin.Value + last * delta;
         }
 
         private static byte PrepareStatusOf(Block block, byte status)
