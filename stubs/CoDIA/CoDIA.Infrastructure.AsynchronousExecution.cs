@@ -349,15 +349,14 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                         CoRoutine.InPlaceWaitPump();
                     }
                 }
+                // with a response there the code goes on at once, at the position it would have resumed at
+                // (straight-line generated code tests ExecutionPosition after the wait)
+                _ExecutionPosition = nextExecutionPosition;
                 if (PendingResponses > 0)
                 {
                     PendingResponses--;
-                    // the code goes on at once, at the position it would have resumed at (straight-line
-                    // generated code tests ExecutionPosition after the wait)
-                    _ExecutionPosition = nextExecutionPosition;
                     return false;
                 }
-                _ExecutionPosition = nextExecutionPosition;
                 Waiting = true;
                 return true;
             }

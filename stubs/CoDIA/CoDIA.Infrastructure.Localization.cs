@@ -209,14 +209,7 @@ namespace CoDIA.Infrastructure.Localization
             }
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                if (assembly.IsDynamic)
-                {
-                    continue;
-                }
-                string[] names;
-                try { names = assembly.GetManifestResourceNames(); }
-                catch (NotSupportedException) { continue; }
-                foreach (string name in names)
+                foreach (string name in ResourceManagerExtensions.ResourceNames(assembly))
                 {
                     if (name.EndsWith(key + ".xml", StringComparison.OrdinalIgnoreCase) || name.EndsWith(key + ".txt", StringComparison.OrdinalIgnoreCase))
                     {
@@ -278,13 +271,11 @@ namespace CoDIA.Infrastructure.Localization
 
         private static Bitmap LoadFrom(Assembly assembly, LocalizedImage image)
         {
-            if (assembly == null || assembly.IsDynamic)
+            if (assembly == null)
             {
                 return null;
             }
-            string[] names;
-            try { names = assembly.GetManifestResourceNames(); }
-            catch (NotSupportedException) { return null; }
+            string[] names = ResourceManagerExtensions.ResourceNames(assembly);
             string full = image.Key;
             string match = null;
             foreach (string name in names)
@@ -334,6 +325,17 @@ namespace CoDIA.Infrastructure.Localization
     /// <summary>Reads objects (e.g. image list streams) from the embedded ".resources" of the loaded assemblies.</summary>
     public static class ResourceManagerExtensions
     {
+        /// <summary>The names of the resources embedded in <paramref name="assembly"/>; none for a dynamic assembly.</summary>
+        internal static string[] ResourceNames(Assembly assembly)
+        {
+            if (assembly.IsDynamic)
+            {
+                return new string[0];
+            }
+            try { return assembly.GetManifestResourceNames(); }
+            catch (NotSupportedException) { return new string[0]; }
+        }
+
         /// <summary>A text that is already resolved (e.g. the text of a LocalizedStringValue): returned as it is.</summary>
         public static string GetString(this IResourceManager resourceManager, string text)
         {
@@ -349,14 +351,7 @@ namespace CoDIA.Infrastructure.Localization
             string suffix = resourceNamespace + ".resources";
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                if (assembly.IsDynamic)
-                {
-                    continue;
-                }
-                string[] names;
-                try { names = assembly.GetManifestResourceNames(); }
-                catch (NotSupportedException) { continue; }
-                foreach (string resource in names)
+                foreach (string resource in ResourceNames(assembly))
                 {
                     if (!resource.EndsWith(suffix, StringComparison.OrdinalIgnoreCase))
                     {

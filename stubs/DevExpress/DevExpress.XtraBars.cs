@@ -87,7 +87,6 @@ namespace DevExpress.XtraBars
 			set { controller = value; }
 		}
 
-		/// <summary>The control the bars are docked to.</summary>
 		/// <summary>
 		/// The container of the bars: dock controls already placed in another container move to
 		/// it, so a form named here shows the bars of a manager built elsewhere.

@@ -518,14 +518,19 @@ namespace Device
             session.XMin = block.XMin;
             session.XMax = block.XMax;
             int points = block.Data.Length / block.SampleSize;
-            if (block.Layout != "Curve" || block.PointSize > 0 || !(block.XMin < block.XMax) || points < 2 || session.Prepare.Length < 15
-                || !(BigEndianFloat(session.Prepare, 7) < BigEndianFloat(session.Prepare, 11)))
+            if (block.Layout != "Curve" || block.PointSize > 0 || !(block.XMin < block.XMax) || points < 2 || session.Prepare.Length < 15)
+            {
+                return;
+            }
+            float lower = BigEndianFloat(session.Prepare, 7);
+            float upper = BigEndianFloat(session.Prepare, 11);
+            if (!(lower < upper))
             {
                 return;
             }
             float delta = (block.XMax.Value - block.XMin.Value) / (points - 1);
-            int first = Math.Max(0, (int)Math.Ceiling((BigEndianFloat(session.Prepare, 7) - block.XMin.Value) / delta - 0.001f));
-            int last = Math.Min(points - 1, (int)Math.Floor((BigEndianFloat(session.Prepare, 11) - block.XMin.Value) / delta + 0.001f));
+            int first = Math.Max(0, (int)Math.Ceiling((lower - block.XMin.Value) / delta - 0.001f));
+            int last = Math.Min(points - 1, (int)Math.Floor((upper - block.XMin.Value) / delta + 0.001f));
             if (first > last)
             {
                 return;

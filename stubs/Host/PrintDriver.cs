@@ -68,48 +68,48 @@ namespace Host
                 }
                 foreach (OneClickPrintItem item in selected)
                 {
-                OneClickPrintConfiguration configuration = (OneClickPrintConfiguration)item.Configuration.Clone();
-                configuration.PrintPageOrientation = landscape ? PrintPageOrientation.Landscape : PrintPageOrientation.Portrait;
-                configuration.IsSelected = true;
-                catalogClient.ApplyResult = null;
-                catalogServer.ApplyConfigurationRequest(CoRoutine.NewRequestIdentifier(), catalogHandle, item.PrintItemId, configuration);
-                Wait(() => catalogClient.ApplyResult != null, "apply the print configuration");
-                Check(catalogClient.ApplyResult, "apply the print configuration");
+                    OneClickPrintConfiguration configuration = (OneClickPrintConfiguration)item.Configuration.Clone();
+                    configuration.PrintPageOrientation = landscape ? PrintPageOrientation.Landscape : PrintPageOrientation.Portrait;
+                    configuration.IsSelected = true;
+                    catalogClient.ApplyResult = null;
+                    catalogServer.ApplyConfigurationRequest(CoRoutine.NewRequestIdentifier(), catalogHandle, item.PrintItemId, configuration);
+                    Wait(() => catalogClient.ApplyResult != null, "apply the print configuration");
+                    Check(catalogClient.ApplyResult, "apply the print configuration");
                 }
 
                 foreach (OneClickPrintItem item in items)
                 {
-                printClient.PrepareResult = printClient.PreparingFinished = printClient.Finished = null;
-                printServer.PreparePrintRequest(CoRoutine.NewRequestIdentifier(), item.PrintItemId);
-                Wait(() => printClient.PrepareResult != null, "prepare the print");
-                Check(printClient.PrepareResult, "prepare the print");
-                Wait(() => printClient.PreparingFinished != null || printClient.Finished != null, "finish preparing the print");
-                Check(printClient.PreparingFinished ?? printClient.Finished, "prepare the print");
+                    printClient.PrepareResult = printClient.PreparingFinished = printClient.Finished = null;
+                    printServer.PreparePrintRequest(CoRoutine.NewRequestIdentifier(), item.PrintItemId);
+                    Wait(() => printClient.PrepareResult != null, "prepare the print");
+                    Check(printClient.PrepareResult, "prepare the print");
+                    Wait(() => printClient.PreparingFinished != null || printClient.Finished != null, "finish preparing the print");
+                    Check(printClient.PreparingFinished ?? printClient.Finished, "prepare the print");
 
-                bool morePages = true;
-                while (morePages && printClient.Finished == null)
-                {
-                    using (Bitmap bitmap = new Bitmap(pageSize.Width, pageSize.Height))
+                    bool morePages = true;
+                    while (morePages && printClient.Finished == null)
                     {
-                        using (Graphics graphics = Graphics.FromImage(bitmap))
+                        using (Bitmap bitmap = new Bitmap(pageSize.Width, pageSize.Height))
                         {
-                            graphics.Clear(Color.White);
-                            printClient.PagePrinted = null;
-                            printClient.NextPageResult = null;
-                            printServer.PrintNextPageRequest(CoRoutine.NewRequestIdentifier(), printClient.Handle, new OneClickPrintPage(graphics));
-                            Wait(() => printClient.NextPageResult != null, "print page " + (pages.Count + 1));
-                            Check(printClient.NextPageResult, "print page " + (pages.Count + 1));
-                            Wait(() => printClient.PagePrinted != null, "print page " + (pages.Count + 1));
-                            Check(printClient.PagePrintedResult, "print page " + (pages.Count + 1));
+                            using (Graphics graphics = Graphics.FromImage(bitmap))
+                            {
+                                graphics.Clear(Color.White);
+                                printClient.PagePrinted = null;
+                                printClient.NextPageResult = null;
+                                printServer.PrintNextPageRequest(CoRoutine.NewRequestIdentifier(), printClient.Handle, new OneClickPrintPage(graphics));
+                                Wait(() => printClient.NextPageResult != null, "print page " + (pages.Count + 1));
+                                Check(printClient.NextPageResult, "print page " + (pages.Count + 1));
+                                Wait(() => printClient.PagePrinted != null, "print page " + (pages.Count + 1));
+                                Check(printClient.PagePrintedResult, "print page " + (pages.Count + 1));
+                            }
+                            string file = Path.Combine(directory, baseName + "_" + (pages.Count + 1) + ".png");
+                            bitmap.Save(file, ImageFormat.Png);
+                            pages.Add(file);
+                            morePages = printClient.PagePrinted.MorePagesFollow;
                         }
-                        string file = Path.Combine(directory, baseName + "_" + (pages.Count + 1) + ".png");
-                        bitmap.Save(file, ImageFormat.Png);
-                        pages.Add(file);
-                        morePages = printClient.PagePrinted.MorePagesFollow;
                     }
-                }
-                Wait(() => printClient.Finished != null, "finish the print");
-                Check(printClient.Finished, "finish the print");
+                    Wait(() => printClient.Finished != null, "finish the print");
+                    Check(printClient.Finished, "finish the print");
                 }
             }
             finally

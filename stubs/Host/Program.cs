@@ -303,13 +303,14 @@ namespace Host
             };
             foreach (XmlElement setting in config.SelectNodes("/Host/Setting"))
             {
-                if (Find(setting.GetAttribute("Port")) == null)
+                DynamicPortBase port = Find(setting.GetAttribute("Port"));
+                if (port == null)
                 {
                     // a setting of a module that is not loaded
                     Log.Warn(typeof(Program).Name, "No port " + setting.GetAttribute("Port") + " for the setting " + setting.GetAttribute("Name"));
                     continue;
                 }
-                Find(setting.GetAttribute("Port")).ConfigData[setting.GetAttribute("Name")] = setting.GetAttribute("Value");
+                port.ConfigData[setting.GetAttribute("Name")] = setting.GetAttribute("Value");
             }
             foreach (DynamicPortBase port in ports)
             {
