@@ -87,7 +87,7 @@ namespace Tests
             /// <summary>Clicks the window's menu item of <paramref name="uniqueId"/>, as a user does, on the window's thread once it is free.</summary>
             public void Click(string uniqueId)
             {
-                Host.Program.Window.BeginInvoke((MethodInvoker)(() => Member(Member(form, "MenuBar.GetItemById", uniqueId), "PerformClick")));
+                Call("MenuBar.GetItemById.PerformClick", uniqueId);
             }
 
             /// <summary>
@@ -116,7 +116,7 @@ namespace Tests
                     MemberInfo member = Find(target.GetType(), path.Substring(dot + 1));
                     Type type = member is PropertyInfo ? ((PropertyInfo)member).PropertyType : ((FieldInfo)member).FieldType;
                     // "=a.b": another member of the same window or dialog
-                    object converted = value.StartsWith("=") ? Member(root, value.Substring(1)) : Convert.ChangeType(value, type);
+                    object converted = value.StartsWith("=") ? Member(root, value.Substring(1)) : Argument(value, type);
                     if (member is PropertyInfo) ((PropertyInfo)member).SetValue(target, converted, null);
                     else ((FieldInfo)member).SetValue(target, converted);
                     return 0;

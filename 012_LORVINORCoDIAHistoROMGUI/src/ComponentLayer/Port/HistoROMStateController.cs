@@ -356,15 +356,18 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             this.ShowChannelCaptions(container);
         }
 
+        /// <summary>The values of the statistics page, per channel, as its view models name them.</summary>
+        private static readonly string[] StatisticNames = new string[] { "MeanValue", "StandardDeviation", "Minimum", "Maximum", "Range" };
+
         /// <summary>The statistics page's channel captions (the channel labels) and units (those of the curves).</summary>
         private void ShowChannelCaptions(BoHistoROMDataContainer container)
         {
-            string[] keys = new string[] { HistoROMDataReferences.LabelChannelOne, "LabelChannelTwo", "LabelChannelThree", "LabelChannelFour" };
+            string[] keys = new string[] { HistoROMDataReferences.LabelChannelOne, HistoROMDataReferences.LabelChannelTwo, HistoROMDataReferences.LabelChannelThree, HistoROMDataReferences.LabelChannelFour };
             for (int channel = 0; channel < keys.Length; channel++)
             {
                 ShowText("LabelCaptionChanel" + (channel + 1) + "ViewModel", Caption(container, keys[channel], "Channel " + (channel + 1)));
                 BoHistoROMCurveData curve = container.HistoROMCurveData != null && channel < container.HistoROMCurveData.Length ? container.HistoROMCurveData[channel] : null;
-                foreach (string name in new string[] { "MeanValue", "StandardDeviation", "Minimum", "Maximum", "Range" })
+                foreach (string name in StatisticNames)
                 {
                     ShowText("Label" + name + "UnitChanel" + (channel + 1) + "ViewModel", curve == null ? null : curve.CurveUnit);
                 }
@@ -382,13 +385,12 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             ShowText("TextLoggingIntervalViewModel", statistic.LoggingInterval);
             ShowText("TextTimeFirstValueViewModel", statistic.TimeFirstValue);
             ShowText("TextTimeLastValueViewModel", statistic.TimeLastValue);
-            string[] names = new string[] { "MeanValue", "StandardDeviation", "Minimum", "Maximum", "Range" };
             ArrayList[] values = new ArrayList[] { statistic.MeanValues, statistic.StandardDeviations, statistic.Minimum, statistic.Maximum, statistic.Range };
-            for (int i = 0; i < names.Length; i++)
+            for (int i = 0; i < StatisticNames.Length; i++)
             {
                 for (int channel = 0; values[i] != null && channel < values[i].Count && channel < 4; channel++)
                 {
-                    ShowText("Text" + names[i] + "Chanel" + (channel + 1) + "ViewModel", Convert.ToString(values[i][channel]));
+                    ShowText("Text" + StatisticNames[i] + "Chanel" + (channel + 1) + "ViewModel", Convert.ToString(values[i][channel]));
                 }
             }
         }
