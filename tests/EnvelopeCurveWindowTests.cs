@@ -33,7 +33,12 @@ namespace Tests
             public readonly string Image = Path.GetTempFileName();
             public readonly Run Run;
 
-            public Window()
+            public Window() : this("EnvelopeCurveFormLabeling")
+            {
+            }
+
+            /// <summary>The host's window of the <paramref name="form"/> type (HistoROMTests takes "HistoROMForm").</summary>
+            internal Window(string form)
             {
                 string bin = AppDomain.CurrentDomain.BaseDirectory;
                 File.Copy(Path.Combine(bin, "LTC5x.device.xml"), Image, true);
@@ -45,16 +50,16 @@ namespace Tests
                 config.Save(file);
                 AppDomain domain = AppDomain.CreateDomain("Window", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "Host.exe.config") });
                 Run = (Run)domain.CreateInstanceFromAndUnwrap(typeof(Run).Assembly.Location, typeof(Run).FullName);
-                Run.Start(file);
+                Run.Start(file, form);
             }
         }
 
-        /// <summary>Runs the host in the window's domain and reaches its envelope curve window on the window's thread.</summary>
+        /// <summary>Runs the host in the window's domain and reaches one of its module windows on the window's thread.</summary>
         public class Run : MarshalByRefObject
         {
             private Control form;
 
-            public void Start(string config)
+            public void Start(string config, string type)
             {
                 Exception failed = null;
                 Thread thread = new Thread(() => { try { Host.Program.Main(new[] { config }); } catch (Exception e) { failed = e; } }) { IsBackground = true };
@@ -62,7 +67,7 @@ namespace Tests
                 thread.Start();
                 SpinWait.SpinUntil(() => failed != null || Host.Program.Window != null && Host.Program.Window.Visible, 60000);
                 if (failed != null) throw new Exception(failed.ToString());
-                form = On(() => Find(Host.Program.Window, "EnvelopeCurveFormLabeling"));
+                form = On(() => Find(Host.Program.Window, type));
                 // its tab is shown, as a user selects it
                 On(() =>
                 {
@@ -147,9 +152,10 @@ namespace Tests
                 throw new MissingMemberException(name);
             }
 
-            /// <summary>An argument from its text: a mouse event as "x, y" of a left button, else by the type's converter.</summary>
+            /// <summary>An argument from its text: a mouse event as "x, y" of a left button, an object as the text, else by the type's converter.</summary>
             private static object Argument(string text, Type type)
             {
+                if (type == typeof(object)) return text;
                 if (type != typeof(MouseEventArgs)) return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
                 Point point = (Point)TypeDescriptor.GetConverter(typeof(Point)).ConvertFromInvariantString(text);
                 return new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
