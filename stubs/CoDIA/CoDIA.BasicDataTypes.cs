@@ -168,9 +168,10 @@ namespace CoDIA.BasicDataTypes
 
         private readonly string[] _Segments;
 
+        /// <summary>A reference given as its path, the segments separated by <see cref="Separator"/>.</summary>
         public DataObjectReferenceValue(string reference)
         {
-            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : new string[] { reference };
+            _Segments = string.IsNullOrEmpty(reference) ? new string[0] : reference.Split(Separator);
         }
 
         public DataObjectReferenceValue(string root, string[] path)

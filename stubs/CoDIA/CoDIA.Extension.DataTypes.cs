@@ -20,7 +20,6 @@ namespace CoDIA.Extension.DataTypes
         Connected = 2,
         CONNECTED = 2,
         connected = 2,
-        Online = 2,
         EConnectionState_ConnectCheckingGood = 2,
 
         OnlineCommunicating = 3,
@@ -31,7 +30,11 @@ namespace CoDIA.Extension.DataTypes
 
         DisconnectedDisturbed = 5,
 
-        Changed = 6
+        Changed = 6,
+
+        // A state of its own beside Connected (the status bar names both); the device model here
+        // reports Connected while its connection is open.
+        Online = 7
     }
 }
 

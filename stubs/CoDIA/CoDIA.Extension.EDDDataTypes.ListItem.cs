@@ -148,8 +148,8 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
     /// <summary>A parameter entry; the parameter is resolved by name.</summary>
     public class ParameterMenuListItem : MenuListItem, IParameterMenuListItem
     {
-        /// <summary>The name of the parameter, as the reference "OnlineDeviceMenu.&lt;reference&gt;.Name" (the callers take the parameter from between the first and the last dot).</summary>
-        public DataObjectReferenceValue Name { get { return new DataObjectReferenceValue("OnlineDeviceMenu", Reference ?? string.Empty, "Name"); } }
+        /// <summary>The name of the parameter, as the reference "$.OnlineDeviceMenu.&lt;reference&gt;.Name" from the module's root (the callers take the parameter's menu path "OnlineDeviceMenu.&lt;reference&gt;" from between the first and the last dot).</summary>
+        public DataObjectReferenceValue Name { get { return new DataObjectReferenceValue("$", "OnlineDeviceMenu", Reference ?? string.Empty, "Name"); } }
 
         /// <summary>The label of the entry: the reference "OnlineDeviceMenu.&lt;reference&gt;.Label" of its label attribute, read by the callers.</summary>
         public DataObjectReferenceValue Label { get { return new DataObjectReferenceValue("OnlineDeviceMenu", Reference ?? string.Empty, "Label"); } }

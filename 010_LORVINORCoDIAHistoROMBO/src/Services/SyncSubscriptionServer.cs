@@ -613,9 +613,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
                 global::CoDIA.Infrastructure.DesignByContract.DbC.RequireParameterNotNull(this, server);
                 server.UnsubscribeRequest(context.RequestIdentifier, SubscriptionId);
                 context.Yield();
-                // Here the waiting case is the negated branch. Only it saves state and returns,
-                // while an immediate answer falls through to the result handling.
-                if (!context.WaitForResponse(1))
+                // Only the waiting case saves state and returns, while an immediate answer falls
+                // through to the result handling.
+                if (context.WaitForResponse(1))
 				{
                     context.BreakAfterYield = true;
                     context.PushObject(Response_3);
@@ -712,7 +712,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
                 global::CoDIA.Infrastructure.DesignByContract.DbC.RequireParameterNotNull(this, _server);
                 _server.UnsubscribeRequest(requestId, SubscriptionId);
                 context.Yield();
-                if (!context.WaitForResponse(1))
+                if (context.WaitForResponse(1))
 				{
                     context.BreakAfterYield = true;
                     context.PushObject(Response_4);

@@ -62,7 +62,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Services
 		{              
 			Log.Trace(this, String.Format("Entering method: InvokeFunctionRequest({0})", requestId.ToString()));	
 
-            // Only "StartCompare" is handled; the comparison is case-sensitive. Any other name
+            // Only "CMP_StartCompare" is handled; the comparison is case-sensitive. Any other name
             // returns without a signal and without a response from this method. A null
             // FunctionName throws NullReferenceException.
             if(func.FunctionName.Equals ("CMP_StartCompare"))

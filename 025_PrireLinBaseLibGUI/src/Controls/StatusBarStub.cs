@@ -292,6 +292,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// item's glyph, caption and hint as they are. Every other known state sets all three
 			// from resources.
 			switch (GetUserInterface().UserInteractionProxy.ConnectionState) {
+				case EConnectionState.Online:
 				case EConnectionState.OnlineCommunicating:
 					UpdateCommunicationInProgressBarItem(false);
 					break;

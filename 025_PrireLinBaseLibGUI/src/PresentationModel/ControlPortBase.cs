@@ -425,11 +425,11 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
                     // The module name is the second part of the requested function reference. It
                     // is compared with the second part of every loaded Text and Help key, so a
                     // match means the device listed that module among its top-level functions.
-                    subscribedModule = (new DataObjectReferenceValue(functionParameter.Split(DataObjectReferenceValue.Separator))).Value[1];
+                    subscribedModule = (new DataObjectReferenceValue(functionParameter)).Value[1];
 
                     foreach (string moduleData in _FunctionManageModules.Keys)
                     {
-                        subscribeRequestedModule = (new DataObjectReferenceValue(moduleData.Split(DataObjectReferenceValue.Separator))).Value[1];
+                        subscribeRequestedModule = (new DataObjectReferenceValue(moduleData)).Value[1];
                         alreadySubscribed = subscribedModule.Equals(subscribeRequestedModule);
                         if (alreadySubscribed == true)
                         {

@@ -1152,7 +1152,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                         // reply.
                         _ValidationInc++;
 
-                        param = String.Format(System.Globalization.CultureInfo.InvariantCulture,"OnlineDeviceMenu.{0}.{1}", parameterId,"Validity");
+                        param = String.Format(System.Globalization.CultureInfo.InvariantCulture,"{0}.{1}", parameterId,"Validity");
                         
                         args2[count++] = param;
                     }
