@@ -135,6 +135,15 @@ namespace Tests
         [Fact]
         public void HR1_UpdateReachesTheAdapterAndEndsBehindTheOptionCheck()
         {
+            // the raw write of the Service role into STD_UserLevel_1 (HART 92) is refused as write-protected (7); the
+            // function port serves one client (CommAdapterTests), so the server is made as the port's GetService makes it
+            Functions raw = new Functions();
+            new PrireLin.CommAdapter.Base.Services.CaFunctionExecutionServer((PrireLin.CommAdapter.Base.ICaJobWorker)Host.Program.Find("CommAdapterMainPort"), raw, new PrireLin.CommAdapter.HART.CaJobFactoryHART())
+                .InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier("DIRECTTRANSACTION"), new PrireLin.DataTypes.Parameters.CAMFunctionParameters("0.5C:00 00 81 28"));
+            Assert.True(raw.Done.WaitOne(20000), "DIRECTTRANSACTION ends");
+            Assert.Equal("7", raw.Result.Message);
+            Assert.Contains("Number=\"92\" Name=\"STD_UserLevel_1\" Data=\"80BF\"", File.ReadAllText(host.Image));
+
             subscriber.Last = null;
             Invoke("Update", new RequestParameters("HistoROM", 114));
             Assert.True(SpinWait.SpinUntil(() => subscriber.Last != null && Incidents().Length > 0, 10000));

@@ -35,7 +35,8 @@ namespace Device
     /// The answer is the address followed by the value. An unknown number answers with response
     /// code 64 (command not implemented), a known number with an unknown instance or index with 2
     /// (invalid selection), a value of the wrong length with 5 (too few data bytes) or 3 (passed
-    /// parameter too large).
+    /// parameter too large). ReadOnly="true" marks a parameter that the device model declares
+    /// read-only: a write to it answers with 7 (in write protect mode) and leaves the value as it is.
     /// The image also holds the device's data blocks (&lt;BlockTransfer&gt; with the block-transfer
     /// commands, &lt;Block&gt; elements with the data): a transaction on a block-transfer command goes
     /// to <see cref="BlockTransfer"/> before any parameter of that number.
@@ -48,6 +49,7 @@ namespace Device
             public byte Instance;
             public byte Index;
             public byte[] Data;
+            public bool ReadOnly;
             public XmlElement Element;
         }
 
@@ -131,6 +133,7 @@ namespace Device
                 string index = element.GetAttribute("Index");
                 parameter.Index = index.Length == 0 ? (byte)0 : byte.Parse(index, CultureInfo.InvariantCulture);
                 parameter.Data = FromHex(element.GetAttribute("Data"));
+                parameter.ReadOnly = element.GetAttribute("ReadOnly") == "true";
                 parameter.Element = element;
                 long key = Key(parameter.Number, parameter.Instance, parameter.Index);
                 if (image._Parameters.ContainsKey(key))
@@ -246,6 +249,10 @@ namespace Device
                 int valueLength = data.Length - addressLength;
                 if (valueLength > 0)
                 {
+                    if (parameter.ReadOnly)
+                    {
+                        return Answer(command, 7, null);
+                    }
                     if (valueLength < parameter.Data.Length)
                     {
                         return Answer(command, HartTransactionResponse.TooFewDataBytes, null);
