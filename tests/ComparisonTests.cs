@@ -128,14 +128,21 @@ namespace Tests
             DataAccessClient offlineClient = new DataAccessClient();
             IDataAccessServer offline = host.Port<ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.DirectOfflineDataPort>().GetService(offlineClient);
             offline.WriteDataObjectsRequest(CoRoutine.NewRequestIdentifier(), new[] { new WriteRequestData(new DataObjectReferenceValue("LE_Empty_1"), 0, new FloatValue(7f)) });
+            // the device's value, read before it answers late
+            Reader online = new Reader();
+            host.Port<ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x.DirectOnlineDataPort>().GetService(online).ReadDataObjectsRequest(CoRoutine.NewRequestIdentifier(), new[] { new DataReference(new DataObjectReferenceValue("LE_Empty_1"), 0) });
+            Device.HARTDevicePort device = host.Port<Device.HARTDevicePort>();
+            device.ResponseDelayMs = 15;
             try
             {
                 Assert.True(Compare(new DatasetMetaInformation(DatasetMetaInformation.EDatasetType.Online), new DatasetMetaInformation(DatasetMetaInformation.EDatasetType.Offline)).IsSuccess());
                 ComparisonTreeNodeParameter empty = Parameters(((ComparisonTreeContainer)client.Result).TreeRootNode).First(node => node.ItemLabel == "Empty calibration (3)");
                 Assert.Equal(Parity.NotEqual, empty.Parity);
+                Assert.Equal(new[] { online.Read[0].Value + " unit", "7 unit" }, empty.ComparisonDataValues.Select(value => value.DisplayValue));
             }
             finally
             {
+                device.ResponseDelayMs = 0;
                 offline.WriteDataObjectsRequest(CoRoutine.NewRequestIdentifier(), new[] { new WriteRequestData(new DataObjectReferenceValue("LE_Empty_1"), 0, new FloatValue(2f)) });
             }
         }

@@ -251,6 +251,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         internal bool Waiting;
         internal int PendingResponses;
         internal bool InPlace;
+        private bool _Yielded;
 
         public SequenceContext() : this((string)null) { }
 
@@ -286,7 +287,31 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
 
         public object[] SequenceParameters { get { return _SequenceParameters; } set { _SequenceParameters = value ?? new object[0]; } }
 
-        public ExecutionResult ExecutionResult { get { return _ExecutionResult; } }
+        /// <summary>
+        /// What the sequence got back. Read by the running sequence straight after <see cref="Yield"/>
+        /// (no <see cref="WaitForResponse(int)"/> between, the code goes on in place), it holds the
+        /// response to the request before the Yield: when that has not come yet, the sequence waits
+        /// for it where it stands.
+        /// </summary>
+        public ExecutionResult ExecutionResult
+        {
+            get
+            {
+                if (_Yielded && Running)
+                {
+                    lock (_SyncRoot)
+                    {
+                        _Yielded = false;
+                        WaitInPlace();
+                        if (PendingResponses > 0)
+                        {
+                            PendingResponses--;
+                        }
+                    }
+                }
+                return _ExecutionResult;
+            }
+        }
 
         /// <summary>Set by generated code when a response was already there at the wait.</summary>
         public bool BreakAfterYield { get; set; }
@@ -308,6 +333,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         public void Yield()
         {
             BreakAfterYield = false;
+            _Yielded = true;
         }
 
         /// <summary>
@@ -339,15 +365,10 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         {
             lock (_SyncRoot)
             {
-                // an in-place sequence waits here for its response (a minute at most), serving the host's pump meanwhile
-                DateTime end = DateTime.Now.AddMilliseconds(60000);
-                while (InPlace && PendingResponses == 0 && DateTime.Now < end)
+                _Yielded = false;
+                if (InPlace)
                 {
-                    Monitor.Wait(_SyncRoot, CoRoutine.InPlaceWaitPump == null ? 60000 : 20);
-                    if (CoRoutine.InPlaceWaitPump != null)
-                    {
-                        CoRoutine.InPlaceWaitPump();
-                    }
+                    WaitInPlace();
                 }
                 // with a response there the code goes on at once, at the position it would have resumed at
                 // (straight-line generated code tests ExecutionPosition after the wait)
@@ -359,6 +380,20 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                 }
                 Waiting = true;
                 return true;
+            }
+        }
+
+        /// <summary>Waits for a response (a minute at most), serving the host's pump meanwhile; the caller holds <see cref="SyncRoot"/>.</summary>
+        private void WaitInPlace()
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(60000);
+            while (PendingResponses == 0 && DateTime.Now < end)
+            {
+                Monitor.Wait(_SyncRoot, CoRoutine.InPlaceWaitPump == null ? 60000 : 20);
+                if (CoRoutine.InPlaceWaitPump != null)
+                {
+                    CoRoutine.InPlaceWaitPump();
+                }
             }
         }
 

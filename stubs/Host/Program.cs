@@ -15,6 +15,7 @@ using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.I
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.Interfaces.Attributes;
 using CoDIA.Frameworks.DeviceApplicationModules.DeviceApplicationModuleBuilder.ApplicationServices;
 using CoDIA.Infrastructure.AsynchronousExecution;
+using CoDIA.Infrastructure.Exceptions;
 using CoDIA.Infrastructure.Logging;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules;
@@ -176,8 +177,9 @@ namespace Host
                     result.BeginInvoke((Action)(() => result.Text = text));
                 });
             };
-            FunctionExecutionClient client = new FunctionExecutionClient();
+            FunctionClient client = new FunctionClient();
             Dictionary<DynamicPortBase, IFunctionExecutionServer> servers = new Dictionary<DynamicPortBase, IFunctionExecutionServer>();
+            client.Refused = error => result.BeginInvoke((Action)(() => result.Text = "Refused: " + error.Message));
             client.FunctionFinished += (error, handle, functionResult) => result.BeginInvoke((Action)(() => result.Text = "Finished: " + (error == null || error.IsSuccess() ? "Success" : error.Message) + Describe(functionResult)));
             client.Progressed += (handle, text, percent) => result.BeginInvoke((Action)(() => result.Text = percent + " %"));
             // the host's function manager connects to the ports <FunctionManager Port="..."/> names (a window's
@@ -208,18 +210,41 @@ namespace Host
                     servers[port] = server = (IFunctionExecutionServer)getService.Invoke(port, new object[] { client });
                 }
                 XmlElement declared = (XmlElement)config.SelectSingleNode(string.Format("/Host/Function[@Name='{0}']", function.Text));
-                if (declared == null || parameters.Text.Length == 0)
+                // a port that throws instead of answering has not started the function
+                try
                 {
-                    server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text));
-                    return;
+                    if (declared == null)
+                    {
+                        server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text));
+                        return;
+                    }
+                    string[] parts = parameters.Text.Split('|');
+                    ConstructorInfo constructor = Array.Find(Type.GetType(declared.GetAttribute("Parameters"), true).GetConstructors(), c => c.GetParameters().Length == parts.Length);
+                    object[] arguments = Array.ConvertAll(constructor.GetParameters(), p => !File.Exists(parts[p.Position]) ? (object)parts[p.Position]
+                        : p.ParameterType == typeof(byte[]) ? (object)File.ReadAllBytes(parts[p.Position]) : File.ReadAllText(parts[p.Position]));
+                    server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text), (FunctionParameters)constructor.Invoke(arguments));
                 }
-                string[] parts = parameters.Text.Split('|');
-                ConstructorInfo constructor = Array.Find(Type.GetType(declared.GetAttribute("Parameters"), true).GetConstructors(), c => c.GetParameters().Length == parts.Length);
-                object[] arguments = Array.ConvertAll(constructor.GetParameters(), p => !File.Exists(parts[p.Position]) ? (object)parts[p.Position]
-                    : p.ParameterType == typeof(byte[]) ? (object)File.ReadAllBytes(parts[p.Position]) : File.ReadAllText(parts[p.Position]));
-                server.InvokeFunctionRequest(CoRoutine.NewRequestIdentifier(), new FunctionIdentifier(function.Text), (FunctionParameters)constructor.Invoke(arguments));
+                catch (Exception ex)
+                {
+                    result.Text = "Not started: " + ex.Message;
+                }
             };
             return panel;
+        }
+
+        /// <summary>The host's function client: an invoke that a port refuses is told through <see cref="Refused"/>.</summary>
+        private sealed class FunctionClient : FunctionExecutionClient
+        {
+            public Action<CoDIAException> Refused;
+
+            public override void InvokeFunctionResponse(int requestId, CoDIAException result, FunctionInstanceHandle functionHandle)
+            {
+                if (result != null && !result.IsSuccess())
+                {
+                    Refused(result);
+                }
+                base.InvokeFunctionResponse(requestId, result, functionHandle);
+            }
         }
 
         /// <summary>The port selected in the Ports list, or null.</summary>
@@ -396,13 +421,60 @@ namespace Host
             return instance;
         }
 
-        /// <summary>Deactivates and disposes the ports in reverse order.</summary>
+        /// <summary>
+        /// Deactivates the modules, then the ports in reverse order, and disposes the ports once they
+        /// have answered their deactivation (a port answers when its open requests have ended; the
+        /// answers may come through the window's messages, which are served meanwhile).
+        /// </summary>
         private static void Stop()
         {
+            foreach (DynamicPortBase port in ports.FindAll(port => port is MainPortBase))
+            {
+                ((MainPortBase)port).StatemachineContribution.RequestModuleDeactivate(CoRoutine.NewRequestIdentifier());
+            }
+            WaitFor(port => port is MainPortBase && ((MainPortBase)port).StatemachineContribution.IsActivated, "its module deactivation");
             for (int i = ports.Count - 1; i >= 0; i--)
             {
                 ports[i].PortConnectClient.RequestDeactivate(CoRoutine.NewRequestIdentifier());
-                ports[i].BeginDispose(CoRoutine.NewRequestIdentifier());
+            }
+            WaitFor(port => port.PortConnectClient.IsActivated, "its deactivation");
+            for (int i = ports.Count - 1; i >= 0; i--)
+            {
+                Dispose(ports[i], port => port.BeginDispose(CoRoutine.NewRequestIdentifier()));
+            }
+            // a port that has answered its dispose releases its resources (the envelope BO its persistence sessions)
+            WaitFor(port => !port.IsDisposed, "its dispose");
+            for (int i = ports.Count - 1; i >= 0; i--)
+            {
+                Dispose(ports[i], port => port.Dispose());
+            }
+        }
+
+        /// <summary>A port that fails its dispose is logged; the other ports are disposed all the same.</summary>
+        private static void Dispose(DynamicPortBase port, Action<DynamicPortBase> dispose)
+        {
+            try
+            {
+                dispose(port);
+            }
+            catch (Exception e)
+            {
+                Log.Error(typeof(Program).Name, port.ModuleName + " / " + port.PortName + " failed to dispose: " + e.Message);
+            }
+        }
+
+        /// <summary>Serves the window's messages while a port is <paramref name="busy"/>, 5 s at most; a port still busy then is logged.</summary>
+        private static void WaitFor(Predicate<DynamicPortBase> busy, string answer)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (ports.Exists(busy) && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            foreach (DynamicPortBase port in ports.FindAll(busy))
+            {
+                Log.Warn(typeof(Program).Name, port.ModuleName + " / " + port.PortName + " did not answer " + answer + " within 5 s.");
             }
         }
     }

@@ -42,6 +42,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.DatasetReader
 		private IParameterBlockDataTransferServer _ParameterBlockDataTransferServer;
 
 		private int _ParametersRead;
+		private int _Step;
 		private int _LastProgress = -1;
 
 		internal EddDatasetReader(IResourceManager resourceManager, IDataAccessServer dataAccessServer, int parametersCount, CancelActionsManager cancelActionsManager, ErrorRecorder errorRecorder)
@@ -86,7 +87,9 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.DatasetReader
 			CoRoutine.ExecuteSequence(context, new object[] { root, dataReferences });
 		}
 
-		[Implementation.SequenceImplementationFound]
+		// synchronization type 1: the read runs in place, each request waits for its answer where it
+		// stands (the caller takes the result straight after the call)
+		[Implementation.SequenceImplementationFound((SequenceSynchronizationType)1)]
 		[SynchronousExecutionAllowed]
 		void Sequence_ReadDataset_Proxy_4c2b7e19(SequenceContext context)
 		{
@@ -162,8 +165,14 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.DatasetReader
 			{
 				references[i] = new DataReference(new DataObjectReferenceValue(names[i]), i);
 			}
+			// each request is a step of its own: the sequence goes on at the next position once the
+			// answer is there, also when the device answers late
 			_DataAccessServer.ReadDataObjectsRequest(context.RequestIdentifier, references);
 			context.Yield();
+			if (context.WaitForResponse(++_Step))
+			{
+				throw new TimeoutException("The data set read got no answer.");
+			}
 			if (!context.ExecutionResult.IsSuccessful())
 			{
 				throw new ReadingAborted(context.ExecutionResult.Result.ResponseCode.Message);
