@@ -280,18 +280,22 @@ namespace CoDIA.BasicDataTypes
     [Serializable]
     public class LocalizedStringValue : CoDIAValue, ILocalizedStringValue
     {
+        private readonly CoDIA.Infrastructure.Localization.LocalizedString _Value;
         private readonly string _Text;
 
         public LocalizedStringValue() : this(string.Empty) { }
 
+        /// <summary>A text that is not translated.</summary>
         public LocalizedStringValue(string text)
+            : this(new CoDIA.Infrastructure.Localization.UnlocalizedString(text))
         {
-            _Text = text ?? string.Empty;
         }
 
+        /// <summary>The text with its resource namespace, id, uuid and default text.</summary>
         public LocalizedStringValue(CoDIA.Infrastructure.Localization.LocalizedString text)
-            : this(text == null ? string.Empty : text.Text)
         {
+            _Value = text ?? new CoDIA.Infrastructure.Localization.UnlocalizedString(string.Empty);
+            _Text = _Value.Text;
         }
 
         /// <summary>
@@ -301,12 +305,9 @@ namespace CoDIA.BasicDataTypes
         /// </summary>
         public LocalizedStringValue(string resourceNamespace, string id, string uuid, string defaultText, string text, params object[] stringArgs)
         {
-            _ResourceNamespace = resourceNamespace ?? string.Empty;
-            _Id = id ?? string.Empty;
-            _Uuid = uuid ?? string.Empty;
-            _DefaultText = defaultText ?? string.Empty;
+            _Value = new CoDIA.Infrastructure.Localization.LocalizedString(resourceNamespace ?? string.Empty, id ?? string.Empty, uuid ?? string.Empty, defaultText ?? string.Empty, string.Empty);
             _StringArgs = stringArgs ?? new object[0];
-            string shown = string.IsNullOrEmpty(text) ? _DefaultText : text;
+            string shown = string.IsNullOrEmpty(text) ? _Value.DefaultText : text;
             if (_StringArgs.Length > 0)
             {
                 try { shown = string.Format(shown, _StringArgs); }
@@ -315,28 +316,24 @@ namespace CoDIA.BasicDataTypes
             _Text = shown;
         }
 
-        private readonly string _ResourceNamespace = string.Empty;
-        private readonly string _Id = string.Empty;
-        private readonly string _Uuid = string.Empty;
-        private readonly string _DefaultText = string.Empty;
         private readonly object[] _StringArgs = new object[0];
 
         /// <summary>Namespace of the resources the text is looked up in.</summary>
-        public string ResourceNamespace { get { return _ResourceNamespace; } }
+        public string ResourceNamespace { get { return _Value.ResourceNamespace; } }
 
-        public string Id { get { return _Id; } }
+        public string Id { get { return _Value.Id; } }
 
-        public string Uuid { get { return _Uuid; } }
+        public string Uuid { get { return _Value.Uuid; } }
 
-        public string DefaultText { get { return _DefaultText; } }
+        public string DefaultText { get { return _Value.DefaultText; } }
 
         /// <summary>Arguments the text is formatted with.</summary>
         public object[] StringArgs { get { return _StringArgs; } }
 
         public string Text { get { return _Text; } }
 
-        /// <summary>The text shown (as <see cref="Text"/>).</summary>
-        public string Value { get { return _Text; } }
+        /// <summary>The text as resource namespace (category), id (key), uuid (guid) and default text.</summary>
+        public CoDIA.Infrastructure.Localization.LocalizedString Value { get { return _Value; } }
 
         public override object BoxedValue { get { return _Text; } }
 

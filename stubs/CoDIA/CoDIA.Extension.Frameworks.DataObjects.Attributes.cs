@@ -40,7 +40,11 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Attributes
         public ConstantLabelAttribute(System.Resources.ResourceManager resourceName, string resourceItem, string defaultGuid, string defaultText, string defaultDescription)
             : base(resourceName == null ? null : resourceName.BaseName, resourceItem, defaultGuid, defaultText, defaultDescription) { }
 
-        public override void Apply(DataObjectBase dataObject) { dataObject.Label = DefaultText; }
+        public override void Apply(DataObjectBase dataObject)
+        {
+            dataObject.Label = DefaultText;
+            dataObject.LabelText = new CoDIA.Infrastructure.Localization.LocalizedString(ResourceNamespace, Key, Uuid, DefaultText, Description);
+        }
     }
 
     /// <summary>The help text of a data object.</summary>

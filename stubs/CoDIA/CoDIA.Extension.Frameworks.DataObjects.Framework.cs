@@ -137,6 +137,10 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
         public IList<ConstraintAttribute> Constraints { get { return _Constraints; } }
 
         public string Label { get; set; }
+
+        /// <summary>The label with its resource namespace, id and uuid (null when the object has no label attribute).</summary>
+        public CoDIA.Infrastructure.Localization.LocalizedString LabelText { get; set; }
+
         public string Help { get; set; }
         public string HelpLink { get; set; }
         public string Unit { get; set; }

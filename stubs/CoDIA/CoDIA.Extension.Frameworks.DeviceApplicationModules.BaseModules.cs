@@ -938,7 +938,8 @@ namespace CoDIA.Extension.Frameworks.DeviceApplicationModules.BaseModules
             switch (name.Substring(dot + 1))
             {
                 case "Label":
-                    return new LocalizedStringValue(string.Empty, owner.Name, string.Empty, owner.Label ?? owner.Name, null);
+                    return owner.LabelText != null ? new LocalizedStringValue(owner.LabelText)
+                        : new LocalizedStringValue(string.Empty, owner.Name, string.Empty, owner.Label ?? owner.Name, null);
                 case "Unit":
                     return new LocalizedStringValue(owner.Unit ?? string.Empty);
                 case "DisplayFormat":

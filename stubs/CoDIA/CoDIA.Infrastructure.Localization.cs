@@ -33,18 +33,28 @@ namespace CoDIA.Infrastructure.Localization
     public class LocalizedString
     {
         public LocalizedString(string category, string key, string guid, string defaultText, string description)
+            : this(category, key, guid, defaultText, description, true)
+        {
+        }
+
+        /// <summary>A text whose default text is formatted with <paramref name="args"/>.</summary>
+        public LocalizedString(string category, string key, string guid, string defaultText, string description, object[] args)
+            : this(category, key, guid, args != null && args.Length > 0 ? string.Format(defaultText ?? string.Empty, args) : defaultText, description, args == null || args.Length == 0)
+        {
+        }
+
+        /// <summary>The resource manager knows the text by its uuid, namespace and id unless it is a formatted one.</summary>
+        private LocalizedString(string category, string key, string guid, string defaultText, string description, bool known)
         {
             Category = category;
             Key = key;
             Guid = guid;
             DefaultText = defaultText;
             Description = description;
-        }
-
-        /// <summary>A text whose default text is formatted with <paramref name="args"/>.</summary>
-        public LocalizedString(string category, string key, string guid, string defaultText, string description, object[] args)
-            : this(category, key, guid, args != null && args.Length > 0 ? string.Format(defaultText ?? string.Empty, args) : defaultText, description)
-        {
+            if (known)
+            {
+                ResourceManager.Add(this);
+            }
         }
 
         public string Category { get; private set; }
@@ -81,6 +91,10 @@ namespace CoDIA.Infrastructure.Localization
     [Serializable]
     public class UnlocalizedString : LocalizedString
     {
+        public UnlocalizedString() : this(string.Empty)
+        {
+        }
+
         public UnlocalizedString(string text)
             : base(string.Empty, string.Empty, string.Empty, text ?? string.Empty, string.Empty)
         {
@@ -186,9 +200,35 @@ namespace CoDIA.Infrastructure.Localization
         }
     }
 
-    /// <summary>Plain resource manager: default texts, images from the declaring assembly's embedded resources.</summary>
+    /// <summary>
+    /// Plain resource manager: its texts are those the loaded code declares (each LocalizedString with
+    /// a default text, known by its uuid and by resource namespace and id), images from the declaring
+    /// assembly's embedded resources.
+    /// </summary>
     public class ResourceManager : IResourceManager
     {
+        private static readonly System.Collections.Generic.Dictionary<string, string> Texts = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>Keeps the default text of <paramref name="text"/> under its uuid and under its namespace and id.</summary>
+        internal static void Add(LocalizedString text)
+        {
+            if (string.IsNullOrEmpty(text.DefaultText))
+            {
+                return;
+            }
+            lock (Texts)
+            {
+                if (!string.IsNullOrEmpty(text.Guid))
+                {
+                    Texts[text.Guid] = text.DefaultText;
+                }
+                if (!string.IsNullOrEmpty(text.Key))
+                {
+                    Texts[text.Category + "/" + text.Key] = text.DefaultText;
+                }
+            }
+        }
+
         public virtual string GetString(LocalizedString text)
         {
             if (text == null)
@@ -196,9 +236,9 @@ namespace CoDIA.Infrastructure.Localization
                 return string.Empty;
             }
             // A text kept as a file among the resources ("…Category.Key.xml" or ".txt", e.g. a bar
-            // description) is read from there; other texts have their default text.
+            // description) is read from there; other texts have their own text, or when empty the one known by uuid, namespace and id.
             string stored = LoadText(text.Category + "." + text.Key);
-            return stored ?? text.Text;
+            return stored ?? (text.IsEmpty() ? GetString(text.Category, text.Key, text.Guid, text.Text) : text.Text);
         }
 
         private static string LoadText(string key)
@@ -224,8 +264,18 @@ namespace CoDIA.Infrastructure.Localization
             return null;
         }
 
+        /// <summary>The text known by <paramref name="uuid"/>, else by namespace and id; else the default text.</summary>
         public virtual string GetString(string resourceNamespace, string id, string uuid, string defaultText)
         {
+            string text;
+            lock (Texts)
+            {
+                if ((!string.IsNullOrEmpty(uuid) && Texts.TryGetValue(uuid, out text))
+                    || (!string.IsNullOrEmpty(id) && Texts.TryGetValue((resourceNamespace ?? string.Empty) + "/" + id, out text)))
+                {
+                    return text;
+                }
+            }
             return defaultText ?? string.Empty;
         }
 

@@ -196,7 +196,7 @@ namespace DorsaLix.BO.Common {
 				case ClientReferenceUnit:
 					DbC.Assert(this, item.Value != null, "Published unit is null");
 					DbC.Assert(this, item.Value is LocalizedStringValue, "Invalid type " + item.Value.GetType() + " for published unit value");
-					unit = (item.Value as LocalizedStringValue).Value;
+					unit = (item.Value as LocalizedStringValue).Value.DefaultText;
 					break;
 				
 				default:

@@ -73,9 +73,9 @@ namespace DorsaLix.BO.Printing
 
 			// The label is looked up only when its resource id is set. Otherwise the cell stays
 			// empty.
-			if (parameter.Label != null && parameter.Label.Value != null && parameter.Label.Id != string.Empty)
+			if (parameter.Label != null && parameter.Label.Value != null && parameter.Label.Value.Id != string.Empty)
 			{
-				labelText = this.resourceManager.GetString(parameter.Label.ResourceNamespace, parameter.Label.Id, parameter.Label.Uuid, parameter.Label.DefaultText);
+				labelText = this.resourceManager.GetString(parameter.Label.Value);
 			}
 
 			string valueText = BuildParameterValueText(parameter);
@@ -108,7 +108,7 @@ namespace DorsaLix.BO.Printing
 				if (parameter.IsEnumeration)
 				{
 					// index into enumeration list
-					text = this.resourceManager.GetString(parameter.Enumeration.ResourceNamespace, parameter.Enumeration.Id, parameter.Enumeration.Uuid, parameter.Enumeration.DefaultText);
+					text = this.resourceManager.GetString(parameter.Enumeration.Value);
 				}
 				else
 				{

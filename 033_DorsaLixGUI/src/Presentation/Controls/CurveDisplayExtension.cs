@@ -1981,7 +1981,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 						case MapVectorEditor.Incident.MAX_POINT_COUNT_REACHED: messageText = GuiResources.DtmEditMap.MaxPointCountReached; break;
 						case MapVectorEditor.Incident.TOO_CLOSE_INSERT: messageText = GuiResources.DtmEditMap.PointsTooCloseToInsert; break;
 						// Unknown incidents produce an empty message.
-						default: messageText = new UnlocalizedString(string.Empty); break;
+						default: messageText = new UnlocalizedString(); break;
 					}
 					GetUserInterface().UserInteractionProxy.SendMessage(
 						null,
