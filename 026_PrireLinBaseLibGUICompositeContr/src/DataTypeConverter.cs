@@ -86,7 +86,7 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 				{
 					if (marker != null)
 					{
-						Point value = new Point((int)Math.Round(marker.XValue), (int)Math.Round(marker.YValue));
+						PointF value = new PointF(marker.XValue, marker.YValue);
 						result.Add(new MarkerData(marker.UniqueId, value, marker.GateWidth, marker.GateHeight));
 					}
 				}

@@ -8,8 +8,9 @@ namespace DorsaLix.GUI.Presentation
     /// tells apart: messages to the port carry the port's ids (EnvelopeCurveGUIActionIds,
     /// GUIRequestIDs); answers carry the request ids the port's sequences use (400 new, 401 open,
     /// 402 save, 403 save as, 500 operation state, 600/602/603 export, 702 extract, 111 special
-    /// record write); the continuation ids travel with a stop or cancel request and come back
-    /// unchanged (the same numbers the window passes literally, e.g. Stop(303)).
+    /// record write) or the id of the message box they answer (2007); the continuation ids travel
+    /// with a stop or cancel request and come back unchanged (the same numbers the window passes
+    /// literally, e.g. Stop(303)).
     /// </summary>
     public static class EcMessageIds
     {
@@ -21,6 +22,8 @@ namespace DorsaLix.GUI.Presentation
         public const int CancelWriteCurve = (int)EnvelopeCurveGUIActionIds.CancelWriteCurve;
         /// <summary>The window may close: the port closes the application (GUIReqId_Close).</summary>
         public const int CloseDeviceApplicationAfterService = (int)GUIRequestIDs.GUIReqId_Close;
+        /// <summary>Resets the model to a new, empty data set (records, counts, file); no args.</summary>
+        public const int ResetModel = (int)EnvelopeCurveGUIActionIds.ResetModel;
         /// <summary>Asks for the operation state; no args.</summary>
         public const int GetOperationStateRequest = (int)EnvelopeCurveGUIActionIds.GetOperationState;
         /// <summary>Asks to start the stopped product (set operation state); no args.</summary>
@@ -47,7 +50,9 @@ namespace DorsaLix.GUI.Presentation
         public const int NewEchoCurve = 400;
         public const int OpenEchoCurve = 401;
         public const int SaveEchoCurve = 402;
-        public const int SaveEchoCurveAsAfterStop = 403;
+        public const int SaveEchoCurveAs = 403;
+        /// <summary>Answer to the question whether to save before the window closes (OnCanTerminate).</summary>
+        public const int SaveEchoCurveAsAfterStop = 2007;
         public const int GetOperationState = 500;
         public const int ExportDataSet = 600;
         public const int OverwriteExportDataSetAfterWarning = 601;

@@ -564,7 +564,9 @@ namespace DorsaLix.GUI.Presentation
                else
                {
                   // Only a successful new data set clears the display; on failure the old curves
-                  // stay visible next to the error.
+                  // stay visible next to the error. The model starts the new data set first (no
+                  // records, no file), so that the display shows it.
+                  UserInteractionProxy.SendMessage(this, EcMessageIds.ResetModel, CoDIAException.Success);
                   ResetDisplay(true);
                }
 
@@ -693,6 +695,7 @@ namespace DorsaLix.GUI.Presentation
                      }
                   }
                   break;
+               case EcMessageIds.SaveEchoCurveAs:
                case EcMessageIds.SaveEchoCurve:
                   if (!result.IsSuccess())
                   {

@@ -115,13 +115,18 @@ namespace DorsaLix.GUI.Presentation.Dialogs
             IEcUserInteractionProxy proxy = (Presentation == null) ? null : Presentation.UserInteractionProxy as IEcUserInteractionProxy;
             if (proxy != null)
             {
-                // The remark of the record shown is written; the answer needs no handling here.
+                // The remark of the record shown is written, and the record shown keeps it as its
+                // stored remark; the answer needs no handling here.
                 Presentation.UserInteractionProxy.SendMessage(Presentation,
                     (int)EnvelopeCurveGUIActionIds.SetSequentialBoRecordRemarksValue,
                     CoDIAException.Success,
                     null,
                     proxy.GetCurrentRecordNumber(),
                     new StringValue(Remark));
+                if (proxy.BoRecordValue != null && proxy.BoRecordValue.Value != null && proxy.BoRecordValue.Value.Info != null)
+                {
+                    proxy.BoRecordValue.Value.Info.Comment = Remark;
+                }
             }
             this.DialogResult = DialogResult.OK;
             Close();
