@@ -37,6 +37,20 @@ namespace Tests
         }
 
         [Fact]
+        public void EC9_TheRemarkIsShownAsStored()
+        {
+            const string dialog = "EnvelopeCurveRemarksDialog";
+            Read();
+            Open("idNotices", dialog);
+            window.Run.Set("@" + dialog + ".remarkEdit.Text", "Foam on the surface");
+            Confirm(dialog);
+            Assert.True(window.Run.Until("envelopeCurveDisplay.labelControlNotice.Text", "Foam on the surface", 10000));
+            Open("idNotices", dialog);
+            Assert.Equal("Foam on the surface", window.Run.Get("@" + dialog + ".remarkEdit.Text"));
+            Confirm(dialog);
+        }
+
+        [Fact]
         public void EC9_TheCycleTimeIsStored()
         {
             const string dialog = "EnvelopeCurveCyclicReadSettingsDialog";

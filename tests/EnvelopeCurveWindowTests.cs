@@ -155,15 +155,23 @@ namespace Tests
                 return new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
             }
 
+            /// <summary>A member by path; a number takes that element of a collection, an argument "=a.b" is another member of the same window or dialog.</summary>
             private static object Member(object target, string path, params string[] arguments)
             {
+                object root = target;
                 foreach (string name in path.Split('.'))
                 {
-                    MemberInfo member = Find(target.GetType(), name);
-                    if (member is MethodInfo)
+                    int index;
+                    MemberInfo member = int.TryParse(name, out index) ? null : Find(target.GetType(), name);
+                    if (member == null)
+                    {
+                        target = ((System.Collections.IEnumerable)target).Cast<object>().ElementAt(index);
+                    }
+                    else if (member is MethodInfo)
                     {
                         ParameterInfo[] parameters = ((MethodInfo)member).GetParameters();
-                        target = ((MethodInfo)member).Invoke(target, parameters.Select((parameter, i) => i >= arguments.Length ? null : Argument(arguments[i], parameter.ParameterType)).ToArray());
+                        target = ((MethodInfo)member).Invoke(target, parameters.Select((parameter, i) => i >= arguments.Length ? null
+                            : arguments[i].StartsWith("=") ? Member(root, arguments[i].Substring(1)) : Argument(arguments[i], parameter.ParameterType)).ToArray());
                     }
                     else
                     {
@@ -201,6 +209,58 @@ namespace Tests
             Assert.True(window.Run.Until(Diagram + "IsEcLayerVisible", "False", 10000, "crvEnvelope"));
             window.Run.Call("envelopeCurveDisplay.OnCheckCurve", "crvEnvelope", "Checked");
             Assert.True(window.Run.Until(Diagram + "IsEcLayerVisible", "True", 10000, "crvEnvelope"));
+        }
+
+        [Fact]
+        public void EC7_TheDiagramDrawsTheMarkersWhereTheBusinessLogicComputedThem()
+        {
+            Read();
+            // the level echo, between whole metres
+            string level = window.Run.Get("UserInteractionProxy.BoRecordValue.Value.Markers.Values.0.XValue");
+            Assert.NotEqual(0, float.Parse(level, CultureInfo.InvariantCulture) % 1);
+            Assert.Equal(level, window.Run.Get(Diagram + "Core.Model.Content.MarkerSet.Markers.0.Value.X"));
+        }
+
+        [Fact]
+        public void EC7_TheParameterListShowsTheLabelsOfTheDeviceModel()
+        {
+            Read();
+            Assert.Equal("Empty calibration (3)", window.Run.Get("envelopeCurveDisplay.treeListParameterData.Nodes.0.GetValue", "=envelopeCurveDisplay.colParamName"));
+        }
+
+        /// <summary>Saves the data set under a new file, as the window does once its Save as dialog is confirmed.</summary>
+        private string SaveAs()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ec16.ecd");
+            File.Delete(file);
+            window.Run.Call("BeginUserOperation", "ControlDefaultOperation");
+            window.Run.Call("ExecuteSaveAsDataSet", file, "False");
+            Assert.True(SpinWait.SpinUntil(() => File.Exists(file), 20000));
+            return file;
+        }
+
+        [Fact]
+        public void EC3_SaveAsEndsTheWindowsOperation()
+        {
+            Read();
+            SaveAs();
+            Assert.True(window.Run.Until("IsIdleMode", "True", 20000));
+        }
+
+        [Fact]
+        public void EC3_NewShowsTheNewEmptyDataSet()
+        {
+            Read();
+            SaveAs();
+            Assert.True(window.Run.Until("IsIdleMode", "True", 20000));
+            Assert.NotEqual("", window.Run.Get("UserInteractionProxy.GetCurrentFilename"));
+            window.Run.Click("idCurveNew");
+            Assert.True(window.Run.Until("envelopeCurveDisplay.labelControlGroupCurveDataValue1.Text", "0/0", 20000), window.Run.Get("envelopeCurveDisplay.labelControlGroupCurveDataValue1.Text"));
+            Assert.Equal("0", window.Run.Get("UserInteractionProxy.GetRecordCount"));
+            Assert.Equal("", window.Run.Get("UserInteractionProxy.GetCurrentFilename"));
+            // the diagram keeps an empty range after New (left as it is): it is set up again for the other tests
+            window.Run.Call("envelopeCurveDisplay.InitDiagram");
+            Assert.True(SpinWait.SpinUntil(() => window.Run.Get("envelopeCurveDisplay.CurrentDisplayRange.EchoUpper") != "0", 10000));
         }
 
         [Fact]
