@@ -285,10 +285,11 @@ namespace CoDIA.BasicDataTypes
 
         public LocalizedStringValue() : this(string.Empty) { }
 
-        /// <summary>A text that is not translated.</summary>
+        /// <summary>A text as it is shown, known by no resource and with no default text.</summary>
         public LocalizedStringValue(string text)
-            : this(new CoDIA.Infrastructure.Localization.UnlocalizedString(text))
         {
+            _Value = new CoDIA.Infrastructure.Localization.UnlocalizedString(string.Empty);
+            _Text = text ?? string.Empty;
         }
 
         /// <summary>The text with its resource namespace, id, uuid and default text.</summary>
