@@ -221,10 +221,12 @@ namespace Tests
         public void EC7_TheDiagramDrawsTheMarkersWhereTheBusinessLogicComputedThem()
         {
             Read();
-            // the level echo, between whole metres
-            string level = window.Run.Get("UserInteractionProxy.BoRecordValue.Value.Markers.Values.0.XValue");
-            Assert.NotEqual(0, float.Parse(level, CultureInfo.InvariantCulture) % 1);
-            Assert.Equal(level, window.Run.Get(Diagram + "Core.Model.Content.MarkerSet.Markers.0.Value.X"));
+            // the markers of both sides, in the order of their hash tables; the level echo lies between whole metres
+            int count = int.Parse(window.Run.Get("UserInteractionProxy.BoRecordValue.Value.Markers.Count"));
+            string[] computed = Enumerable.Range(0, count).Select(i => window.Run.Get("UserInteractionProxy.BoRecordValue.Value.Markers.Values." + i + ".XValue")).OrderBy(x => x).ToArray();
+            string[] drawn = Enumerable.Range(0, count).Select(i => window.Run.Get(Diagram + "Core.Model.Content.MarkerSet.Markers." + i + ".Value.X")).OrderBy(x => x).ToArray();
+            Assert.Contains(computed, x => float.Parse(x, CultureInfo.InvariantCulture) % 1 != 0);
+            Assert.Equal(computed, drawn);
         }
 
         [Fact]
