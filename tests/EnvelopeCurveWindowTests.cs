@@ -266,8 +266,7 @@ namespace Tests
             Assert.True(window.Run.Until("envelopeCurveDisplay.labelControlGroupCurveDataValue1.Text", "0/0", 20000), window.Run.Get("envelopeCurveDisplay.labelControlGroupCurveDataValue1.Text"));
             Assert.Equal("0", window.Run.Get("UserInteractionProxy.GetRecordCount"));
             Assert.Equal("", window.Run.Get("UserInteractionProxy.GetCurrentFilename"));
-            // the diagram keeps an empty range after New (left as it is): it is set up again for the other tests
-            window.Run.Call("envelopeCurveDisplay.InitDiagram");
+            // the diagram is set up again for the new data set
             Assert.True(SpinWait.SpinUntil(() => window.Run.Get("envelopeCurveDisplay.CurrentDisplayRange.EchoUpper") != "0", 10000));
         }
 

@@ -690,7 +690,8 @@ namespace PrireLin.BaseLib.GUI.Controls
                             int newImageIndex, string prevoiusId, bool hasGroup, bool init)
     {
       bool bDone = false;
-      BarItem item = Activator.CreateInstance(barType) as BarItem;
+      // an id already registered (the same dynamic entries added again) is not added: the add fails
+      BarItem item = GetId(newId) == -1 ? Activator.CreateInstance(barType) as BarItem : null;
       if (item != null)
       {
         string s = barType.ToString();
@@ -725,7 +726,6 @@ namespace PrireLin.BaseLib.GUI.Controls
               // The first insertion (init) moves the id into the dynamic range. For example, last
               // id 7 gives 7 + 20000 + 1 = 20008. Later insertions count on by one, e.g. 8.
               item.Id += init ? DynamicOffset + 1 : 1;
-              // newId must not already be registered, or Hashtable.Add throws.
               _Identifier.Add(newId, item.Id);
               _ItemTable.Add(item.Name, item);
 
