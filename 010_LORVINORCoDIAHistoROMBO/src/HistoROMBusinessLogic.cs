@@ -354,7 +354,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 			disableGUICount = 0;
 			SequenceSetChannelInformationsQueue = new ArrayList();
 
-			// Starting in Offline makes the first Online state count as a change and read the
+			// Starting in Offline makes the first connected state count as a change and read the
 			// channel information.
 			previousState = EConnectionState.Offline;
 
@@ -432,9 +432,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 						// makes the write count as failed.
 						BeginCaptureState(ConnectionState.GetType(), ConnectionState);
 
-						// Online writes go to the device data; otherwise they go to the offline
-						// data set.
-						if (ConnectionState == EConnectionState.Online)
+						// Writes while connected go to the device data; otherwise they go to the
+						// offline data set.
+						if (ConnectionState == EConnectionState.connected)
 						{
 							CurrentAccessPort.MainPortInterface.Sequence_WriteDataToDM(null, builder.ClientReference, builder.Parameter, value, new CoDIAWriteResultDataHandler(OnWriteGenericDataElement), new object[0]);
 						}
@@ -515,15 +515,15 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 
 			if (dataManager != null)
 			{
-				// Only the change into Online reloads channel information; a repeated Online state
-				// does nothing, because previousState is compared first.
-				if ((previousState != EConnectionState.Online) && (state == EConnectionState.Online))
+				// Only the change into connected reloads channel information; a repeated connected
+				// state does nothing, because previousState is compared first.
+				if ((previousState != EConnectionState.connected) && (state == EConnectionState.connected))
 				{
 					dataManager.EnableAreasDependsFromConnectionState(true);
 					SetChannelInformation();
 					isUpdateRequired = true;
 				}
-				else if ((previousState == EConnectionState.Online) && (state == EConnectionState.GoingOffline))
+				else if ((previousState == EConnectionState.connected) && (state == EConnectionState.GoingOffline))
 				{
 					dataManager.EnableAreasDependsFromConnectionState(false);
 					isUpdateRequired = true;
@@ -2195,12 +2195,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		private void ReadDataFromDM(SequenceContext context, string path, CoDIAReadResultDataHandler resultHandler)
 		{
 			Log.Notice(this, "MethodEnter: ReadDataFromDM");
-			// Online reads go to the device data; otherwise they go to the offline data set, like
-			// the writes.
-			if (ConnectionState == EConnectionState.Online)
+			// Reads while connected go to the device data; otherwise they go to the offline data
+			// set, like the writes.
+			if (ConnectionState == EConnectionState.connected)
 			{
 				(histoRomMainPort as HistoROMMainPort).Sequence_ReadDataFromDM(null, context.RequestIdentifier, path, resultHandler);
-			}//if (ConnectionState == (EConnectionState.Online))
+			}//if (ConnectionState == (EConnectionState.connected))
 			else
 			{
 				(histoRomMainPort as HistoROMMainPort).Sequence_ReadDataFromOfflineDM(null, context.RequestIdentifier, path, resultHandler);
