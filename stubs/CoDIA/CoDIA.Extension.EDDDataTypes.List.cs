@@ -27,6 +27,12 @@ namespace CoDIA.Extension.EDDDataTypes.List
 
         public IEnumListItem this[int index] { get { return _Items[index]; } }
 
+        /// <summary>The entries, in list order, as a plain object array.</summary>
+        public override object BoxedValue
+        {
+            get { return _Items.ConvertAll<object>(item => item).ToArray(); }
+        }
+
         /// <summary>The entry with value <paramref name="value"/>, or null.</summary>
         public IEnumListItem FindByValue(uint value)
         {

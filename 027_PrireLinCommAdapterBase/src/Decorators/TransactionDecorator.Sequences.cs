@@ -151,9 +151,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
                         break;
                     }
 
-                    // Simple values are handed on as their text, which the tasks parse; a value
-                    // that is its own boxed value (an enumeration list) is handed on as it is.
-                    object value = ReferenceEquals(dataObject.Value.BoxedValue, dataObject.Value) ? (object)dataObject.Value : dataObject.Value.ToString();
+                    // Simple values are handed on as their text, which the tasks parse; an
+                    // enumeration list is handed on as it is.
+                    object value = dataObject.Value is CoDIA.Extension.BasicDataTypes.BasicLists.EDDListType ? (object)dataObject.Value : dataObject.Value.ToString();
                     resultParameters[reqParameterNameAlias[i]] = value;
                     Logger.WriteInfo(this, "ReadParameter response alias: {0} = {1}", reqParameterNameAlias[i], value);
                 }
