@@ -270,6 +270,28 @@ namespace Tests
             Assert.True(SpinWait.SpinUntil(() => window.Run.Get("envelopeCurveDisplay.CurrentDisplayRange.EchoUpper") != "0", 10000));
         }
 
+        /// <summary>Presses the <paramref name="button"/>th button (1 first) of the open question, as a user does.</summary>
+        private void Answer(int button)
+        {
+            Assert.True(window.Run.Until("@MessageBoxForm.Visible", "True", 20000));
+            window.Run.Call("@MessageBoxForm.Controls." + (button - 1) + ".PerformClick");
+            Assert.True(window.Run.Until("@MessageBoxForm.Visible", null, 20000));
+        }
+
+        [Fact]
+        public void EC3_NewAfterAReadKeepsTheRecordsOnCancelAndShowsTheEmptyDataSetOnOK()
+        {
+            int count = Read();
+            window.Run.Click("idCurveNew");
+            Answer(2);
+            Assert.True(window.Run.Until("IsIdleMode", "True", 20000));
+            Assert.Equal(count.ToString(), window.Run.Get("UserInteractionProxy.GetRecordCount"));
+            window.Run.Click("idCurveNew");
+            Answer(1);
+            Assert.True(window.Run.Until("envelopeCurveDisplay.labelControlGroupCurveDataValue1.Text", "0/0", 20000));
+            Assert.Equal("0", window.Run.Get("UserInteractionProxy.GetRecordCount"));
+        }
+
         [Fact]
         public void EC7_ADragZoomsTheDiagramAndUndoGoesBack()
         {
