@@ -250,6 +250,8 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         internal bool Running;
         internal bool Waiting;
         internal int PendingResponses;
+        internal int DeferredResponses;
+        internal Thread RunningThread;
         internal bool InPlace;
         private bool _Yielded;
 
@@ -370,6 +372,12 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                 {
                     WaitInPlace();
                 }
+                // a response the step gave itself counts only at the wait the sequence was resumed at
+                if (DeferredResponses > 0 && _ExecutionPosition == nextExecutionPosition)
+                {
+                    DeferredResponses--;
+                    return false;
+                }
                 // with a response there the code goes on at once, at the position it would have resumed at
                 // (straight-line generated code tests ExecutionPosition after the wait)
                 _ExecutionPosition = nextExecutionPosition;
@@ -386,6 +394,8 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         /// <summary>Waits for a response (a minute at most), serving the host's pump meanwhile; the caller holds <see cref="SyncRoot"/>.</summary>
         private void WaitInPlace()
         {
+            PendingResponses += DeferredResponses;
+            DeferredResponses = 0;
             DateTime end = DateTime.Now.AddMilliseconds(60000);
             while (PendingResponses == 0 && DateTime.Now < end)
             {
@@ -438,7 +448,11 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
     /// said "wait", the context is kept under its request identifier;
     /// <see cref="ContinueSequence"/> (called by service clients with the response) or the end of
     /// a child sequence calls the function again at the stored position. A response that comes
-    /// before the sequence waits is kept and taken at the next wait. When the function returns
+    /// before the sequence waits is kept and taken at the next wait; one that the sequence's own
+    /// step gives on its thread is taken once the function has returned to wait (or by a wait in
+    /// place, or by the wait the sequence was resumed at), as CoDIA delivers it after the step:
+    /// generated code that finds its response already there at its first wait stops there
+    /// (BreakAfterYield) without its next step. When the function returns
     /// without waiting the sequence is finished: its result goes to the parent and the context is
     /// disposed.
     /// </summary>
@@ -461,7 +475,8 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         /// When set, a response for a sequence that is not running at that moment is handed to
         /// this dispatcher (for example one that posts to the UI thread), which must call the
         /// given action; the sequence then resumes there. A response that comes while the
-        /// sequence is running is still taken at once. Null: resume on the caller's thread.
+        /// sequence is running is still taken at once (on its own thread once it waits). Null: resume
+        /// on the caller's thread.
         /// </summary>
         public static Action<Action> ResumeDispatcher;
 
@@ -617,6 +632,11 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                     context.ExecutionState = SequenceContext.SequenceExecutionState.Resumed;
                     Run(context);
                 }
+                else if (context.Running && context.RunningThread == Thread.CurrentThread)
+                {
+                    // given by the sequence's own step: taken once the step has ended
+                    context.DeferredResponses++;
+                }
                 else
                 {
                     context.PendingResponses++;
@@ -629,6 +649,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
         {
             context.Waiting = false;
             context.Running = true;
+            context.RunningThread = Thread.CurrentThread;
             try
             {
                 context.ContextInformation.SequenceFunction(context);
@@ -648,7 +669,16 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             {
                 context.Running = false;
             }
-            if (!context.Waiting)
+            context.PendingResponses += context.DeferredResponses;
+            context.DeferredResponses = 0;
+            if (context.Waiting && context.PendingResponses > 0)
+            {
+                context.PendingResponses--;
+                context.Waiting = false;
+                context.ExecutionState = SequenceContext.SequenceExecutionState.Resumed;
+                Run(context);
+            }
+            else if (!context.Waiting)
             {
                 Finish(context);
             }
