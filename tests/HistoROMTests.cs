@@ -284,5 +284,60 @@ namespace Tests
             run.Call("menuBar.GetItemById.PerformClick", "Reset");
             Assert.True(run.Until(time, loaded, 10000, "X"), run.Get(time, "X") + " " + loaded);
         }
+
+        /// <summary>The controls of the options page: label and box of the four channels, clear, interval (10, 11), hints.</summary>
+        private const string Options = "tpOptions.Controls.0.Controls.";
+
+        /// <summary>The window's options page once the device's settings are shown, enabled here as the option is not active.</summary>
+        private static EnvelopeCurveWindowTests.Run OptionsPage()
+        {
+            EnvelopeCurveWindowTests.Run run = window.Value.Run;
+            run.Set("tpOptions.PageEnabled", "True");
+            run.Set("tcHistoROM.SelectedTabPage", "=tpOptions");
+            // shown, the page takes the state of its area again (disabled with the option)
+            run.Set("tpOptions.PageEnabled", "True");
+            Assert.True(run.Until(Options + "1.Text", "Off", 30000));
+            return run;
+        }
+
+        /// <summary>Types a logging interval into its box and leaves it, as a user does.</summary>
+        private static void TypeInterval(EnvelopeCurveWindowTests.Run run, string text)
+        {
+            run.Get(Options + "11.Focus");
+            run.Set(Options + "11.EditValue", text);
+            run.Get(Options + "9.Focus");
+        }
+
+        private static bool ImageHas(string name, string data)
+        {
+            return SpinWait.SpinUntil(() => File.ReadAllText(window.Value.Image).Contains("Name=\"" + name + "\" Data=\"" + data + "\""), 10000);
+        }
+
+        [Fact]
+        public void HR6_TheOptionsPageShowsTheDevicesChannelSettingsAndWritesAChange()
+        {
+            EnvelopeCurveWindowTests.Run run = OptionsPage();
+            Assert.Equal("33004", run.Get(Options + "7.EditValue"));
+            Assert.Equal("Logging interval", run.Get(Options + "10.Text"));
+            Assert.Equal("False", run.Get("toolBar.GetItemById.Enabled", "Cancel"));
+
+            run.Set(Options + "9.SelectedIndex", "1");
+            Assert.True(ImageHas("HB_TrendClear_1", "804E"));
+            TypeInterval(run, "60");
+            Assert.True(ImageHas("HB_TrendInterval_1", "42700000"));
+            Assert.True(run.Until(Options + "11.Text", "60.0", 10000));
+        }
+
+        [Fact]
+        public void HR6_AnIntervalOutOfTheDevicesRangeIsRefused()
+        {
+            EnvelopeCurveWindowTests.Run run = OptionsPage();
+            string image = File.ReadAllText(window.Value.Image);
+            TypeInterval(run, "0");
+            Assert.Equal("False", run.Get(Options + "11.IsValid"));
+            TypeInterval(run, "abc");
+            Assert.Equal("False", run.Get(Options + "11.IsValid"));
+            Assert.Equal(image, File.ReadAllText(window.Value.Image));
+        }
     }
 }

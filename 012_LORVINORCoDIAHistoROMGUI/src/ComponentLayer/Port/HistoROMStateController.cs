@@ -15,6 +15,7 @@ using CoDIA.Services.Implementation.Clients.Application.DataAccess.BaseSubscript
 using LORVINOR.CoDIA.Base.Common.Data.Arguments;
 using LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration;
 using LORVINOR.CoDIA.Base.Common.Port;
+using LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters.Generic;
 using LORVINOR.CoDIA.Base.GUI.Presentation;
 using LORVINOR.CoDIA.HistoROM.Common.Data.References;
 using LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport;
@@ -33,6 +34,7 @@ using LORVINOR.PCSW.ComponentLayer.Presentation;
 using LORVINOR.PCSW.Interface;
 using LORVINOR.PCSW.Interface.Data;
 using LORVINOR.PCSW.Interface.Data.Arguments;
+using LORVINOR.PCSW.Interface.Data.Generic;
 using LORVINOR.PCSW.Interface.Data.Presentation;
 using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 using PrireLin.BaseLib.CALTEZO.DiagramBase.Cursors;
@@ -227,9 +229,15 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
         /// <summary>Name of the embedded bar description of the tool bar and the menu.</summary>
         private const string BarDescriptionResource = "LORVINOR.CoDIA.HistoROM.GUI.Resources.HistoROMImageResources.bardescription.xml";
 
-        /// <summary>Gives the tool bar and the menu bar their items from the bar description.</summary>
+        /// <summary>
+        /// Gives the tool bar and the menu bar their items from the bar description; Read and Cancel
+        /// follow the business object's areas AreaRead and AreaCancel.
+        /// </summary>
         private void InitBars()
         {
+            Hashtable areas = new Hashtable();
+            areas[(int)HistoROMModuleActionsId.UpdateHistoROM] = HistoROMDataReferences.AreaRead;
+            areas[(int)HistoROMModuleActionsId.CancelHistoROM] = HistoROMDataReferences.AreaCancel;
             string description = string.Empty;
             using (System.IO.Stream stream = typeof(HistoROMStateController).Assembly.GetManifestResourceStream(BarDescriptionResource))
             {
@@ -246,7 +254,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             foreach (string bar in new string[] { "ToolBarViewModel", "MenuBarViewModel" })
             {
                 SendNotification(this, new PCSWEventArgsNotification(null,
-                    new PCSWValueGeneric(bar + ".InitBar", new LORVINOR.PCSW.ComponentLayer.Data.Presentation.BarRepository(description, (DevExpress.Utils.ImageCollection)null, (Hashtable)null, (Hashtable)null, (Hashtable)null))));
+                    new PCSWValueGeneric(bar + ".InitBar", new LORVINOR.PCSW.ComponentLayer.Data.Presentation.BarRepository(description, (DevExpress.Utils.ImageCollection)null, areas, (Hashtable)null, (Hashtable)null))));
             }
         }
 
@@ -354,6 +362,12 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             this.ShowEventList(container);
             this.ShowStatistic(container.HistoRomStatistic);
             this.ShowChannelCaptions(container);
+            if (container.DeviceChannelElementsDirty)
+            {
+                // the channel settings of the options page
+                SendNotification(this, new PCSWEventArgsNotification(null,
+                    new PCSWValueHashtable("SettingsPageContainerViewModel.UpdateGenericGuiData", new Hashtable(container.DeviceChannelElements))));
+            }
         }
 
         /// <summary>The values of the statistics page, per channel, as its view models name them.</summary>
@@ -477,6 +491,13 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                     this.ShowContainer(container);
                 }
             }
+            else if (result != null && result.HasArguments() && result.ClientReferenceId == (int)NotifyMessageResults.AREAS)
+            {
+                // An area enables the tool and menu bar items in it and the views attached to it.
+                IAreaContainer area = (IAreaContainer)result.Arguments[0];
+                SendNotification(this, new PCSWEventArgsNotification(null, new PCSWValueDictionaryEntry("RootViewModel.EnableAreas", new DictionaryEntry(area.ID, area.IsEnable))));
+                SendNotification(this, new PCSWEventArgsNotification(null, new PCSWValueBoolean(null, area.IsEnable, area.ID + ".Enabled")));
+            }
             else if (result != null && result.HasArguments() && result.ClientReferenceId == (int)NotifyMessageResults.CONNECTION_STATE)
             {
                 // An inactive software option counts as a refused activation key: the window shows the message.
@@ -544,6 +565,12 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                 DictionaryEntry entry = (DictionaryEntry)value;
                 object[] extra = entry.Value as object[];
                 OnBarClick(Convert.ToInt32(entry.Key), extra != null && extra.Length > 0 ? extra[0] : null);
+            }
+            else if (command.Command is Commands.Generic && (Commands.Generic)command.Command == Commands.Generic.WriteValue)
+            {
+                // a value chosen on the options page goes to the device
+                InvokeFunction(StateControllerConstString.FMWriteGenericDeviceData, new WriteDeviceDataRequestParameters(
+                    HistoROMDataReferences.instanceName, name, this.nextRequestId, (IGenericDataElement)value));
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using LORVINOR.PCSW.Interface.Data.Generic;
 
 namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation
 {
@@ -7,18 +8,19 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation
     /// One device parameter as the GUI shows it: alias and label, communication state, the
     /// selected value and its type, and what the value may take - a list of key/text entries
     /// (DictionaryEntry, for combo boxes), a table of allowed values, a min/max range and a
-    /// display format (for text boxes). Filled by the business logic's element builders.
+    /// display format (for text boxes). Filled by the business logic's element builders; the GUI's
+    /// generic controls show it as an IGenericDataElement.
     /// </summary>
     [Serializable]
-    public class BoDeviceDataElement : IDisposable
+    public class BoDeviceDataElement : IGenericDataElement, IDisposable
     {
         private string parameterAlias;
         private string label;
         private object state;
         private object selectedKey;
         private Type valueTypeInfo;
-        private ArrayList listedAttributes;
-        private Hashtable hashedAttributes;
+        private IList listedAttributes;
+        private IDictionary hashedAttributes;
         private object[] validMinMaxRange;
         private string displayFormat;
 
@@ -81,14 +83,14 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation
         }
 
         /// <summary>Enumeration entries, each a DictionaryEntry of raw value and shown text.</summary>
-        public ArrayList ListedAttributes
+        public IList ListedAttributes
         {
             get { return this.listedAttributes; }
             set { this.listedAttributes = value; }
         }
 
         /// <summary>Allowed values as keys.</summary>
-        public Hashtable HashedAttributes
+        public IDictionary HashedAttributes
         {
             get { return this.hashedAttributes; }
             set { this.hashedAttributes = value; }

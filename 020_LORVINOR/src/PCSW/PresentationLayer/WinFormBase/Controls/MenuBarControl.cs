@@ -1,6 +1,7 @@
 using System;
 
 using LORVINOR.PCSW.Controls;
+using LORVINOR.PCSW.Interface;
 using LORVINOR.PCSW.Interface.WinFormBase.Controls;
 using LORVINOR.PCSW.Interface.WinFormBase.View;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
@@ -22,6 +23,14 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
         protected MenuBarControl(BarType barType)
             : base(barType)
         {
+        }
+
+        /// <summary>
+        /// The bar's items belong to the areas its repository names.
+        /// </summary>
+        protected override IAreaManager OnCreateAreaManager()
+        {
+            return new BarAreaManager(this);
         }
 
         /// <summary>

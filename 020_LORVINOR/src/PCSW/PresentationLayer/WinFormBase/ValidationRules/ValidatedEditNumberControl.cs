@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using LORVINOR.PCSW.ComponentLayer;
-using LORVINOR.PCSW.Controls;
+using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls;
 
 namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ValidationRules
 {
@@ -14,7 +14,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ValidationRules
     /// is read back as a number in the current culture and is valid when it parses and lies within
     /// the range. InvalidateString is shown while no valid value is present.
     /// </summary>
-    public class ValidatedEditNumberControl : EditControlBase
+    public class ValidatedEditNumberControl : EditControl
     {
         /// <summary>
         /// The number held.

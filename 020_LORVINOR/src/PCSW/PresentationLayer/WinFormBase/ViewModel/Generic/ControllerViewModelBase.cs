@@ -155,6 +155,15 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel.Generic
             get { return stateToolTip; }
         }
 
+        /// <summary>
+        /// The value the user chose in the control, of the type the data element gave; null for
+        /// a control without a value.
+        /// </summary>
+        public virtual object SelectedKey
+        {
+            get { return null; }
+        }
+
         public Rectangle GetRect()
         {
             return new Rectangle(location, size);

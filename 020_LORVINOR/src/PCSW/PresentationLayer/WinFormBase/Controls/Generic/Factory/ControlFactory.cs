@@ -9,8 +9,8 @@ using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Controller;
 namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Factory
 {
     /// <summary>
-    /// Makes controls and their controllers by type name. Button and CheckBox are registered
-    /// from the start; further types are added with RegisterCreateFunctions.
+    /// Makes controls and their controllers by type name. Button, CheckBox, ComboBox, TextBox and
+    /// Label are registered from the start; further types are added with RegisterCreateFunctions.
     /// </summary>
     public class ControlFactory : IControlFactory
     {
@@ -24,6 +24,21 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Factory
         /// </summary>
         public const string CheckBoxDefinition = "CheckBox";
 
+        /// <summary>
+        /// Type name of a combo box of a data element's entries.
+        /// </summary>
+        public const string ComboBoxDefinition = "ComboBox";
+
+        /// <summary>
+        /// Type name of a text box of a data element's number.
+        /// </summary>
+        public const string TextBoxDefinition = "TextBox";
+
+        /// <summary>
+        /// Type name of a label.
+        /// </summary>
+        public const string LabelDefinition = "Label";
+
         private static readonly ControlFactory instance = new ControlFactory();
 
         private readonly Hashtable controlCreators = new Hashtable();
@@ -33,6 +48,9 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Factory
         {
             RegisterCreateFunctions(ButtonDefinition, delegate { return new ButtonControl(); }, delegate { return new ButtonController(); });
             RegisterCreateFunctions(CheckBoxDefinition, delegate { return new CheckControl(); }, delegate { return new CheckBoxController(); });
+            RegisterCreateFunctions(ComboBoxDefinition, delegate { return new ComboBoxControl(); }, delegate { return new ComboBoxController(); });
+            RegisterCreateFunctions(TextBoxDefinition, delegate { return new ValidationControlGeneric(); }, delegate { return new TextBoxController(); });
+            RegisterCreateFunctions(LabelDefinition, delegate { return new LabelControl(); }, delegate { return new LabelController(); });
         }
 
         /// <summary>

@@ -10,6 +10,8 @@ using LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Controller;
 using LORVINOR.PCSW.Interface.WinFormBase.Controls.Generic.Management.Decorator;
 using LORVINOR.PCSW.Interface.WinFormBase.View;
 using LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Factory;
+using LORVINOR.PCSW.PresentationLayer.WinFormBase.View;
+using LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel.Generic;
 
 namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Management.Decorator
 {
@@ -17,12 +19,15 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Managemen
     /// Builds a group of generic controls from a layout description:
     /// <code>
     /// &lt;Group Text="caption"&gt;
-    ///   &lt;Control Type="CheckBox" ReferenceId="..." Text="..." X="8" Y="24" Width="200" Height="20" /&gt;
+    ///   &lt;Control Type="CheckBox" ReferenceId="..." DeviceModelParameterAlias="..." Text="..." X="8" Y="24" Width="200" Height="20" /&gt;
     /// &lt;/Group&gt;
     /// </code>
     /// Each Control element gets a controller and control of its Type from the ControlFactory,
     /// placed in the group and attached to the root view under its ReferenceId. The group is the
-    /// control on top; it is attached to the root view with AttachView.
+    /// control on top; it is attached to the root view with AttachView. The controllers belong to
+    /// a ControlContainerViewModel, attached to the root view under the model reference id given
+    /// on construction: it hands them the data elements of their DeviceModelParameterAlias and
+    /// sends their user events on.
     /// </summary>
     public class GroupDecorator : IDecorator
     {
@@ -31,6 +36,8 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Managemen
         private readonly bool supportTooltip;
         private readonly GroupControl group;
         private readonly ArrayList controllers = new ArrayList();
+        private readonly ControlContainerViewModel containerModel;
+        private readonly ViewBase containerView;
 
         public GroupDecorator(IRootView rootView, string modelRefId, string areaId, bool supportTooltip)
         {
@@ -40,6 +47,13 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Managemen
             this.group = new GroupControl();
             this.group.Name = modelRefId;
             this.InitControlComponent(this.group);
+            this.containerModel = new ControlContainerViewModel(modelRefId, areaId, this.controllers);
+            this.containerView = new ViewBase(typeof(GroupControl), this.containerModel, supportTooltip);
+            this.containerView.AttachComponent(this.group);
+            if (rootView != null)
+            {
+                rootView.AttachToModel(this.containerView, false);
+            }
         }
 
         /// <summary>The controllers made by CreateGuiElements, in layout order.</summary>
@@ -73,6 +87,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Managemen
                 }
             }
             this.group.DetachView(rootView);
+            rootView.DetachFromModel(this.containerView);
         }
 
         public Control GetControlOnTop()
@@ -116,6 +131,8 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Managemen
                     continue;
                 }
                 controller.ReferenceId = element.GetAttribute("ReferenceId");
+                controller.DeviceModelParameterAlias = element.GetAttribute("DeviceModelParameterAlias");
+                controller.AddEventHandler(this.containerModel);
                 controller.Location = new Point(ReadInt(element, "X"), ReadInt(element, "Y"));
                 controller.Size = new Size(ReadInt(element, "Width"), ReadInt(element, "Height"));
                 if (!controller.CreateControl(this.group, resourceId++))
