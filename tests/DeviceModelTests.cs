@@ -33,9 +33,10 @@ namespace Tests
 
     /// <summary>
     /// The host's start, shared by the tests (the host keeps one set of ports): the device models, 002 on the
-    /// device stand-in, 021's save to file and the HART communication adapter.
+    /// device stand-in, 021's save to file and the HART communication adapter. The tests done, the host stops
+    /// as on closing its window (the envelope BO closes its persistence session).
     /// </summary>
-    public class DeviceModelHost
+    public class DeviceModelHost : IDisposable
     {
         public readonly string Image = Path.GetTempFileName();
         public readonly string Saved = Path.GetTempFileName();
@@ -88,6 +89,11 @@ namespace Tests
         public T Port<T>() where T : DynamicPortBase
         {
             return (T)Host.Program.Find(typeof(T).Name);
+        }
+
+        public void Dispose()
+        {
+            Host.Program.Stop();
         }
     }
 

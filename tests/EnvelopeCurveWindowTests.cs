@@ -28,7 +28,7 @@ namespace Tests
         }
 
         /// <summary>The host started in its domain, with the device image in a file of its own.</summary>
-        public class Window
+        public class Window : IDisposable
         {
             public readonly string Image = Path.GetTempFileName();
             public readonly Run Run;
@@ -51,6 +51,11 @@ namespace Tests
                 AppDomain domain = AppDomain.CreateDomain("Window", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "Host.exe.config") });
                 Run = (Run)domain.CreateInstanceFromAndUnwrap(typeof(Run).Assembly.Location, typeof(Run).FullName);
                 Run.Start(file, form);
+            }
+
+            public void Dispose()
+            {
+                Run.Stop();
             }
         }
 
@@ -75,6 +80,18 @@ namespace Tests
                     while (!(page is TabPage)) page = page.Parent;
                     return ((TabControl)page.Parent).SelectedTab = (TabPage)page;
                 });
+            }
+
+            /// <summary>
+            /// Stops the host on the window's thread as closing the host window does; the envelope curve window then asks whether
+            /// to save a modified data set, and No is pressed.
+            /// </summary>
+            public void Stop()
+            {
+                IAsyncResult stop = Host.Program.Window.BeginInvoke((MethodInvoker)Host.Program.Stop);
+                if (!SpinWait.SpinUntil(() => stop.IsCompleted || Get("@MessageBoxForm.Visible") == "True", 30000)) throw new TimeoutException("The host does not stop.");
+                if (!stop.IsCompleted) Call("@MessageBoxForm.Controls.1.PerformClick");
+                if (!stop.AsyncWaitHandle.WaitOne(30000)) throw new TimeoutException("The host does not stop.");
             }
 
             private T On<T>(Func<T> action)

@@ -261,28 +261,29 @@ namespace Tests
             Assert.All(pages, page => Assert.True(File.Exists(page)));
         }
 
-        /// <summary>The HistoROM window of the host's start, in a domain of its own as the envelope curve window's.</summary>
-        private static readonly Lazy<EnvelopeCurveWindowTests.Window> window = new Lazy<EnvelopeCurveWindowTests.Window>(() => new EnvelopeCurveWindowTests.Window("HistoROMForm"));
-
         [Fact]
         public void HR6_ResetFromTheWindowsMenuShowsTheChartAsAfterLoading()
         {
             string his = Path.Combine(Path.GetTempPath(), "hr6.his");
             CompleteRead();
             Invoke("HRSaveToFile", Request(null, new ArrayList { his }));
-            EnvelopeCurveWindowTests.Run run = window.Value.Run;
-            const string time = "diagramControl.ScaleManager.LookupScale.RangeLower";
-            string empty = run.Get(time, "X");
-            // the file as the open dialog hands it on, and the chart tab
-            run.Call("OnClickMenuBar", "1", his);
-            run.Set("tcHistoROM.SelectedTabPage", "=tpMeasuredValue");
-            Assert.True(SpinWait.SpinUntil(() => run.Get(time, "X") != empty, 30000));
-            string loaded = run.Get(time, "X");
-            run.Call("diagramControl.ZoomTime", "300", "0.5");
-            Assert.True(SpinWait.SpinUntil(() => run.Get(time, "X") != loaded, 10000));
+            // the HistoROM window of the host's start, in a domain of its own as the envelope curve window's; stopped at the end
+            using (EnvelopeCurveWindowTests.Window window = new EnvelopeCurveWindowTests.Window("HistoROMForm"))
+            {
+                EnvelopeCurveWindowTests.Run run = window.Run;
+                const string time = "diagramControl.ScaleManager.LookupScale.RangeLower";
+                string empty = run.Get(time, "X");
+                // the file as the open dialog hands it on, and the chart tab
+                run.Call("OnClickMenuBar", "1", his);
+                run.Set("tcHistoROM.SelectedTabPage", "=tpMeasuredValue");
+                Assert.True(SpinWait.SpinUntil(() => run.Get(time, "X") != empty, 30000));
+                string loaded = run.Get(time, "X");
+                run.Call("diagramControl.ZoomTime", "300", "0.5");
+                Assert.True(SpinWait.SpinUntil(() => run.Get(time, "X") != loaded, 10000));
 
-            run.Call("menuBar.GetItemById.PerformClick", "Reset");
-            Assert.True(run.Until(time, loaded, 10000, "X"), run.Get(time, "X") + " " + loaded);
+                run.Call("menuBar.GetItemById.PerformClick", "Reset");
+                Assert.True(run.Until(time, loaded, 10000, "X"), run.Get(time, "X") + " " + loaded);
+            }
         }
     }
 }

@@ -426,7 +426,7 @@ namespace Host
         /// have answered their deactivation (a port answers when its open requests have ended; the
         /// answers may come through the window's messages, which are served meanwhile).
         /// </summary>
-        private static void Stop()
+        public static void Stop()
         {
             foreach (DynamicPortBase port in ports.FindAll(port => port is MainPortBase))
             {
