@@ -23,16 +23,18 @@ namespace Tests
 {
     /// <summary>HistoROM (HR1-HR5) through the BO's data access port, as the window (012) reaches it.</summary>
     [Collection("Host")]
-    public class HistoROMTests
+    public class HistoROMTests : IClassFixture<HistoROMTests.HistoROMWindow>
     {
         private readonly DeviceModelHost host;
+        private readonly EnvelopeCurveWindowTests.Window window;
         private static readonly Subscriber subscriber = new Subscriber();
         private static readonly Functions functions = new Functions();
         private static IFunctionExecutionServer server;
 
-        public HistoROMTests(DeviceModelHost host)
+        public HistoROMTests(DeviceModelHost host, HistoROMWindow window)
         {
             this.host = host;
+            this.window = window;
             if (server == null)
             {
                 dynamic port = Host.Program.Find("LORVINOR.CoDIA.HistoROM.BO/DataAccessPort");
@@ -261,8 +263,13 @@ namespace Tests
             Assert.All(pages, page => Assert.True(File.Exists(page)));
         }
 
-        /// <summary>The HistoROM window of the host's start, in a domain of its own as the envelope curve window's.</summary>
-        private static readonly Lazy<EnvelopeCurveWindowTests.Window> window = new Lazy<EnvelopeCurveWindowTests.Window>(() => new EnvelopeCurveWindowTests.Window("HistoROMForm"));
+        /// <summary>The HistoROM window of the host's start, in a domain of its own as the envelope curve window's; stopped when the tests are done.</summary>
+        public class HistoROMWindow : EnvelopeCurveWindowTests.Window
+        {
+            public HistoROMWindow() : base("HistoROMForm")
+            {
+            }
+        }
 
         [Fact]
         public void HR6_ResetFromTheWindowsMenuShowsTheChartAsAfterLoading()
@@ -270,7 +277,7 @@ namespace Tests
             string his = Path.Combine(Path.GetTempPath(), "hr6.his");
             CompleteRead();
             Invoke("HRSaveToFile", Request(null, new ArrayList { his }));
-            EnvelopeCurveWindowTests.Run run = window.Value.Run;
+            EnvelopeCurveWindowTests.Run run = window.Run;
             const string time = "diagramControl.ScaleManager.LookupScale.RangeLower";
             string empty = run.Get(time, "X");
             // the file as the open dialog hands it on, and the chart tab
@@ -289,9 +296,9 @@ namespace Tests
         private const string Options = "tpOptions.Controls.0.Controls.";
 
         /// <summary>The window's options page once the device's settings are shown, enabled here as the option is not active.</summary>
-        private static EnvelopeCurveWindowTests.Run OptionsPage()
+        private EnvelopeCurveWindowTests.Run OptionsPage()
         {
-            EnvelopeCurveWindowTests.Run run = window.Value.Run;
+            EnvelopeCurveWindowTests.Run run = window.Run;
             run.Set("tpOptions.PageEnabled", "True");
             run.Set("tcHistoROM.SelectedTabPage", "=tpOptions");
             // shown, the page takes the state of its area again (disabled with the option)
@@ -308,9 +315,9 @@ namespace Tests
             run.Get(Options + "9.Focus");
         }
 
-        private static bool ImageHas(string name, string data)
+        private bool ImageHas(string name, string data)
         {
-            return SpinWait.SpinUntil(() => File.ReadAllText(window.Value.Image).Contains("Name=\"" + name + "\" Data=\"" + data + "\""), 10000);
+            return SpinWait.SpinUntil(() => File.ReadAllText(window.Image).Contains("Name=\"" + name + "\" Data=\"" + data + "\""), 10000);
         }
 
         [Fact]
@@ -332,12 +339,12 @@ namespace Tests
         public void HR6_AnIntervalOutOfTheDevicesRangeIsRefused()
         {
             EnvelopeCurveWindowTests.Run run = OptionsPage();
-            string image = File.ReadAllText(window.Value.Image);
+            string image = File.ReadAllText(window.Image);
             TypeInterval(run, "0");
             Assert.Equal("False", run.Get(Options + "11.IsValid"));
             TypeInterval(run, "abc");
             Assert.Equal("False", run.Get(Options + "11.IsValid"));
-            Assert.Equal(image, File.ReadAllText(window.Value.Image));
+            Assert.Equal(image, File.ReadAllText(window.Image));
         }
     }
 }
