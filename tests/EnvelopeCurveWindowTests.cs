@@ -37,8 +37,8 @@ namespace Tests
             {
             }
 
-            /// <summary>The host's window of the <paramref name="form"/> type (HistoROMTests takes "HistoROMForm").</summary>
-            internal Window(string form)
+            /// <summary>The host's window of the <paramref name="form"/> type (HistoROMTests takes "HistoROMForm"), its device answering <paramref name="delayMs"/> late.</summary>
+            internal Window(string form, int delayMs = 0)
             {
                 string bin = AppDomain.CurrentDomain.BaseDirectory;
                 File.Copy(Path.Combine(bin, "LTC5x.device.xml"), Image, true);
@@ -46,6 +46,10 @@ namespace Tests
                 config.Load(Path.Combine(bin, "devicemodel.xml"));
                 ((XmlElement)config.SelectSingleNode("/Host/Setting[@Port='HARTDevicePort']")).SetAttribute("Value", Image);
                 ((XmlElement)config.SelectSingleNode("/Host/Setting[@Port='UploadDownloadManager']")).SetAttribute("Value", Path.GetTempFileName());
+                XmlElement delay = (XmlElement)config.DocumentElement.AppendChild(config.CreateElement("Setting"));
+                delay.SetAttribute("Port", "HARTDevicePort");
+                delay.SetAttribute("Name", "ResponseDelayMs");
+                delay.SetAttribute("Value", delayMs.ToString());
                 string file = Path.GetTempFileName();
                 config.Save(file);
                 AppDomain domain = AppDomain.CreateDomain("Window", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "Host.exe.config") });

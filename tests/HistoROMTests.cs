@@ -263,10 +263,13 @@ namespace Tests
             Assert.All(pages, page => Assert.True(File.Exists(page)));
         }
 
-        /// <summary>The HistoROM window of the host's start, in a domain of its own as the envelope curve window's; stopped when the tests are done.</summary>
+        /// <summary>
+        /// The HistoROM window of the host's start, in a domain of its own as the envelope curve window's, its device answering
+        /// 300 ms late as a HART device does; stopped when the tests are done.
+        /// </summary>
         public class HistoROMWindow : EnvelopeCurveWindowTests.Window
         {
-            public HistoROMWindow() : base("HistoROMForm")
+            public HistoROMWindow() : base("HistoROMForm", 300)
             {
             }
         }
@@ -292,6 +295,22 @@ namespace Tests
             Assert.True(run.Until(time, loaded, 10000, "X"), run.Get(time, "X") + " " + loaded);
         }
 
+        [Fact]
+        public void HR6_AReadOfTheWindowEndsAtTheOptionsRefusalAndASecondIsCancelled()
+        {
+            EnvelopeCurveWindowTests.Run run = window.Run;
+            Assert.True(run.Until("toolBar.GetItemById.Enabled", "True", 30000, "Update"));
+            // the click returns once the read function has ended (it waits in place)
+            run.Get("toolBar.GetItemById.PerformClick", "Update");
+            Assert.True(run.Until("cmbMessages.Text", "Software option Extended HistoRom is not active.", 10000), run.Get("cmbMessages.Text"));
+            Assert.Equal("True", run.Get("toolBar.GetItemById.Enabled", "Update"));
+            run.Call("toolBar.GetItemById.PerformClick", "Update");
+            Assert.True(run.Until("toolBar.GetItemById.Enabled", "True", 10000, "Cancel"));
+            run.Call("toolBar.GetItemById.PerformClick", "Cancel");
+            Assert.True(run.Until("toolBar.GetItemById.Enabled", "False", 30000, "Cancel"));
+            Assert.Equal("True", run.Get("toolBar.GetItemById.Enabled", "Update"));
+        }
+
         /// <summary>The controls of the options page: label and box of the four channels, clear, interval (10, 11), hints.</summary>
         private const string Options = "tpOptions.Controls.0.Controls.";
 
@@ -303,7 +322,8 @@ namespace Tests
             run.Set("tcHistoROM.SelectedTabPage", "=tpOptions");
             // shown, the page takes the state of its area again (disabled with the option)
             run.Set("tpOptions.PageEnabled", "True");
-            Assert.True(run.Until(Options + "1.Text", "Off", 30000));
+            Assert.True(run.Until(Options + "7.EditValue", "33004", 30000));
+            Assert.True(run.Until(Options + "11.Max", "3600", 10000));
             return run;
         }
 
@@ -315,9 +335,16 @@ namespace Tests
             run.Get(Options + "9.Focus");
         }
 
+        /// <summary>Waits for the device's image file to hold the value; read as the device may save it meanwhile.</summary>
         private bool ImageHas(string name, string data)
         {
-            return SpinWait.SpinUntil(() => File.ReadAllText(window.Image).Contains("Name=\"" + name + "\" Data=\"" + data + "\""), 10000);
+            return SpinWait.SpinUntil(() =>
+            {
+                using (StreamReader image = new StreamReader(new FileStream(window.Image, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                {
+                    return image.ReadToEnd().Contains("Name=\"" + name + "\" Data=\"" + data + "\"");
+                }
+            }, 10000);
         }
 
         [Fact]
@@ -328,10 +355,11 @@ namespace Tests
             Assert.Equal("Logging interval", run.Get(Options + "10.Text"));
             Assert.Equal("False", run.Get("toolBar.GetItemById.Enabled", "Cancel"));
 
-            run.Set(Options + "9.SelectedIndex", "1");
-            Assert.True(ImageHas("HB_TrendClear_1", "804E"));
+            // typed first: the BO's update after a write refills the page, and a text being typed with it
             TypeInterval(run, "60");
             Assert.True(ImageHas("HB_TrendInterval_1", "42700000"));
+            run.Set(Options + "9.SelectedIndex", "1");
+            Assert.True(ImageHas("HB_TrendClear_1", "804E"));
             Assert.True(run.Until(Options + "11.Text", "60.0", 10000));
         }
 

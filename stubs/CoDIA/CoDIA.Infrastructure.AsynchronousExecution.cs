@@ -391,13 +391,14 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             }
         }
 
-        /// <summary>Waits for a response (a minute at most), serving the host's pump meanwhile; the caller holds <see cref="SyncRoot"/>.</summary>
+        /// <summary>
+        /// Waits for a response (a minute at most), serving the host's pump meanwhile; the caller holds <see cref="SyncRoot"/>.
+        /// A response the pump hands over on this thread answers the wait as one from another thread does.
+        /// </summary>
         private void WaitInPlace()
         {
-            PendingResponses += DeferredResponses;
-            DeferredResponses = 0;
             DateTime end = DateTime.Now.AddMilliseconds(60000);
-            while (PendingResponses == 0 && DateTime.Now < end)
+            while (PendingResponses + DeferredResponses == 0 && DateTime.Now < end)
             {
                 Monitor.Wait(_SyncRoot, CoRoutine.InPlaceWaitPump == null ? 60000 : 20);
                 if (CoRoutine.InPlaceWaitPump != null)
@@ -405,6 +406,8 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
                     CoRoutine.InPlaceWaitPump();
                 }
             }
+            PendingResponses += DeferredResponses;
+            DeferredResponses = 0;
         }
 
         /// <summary>A new context for a sequence that this sequence calls and waits for.</summary>

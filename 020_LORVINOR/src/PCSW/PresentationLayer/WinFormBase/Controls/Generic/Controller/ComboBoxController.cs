@@ -41,7 +41,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Controlle
 
         /// <summary>
         /// The entries become the box's items, their keys taken to the type of the element's
-        /// value, and the selected key is chosen; no event is raised meanwhile.
+        /// value once that is known, and the selected key is chosen; no event is raised meanwhile.
         /// </summary>
         public override bool UpdateData(IGenericDataElement dataElement)
         {
@@ -54,7 +54,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Controlle
             comboBox.Properties.Items.Clear();
             foreach (DictionaryEntry entry in dataElement.ListedAttributes)
             {
-                comboBox.Properties.Items.Add(new ImageComboBoxItem(Convert.ToString(entry.Value), Convert.ChangeType(entry.Key, dataElement.ValueTypeInfo), -1));
+                comboBox.Properties.Items.Add(new ImageComboBoxItem(Convert.ToString(entry.Value), dataElement.ValueTypeInfo == null ? entry.Key : Convert.ChangeType(entry.Key, dataElement.ValueTypeInfo), -1));
             }
             comboBox.EditValue = dataElement.SelectedKey;
             RestoreEvents();

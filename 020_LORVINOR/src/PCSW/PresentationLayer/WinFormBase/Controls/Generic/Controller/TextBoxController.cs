@@ -26,11 +26,11 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Controlle
         }
 
         /// <summary>
-        /// The number typed, as the type of the element's value.
+        /// The number typed, as the type of the element's value once that is known.
         /// </summary>
         public override object SelectedKey
         {
-            get { return Convert.ChangeType(((ValidationControlGeneric)attachedControl).FloatValue, valueType, CultureInfo.CurrentCulture); }
+            get { return valueType == null ? ((ValidationControlGeneric)attachedControl).FloatValue : Convert.ChangeType(((ValidationControlGeneric)attachedControl).FloatValue, valueType, CultureInfo.CurrentCulture); }
         }
 
         public override bool CreateControl(IControl parent, uint resId)
@@ -46,7 +46,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Controlle
 
         /// <summary>
         /// Shows the element's value (the key of its attributes) in its display format, within its
-        /// range.
+        /// range; each part is taken once the element has it (an element is shown before it is read).
         /// </summary>
         public override bool UpdateData(IGenericDataElement dataElement)
         {
@@ -55,14 +55,20 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.Generic.Controlle
             {
                 return false;
             }
-            valueType = dataElement.ValueTypeInfo;
-            textBox.Min = Convert.ToDouble(dataElement.ValidMinMaxRange[0]);
-            textBox.Max = Convert.ToDouble(dataElement.ValidMinMaxRange[1]);
-            textBox.FormatValue = "%" + dataElement.DisplayFormat;
+            valueType = dataElement.ValueTypeInfo ?? valueType;
+            if (dataElement.ValidMinMaxRange != null)
+            {
+                textBox.Min = Convert.ToDouble(dataElement.ValidMinMaxRange[0]);
+                textBox.Max = Convert.ToDouble(dataElement.ValidMinMaxRange[1]);
+            }
+            if (!string.IsNullOrEmpty(dataElement.DisplayFormat))
+            {
+                textBox.FormatValue = "%" + dataElement.DisplayFormat;
+            }
             foreach (object value in dataElement.HashedAttributes.Keys)
             {
                 textBox.FloatValue = Convert.ToDouble(value);
-                textBox.StrValue = DataHelper.Sprintf(textBox.FormatValue, textBox.FloatValue).Trim();
+                textBox.StrValue = (textBox.FormatValue.Length > 0 ? DataHelper.Sprintf(textBox.FormatValue, textBox.FloatValue) : textBox.FloatValue.ToString(CultureInfo.CurrentCulture)).Trim();
                 textBox.IsValid = true;
             }
             textBox.ResetDirty();
