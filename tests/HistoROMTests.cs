@@ -355,7 +355,7 @@ namespace Tests
             Assert.Equal("Logging interval", run.Get(Options + "10.Text"));
             Assert.Equal("False", run.Get("toolBar.GetItemById.Enabled", "Cancel"));
 
-            // typed first: the BO's update after a write refills the page, and a text being typed with it
+            // typed first: the BO's update after a write refills the page and would overwrite a text being typed
             TypeInterval(run, "60");
             Assert.True(ImageHas("HB_TrendInterval_1", "42700000"));
             run.Set(Options + "9.SelectedIndex", "1");
