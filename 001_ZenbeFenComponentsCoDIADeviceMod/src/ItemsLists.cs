@@ -235,11 +235,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_D3_0101_LCR20
     {
         public MenuListItem[] GetList()
         {
-            // item count: 2
-            MenuListItem[] returnList = new MenuListItem[2];
+            // item count: 3
+            MenuListItem[] returnList = new MenuListItem[3];
             returnList[0] = new MenuMenuListItem("RootPageWithDeviceImage");
-            returnList[0] = new MenuMenuListItem("Offline_Setup_1852772994_0_1");
-            returnList[1] = new MenuMenuListItem("Offline_Diagnostics_1010250155_0_1");
+            returnList[1] = new MenuMenuListItem("Offline_Setup_1852772994_0_1");
+            returnList[2] = new MenuMenuListItem("Offline_Diagnostics_1010250155_0_1");
             return returnList;
         }
     }
