@@ -131,9 +131,6 @@ namespace LORVINOR.CoDIA.Base.BO.Common.UserInteraction
                     _FunctionExecutionPorts = null;
                 }
 
-                // NameSpace is static and is shared by every instance, so this affects the logging
-                // of all managers.
-                NameSpace = null;
                 _ResourceManager = null;
                 _CurrentFunctionClient = null;
                 _FunctionExecutionServer = null;
@@ -230,9 +227,6 @@ namespace LORVINOR.CoDIA.Base.BO.Common.UserInteraction
                     // The break is required, because a Hashtable cannot be enumerated further
                     // after it has been modified.
                     _BusinessObjects.Remove(iEntry.Key);
-                    // Removing any one business object drops every registered function execution
-                    // port, not only ports tied to that object.
-                    _FunctionExecutionPorts.Clear();
                     break;
                 }
             }
