@@ -17,7 +17,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Arguments {
 		/// </summary>
 		public Object[] Arguments {
 			get {
-				return this.arguments.Clone() as Object[];
+				return null == this.arguments ? null : this.arguments.Clone() as Object[];
 			}
         }
 
