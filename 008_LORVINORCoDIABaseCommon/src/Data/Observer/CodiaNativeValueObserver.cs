@@ -101,7 +101,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer {
 
                 Boolean removed = false;
 
-                while (removed) {
+                if (!removed) {
                     foreach (ObserverEventHandler cb in this._ObserverCallbacks) {
                         if (cb.Method.Name.Equals(callback.Method.Name)) {
                             removed = true;
@@ -183,7 +183,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer {
 
                 this._Observer.AttributesData.Sequence_BaseSubscriptionContainerResubscribeData(
                     null,
-                    GetDataReferences(variableName),
+                    this._Observer.GetDataReferences(variableName),
                     this._PortAlias,
                     variableName,
                     new SubscriptionFinishedHandler(OnResubscriptionFinished));
@@ -463,7 +463,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer {
                 this._Observer.Enabled = !_Observer.Failed;
 
                 if (this._Observer.Enabled) {
-                    foreach (DictionaryEntry entry in this._SubscribedAttributes) {
+                    foreach (DictionaryEntry entry in this._Observer._SubscribedAttributes) {
                         this._Observer.AddAttributeNotification((int)entry.Key, new SubscriptionConsumer.ClientDataPublishedEventHandler(OnSubscriptionValueChanged));
                     }
                 }
