@@ -74,7 +74,6 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         public override void SetValue(object newValue)
         {
             Log.Notice(this, "MethodEnter: SetValue");
-            DisposeBoxedValue();
             this.boxedValue = newValue as ArrayList;
         }
 
