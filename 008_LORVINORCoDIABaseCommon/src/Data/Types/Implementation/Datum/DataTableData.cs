@@ -79,7 +79,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
 		{
             Log.Notice(this, "MethodEnter: SetValue");
 			DbC.Require(this,(newValue is DataTable),"Wrong Type");
-            DisposeBoxedValue();
+            if (!ReferenceEquals(this.boxedValue, newValue))
+            {
+                DisposeBoxedValue();
+            }
 			this.boxedValue = newValue as DataTable;
 		}
 
