@@ -8,8 +8,8 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
     {
         /// <summary>
         /// Reads back the Point elements <see cref="WritePoints"/> wrote into
-        /// <paramref name="points"/>, at most <paramref name="count"/> of them, in order. Points
-        /// at (0,0) were not written, so the entries after the last read point stay empty.
+        /// <paramref name="points"/>, at most <paramref name="count"/> of them, in order. Older
+        /// files lack their points at (0,0); there the entries after the last read point stay empty.
         /// </summary>
         private PointF[] ReadPoints(int count, XmlReader reader, PointF[] points)
         {

@@ -192,9 +192,8 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
             Log.Notice(this, "MethodEnter: WritePoints");
             foreach (PointF point in points)
             {
-                // Points at (0,0) are left out, so the written point count can be larger than the
+                // Every point is written, including (0,0), so the written point count matches the
                 // number of Point elements.
-                if (!point.IsEmpty)
                 {
                     writer.WriteStartElement("Point");
                     writer.WriteAttributeString("X", point.X.GetType().FullName);
