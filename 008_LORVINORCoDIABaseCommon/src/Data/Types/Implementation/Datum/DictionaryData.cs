@@ -60,7 +60,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         {
             Log.Notice(this, "MethodEnter: SetValue");
             DbC.Require(this, newValue is IDictionary, "Wrong Type");
-            DisposeBoxedValue();
+            if (!ReferenceEquals(newValue, this.boxedValue))
+            {
+                DisposeBoxedValue();
+            }
             this.boxedValue = newValue as IDictionary;
         }
 
@@ -194,6 +197,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
                     object valueValue = reader.ReadElementString(val);
                     //close the Value node
                     reader.ReadEndElement();
+                    if (this.boxedValue == null)
+                    {
+                        this.boxedValue = new Hashtable();
+                    }
                     this.boxedValue.Add(keyValue, valueValue);
                 }
 
