@@ -220,7 +220,7 @@ namespace LORVINOR.CoDIA.Base.Common.Helper
                 DateTime.Now.ToString( "dd.MM.yyyy hh:mm:ss.fff tt" ) ) );
 
             // Tick fires at most once per delay and only if the delay succeeded and the timer is
-            // still running. Nothing here queues a further delay.
+            // still running. While the timer is still running, a further delay is queued below.
             if ( context.ExecutionResult.IsSuccessful() && isRunning )
             {
                 if ( this.Tick != null )
@@ -233,6 +233,10 @@ namespace LORVINOR.CoDIA.Base.Common.Helper
                 }
             }
             context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+            if ( isRunning && isWaitingOnDelayResponse == false && accessInfrastructure != null )
+            {
+                Sequence_Timer( null );
+            }
         }
 
         [ SequenceImplementationFound( SequenceSynchronizationType.DomainNeutral ) ]
