@@ -336,10 +336,6 @@ namespace LORVINOR.CoDIA.Base.Common.Port
         {
             Log.Notice(this, "MethodEnter: " + this.correspondingPort + ".PortDeactivateRequestFunction");
 
-            // Kept separately because the deactivation finishes asynchronously through the
-            // shutdown event handlers, which take no request identifier. A later deactivate call
-            // overwrites this value before its own turn in the queue.
-            this.portDeactivateRequestId = requestId;
             this.AddPortRequestToQueue(portDeactivateRequest, requestId);
             this.CheckPortRequestQueue();
         }
@@ -815,9 +811,9 @@ namespace LORVINOR.CoDIA.Base.Common.Port
             if (this.portRequestqueue.Count > 0)
             {
                 // Entries have the form "function;requestId", for example "portActivateRequest;7"
-                // splits into "portActivateRequest" and "7". The head entry is only inspected
-                // here, not removed; it stays at index 0 until the matching completion in
-                // FinalizeState or FinishDeactivating removes it.
+                // splits into "portActivateRequest" and "7". An accepted head entry is only
+                // inspected here, not removed; it stays at index 0 until the matching completion in
+                // FinalizeState or FinishDeactivating removes it. A rejected entry is removed here.
                 string[] portRequest = ((string)this.portRequestqueue[0]).Split(';');
                 switch (portRequest[0])
                 {
@@ -842,6 +838,11 @@ namespace LORVINOR.CoDIA.Base.Common.Port
                             // passed, including negative values.
                             this.correspondingPort.Activating(int.Parse(portRequest[1]));
                         }
+                        else
+                        {
+                            this.RemovePortRequestFromQueue();
+                            this.ProcessPortRequestQueue();
+                        }
 
                         break;
 
@@ -852,6 +853,9 @@ namespace LORVINOR.CoDIA.Base.Common.Port
                         if (this.CheckIfStateChangeIsCorrect(States.Deactivating))
                         {
                             this.LogStateChangeAndSetCurrentState(States.Deactivating);
+                            // Kept separately because the deactivation finishes asynchronously
+                            // through the shutdown event handlers, which take no request identifier.
+                            this.portDeactivateRequestId = int.Parse(portRequest[1]);
                             this.isActive = false;
                             // Requests stay allowed while deactivating so clients can still finish
                             // their open work; FinishDeactivating clears the flag once all client
@@ -867,6 +871,11 @@ namespace LORVINOR.CoDIA.Base.Common.Port
                             // request queue becomes empty.
                             this.ShutdownAfterReleaseAllRequests();
                         }
+                        else
+                        {
+                            this.RemovePortRequestFromQueue();
+                            this.ProcessPortRequestQueue();
+                        }
 
                         break;
 
@@ -881,6 +890,11 @@ namespace LORVINOR.CoDIA.Base.Common.Port
                             this.sendRequestAllowed = false;
                             this.correspondingPort.Stopping(int.Parse(portRequest[1]));
                         }
+                        else
+                        {
+                            this.RemovePortRequestFromQueue();
+                            this.ProcessPortRequestQueue();
+                        }
 
                         break;
 
@@ -894,6 +908,11 @@ namespace LORVINOR.CoDIA.Base.Common.Port
                             this.isActive = false;
                             this.sendRequestAllowed = false;
                             this.correspondingPort.Disposing(int.Parse(portRequest[1]));
+                        }
+                        else
+                        {
+                            this.RemovePortRequestFromQueue();
+                            this.ProcessPortRequestQueue();
                         }
 
                         break;
