@@ -180,6 +180,18 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 		}
 
 		/// <summary>
+		/// Registers a module key once, keeping any text already stored for it.
+		/// </summary>
+		/// <param name="key">The module key.</param>
+		private void AddModuleKey(string key)
+		{
+			if (!functionManageModules.ContainsKey(key))
+			{
+				functionManageModules.Add(key, null);
+			}
+		}
+
+		/// <summary>
 		/// Sets the FM module infos.
 		/// </summary>
 		/// <param name="args">The ICoDIAEventArgs args.</param>
@@ -204,59 +216,59 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 							switch (reference.Value[1])
 							{
 								case "UDM_Dialog":
-									// Hashtable.Add throws on a duplicate key, so receiving the
-									// same module name twice, in one list or across repeated
-									// MODULE_NAMES notifications, raises an ArgumentException.
-									functionManageModules.Add(FMUDMTextFunc, null);
-									functionManageModules.Add(FMUDMHelpFunc, null);
+									// A module name received twice, in one list or across
+									// repeated MODULE_NAMES notifications, is registered once
+									// and keeps its stored text.
+									AddModuleKey(FMUDMTextFunc);
+									AddModuleKey(FMUDMHelpFunc);
 									break;
 								case "LinOnline":
-									functionManageModules.Add(FMLinOnTextFunc, null);
-									functionManageModules.Add(FMLinOnHelpFunc, null);
+									AddModuleKey(FMLinOnTextFunc);
+									AddModuleKey(FMLinOnHelpFunc);
 									break;
 								case "LinOffline":
-									functionManageModules.Add(FMLinOffTextFunc, null);
-									functionManageModules.Add(FMLinOffHelpFunc, null);
+									AddModuleKey(FMLinOffTextFunc);
+									AddModuleKey(FMLinOffHelpFunc);
 									break;
 								case "EC_Dialog":
-									functionManageModules.Add(FMECTextFunc, null);
-									functionManageModules.Add(FMECHelpFunc, null);
+									AddModuleKey(FMECTextFunc);
+									AddModuleKey(FMECHelpFunc);
 									break;
 								case "EV_Dialog":
-									functionManageModules.Add(FMEVTextFunc, null);
-									functionManageModules.Add(FMEVHelpFunc, null);
+									AddModuleKey(FMEVTextFunc);
+									AddModuleKey(FMEVHelpFunc);
 									break;
 								case "OneClickPrint_GUI":
-									functionManageModules.Add(FMOCPTextFunc, null);
-									functionManageModules.Add(FMOCPHelpFunc, null);
+									AddModuleKey(FMOCPTextFunc);
+									AddModuleKey(FMOCPHelpFunc);
 									break;
 								case "Compare_Dialog":
-									functionManageModules.Add(FMCMPTextFunc, null);
-									functionManageModules.Add(FMCMPHelpFunc, null);
+									AddModuleKey(FMCMPTextFunc);
+									AddModuleKey(FMCMPHelpFunc);
 									break;
 								case "HistoROM_Dialog":
-									functionManageModules.Add(FMHRTextFunc, null);
-									functionManageModules.Add(FMHRHelpFunc, null);
+									AddModuleKey(FMHRTextFunc);
+									AddModuleKey(FMHRHelpFunc);
 									break;
 								case "Concentration_Dialog":
-									functionManageModules.Add(FMCONCTextFunc, null);
-									functionManageModules.Add(FMCONCHelpFunc, null);
+									AddModuleKey(FMCONCTextFunc);
+									AddModuleKey(FMCONCHelpFunc);
 									break;
 								case "AboutBox_Dialog":
-									functionManageModules.Add(FMABOUTTextFunc, null);
-									functionManageModules.Add(FMABOUTHelpFunc, null);
+									AddModuleKey(FMABOUTTextFunc);
+									AddModuleKey(FMABOUTHelpFunc);
 									break;
 								case "HR_Update":
-									functionManageModules.Add(FMHRUpdateTextFunc, null);
-									functionManageModules.Add(FMHRUpdateHelpFunc, null);
+									AddModuleKey(FMHRUpdateTextFunc);
+									AddModuleKey(FMHRUpdateHelpFunc);
 									break;
 								case "VisibilityInToolbar":
-									functionManageModules.Add(FMModulesVisiblityTextFunc, null);
-									functionManageModules.Add(FMModulesVisiblityHelpFunc, null);
+									AddModuleKey(FMModulesVisiblityTextFunc);
+									AddModuleKey(FMModulesVisiblityHelpFunc);
 									break;
 							case "Viscosity_Dialog":
-								functionManageModules.Add(FMViscosityTextFunc, null);
-								functionManageModules.Add(FMViscosityHelpFunc, null);
+								AddModuleKey(FMViscosityTextFunc);
+								AddModuleKey(FMViscosityHelpFunc);
 									break;
 							}
 						}
