@@ -752,8 +752,8 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
             }
 
             // If nothing to the right qualified, entries with the same X position are scanned to
-            // the left, down to but excluding listIndexMin. If none qualifies, the loop can end on
-            // an index other than the proposed one without resetting it.
+            // the left, down to but excluding listIndexMin. If none qualifies, the proposed index
+            // is kept.
             if (!search)
             {
                 if (proposedIndex > this.listIndexMin)
@@ -772,6 +772,11 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
                         {
                             break;
                         }
+                    }
+
+                    if (!search)
+                    {
+                        returnIndex = proposedIndex;
                     }
                 }
                 else
