@@ -255,11 +255,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
                 // Container is built outside the DataManager and is never disposed
                 // in the DataManager. The calling program has to dispose the container
                 // object!
-                if (boContainer == null)
-                {
-                    boContainer.Dispose();
-                    boContainer = null;
-                }
+                boContainer = null;
 
                 this.listDMKnownEvents = null;
 
