@@ -138,7 +138,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
                                     if (char.IsNumber(eventText,0))
                                     {
                                         // this is a devicestate, display as hex value. see tickets #30293, #45616
-                                        eventText = string.Format("DeviceState: 0x{0:x00000000}", Convert.ToUInt32(eventText));
+                                        eventText = string.Format("DeviceState: 0x{0:x8}", Convert.ToUInt32(eventText));
                                     }
                                 }
                                 catch (Exception ex)
