@@ -317,7 +317,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
 
             // All channels share one sample count, so the first channel with points gives the
             // number; if none has points the result is empty.
-            foreach (BoHistoROMCurveData boCurve in iAllCurves)
+            foreach (BoHistoROMCurveData boCurve in iAllCurves ?? new BoHistoROMCurveData[0])
             {
                 if (boCurve.CurvePoints != null)
                 {
