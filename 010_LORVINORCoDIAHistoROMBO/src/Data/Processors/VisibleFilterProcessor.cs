@@ -308,7 +308,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
                         // selected device can not be set to visible, because we have an ident order
                         if (entry.Visible == visible)
                         {
-                            break;
+                            continue;
                         }
 
                         entry.Visible = visible;
