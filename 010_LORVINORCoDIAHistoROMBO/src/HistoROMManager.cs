@@ -177,7 +177,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 					Log.Notice(this, "MethodEnter 2.: "+System.Reflection.MethodInfo.GetCurrentMethod().Name);
 					// The response code reported here comes from the context's execution result,
 					// not from the response local.
-					func_client.FunctionFinishedNotification(context.ExecutionResult.Result.ResponseCode, instance, new TransparentFunctionResult(hasParameter, parameter.RequestQueueEntry));
+					func_client.FunctionFinishedNotification(context.ExecutionResult.Result.ResponseCode, instance, new TransparentFunctionResult(hasParameter, hasParameter ? parameter.RequestQueueEntry : null));
 					// A failure is only logged. The client has already received the failing code
 					// in the notification above.
 					if (!context.ExecutionResult.IsSuccessful())
