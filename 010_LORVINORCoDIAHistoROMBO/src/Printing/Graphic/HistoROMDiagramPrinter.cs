@@ -182,15 +182,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
 
             DbC.RequireParameterNotNull(this, viewModels);
 
-            // The font is disposed when the using block ends, while the stripes still hold it;
-            // they are left pointing at a disposed Font.
-            using (Font baseFont = new Font(FontFamily.GenericSansSerif, 7.0f))
+            // The font is shared by all stripes of the group and stays alive while they hold it.
+            Font baseFont = new Font(FontFamily.GenericSansSerif, 7.0f);
+            foreach (BaseScaleStripeViewModel stripe in viewModels.Stripes)
             {
-                foreach (BaseScaleStripeViewModel stripe in viewModels.Stripes)
-                {
-                    stripe.TickTextFont = baseFont;
-                    stripe.AxisTextFont = baseFont;
-                }
+                stripe.TickTextFont = baseFont;
+                stripe.AxisTextFont = baseFont;
             }
         }
 
