@@ -139,8 +139,20 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
         #region implementation of asynchrounous communication calls from interface (CoRoutine) [PublishRequest]
         public override void PublishRequest(int RequestId, int SubscriptionId)
         {
-            // Publish requests are always forwarded. Internal subscribers receive data only by
-            // push, through PublishBoHistoromDataContainer.
+            // Publish requests for internal ids are answered here with the current data container,
+            // as PublishBoHistoromDataContainer sends it; all others are forwarded.
+            if (IsParameterSubscriptionAnHistoromInternOne(SubscriptionId))
+            {
+                Log.Notice(this, "PublishRequest on internal historom data: " + SubscriptionId);
+                SubscriptionData[] publishData = new SubscriptionData[1];
+                publishData[0] = new SubscriptionData(new BasicDataObjectFlagsValue(EBasicDataObjectFlags.NONE),
+                                                      0,
+                                                      (CoDIAValue)new BoHistoROMDataContainerValue(businessLogic.DataManager.HistoROMBoContainer, false),
+                                                      true,
+                                                      false);
+                _client.PublishResponse(RequestId, CoDIAException.Success, SubscriptionId, publishData);
+                return;
+            }
             Sequence_PublishRequest(null, RequestId, SubscriptionId, deviceModelServer);
         }
 
