@@ -43,10 +43,12 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data
             {
                 // the timeStampDevice is made up like this: "0012d23h34m59s"
                 string[] tokenDevice = timeStampDevice.Split(new char[] {'d', 'h', 'm', 's'});
+                bool negative = timeStampDevice.StartsWith("-", StringComparison.Ordinal);
 
                 // There are 5 tokens, but taking just the first 4.
-                return new TimeSpan(Convert.ToInt32(tokenDevice[0]), Convert.ToInt32(tokenDevice[1]),
+                TimeSpan parsed = new TimeSpan(Math.Abs(Convert.ToInt32(tokenDevice[0])), Convert.ToInt32(tokenDevice[1]),
                                     Convert.ToInt32(tokenDevice[2]), Convert.ToInt32(tokenDevice[3]));
+                return negative ? parsed.Negate() : parsed;
             }
             catch (Exception ex)
             {
@@ -75,10 +77,12 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data
             {
                 // the timeStampList is made up like this: "0012:23:34:59"
                 string[] tokenList = timeStampList.Split(new char[] {':'});
+                bool negative = timeStampList.StartsWith("-", StringComparison.Ordinal);
 
                 // There are 4 tokens.
-                return new TimeSpan(Convert.ToInt32(tokenList[0]), Convert.ToInt32(tokenList[1]),
+                TimeSpan parsed = new TimeSpan(Math.Abs(Convert.ToInt32(tokenList[0])), Convert.ToInt32(tokenList[1]),
                               Convert.ToInt32(tokenList[2]), Convert.ToInt32(tokenList[3]));
+                return negative ? parsed.Negate() : parsed;
             }
             catch (Exception ex)
             {
