@@ -33,7 +33,10 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types
             {
                 using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64)))
                 {
-                    image = new Bitmap(ms);
+                    using (Bitmap decoded = new Bitmap(ms))
+                    {
+                        image = new Bitmap(decoded);
+                    }
                     ms.Close();
                 }
             }
