@@ -333,7 +333,7 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport
 
             if (base.Equals(obj)) // control paramerter to deactivate checking
             {
-                return false;
+                return true;
             }
 
             // Check refferencial
