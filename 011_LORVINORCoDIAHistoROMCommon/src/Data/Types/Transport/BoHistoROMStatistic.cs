@@ -326,7 +326,7 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport
             }
             // First step: call base class for equal reference
             if(base.Equals(obj))
-                return false;
+                return true;
 
             // second step: check for test on reference
             return (this == obj);
