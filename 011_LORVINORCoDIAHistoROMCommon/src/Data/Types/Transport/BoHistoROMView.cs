@@ -426,11 +426,11 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport
                 return false;
             }
             
-            // base.Equals is object reference equality here. It makes Equals return false when obj
+            // base.Equals is object reference equality here. It makes Equals return true when obj
             // is this same instance.
             if (base.Equals(obj))
             {
-                return false;
+                return true;
             }
 
             // The class defines no == operator, so this comparison is also by reference. It is
