@@ -171,6 +171,12 @@ namespace LORVINOR.CoDIA.HistoROM.Common.PresentationLayer.Diagram.ViewModel
         }
       }
 
+      if (data.Length == 0)
+      {
+        ymin = 0;
+        ymax = 0;
+      }
+
       // A flat curve, or an empty array, would give a zero-height range; this step widens it by 1
       // on each side. For example, all values at 5 give 4 to 6, shown as 3.8 to 6.2 after the
       // margin.
