@@ -239,7 +239,6 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         //
         // gbCursorData
         //
-        this.gbCursorData.SuspendLayout ();
         this.gbCursorData.AutomationID = null;
         // The add order here does not position anything, because every label carries its own
         // Location. It only matters through z-order where labels overlap.
