@@ -275,9 +275,10 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
             else
             {
                 // Any other item is placed by comparing its Id against dynamic-item positions. Ids
-                // between the cursor-one active entry and the cursor-two anchor count as cursor
-                // one. This relies on item ids rising in the order the items were added.
-                if (item.Id > this.menuBar.GetDynamicItem(this.prevIdCursorOneActive) && item.Id < this.menuBar.GetDynamicItem(this.prevIdCursorTwo))
+                // after the cursor-one active entry whose unique id carries the "[1]" suffix count
+                // as cursor one. An upper id bound cannot tell the cursors apart: prevIdCursorTwo
+                // ends on the last cursor-two item added, whose dynamic id lies past all of them.
+                if (item.Id > this.menuBar.GetDynamicItem(this.prevIdCursorOneActive) && this.menuBar.GetUniqueId(item.Id).EndsWith("[1]", StringComparison.Ordinal))
                 {
                     // If the item lies in the cursor one range - change
                     // the previous check state with the current item
