@@ -256,9 +256,8 @@ namespace LORVINOR.CoDIA.OCPBase.Printing
       }
       else
       {
-        // With no job created, StopPrintJob finds nothing to cancel, and PrintFinished is not
-        // raised.
-        StopPrintJob();
+        // With no job created, there is nothing to cancel, and PrintFinished is raised directly.
+        CompletePrint();
       }
     }
 
@@ -342,9 +341,9 @@ namespace LORVINOR.CoDIA.OCPBase.Printing
     /// </summary>
     public bool PrintFinishedIntentionalPrematurely
     {
-      // Reads from the current job, so it needs printJob set, i.e. before InitPrint, ResetState or
-      // Dispose clears it.
-      get { return printJob.PrintFinishedIntentionalPrematurely; }
+      // Reads from the current job, i.e. before InitPrint, ResetState or Dispose clears it; false
+      // when no job was created.
+      get { return printJob != null && printJob.PrintFinishedIntentionalPrematurely; }
     }
 
     #endregion Properties
