@@ -491,6 +491,7 @@ namespace LORVINOR.CoDIA.OCPBase.Printing {
             Rectangle diagramArea = CalculateDiagramArea(context);
 
             // render diagram
+            int logDiagramHeight = diagramArea.Height;
             diagramArea = context.MapLogArea(diagramArea);
             _Diagram.Print(context.Pad, diagramArea);
             
@@ -508,8 +509,8 @@ namespace LORVINOR.CoDIA.OCPBase.Printing {
             }
 
             // Here diagramArea already holds the rectangle returned by MapLogArea, so LogYPos
-            // advances by that mapped height. The other overload advances by the unmapped height.
-            context.LogYPos += diagramArea.Height;
+            // advances by the unmapped height kept before mapping, as in the other overload.
+            context.LogYPos += logDiagramHeight;
         }
 
 
