@@ -218,7 +218,8 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
             {
                 LocalizedStringValue message = new LocalizedStringValue(LocalizableStrings.GetLocalizedString(_ModuleMainPort.ResourceManager, LocalizableStrings.Id.ErrorMessage_AbortHandleError));
                 this.Sequence_SendErrorMessage(null, message);
-                _Client.CancelResponse( signalContainer.SignalIdentifier, new InvalidComparisonHandleException(), _CurrentComparisonHandle );
+                IFunctionExecutionClient client = _Client != null ? _Client : (signalContainer.Sender as FunctionExecutionProvidedService).Client;
+                client.CancelResponse( signalContainer.SignalIdentifier, new InvalidComparisonHandleException(), _CurrentComparisonHandle );
             }
         }
 
