@@ -170,7 +170,9 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.UserInterface
                if (_IsWaitingForDeactivation == true)
                {
                     _IsWaitingForDeactivation = false;
-                    this.OnPortDeactivate(_deactivationSequenceContext);
+                    SequenceContext _ParkedContext = _deactivationSequenceContext;
+                    _deactivationSequenceContext = null;
+                    this.OnPortDeactivate(_ParkedContext);
                }
           }
           #region DataAccess Client
