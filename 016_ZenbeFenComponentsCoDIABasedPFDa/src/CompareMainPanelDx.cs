@@ -506,7 +506,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.ComparisonDxPa
 			int selectedIndex = this._ModeSelectionComboBoxEdit.SelectedIndex;
 			EDatasetSelectionType[] selectionTypes = new EDatasetSelectionType[2];
 			bool previousFileSelectionIntoSecond = false;
-			if(selectedIndex == this._OfflineOnlineIndex)
+			if(selectedIndex >= 0 && selectedIndex == this._OfflineOnlineIndex)
 			{
 				selectionTypes[0] = EDatasetSelectionType.Offline;
 				selectionTypes[1] = EDatasetSelectionType.Online;
@@ -518,7 +518,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.ComparisonDxPa
 				// Offline/online uses no file, so the remembered file is dropped.
 				this._File1SelectionBuffer = null;
 			}
-			else if(selectedIndex == this._OfflineFileIndex)
+			else if(selectedIndex >= 0 && selectedIndex == this._OfflineFileIndex)
 			{
 				selectionTypes[0] = EDatasetSelectionType.Offline;
 				selectionTypes[1] = EDatasetSelectionType.File;
@@ -533,7 +533,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.ComparisonDxPa
 				else
 					previousFileSelectionIntoSecond = true;
 			}
-			else if(selectedIndex == this._OnlineFileIndex)
+			else if(selectedIndex >= 0 && selectedIndex == this._OnlineFileIndex)
 			{
 				selectionTypes[0] = EDatasetSelectionType.Online;
 				selectionTypes[1] = EDatasetSelectionType.File;
@@ -546,7 +546,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.ComparisonDxPa
 				else
 					previousFileSelectionIntoSecond = true;
 			}
-			else if(selectedIndex == this._FileFileIndex)
+			else if(selectedIndex >= 0 && selectedIndex == this._FileFileIndex)
 			{
 				selectionTypes[0] = EDatasetSelectionType.File;
 				selectionTypes[1] = EDatasetSelectionType.File;
