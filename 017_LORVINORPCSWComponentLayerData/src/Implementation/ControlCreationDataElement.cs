@@ -11,7 +11,7 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Implementation
 	public class ControlCreationDataElement : IGenericDataElement, IDisposable
 	{
 		/// <summary>
-		/// Shared by reference with any element built by the copy constructor, and null after
+		/// Copied, not shared, by the copy constructor, and null after
 		/// Dispose.
 		/// </summary>
 		private IDictionary hashedAttributes;
@@ -120,9 +120,9 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Implementation
 		/// </summary>
 		public ControlCreationDataElement(ControlCreationDataElement copy) 
 		{
-			// Shallow copy: both elements hold the same dictionary. An entry added through one
-			// shows in the other, and disposing either clears it for both.
-			this.hashedAttributes = copy.hashedAttributes;
+			// Each element holds its own dictionary with the same entries, so disposing one
+			// leaves the other intact.
+			this.hashedAttributes = copy.hashedAttributes == null ? null : new Hashtable(copy.hashedAttributes);
 			this.parameterAlias = copy.parameterAlias;
 		}
 
