@@ -58,10 +58,14 @@ namespace LORVINOR.PCSW.ComponentLayer.Data
 		/// <param name="obj">value object to compare with</param>
 		/// <returns>Result of the comparison</returns>
 		public int CompareTo(object obj) {
-			// Throws NullReferenceException if obj is not a PCSWValueBase or this boxed value is
-			// null. The boxed types must match: boxed int 5 against boxed double 5.0 throws
+			// A null obj orders before this instance, and a null boxed value orders before any value.
+			// Throws NullReferenceException if obj is not null and not a PCSWValueBase.
+			// The boxed types must match: boxed int 5 against boxed double 5.0 throws
 			// ArgumentException.
-			return (base.BoxedValue as IComparable).CompareTo((obj as PCSWValueBase).BoxedValue);
+			if (obj == null) {
+				return 1;
+			}
+			return Comparer.Default.Compare(base.BoxedValue, (obj as PCSWValueBase).BoxedValue);
 		}
 		
 		#endregion
