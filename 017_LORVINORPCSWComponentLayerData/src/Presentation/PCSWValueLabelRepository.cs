@@ -57,7 +57,7 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Presentation
             : base( new PCSWValueLabelRepository( rhs.ReferenceID,
              new LabelRepository( rhs.ToRepository().Name ,rhs.ToRepository().Label),rhs.IsDirty) )
         {
-            //do nothing
+            this.dirty = rhs.IsDirty;
         }
 
         public bool IsDirty
