@@ -748,6 +748,10 @@ namespace LORVINOR.PCSW.Controls
                                             while (ie.MoveNext())
                                             {
                                                 XmlNode child = ie.Current as XmlElement;
+                                                if (null == child)
+                                                {
+                                                    continue;
+                                                }
                                                 // Child elements set properties of the same name
                                                 // from their inner text. Names that match no
                                                 // property are ignored.
