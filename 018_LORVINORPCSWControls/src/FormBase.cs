@@ -681,10 +681,10 @@ namespace LORVINOR.PCSW.Controls
 
 		protected void ButtonKeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Every key triggers the hook, independent of the Click handler.
-			if(sender != null)
+			// Space already raises Click, so only the other keys trigger the hook here.
+			if(sender != null && ' ' != e.KeyChar)
 			{
-				// call OnButtonClick on any key press
+				// call OnButtonClick on any other key press
 				this.OnButtonClick(sender as IButtonControl);
 			}
 		}
