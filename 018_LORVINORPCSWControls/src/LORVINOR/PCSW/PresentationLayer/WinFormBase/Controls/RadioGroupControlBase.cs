@@ -70,9 +70,10 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls
 			set
 			{
 				this.BeginUpdate();
-				// Only the caption is copied; the new item's value stays unset.
+				// The caption and the value are copied to the new item.
 				RadioGroupItem item = new RadioGroupItem();
 				item.Description = value.Caption;
+				item.Value = value.Value;
 				this.Properties.Items.Add(item);
 				this.EndUpdate();
 				this.Invalidate();
