@@ -352,6 +352,8 @@ namespace LORVINOR.PCSW.Controls
 						// When there is text, the area is shifted past the image plus half the row
 						// height plus 5, for example 16 + (20/2 + 5) = 31 pixels.
 						r.X += image.Width + (e.Bounds.Height / 2 + 5);
+						r.Width -= image.Width + (e.Bounds.Height / 2 + 5);
+						e.Appearance.DrawString(e.Cache, e.CellText, r);
 						e.Handled = true;
 					}
 				}
@@ -388,9 +390,10 @@ namespace LORVINOR.PCSW.Controls
 							}
 						}
 					}					
+					data.Append("\r\n");
 				}
 
-				// Rows are appended with no line break between them. The true argument keeps the
+				// Each row ends with a line break. The true argument keeps the
 				// text on the clipboard after the application exits.
 				Clipboard.SetDataObject(data.ToString(), true);
 			}

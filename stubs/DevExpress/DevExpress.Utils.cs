@@ -110,6 +110,14 @@ namespace DevExpress.Utils
 			get { return textOptions; }
 		}
 
+		/// <summary>Draws a text in the bounds with this appearance's font and fore colour.</summary>
+		public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, System.Drawing.Rectangle bounds)
+		{
+			System.Windows.Forms.TextRenderer.DrawText(cache.Graphics, text, font ?? System.Windows.Forms.Control.DefaultFont, bounds,
+				ForeColor.IsEmpty ? System.Drawing.SystemColors.ControlText : ForeColor,
+				System.Windows.Forms.TextFormatFlags.VerticalCenter | System.Windows.Forms.TextFormatFlags.EndEllipsis);
+		}
+
 		private void OnChanged()
 		{
 			if (Changed != null)
@@ -142,5 +150,19 @@ namespace DevExpress.Utils
 	{
 		public FormatType FormatType { get; set; }
 		public string FormatString { get; set; } = string.Empty;
+	}
+}
+
+namespace DevExpress.Utils.Drawing
+{
+	/// <summary>The graphics that a custom draw handler paints on.</summary>
+	public class GraphicsCache
+	{
+		public GraphicsCache(System.Drawing.Graphics graphics)
+		{
+			Graphics = graphics;
+		}
+
+		public System.Drawing.Graphics Graphics { get; private set; }
 	}
 }

@@ -208,9 +208,12 @@ namespace DevExpress.XtraTreeList
 			CellValue = cellValue;
 			CellText = cellText;
 			Focused = focused;
+			Cache = new DevExpress.Utils.Drawing.GraphicsCache(graphics);
 		}
 
 		public Graphics Graphics { get; private set; }
+		public DevExpress.Utils.Drawing.GraphicsCache Cache { get; private set; }
+		public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
 		public Rectangle Bounds { get; private set; }
 		public TreeListNode Node { get; private set; }
 		public TreeListColumn Column { get; private set; }
@@ -737,6 +740,8 @@ namespace DevExpress.XtraTreeList
 					columnX += columnWidth;
 					object value = node.GetValue(column);
 					CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(g, bounds, node, column, value, value == null ? string.Empty : value.ToString(), focused);
+					args.Appearance.Font = Font;
+					args.Appearance.ForeColor = focused ? SystemColors.HighlightText : ForeColor;
 					if (CustomDrawNodeCell != null) CustomDrawNodeCell(this, args);
 					if (!args.Handled)
 					{
