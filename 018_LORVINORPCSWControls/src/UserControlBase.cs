@@ -60,6 +60,7 @@ namespace LORVINOR.PCSW.Controls
 		/// <param name="e">An <see cref="EventArgs"/> container.</param>
 		protected override void OnBindingContextChanged(EventArgs e)
 		{
+			base.OnBindingContextChanged(e);
 		}
 	}
 }
