@@ -307,13 +307,15 @@ namespace PrireLin.BaseLib.CALTEZO.DataAccess
 				{
 					DataPath p = value as DataPath;
 					
-					// Serializing through the string constructor relies on ToString and the string
-					// constructor being inverse.
-					ConstructorInfo ci = typeof(DataPath).GetConstructor(new Type[]{typeof(String)});
+					// Non-empty paths are serialized through the string constructor, which relies on
+					// ToString and the string constructor being inverse.
+					ConstructorInfo ci = p.Length == 0
+						? typeof(DataPath).GetConstructor(new Type[]{typeof(String), typeof(String[])})
+						: typeof(DataPath).GetConstructor(new Type[]{typeof(String)});
 					
 					if(ci != null)
 					{
-						return new InstanceDescriptor(ci, new Object[]{p.ToString()} );
+						return new InstanceDescriptor(ci, p.Length == 0 ? new Object[]{p.Server, new String[0]} : new Object[]{p.ToString()} );
 					}
 				}
 		
