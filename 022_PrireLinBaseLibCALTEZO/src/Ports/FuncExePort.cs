@@ -41,11 +41,11 @@ namespace PrireLin.BaseLib.CALTEZO.Ports
         }
 
         /// <summary>
-        /// The finalizer calls Dispose.
+        /// The finalizer calls Dispose(false), which leaves the server alone.
         /// </summary>
         ~FuncExePort()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         /// <summary> Initialization of required MDIManager services.</summary>
@@ -146,7 +146,7 @@ namespace PrireLin.BaseLib.CALTEZO.Ports
 
         public void Dispose()
         {
-            base.Dispose(true);
+            this.Dispose(true);
             GC.SuppressFinalize(this);
         }
 
