@@ -539,10 +539,16 @@ namespace PrireLin.BaseLib.CALTEZO.Ports
 				context.BreakAfterYield = true;
 			}
 
-			// The entry is released before handler() runs, so a pending shutdown may complete
-			// before the handler executes.
-			RemoveRequestFromQueue("SyncWithCodiaThread " + context.RequestIdentifier);
-			handler();
+			// The entry is released after handler() runs, so a pending shutdown waits until the
+			// handler has executed.
+			try
+			{
+				handler();
+			}
+			finally
+			{
+				RemoveRequestFromQueue("SyncWithCodiaThread " + context.RequestIdentifier);
+			}
 			context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
 		}
 
