@@ -177,11 +177,10 @@ namespace PrireLin.BaseLib.CALTEZO.Prinitng {
                 // read it.
                 _Error = error;
 
-                if (canceled)
-                    ChangeState(PrintStatus.Canceled);
-
                 if (error != null)
                     ChangeState(PrintStatus.Failed);
+                else if (canceled)
+                    ChangeState(PrintStatus.Canceled);
                 else
                     ChangeState(PrintStatus.Completed);
 
@@ -457,7 +456,7 @@ namespace PrireLin.BaseLib.CALTEZO.Prinitng {
         /// Triggers printing of the item.
         /// </summary>
         public virtual void Print() {
-            Boolean failed = false;    // indicates whether a print job has been created (so that it can be cleaned up later on if something goes wrong)
+            Boolean failed = false;    // indicates whether printing has been started (so that it can be cleaned up later on if something goes wrong)
 
             try {
                 // react according to current state
@@ -489,6 +488,7 @@ namespace PrireLin.BaseLib.CALTEZO.Prinitng {
                 case PrintStatus.Canceled:
                     // update the item's state
                     ChangeState(PrintStatus.Preparing);
+                    failed = true;
 
                     // trigger printing & synchronization
                     RunPrintJob();
