@@ -147,6 +147,7 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 					if (!insertSucceeded)
 					{
 						_FunctionExecutionPorts[item.Key] = port;
+						insertSucceeded = true;
 						break;
 					}
 				}
