@@ -33,6 +33,7 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 		/// duplicates.
 		/// </summary>
 		protected HybridDictionary _progressInfoDictionary;
+		private IProgressInformationClient[] _parentClients;
 
 		public TransparentProgressInformationServer(int limit)
 		{
@@ -64,6 +65,9 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 				DbC.Require(this, (parentClients[0] is TransparentProgressInformationClient), "Unknown parent progress information client");
 
 			_client = client as PrireLin.BaseLib.CALTEZO.Interfaces.IProgressInformationClientEx;
+
+			UnsubscribeParents();
+			_parentClients = parentClients;
 
 			foreach (IProgressInformationClient parent in parentClients)
 			{
@@ -413,6 +417,20 @@ CoDIA.Infrastructure.AsynchronousExecution.CoRoutine.ExecuteSequence(context, re
 		}
 		#endregion Sequences
 
+		private void UnsubscribeParents()
+		{
+			if (_parentClients == null)
+				return;
+			foreach (IProgressInformationClient parent in _parentClients)
+			{
+				PrireLin.BaseLib.CALTEZO.Interfaces.IProgressInformationClientEx parentclient =
+					parent as PrireLin.BaseLib.CALTEZO.Interfaces.IProgressInformationClientEx;
+				if (parentclient != null)
+					parentclient.Progressed -= new PrireLin.BaseLib.CALTEZO.Interfaces.ProgressEventHandler(this.OnProgressNotification);
+			}
+			_parentClients = null;
+		}
+
 		/// <summary>
 		/// Forwards a parent's progress without checking the local dictionary or the 0–100 range.
 		/// </summary>
@@ -437,6 +455,7 @@ CoDIA.Infrastructure.AsynchronousExecution.CoRoutine.ExecuteSequence(context, re
 		{
 			if (disposing)
 			{
+				UnsubscribeParents();
 				this._client = null;
 				this._server = null;
 				this._progressInfoDictionary.Clear();
