@@ -119,6 +119,9 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Cursors
                     Model.Content.RecordSet.CurrentRecordChanged -=
                         new RecordSetModelCurrentRecordChangedHandler(HandleCurrentRecordChanged);
                 }
+
+                if (_Curve != null)
+                    _Curve.Changed -= new CurveModelChangedHandler(HandleCurveChanged);
             }
 
             // The base is disposed last, after the Model property has been used for unsubscribing.
