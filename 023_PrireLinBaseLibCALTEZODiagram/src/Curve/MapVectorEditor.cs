@@ -933,6 +933,9 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 		}
 
 		public void BeginKeyboardPointEditing() {
+			if (_CurrentPoint == -1 && _SelectedPoints.Count == 0) {
+				return;
+			}
 			_PointEditMode = PointEditMode.Keyboard;
 			AddUndo();
 			RemoveUptoTouchedNeighbors();
@@ -1314,6 +1317,9 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 		 */
 		public void CommandJumpLeft(SelectingMode mode) {
 			if (_PointEditMode != PointEditMode.None) {
+				return;
+			}
+			if (_CurrentPoint == -1) {
 				return;
 			}
 			if (mode == SelectingMode.Build) {
