@@ -370,8 +370,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content
 			{
 				_Points1[i].Y += yShift;
 			}
-			// Both arrays are shifted, so Points2 must not be null here.
-			for ( int i = 0; i < _Points2.Length; i++ )
+			// Points2 is shifted too when present (it is null for all other curves than bands).
+			for ( int i = 0; _Points2 != null && i < _Points2.Length; i++ )
 			{
 				_Points2[i].Y += yShift;
 			}
@@ -482,7 +482,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content
 			// find the most revelant array
 			PointF[] points = (_Points1.Length > 0
 				? new PointF[_Points1.Length]
-				: (_Points2.Length > 0
+				: (_Points2 != null && _Points2.Length > 0
 				? new PointF[_Points2.Length] : new PointF[0]));
 			points.Initialize();
 
@@ -490,7 +490,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.DataModel.Content
 			{
 				_Points1.CopyTo(points, 0);
 			}
-			else if ( _Points2.Length > 0 )
+			else if ( _Points2 != null && _Points2.Length > 0 )
 			{
 				_Points2.CopyTo(points, 0);
 			}
