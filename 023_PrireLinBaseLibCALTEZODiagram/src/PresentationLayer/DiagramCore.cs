@@ -1063,9 +1063,9 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.PresentationLayer {
 				}
 
 			// put them onto the diagram
+			this.Model.Content.MarkerSet.RemoveAllMarkers();
 			foreach (MarkerModel marker in markers) {
-				// Markers are only added here. Clearing the set is left to LoadInformation and
-				// ClearContent.
+				// The previous markers were removed above, so the new set replaces them.
 				this.Model.Content.MarkerSet.AddMarker(marker);
 				}
 			}
