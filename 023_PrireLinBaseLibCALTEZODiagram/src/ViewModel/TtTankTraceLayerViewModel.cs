@@ -40,7 +40,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 			this.Model.Content.RecordSet.RecordAdded += new RecordSetModelRecordAddedHandler(this.HandleRecordAdded);
 			this.Model.Content.RecordSet.RecordsCleared += new RecordSetModelRecordsClearedHandler(this.HandleRecordsCleared);
 			this.monochromeColor = source.monochromeColor;
-			this.tankTraces = new ArrayList();
+			this.tankTraces = (source.tankTraces != null) ? new ArrayList(source.tankTraces) : new ArrayList();
 		}
 		
 		
