@@ -359,19 +359,19 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.OperationControl {
 
 			// commit the changes
 
-			foreach (BaseScale scale in ranges.Keys) {
+			foreach (BaseScale scale in new ArrayList(ranges.Keys)) {
 				// Values are read back by UniqueId. A listener must keep every key in the tables
 				// it was given, because a missing key writes null back for that scale.
 				ScaleRange range = (ScaleRange)(rangesByIndex[scale.UniqueId]);
 				ranges[scale] = range;
 			}
 
-			foreach (BaseScale scale in grids.Keys) {
+			foreach (BaseScale scale in new ArrayList(grids.Keys)) {
 				ScaleGrid grid = (ScaleGrid)(gridsByIndex[scale.UniqueId]);
 				grids[scale] = grid;
 			}
 
-			foreach (BaseScale scale in units.Keys) {
+			foreach (BaseScale scale in new ArrayList(units.Keys)) {
 				string unit = (string)(unitsByIndex[scale.UniqueId]);
 				units[scale] = unit;
 			}
