@@ -39,7 +39,11 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Scales {
       this._UndoEnabled = source._UndoEnabled;
 
       foreach (System.Collections.DictionaryEntry de in source._Scales) {
-        _Scales.Add(de.Key, ((BaseScale)de.Value).Clone());
+        BaseScale scale = (BaseScale)((BaseScale)de.Value).Clone();
+        _Scales.Add(de.Key, scale);
+        scale.RangeChanged += new ScaleRangeChangedHandler(this.HandleScaleRangeChanged);
+        scale.GridChanged += new ScaleGridChangedHandler(this.HandleScaleGridChanged);
+        scale.UnitChanged += new ScaleUnitChangedHandler(this.HandleScaleUnitChanged);
       }
     }
 
