@@ -90,6 +90,8 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
         {
             try
             {
+                if (_BitmapBuffering)
+                    InvalidateBitmap();
                 Redraw();
             }
             catch (Exception)
