@@ -133,6 +133,8 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 			// The cache is refreshed first so the copied image matches the current size and
 			// content.
 			UpdateBitmap();
+			if ( _Bitmap == null )
+				return;
 			pad.DrawImageUnscaled( _Bitmap, new Rectangle( topLeft, _Size ) );
 		}
 		#endregion
