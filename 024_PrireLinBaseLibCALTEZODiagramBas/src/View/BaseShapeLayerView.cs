@@ -132,8 +132,10 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
       TextOffsetX = (int)Stringextent.Width;
       TextOffsetY = (int)Stringextent.Height;
 
-      // MapperH, MapperV and ScaleV stay null when a scale lookup fails; every visible item then
-      // dereferences them, so both scales must resolve.
+      // MapperH, MapperV and ScaleV stay null when a scale lookup fails; every visible item
+      // dereferences them, so nothing is drawn unless both scales resolve.
+      if (MapperH == null || MapperV == null)
+        return;
       foreach( ShapeData item in ViewModel.ShapeModel )
       {
         if (item.IsVisible)
