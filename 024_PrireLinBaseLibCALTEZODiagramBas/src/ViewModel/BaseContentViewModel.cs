@@ -80,10 +80,14 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel {
             // other's font usable.
             _InfoTextFont = (Font) source._InfoTextFont.Clone();
             // Each layer is cloned with this content as parent; the clones are put straight into
-            // _Layers without AddLayer, so no visibility or info forwarding is subscribed for them
-            // and LayerAdded is not raised.
-            foreach (BaseLayerViewModel layer in source._Layers)
-                _Layers.Add(layer.Clone(this));
+            // _Layers without AddLayer, so LayerAdded is not raised, but visibility and info
+            // forwarding is subscribed for them here.
+            foreach (BaseLayerViewModel layer in source._Layers) {
+                BaseLayerViewModel clonedLayer = (BaseLayerViewModel) layer.Clone(this);
+                _Layers.Add(clonedLayer);
+                clonedLayer.VisibleChanged += new LayerViewModelVisibleChangedHandler(HandleLayerVisibleChanged);
+                clonedLayer.InfoChanged += new LayerViewModelInfoChangedHandler(HandleLayerInfoChanged);
+            }
             UpdateBackgroundColor();
         }
 
