@@ -50,10 +50,13 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel {
             _CellGridColumnCount = source._CellGridColumnCount;
             _CellGridLineWidth = source._CellGridLineWidth;
             _CellGridLineHeight = source._CellGridLineHeight;
-            // The clones are added straight into the table, so the section event handlers are not
-            // attached to them, unlike AddSection.
+            // The clones are added straight into the table without raising SectionAdded; the section
+            // event handlers are attached to them as in AddSection.
             foreach (DictionaryEntry entry in source._Sections) {
-                _Sections.Add(entry.Key, ((BaseSectionViewModel)entry.Value).Clone(this));
+                BaseSectionViewModel clone = (BaseSectionViewModel)((BaseSectionViewModel)entry.Value).Clone(this);
+                _Sections.Add(entry.Key, clone);
+                clone.GridAllocationChanged += HandleSectionGridAllocationChanged;
+                clone.VisibleChanged += HandleSectionVisibleChanged;
             }
             // Colour updates come after the copies so events reflect the copied colours.
             UpdateBackgroundColor();
