@@ -187,6 +187,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel {
             _UniqueId = source._UniqueId;
 
             _Location = source._Location;
+            _Visible = source._Visible;
             _ColoredBackgroundColor = source._ColoredBackgroundColor;
             _MonochromeBackgroundColor = source._MonochromeBackgroundColor;
             _AxisTextFont = (Font)source._AxisTextFont.Clone();
@@ -827,7 +828,12 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.ViewModel {
             // A grid change can move the first tick and the spacing, so the layout is recomputed.
             // Exceptions are discarded as for range changes.
             try {
+                float oldFirst = _FirstTickPosition;
+                int oldCount = _TickCount;
                 UpdateTickPositions();
+                if (oldFirst == _FirstTickPosition && oldCount == _TickCount) {
+                    OnAxisChanged(AxisPropertyTickPositions);
+                }
             }
             catch (Exception) {
             }
