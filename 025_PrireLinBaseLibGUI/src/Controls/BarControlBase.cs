@@ -714,6 +714,8 @@ namespace PrireLin.BaseLib.GUI.Controls
             if (toolTree != null && toolTree.IsDynamic)
             {
               _BarManager.BeginUpdate();
+              try
+              {
               if (prevoiusId == null)
               {
                 // in front of the first item
@@ -762,7 +764,11 @@ namespace PrireLin.BaseLib.GUI.Controls
                   }
                 }
               }
-              _BarManager.EndUpdate();
+              }
+              finally
+              {
+                _BarManager.EndUpdate();
+              }
             }
           }
         }
@@ -1023,6 +1029,7 @@ namespace PrireLin.BaseLib.GUI.Controls
                               foreach (XmlNode node in nodes)
                               {
                                 XmlElement elem = node as XmlElement;
+                                if (elem == null) { continue; }
 
                                 // provides the sub items of a bar object
                                 SetDynamicProperty(instanceObject, elem.Name, elem.InnerText);
