@@ -122,9 +122,15 @@ namespace PrireLin.BaseLib.GUI.Dialogs
         {
             // Resets all lock state, so the same instance can be shown again with enabled controls
             // and a normal cursor.
-            _Timer.Enabled = false;
+            if (null != _Timer)
+            {
+                _Timer.Enabled = false;
+            }
             _RefCounter = 0;
-            _Timer.Stop();
+            if (null != _Timer)
+            {
+                _Timer.Stop();
+            }
             foreach (Control control in this.Controls)
             {
                 control.Enabled = true;
@@ -135,9 +141,15 @@ namespace PrireLin.BaseLib.GUI.Dialogs
 
             // Unsubscribes from the model messages subscribed in OnLoad, so a closed dialog no
             // longer receives them.
-            _Presentation.UserInteractionProxy.ReceiveDataFromModel -= OnReceiveDataFromProxy;
+            if (null != _Presentation)
+            {
+                _Presentation.UserInteractionProxy.ReceiveDataFromModel -= OnReceiveDataFromProxy;
+            }
             this.Cursor = Cursors.Default;
-            this.Text = _Presentation.UserInteractionProxy.ResourceManager.GetString(OnGetTitle());
+            if (null != _Presentation)
+            {
+                this.Text = _Presentation.UserInteractionProxy.ResourceManager.GetString(OnGetTitle());
+            }
             base.OnClosed(e);
         }
         
