@@ -1448,10 +1448,16 @@ namespace PrireLin.BaseLib.GUI.Forms
           if ( null != xmlValue )
           {
             XmlNodeList childList = xmlValue.ChildNodes;
-            // Every child of the Controls node is cast to XmlElement, so only element nodes may
-            // appear there.
-            foreach ( XmlElement xmlElement in childList)
+            // Only element children of the Controls node are read. Comments and other node types
+            // are skipped.
+            foreach ( XmlNode childNode in childList)
             {
+              XmlElement xmlElement = childNode as XmlElement;
+              if ( null == xmlElement )
+              {
+                continue;
+              }
+
               string strAutomationId = string.Empty;
               string strName = string.Empty;
 
