@@ -211,7 +211,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
                 }
 
                 // resubscribe with the new attributes handling.
-                _Observer.AttributesData.Sequence_BaseSubscriptionContainerResubscribeData(null, GetDataReferences(variableName), _PortAlias, variableName, OnResubscriptionFinished);
+                _Observer.AttributesData.Sequence_BaseSubscriptionContainerResubscribeData(null, _Observer.GetDataReferences(variableName), _PortAlias, variableName, OnResubscriptionFinished);
             }
 		}
 
