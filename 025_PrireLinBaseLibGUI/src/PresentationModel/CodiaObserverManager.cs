@@ -99,7 +99,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
             // chek if observer is already in cache
             if (GetObserverFromCache(CreateObserverName(variableName)) != null)
             {
-                ModifyObserver(CreateObserverName(variableName), observer);
+                ModifyObserverInCache(CreateObserverName(variableName), observer);
             }
         }
 
