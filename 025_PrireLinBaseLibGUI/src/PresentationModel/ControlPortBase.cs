@@ -1470,7 +1470,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
                     SubscriptionData subscriptionValue = observer.Value as SubscriptionData;
                     if ((null != subscriptionValue) && (subscriptionValue.Value is BooleanValue))
                     {
-                        _IsLockedDataset = !((BooleanValue)subscriptionValue.Value).Value;
+                        _IsLockedDataset = ((BooleanValue)subscriptionValue.Value).Value;
                         _GUIUserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_DatasetLocked, CoDIAException.Success, this._IsLockedDataset);
                     }
                 }
