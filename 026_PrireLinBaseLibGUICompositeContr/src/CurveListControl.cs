@@ -79,10 +79,9 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 			base.OnKeyDown(e);
 			// Space toggles the focused node, so keyboard users get the same toggle as clicking
 			// the state image.
-			if (e.KeyData == Keys.Space) // prüft ob Blank gedrückt ist
+			if (e.KeyData == Keys.Space && this.FocusedNode != null) // prüft ob Blank gedrückt ist
 			{
-				// FocusedNode can be null when the list is empty; SetCheckNode would then fail on
-				// node.SetValue.
+				// FocusedNode is null when the list is empty, so Space then toggles nothing.
 				SetCheckNode(this.FocusedNode);
 				if (VisibilityEvent != null)
 				{
