@@ -77,9 +77,8 @@ namespace PrireLin.CommAdapter.Base
                     FillTanktraceAnalyse(stInternalTTData.TankTraces.Stoerer[i], rawData, dynAlgorithmAverageAmplitudeAvailable, nReadIndex);
                     nReadIndex += iTTAnalyseSize;
                 }
-             // This is read at the fixed offset 228, not at nReadIndex, so its position does not
-             // depend on how many interference records were read.
-             stInternalTTData.TankTraces.MaxLevelDistFromTtMm = BitConverter.ToSingle(rawData, 222 + 6);
+             // This is read at nReadIndex, directly after the last interference record.
+             stInternalTTData.TankTraces.MaxLevelDistFromTtMm = BitConverter.ToSingle(rawData, nReadIndex);
              return stInternalTTData;
         }
 
