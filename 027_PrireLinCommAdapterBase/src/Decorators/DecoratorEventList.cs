@@ -113,9 +113,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
         #endregion
         protected void CreateInternalEventListData(byte[] responseData)
         {
-            // The entry count is the big-endian 16-bit value at bytes 2 and 3. The conversion to
-            // byte throws OverflowException above 255.
-            UInt16 entriesCount = Convert.ToByte(BigBitConverter.ToUInt16(responseData, 2));
+            // The entry count is the big-endian 16-bit value at bytes 2 and 3.
+            UInt16 entriesCount = BigBitConverter.ToUInt16(responseData, 2);
             Logger.WriteInfo(this,
                              "get entriesCount:  {0}",
                              entriesCount);
