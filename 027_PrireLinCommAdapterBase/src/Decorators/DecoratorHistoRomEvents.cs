@@ -175,7 +175,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         protected void CreateInternalEventListData(byte[] responseData)
         {
             // sram readdata in byte size
-            ushort entriesCount = Convert.ToByte(BigBitConverter.ToUInt16(responseData, 2)); // consumes internal evenlist in byte size
+            ushort entriesCount = BigBitConverter.ToUInt16(responseData, 2); // consumes internal evenlist in byte size
 
             Helper.Logger.WriteInfo(this, "get entriesCount:  {0}", entriesCount);
             ResponseData = new CaBinaryTransferResultDataEventList();
