@@ -1111,8 +1111,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
             {
                 for (ti = 0; ti < parameter.Length; ti++)
                 {
-                    // A failed type read is logged and reported as ERROR, but the loop continues
-                    // and the success path below still runs.
+                    // A failed type read is logged and reported as ERROR, and the sequence then
+                    // ends without running the success path below.
                     try
                     {
                         parameter[ti].Type = reponse.DataObjects[ti].Value;
@@ -1123,6 +1123,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                         Log.Error(this, MethodBase.GetCurrentMethod().Name, e1);
                         Logger.WriteError(this, ResponseData, "Parameter: {0} has no type! {1}", parameter[ti].Name, e1.Message);
                         Execute(SMCurveStateResult.ERROR);
+                        goto SequenceExit;
                     }
                 }
                 // Setting this ends the "types not read" state checked by
