@@ -37,9 +37,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			// only works for binary read jobs.
 			BinaryTransferRequestDataRead = (CaBinaryTransferRequestDataRead) ParentCaJob.RequestData.RequestData;
             Object dynAlgoAvRelAmplAvailable = BinaryTransferRequestDataRead.Arguments["dynAlgoAvRelAmplAvailable"];
-            // Only the exact string "1" turns the flag on. A missing argument makes ToString throw
-            // here, during construction.
-            if (dynAlgoAvRelAmplAvailable.ToString().Equals("1"))
+            // Only the exact string "1" turns the flag on. A missing argument leaves the flag off.
+            if (dynAlgoAvRelAmplAvailable != null && dynAlgoAvRelAmplAvailable.ToString().Equals("1"))
             {
                 internalCommData.DynAlgoAvRelAmplAvailable = true;
             }
