@@ -271,8 +271,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
 					Execute (smResult);
 					break;
 				case SMCurveState.END:
-					// Cancelling wins over any result. An error Result set earlier is overwritten
-					// here unless the END result is ERROR or NOTREADY. Any other value leaves the
+					// Cancelling wins over any result. An error Result set earlier is never
+					// replaced by success here. Any other value leaves the
 					// earlier Result as it is.
 					if (Status == CaStatus.Aborting || Status == CaStatus.Cancelling)
 					{
@@ -286,7 +286,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 					{
 						Result = CaResult.Error;
 					}
-					else if (smResult == CommAdapter.Base.Enumerations.SMCurveStateResult.OKAY)
+					else if (smResult == CommAdapter.Base.Enumerations.SMCurveStateResult.OKAY && Result != CaResult.Error)
 					{
 						Result = CaResult.Success;
 					}
