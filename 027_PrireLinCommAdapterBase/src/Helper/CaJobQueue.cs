@@ -83,27 +83,25 @@ namespace PrireLin.CommAdapter.Base.Helper
 			if (Count == 0)
 				return resultJob;
 
-            // loop while queue is empty or match is not found
-            Stack tempCaJobStack = new Stack(this.Count);
-            // Jobs ahead of the match are moved to the stack; jobs after it stay in the queue.
+            // loop until the queue is empty
+            Queue tempCaJobStack = new Queue(this.Count);
+            // Every job except the first match is moved to the temporary queue in its original order.
             while (Count > 0)
             {
-                if (((ICaJob)base.Peek()).SessionId == invokeId)
+                if (resultJob == null && ((ICaJob)base.Peek()).SessionId == invokeId)
                 {
                     resultJob = this.Dequeue();
-                    break;
                 }
                 else
                 {
-                    tempCaJobStack.Push(Dequeue());
+                    tempCaJobStack.Enqueue(Dequeue());
                 }
             }
-            // Popping re-enqueues the moved jobs in reverse order behind the jobs that remain. For
-            // example A,B,X,C with X removed gives C,B,A, so ordering is not kept. With no match,
-            // every job goes through the stack, and A,B,C becomes C,B,A.
+            // The moved jobs are re-enqueued in their original order. For example A,B,X,C with
+            // X removed gives A,B,C. With no match, A,B,C stays A,B,C.
             while (tempCaJobStack.Count > 0)
             {
-                this.Enqueue(tempCaJobStack.Pop());
+                this.Enqueue(tempCaJobStack.Dequeue());
             }
 			
             return resultJob;
