@@ -55,13 +55,16 @@ namespace PrireLin.CommAdapter.Base.Helper
 		/// </param>
 		public void Enqueue(int priorKey, object element)
 		{
-			// Adding a new key is done without the lock, so it is not synchronised with Dequeue.
-			if (_queueList.Count == 0 || !_queueList.Contains(priorKey))
+			// Adding a new key is done under the lock, so it is synchronised with Dequeue.
+			lock (_queueList)
 			{
-				_queueList.Add(priorKey, new Queue());
-			}
+				if (_queueList.Count == 0 || !_queueList.Contains(priorKey))
+				{
+					_queueList.Add(priorKey, new Queue());
+				}
 
-			((Queue)_queueList[priorKey]).Enqueue(element);
+				((Queue)_queueList[priorKey]).Enqueue(element);
+			}
 		}
 
 		public void Enqueue(object element)
