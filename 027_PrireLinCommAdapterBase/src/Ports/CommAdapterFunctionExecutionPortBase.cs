@@ -160,10 +160,13 @@ namespace PrireLin.CommAdapter.Base.Ports
         /// <param name="handle">Passed to <see cref="IBaseObject.Dispose(int)"/>. Notification will be received via callback <see cref="IBaseObjectCallback.Disposed(int)"/>.</param>
         public override void Disposing(int handle)
         {
-            ((CaFunctionExecutionServer)this.caFunctionExecutionServer).Dispose();
+            if (this.caFunctionExecutionServer != null)
+            {
+                ((CaFunctionExecutionServer)this.caFunctionExecutionServer).Dispose();
+            }
 
-            // Assumes GetService was called beforehand, because the server cast above would fail
-            // on null. The references are then cleared before the state is finalized with the
+            // The server is only disposed if GetService created one. The references are then
+            // cleared before the state is finalized with the
             // handle.
             this.caFunctionExecutionClient = null;
            
