@@ -909,9 +909,12 @@ namespace PrireLin.CommAdapter.Base.Ports
                     AbortJob(dataObj.SessionId);
                 }
 
-                if(CurrentJob != null && errorMsg != null)
+                if(CurrentJob != null)
                 {
-                    currentJob.OverrideFirstError(new CoDIAException(errorMsg));
+                    if (errorMsg != null)
+                    {
+                        currentJob.OverrideFirstError(new CoDIAException(errorMsg));
+                    }
                     AbortJob(currentJob.SessionId);
                 }
             }
