@@ -253,7 +253,7 @@ namespace PrireLin.CommAdapter.Base.Services
 
             CoDIAException res;
             // An unknown name yields ILLEGAL with res set to FunctionNotFoundException; res is
-            // only sent to the client after the request data has been built.
+            // sent to the client once the request data is built or the name was not found.
             CaFunctionIdentifiers identifier = ParseFunctionIdentifier(functionIdentifier, out res);
             CaFunctionInstanceHandler funResult = new CaFunctionInstanceHandler(requestId, identifier);
 
@@ -280,6 +280,12 @@ namespace PrireLin.CommAdapter.Base.Services
             {
                 // ILLEGAL and all other identifiers end here, after the session was already
                 // created.
+                businessLogic.ServiceSessionManager.DestroySession(this, secsessionId);
+                if (res != CoDIAException.Success)
+                {
+                    caFunctionExecutionClient.InvokeFunctionResponse(requestId, res, funResult);
+                    return;
+                }
                 throw new System.NotImplementedException("FunctionRequestIsNotExistend");
             }
                        
