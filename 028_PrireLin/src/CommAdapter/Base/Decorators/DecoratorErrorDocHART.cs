@@ -433,7 +433,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                         // A failed close still leads to StateEnd, so the run always finishes.
                         Result = CaResult.Failed;
                         this.State = SMCurveState.StateEnd;
-                        this.Execute(SMCurveStateResult.SuccessResult);
+                        this.Execute(SMCurveStateResult.ErrorResult);
                         break;
                     }
             }
