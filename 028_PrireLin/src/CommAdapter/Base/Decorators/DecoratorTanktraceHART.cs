@@ -279,7 +279,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 					{
 						Result = CaResult.ErrCommTransferCmd;
 					}
-					else if (smResult == SMCurveStateResult.Success)
+					else if (smResult == SMCurveStateResult.Success && Result != CaResult.Error)
 					{
 						Result = CaResult.Ok;
 
@@ -401,7 +401,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 						internalCommData.YUnit = (BigBitConverter.ToUInt16(responseData, 6));
 
 						internalCommData.SampleDataType
-							= (responseData[7]);
+							= (responseData[8]);
 						Execute(SMCurveStateResult.Success);
 						return;
 
