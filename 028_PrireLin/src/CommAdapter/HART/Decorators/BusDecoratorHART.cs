@@ -70,8 +70,8 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
         public override void Prepare()
         {
-            // With null data the request carries no transaction bytes, yet the success check in
-            // the prepare sequence reads transactionData[0..2].
+            // With null data the request carries no transaction bytes, so the success check in
+            // the prepare sequence has no request bytes to compare.
             Sequence_Prepare(null, null);
         }
 
@@ -281,12 +281,10 @@ namespace PrireLin.CommAdapter.HART.Decorators
             switch (states)
             {
                 case CaDeviceStatusCode.CA_STATUS_NO_ERROR:
-                    // A valid prepare reply has at least 4 bytes and echoes the first three
+                    // A valid prepare reply has at least 4 bytes and echoes up to the first three
                     // request bytes, e.g. request { 5, 2, 7 } needs a reply starting 5, 2, 7.
                     if ((prepareResponseData.Length < 4) ||
-                        (transactionData[0] != prepareResponseData[0]) ||
-                        (transactionData[1] != prepareResponseData[1]) ||
-                        (transactionData[2] != prepareResponseData[2]))
+                        !EchoesRequest(transactionData, prepareResponseData))
                     {
                         Logger.WriteInfo(this, "get PrepareResponseData error.");
                         this.PrepareFinishedTrigger(null, CaResult.CA_RESULT_UNRECOVERABLE_ERROR);
@@ -534,6 +532,22 @@ namespace PrireLin.CommAdapter.HART.Decorators
             {
                 PrepareFinished(data, result);
             }
+        }
+
+        /// <summary>
+        /// True when the response starts with the request bytes, compared up to the first three.
+        /// </summary>
+        private static bool EchoesRequest(byte[] request, byte[] response)
+        {
+            int count = (request == null) ? 0 : Math.Min(3, request.Length);
+            for (int i = 0; i < count; i++)
+            {
+                if (request[i] != response[i])
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         #endregion private Method
