@@ -90,7 +90,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         else if (smResult == SMCurveStateResult.SendPrepare)
                         {
                             State = SMCurveState.eventListError;
-                            Execute(SMCurveStateResult.SendStatus);
+                            Execute(SMCurveStateResult.SendPrepare);
                         }
                         else if (smResult == SMCurveStateResult.SendStatus)
                         {
@@ -345,6 +345,13 @@ namespace PrireLin.CommAdapter.HART.Decorators
             if (commResult == CaResult.crCancel)
             {
                 Logger.WriteError(this, ResponseData, String.Format("{0}.GetStatus result: {1}", GetType(), commResult));
+                Execute(SMCurveStateResult.SendPrepare);
+                return;
+            }
+
+            if (responseData == null)
+            {
+                Logger.WriteError(this, ResponseData, "GetStatus result: " + commResult);
                 Execute(SMCurveStateResult.SendPrepare);
                 return;
             }
