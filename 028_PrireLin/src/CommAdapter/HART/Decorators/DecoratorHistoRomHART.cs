@@ -32,6 +32,8 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
         #endregion constructor and destructor
 
+        private bool closingAfterError;
+
 
         #region state machine
 
@@ -164,7 +166,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                             {
 
                                 State = SMCurveState.AfterPrepare;
-                                Execute(smResult);
+                                this.AfterPrepareReadParam();
                             }
                             else
                             {
@@ -310,10 +312,14 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 // The port is closed after a successful read, after a cancel during reading and in
                 // the error path. The close sequence itself moves the state to End.
                 case SMCurveState.ClosePortFinish2Exec:
+                    closingAfterError = false;
                     Sequence_ClosePort(null);
                     break;
 
+                // A fault that recorded no error must not end as Ok; a recorded error (such as a
+                // refusal before the transfer) reaches the client with the result data.
                 case SMCurveState.SetError:
+                    closingAfterError = (ResponseData.Error == null) || ResponseData.Error.IsSuccess();
                     Sequence_ClosePort(null);
                     break;
 
@@ -518,7 +524,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                     else
                     {
                         State = SMCurveState.End;
-                        Execute(SMCurveStateResult.Ok);
+                        Execute(closingAfterError ? SMCurveStateResult.Fault : SMCurveStateResult.Ok);
                     }
                     break;
 
@@ -532,7 +538,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                     Logger.WriteError(this, this.ResponseData, "DecoratorReadHistoRom ClosePort response status: {0}.", DeviceStatus);
                     this.Result = CaResult.Failed;
                     State = SMCurveState.End;
-                    Execute(SMCurveStateResult.Ok);
+                    Execute(closingAfterError ? SMCurveStateResult.Fault : SMCurveStateResult.Ok);
                     break;
             }
             // set execution state to finished
