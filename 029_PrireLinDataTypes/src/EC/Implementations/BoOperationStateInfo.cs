@@ -88,7 +88,7 @@ namespace PrireLin.DataTypes.EC.Implementations
         /// </summary>                                             
         public override int GetHashCode()
         {
-            return base.GetHashCode ();
+            return _State.GetHashCode ();
         }
 
         /// <summary>
