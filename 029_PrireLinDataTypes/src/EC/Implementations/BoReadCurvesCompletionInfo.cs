@@ -110,6 +110,7 @@ namespace PrireLin.DataTypes.EC.Implementations
 			BoReadCurvesCompletionInfo rhs = obj as BoReadCurvesCompletionInfo;
 			if (_RecordNumber != rhs._RecordNumber) return false;
 			if (_RecordCreated != rhs._RecordCreated) return false;
+			if (_RecordInjected != rhs._RecordInjected) return false;
 			if (_AllGlobalCurves.Length != rhs._AllGlobalCurves.Length) return false;
             for (int i = 0; i < _AllGlobalCurves.Length; i++)
             {
