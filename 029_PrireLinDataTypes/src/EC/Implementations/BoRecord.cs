@@ -93,6 +93,7 @@ namespace PrireLin.DataTypes.EC.Implementations
                 _Markers[entry.Key] = new BoMarker((BoMarker)entry.Value);
             if (source._TankTraceSet != null)
                 _TankTraceSet = new BoTankTraceSet(source._TankTraceSet);
+            _ErrorDoc = source._ErrorDoc;
             // A null text in the source becomes an empty string in the copy.
             _TankTraceInformation = source._TankTraceInformation != null ? source._TankTraceInformation : string.Empty;
         }
