@@ -396,8 +396,8 @@ namespace PrireLin.DataTypes.EC.Implementations
             val = BigBitConverter.ToUInt32(Rawdata, i);
             break;
           case CaCurveDataType.Signed8:
-            // Convert.ToSByte throws OverflowException for bytes above 127.
-            val = Convert.ToSByte(Rawdata[i]);
+            // Bytes above 127 are read as negative two's-complement values.
+            val = unchecked((sbyte)Rawdata[i]);
             break;
           case CaCurveDataType.Signed16:
             val = BigBitConverter.ToInt16(Rawdata, i);
@@ -496,7 +496,7 @@ namespace PrireLin.DataTypes.EC.Implementations
 
     public override int GetHashCode()
     {
-      return base.GetHashCode ();
+      return _xDataPoints.GetHashCode() ^ dataType.GetHashCode();
     }
     #endregion
 
@@ -558,10 +558,10 @@ namespace PrireLin.DataTypes.EC.Implementations
       ret &= !(cac.DataY == null) ^ DataY == null;
       ret &= !(cac.RawData == null) ^ RawData == null;
       
-      if (!ret || DataY == null)
+      if (!ret)
         return ret;
       
-      for (int i = 0; i < DataY.Length; i++)
+      for (int i = 0; DataY != null && i < DataY.Length; i++)
       {
         // Assumes cac.DataY is at least as long as this curve's DataY.
         ret &= DataY[i] == cac.DataY[i];
@@ -569,6 +569,8 @@ namespace PrireLin.DataTypes.EC.Implementations
       
       if (!ret || RawData == null)
         return ret;
+      if (RawData.Length != cac.RawData.Length)
+        return false;
       
       for (int i = 0; i < RawData.Length; i++)
         ret &= Rawdata[i] == cac.Rawdata[i];
