@@ -140,6 +140,8 @@ namespace PrireLin.DataTypes.EC.Implementations
     /// </summary>
     public override bool Equals(object obj)
     {
+      if (obj == null)
+        return false;
       CaCurveXY cac = (CaCurveXY)obj;
       bool ret = base.Equals(obj);
       ret &= !(cac.DataY == null) ^ DataY == null;
