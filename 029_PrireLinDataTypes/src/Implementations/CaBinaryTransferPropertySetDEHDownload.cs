@@ -37,6 +37,7 @@ namespace PrireLin.DataTypes.Implementations
         public CaBinaryTransferPropertySetDEHDownload(CaBinaryTransferPropertySetDEHDownload other)
             : base(other)
         {
+            DEHFile = other.DEHFile == null ? null : (byte[])other.DEHFile.Clone();
         }
 
         /// <summary>
