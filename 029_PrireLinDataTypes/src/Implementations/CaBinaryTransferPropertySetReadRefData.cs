@@ -25,6 +25,9 @@ namespace PrireLin.DataTypes.Implementations
         public CaBinaryTransferPropertySetReadRefData(CaBinaryTransferPropertySetReadRefData other)
             : base(other)
         {
+            _ItemId = other._ItemId;
+            _CompressionTypeUncompressed = other._CompressionTypeUncompressed;
+            _CompressionTypeCompressed = other._CompressionTypeCompressed;
         }
 
         /// <summary>
@@ -61,7 +64,7 @@ namespace PrireLin.DataTypes.Implementations
 
         #region Non public members
         /// <summary>
-        /// These fields are filled only through the properties. Both constructors leave them at 0.
+        /// These fields are filled through the properties or by the copy constructor. The default constructor leaves them at 0.
         /// </summary>
         protected uint _ItemId;
         protected byte _CompressionTypeUncompressed;
