@@ -26,6 +26,9 @@ namespace PrireLin.DataTypes.Implementations
         public CaBinaryTransferPropertySetReadSMData(CaBinaryTransferPropertySetReadSMData other)
             : base(other)
         {
+            _ItemId = other._ItemId;
+            _CompressionTypeUncompressed = other._CompressionTypeUncompressed;
+            _CompressionTypeCompressed = other._CompressionTypeCompressed;
         }
 
         /// <summary>
@@ -62,7 +65,7 @@ namespace PrireLin.DataTypes.Implementations
 
         #region Non public members
         /// <summary>
-        /// These fields are filled only through the properties. Both constructors leave them at 0.
+        /// These fields are filled through the properties. The default constructor leaves them at 0; the copy constructor copies them.
         /// </summary>
         protected uint _ItemId;
         protected byte _CompressionTypeUncompressed;
