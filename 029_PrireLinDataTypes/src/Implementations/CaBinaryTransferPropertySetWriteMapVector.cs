@@ -36,6 +36,7 @@ namespace PrireLin.DataTypes.Implementations
         public CaBinaryTransferPropertySetWriteMapVector(CaBinaryTransferPropertySetWriteMapVector other)
             : base(other)
         {
+            this._Curve = other._Curve;
         }
 
         #endregion
