@@ -16,6 +16,10 @@ namespace PrireLin.DataTypes.Implementations
     public class CaBinaryTransferRequestDataRead : CaBinaryTransferRequestData, IDisposable
     {
         protected string[] _Parameters;
+
+        // Property sets taken over from another instance by the copy constructor; their owner disposes them.
+        [NonSerialized]
+        private ArrayList _SharedPropertySets;
         public string[] Parameters
         {
             get { return _Parameters;}
@@ -37,6 +41,7 @@ namespace PrireLin.DataTypes.Implementations
             _SnappedParameters = new Hashtable(other._SnappedParameters);
             _BlockInstance = other._BlockInstance;
             _CaBinaryTransferPropertySets = new ArrayList(other._CaBinaryTransferPropertySets);
+            _SharedPropertySets = new ArrayList(other._CaBinaryTransferPropertySets);
         }
 
         /// <summary>
@@ -63,7 +68,7 @@ namespace PrireLin.DataTypes.Implementations
         #region IDisposable Members
 
         /// <summary>
-        /// Each property set is disposed and the list is then set to null. A later Add or Clone on
+        /// Each property set not shared from another instance is disposed and the list is then set to null. A later Add or Clone on
         /// this instance would fail on the null list.
         /// </summary>
         public void Dispose()
@@ -74,7 +79,8 @@ namespace PrireLin.DataTypes.Implementations
             {
                 foreach (CaBinaryTransferPropertySet lPropertySet in _CaBinaryTransferPropertySets)
                 {
-                    lPropertySet.Dispose();
+                    if (_SharedPropertySets == null || !_SharedPropertySets.Contains(lPropertySet))
+                        lPropertySet.Dispose();
                 }
                 _CaBinaryTransferPropertySets = null;
             }
