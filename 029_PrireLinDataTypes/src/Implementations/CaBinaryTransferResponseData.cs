@@ -80,10 +80,9 @@ namespace PrireLin.DataTypes.Implementations {
 
         #region IEnumerator Members
         /// <summary>
-        /// Starts at 0, not -1, so MoveNext before any Reset skips element 0. Call Reset first when
-        /// enumerating through this object.
+        /// Starts at -1, before the first element, so the first MoveNext moves to element 0.
         /// </summary>
-        int _position;
+        int _position = -1;
 
         #region Reset
         public void Reset() {
@@ -179,9 +178,9 @@ namespace PrireLin.DataTypes.Implementations {
         /// The hash codes must be for two equal objects the same
         /// </summary>
         public override int GetHashCode() {
-            // Uses the list reference's hash. Two equal collections holding different lists will
-            // usually hash differently.
-            return _CaBinaryTransferResultDatas.GetHashCode();
+            // Equal collections hold the same number of results. The results themselves hash by
+            // identity, so their hashes cannot take part.
+            return _CaBinaryTransferResultDatas == null ? 0 : _CaBinaryTransferResultDatas.Count;
         }
         #endregion
     }
