@@ -39,7 +39,7 @@ namespace PrireLin.DataTypes.Implementations {
 
         #region IDisposable Members
         /// <summary>
-        /// Clears the caller's Parameters table in place, because it may be shared with clones.
+        /// Clears the caller's Parameters table in place.
         /// Each result is disposed, but the list itself is kept.
         /// </summary>
         public void Dispose() {
@@ -56,9 +56,9 @@ namespace PrireLin.DataTypes.Implementations {
 
         #region ICloneable Members
         public override object Clone() {
-            // The clone shares the same Parameters table, so Dispose on either one clears it for
-            // both.
-            CaBinaryTransferResponseDataRead lCaBinaryTransferResponseDataRead = new CaBinaryTransferResponseDataRead(_Parameters);
+            // The clone gets its own copy of the Parameters table, so Dispose on one does not
+            // clear the other's.
+            CaBinaryTransferResponseDataRead lCaBinaryTransferResponseDataRead = new CaBinaryTransferResponseDataRead(_Parameters == null ? null : (Hashtable)_Parameters.Clone());
             foreach (CaBinaryTransferResultData lResultData in _CaBinaryTransferResultDatas) {
                 // Both branches call the same virtual Clone. The cast only changes which Add
                 // overload is seen, and both go to this class's Add.
