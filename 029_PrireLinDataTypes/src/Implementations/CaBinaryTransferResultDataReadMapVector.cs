@@ -26,10 +26,10 @@ namespace PrireLin.DataTypes.Implementations {
 
         #region Object.Equals and Object.GetHashCode
         /// <summary>
-        /// Declared without override, so calls through an object reference use the base Equals,
-        /// which compares only the curve.
+        /// Overrides the base Equals, which compares only the curve, to compare error, tag
+        /// and curve.
         /// </summary>
-        public bool Equals (Object obj) {
+        public override bool Equals (Object obj) {
             CaBinaryTransferResultDataReadMapVector lOther = obj as CaBinaryTransferResultDataReadMapVector;
             if (obj == null || GetType() != obj.GetType()) {
                 return false;
