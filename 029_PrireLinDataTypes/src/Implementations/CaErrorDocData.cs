@@ -37,14 +37,16 @@ namespace PrireLin.DataTypes.Implementations
         #endregion
 
         /// <summary>
-        /// A null array on the other side counts as equal only if this array is also null. Elements
-        /// are compared up to this array's length.
+        /// A null array on the other side counts as equal only if this array is also null. Arrays
+        /// of different lengths are unequal.
         /// </summary>
         public override bool Equals(object obj)
         {
           CaErrorDocData errorDocData = (CaErrorDocData)obj;
           if (errorDocData.array == null)
             return array == null;
+          if (array == null || array.Length != errorDocData.array.Length)
+            return false;
           for (int i = 0; i < array.Length; i++)
           {
             if (errorDocData.array[i] != array[i])
@@ -54,7 +56,12 @@ namespace PrireLin.DataTypes.Implementations
         }
         public override int GetHashCode()
         {
-          return base.GetHashCode ();
+          if (array == null)
+            return 0;
+          int hash = 17;
+          foreach (byte b in array)
+            hash = unchecked(hash * 31 + b);
+          return hash;
         }
         
     }
