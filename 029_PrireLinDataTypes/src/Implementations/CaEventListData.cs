@@ -187,10 +187,12 @@ namespace PrireLin.DataTypes.Implementations
         return false;
       if (entries == null)
         return (value.entries == null);
-      // Assumes value has at least as many entries as this list.
+      // Both lists must hold the same number of entries.
+      if (value.entries == null || entries.Length != value.entries.Length)
+        return false;
       for (int i = 0; i < entries.Length; i++)
       {
-        if (!entries[i].Equals(value.entries[i]))
+        if (!Object.Equals(entries[i], value.entries[i]))
           return false;
       }
       return true;
