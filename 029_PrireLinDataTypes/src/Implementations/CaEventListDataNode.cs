@@ -146,13 +146,13 @@ namespace PrireLin.DataTypes.Implementations
     #region overrides
 
     /// <summary>
-    /// All seven fields must match. A null obj passes the cast and then returns false; a different
-    /// type throws on the cast. A null timeStamp, eventText or eventDescription in this node
+    /// All seven fields must match. A null obj or an obj of a different type returns false.
+    /// A null timeStamp, eventText or eventDescription in this node
     /// throws.
     /// </summary>
     public override bool Equals(object obj)
     {
-      CaEventListDataNode value = (CaEventListDataNode) obj;
+      CaEventListDataNode value = obj as CaEventListDataNode;
       if (obj == null || GetType() != obj.GetType())
         return false;
       else 
