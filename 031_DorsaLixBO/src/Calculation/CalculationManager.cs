@@ -351,9 +351,7 @@ namespace DorsaLix.BO.Calculation
         }
 
         /// <summary>
-        /// Unlike the other getters, this one has no null check on the description. A missing
-        /// features calculation falls through to the else branch, where calcDesc.GetType() is
-        /// called on null.
+        /// Like the other getters, a missing features calculation description returns null.
         /// </summary>
         public CalculationBase GetDynAlgFeaturesCalculation()
         {
@@ -364,6 +362,8 @@ namespace DorsaLix.BO.Calculation
                 if (_DynAlgFeaturesCalculation == null)
                 {
                     CalculationDesc calcDesc = _DescriptionModel.Root.CurveSet.DynamicAlgorithms.Features.Calculation;
+
+                    if (calcDesc == null) return (null);
 
                     CalculationBase calc;
                     if (calcDesc is StandardCalculationDesc)
