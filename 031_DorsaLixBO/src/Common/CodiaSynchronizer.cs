@@ -239,9 +239,9 @@ namespace DorsaLix.BO.Common
 						PrireLin.Trace.CatchedException(this, e);
 
 						Log.Error(this, "Synchronized call failed", e);
-						// A failing call ends the cycle with _SyncTriggered still true, so later
-						// AddCall calls will not start a new cycle while items remain queued.
-						throw;
+						// A failing call is logged and the cycle continues with the remaining
+						// items, so _SyncTriggered is cleared only once the queue is empty.
+						continue;
 					}
 				}
 				while (true);
