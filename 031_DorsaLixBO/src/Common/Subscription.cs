@@ -130,6 +130,7 @@ namespace DorsaLix.BO.Common {
 				_SubscriptionId = response.SubscriptionId;
 			}
 			else {
+				_SubscriptionService = null;
 				DbC.Fail(this, response.ResponseCode.Message);
 			}
 
@@ -150,6 +151,7 @@ namespace DorsaLix.BO.Common {
 		}
 
 		protected virtual void HandleUnsubscribeFinished (BaseSubscriptionClientData.UnsubscribeResponse response) {
+			_SubscriptionService = null;
 
 		}
 
