@@ -39,15 +39,21 @@ namespace DorsaLix.BO
         }
 
         /// <summary>
-        /// Only the managed path disposes the two servers. Both are dereferenced without a null
-        /// check, so they must have been created before a disposing call.
+        /// Only the managed path disposes the two servers. Either may not have been created yet,
+        /// so each is checked for null before it is disposed.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing == true)
             {
-                _CurveDataAccessServer.Dispose();
-                _RecordFilteringServer.Dispose();
+                if (_CurveDataAccessServer != null)
+                {
+                    _CurveDataAccessServer.Dispose();
+                }
+                if (_RecordFilteringServer != null)
+                {
+                    _RecordFilteringServer.Dispose();
+                }
             }
 
             base.Dispose(disposing);
