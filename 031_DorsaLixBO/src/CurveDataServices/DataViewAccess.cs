@@ -1051,6 +1051,7 @@ namespace DorsaLix.BO.CurveDataServices
 			Log.Notice(this, "MethodEnter: AppendSequentialRecord, invokeId: " + invokeId);
 
 			bool recordInserted = false;
+			bool recordCounted = false;
 
 			try
 			{
@@ -1060,6 +1061,7 @@ namespace DorsaLix.BO.CurveDataServices
 
 				// Let's count increment local record counter for proper event handling.
 				_RecordCount++;
+				recordCounted = true;
 
 				// We have to inform the data set about the new record before the
 				// server sends his event to the client. But then the record has to
@@ -1094,11 +1096,14 @@ namespace DorsaLix.BO.CurveDataServices
 				// This undoes the increment above so the local count matches the server's again.
 				// EndAddRecord then closes the BeginAddRecord bracket with the error, so the data
 				// set is not left waiting for a record.
-				_RecordCount--;
+				if (recordCounted)
+				{
+					_RecordCount--;
 
-				Log.Warn("ECRemoting", "_DataSet.EndAddRecord()");
-				_DataSet.EndAddRecord(e);
-				Log.Warn("ECRemoting", "_DataSet.EndAddRecord() done");
+					Log.Warn("ECRemoting", "_DataSet.EndAddRecord()");
+					_DataSet.EndAddRecord(e);
+					Log.Warn("ECRemoting", "_DataSet.EndAddRecord() done");
+				}
 
 				if (recordInserted && (SeqRecordInserted != null))
 				{
