@@ -109,7 +109,7 @@ namespace DorsaLix.BO.CurveDataServices
 					// without an answer.
 					return (string[])_PendingSpecialIds.ToArray(typeof(string));
 				}
-				return (string[])_SpecialIds.Clone();
+				return (string[])_SpecialIds.ToArray(typeof(string));
 			}
 		}
 
