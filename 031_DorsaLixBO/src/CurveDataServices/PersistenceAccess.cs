@@ -49,7 +49,14 @@ namespace DorsaLix.BO.CurveDataServices
         /// </summary>
         ~PersistenceAccess()
         {
-            Dispose(false);
+            try
+            {
+                Dispose(false);
+            }
+            catch (Exception exception)
+            {
+                Trace.CatchedException(this, exception);
+            }
         }
         #endregion
 
