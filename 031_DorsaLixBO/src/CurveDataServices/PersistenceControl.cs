@@ -926,16 +926,23 @@ namespace DorsaLix.BO.CurveDataServices
 			try
 			{
 				DataSetAccess otherDataSet = _PersistenceAccess.CreateDataSet();
-				otherDataSet.SyncOpenExisting(path, true);
 
                 BoGlobalInfo otherGlobalInfo;
                 try
 				{
+					otherDataSet.SyncOpenExisting(path, true);
 					otherGlobalInfo = otherDataSet.GlobalInfo.Clone();
 				}
 				finally
 				{
-					otherDataSet.Close();
+					try
+					{
+						otherDataSet.Close();
+					}
+					finally
+					{
+						otherDataSet.Dispose();
+					}
 				}
 
                 if (validateHandler != null)
