@@ -827,7 +827,6 @@ namespace DorsaLix.BO.CurveDataServices
 				if (windowStart == _WindowStart && windowSize == _WindowSize)
 				{
 					Log.Debug(this, string.Format("Cache window start/size not changed"));
-					return;
 				}
 
 				Log.Debug(this, string.Format("Moving cache window (start={0},size={1})", windowStart, windowSize));
@@ -926,15 +925,19 @@ namespace DorsaLix.BO.CurveDataServices
 				// Suspend window updating.
 				// ------------------------
 				SuspendWindow();
+				try
+				{
+					// Flush cache.
+					ClearSeqRecordCache();
 
-				// Flush cache.
-				ClearSeqRecordCache();
-
-				// Set current record.
-				CurrentRecord = 1u;
-	
-				// Resume window updating.
-				ResumeWindow();
+					// Set current record.
+					CurrentRecord = 1u;
+				}
+				finally
+				{
+					// Resume window updating.
+					ResumeWindow();
+				}
 
 				// //////////
 				// Force direct retrieval of first record.
@@ -1369,6 +1372,12 @@ namespace DorsaLix.BO.CurveDataServices
 				if (!_SeqRecordCache.ContainsKey(seqNumber))
 				{
 					Log.Debug(this, string.Format("Record not cached (num={0})", seqNumber));
+
+					// Numbers, current record and window were shifted even though the record was not cached.
+					FixSeqIndexesAfterRemoval(seqIndex);
+					FixSeqNumbersAfterRemoval(seqNumber);
+					FixCurrentRecordAfterRemoval(seqNumber);
+					FixCacheWindowAfterRemoval(seqNumber);
 
 					// //////////
 					// Trace the end of the handler.
