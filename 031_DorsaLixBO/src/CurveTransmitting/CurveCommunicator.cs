@@ -124,10 +124,10 @@ namespace DorsaLix.BO.CurveTransmitting
 		}
 
 		/// <summary>
-		/// Returns true only when a consumer already exists. The consumer is assigned before the
-		/// service is requested, so any call made after that first request also returns true. A
-		/// first request returns false, and the outcome arrives later in
-		/// HandleBinaryTransactionServerProvided.
+		/// Returns true only when a consumer already exists and its service has been provided. The
+		/// consumer is assigned before the service is requested, so a call made before the callback
+		/// has arrived also returns false. A first request returns false, and the outcome arrives
+		/// later in HandleBinaryTransactionServerProvided.
 		/// </summary>
 		protected virtual bool AccessCommAdapter()
 		{
@@ -140,7 +140,7 @@ namespace DorsaLix.BO.CurveTransmitting
 				{
 					// Log information
 					LogTrace.Method.TerminateNormally(this, "AccessCommAdapter");
-					return true;
+					return !this._AccessingCommAdapter;
 				}
 
 				// Access CommAdapter
@@ -148,6 +148,7 @@ namespace DorsaLix.BO.CurveTransmitting
                 _BinaryTransactionConsumer = new CommAdapterBinaryTransactionConsumer();
 
 				// Get CommAdapter
+				this._AccessingCommAdapter = true;
                 _ServiceProvider.GetModuleService( "CommunicationAdapterAlias", typeof(ICaBinaryTransactionServer), _BinaryTransactionConsumer, new GetModuleServiceHandler(this.HandleBinaryTransactionServerProvided) );
 
 				// Handle results later
@@ -215,9 +216,12 @@ namespace DorsaLix.BO.CurveTransmitting
 
 			try
 			{				
+				this._AccessingCommAdapter = false;
+
 				// Check consume return value
 				if (error != null)
 				{
+                    this.ReleaseCommAdapter();
                     this.FailScheduledRequests(error);
 
 					// Log information
@@ -1250,6 +1254,12 @@ namespace DorsaLix.BO.CurveTransmitting
                     if (this._RequestFailed != null) this._RequestFailed(request);
 					this.CleanUpRequest(request);
                 }
+                else if (request.OverallRequestState == CurveJobState.Canceled)
+                {
+                    // Signal canceled requests
+                    if (this._RequestCanceled != null) this._RequestCanceled(request);
+                    this.CleanUpRequest(request);
+                }
                 else
                 {
                     // Update progress of request
@@ -1409,5 +1419,9 @@ namespace DorsaLix.BO.CurveTransmitting
 		/// </summary>
 		protected Hashtable _RequestParts;
 		protected bool _IsCanceling;
+		/// <summary>
+		/// Set while the service request of AccessCommAdapter waits for its callback.
+		/// </summary>
+		private bool _AccessingCommAdapter;
 	}
 }
