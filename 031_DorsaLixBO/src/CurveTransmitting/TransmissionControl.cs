@@ -359,6 +359,7 @@ namespace DorsaLix.BO.CurveTransmitting {
             if (requestBuilt) {
                _Jobs.Remove(request);
             }
+            CatastrophyFailJob(job, e);
             LogTrace.Method.TerminateAbnormal(this, "RunJob", e.Message);
          }
       }
