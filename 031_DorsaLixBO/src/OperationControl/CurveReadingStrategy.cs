@@ -248,7 +248,7 @@ namespace DorsaLix.BO.OperationControl
 		/// </summary>
 		protected override void PerformFinishActions()
 		{
-			if (_CycleTimer.Enabled == false)
+			if (_CycleTimer.Enabled == false && _State == CurveReadingStrategyState.Running)
 			{
 				NextCycle();
 			}
