@@ -532,6 +532,19 @@ namespace DorsaLix.BO.OperationControl
 				ReadDataObjectsResponse readResponse =
 					context.ExecutionResult.Result as ReadDataObjectsResponse;
 
+				CoDIAException coDiaResult = readResponse.ResponseCode;
+				if (coDiaResult != null && !coDiaResult.IsSuccess())
+				{
+					PrireLin.Trace.Error( this, String.Format(
+						"Server failed to read data objects (id={0})", requestId ),
+						coDiaResult );
+
+					if ( handler != null )
+						handler( results, coDiaResult );
+
+					return;
+				}
+
 				// Only the first returned object is checked for the client reference; the rest are
 				// assumed to follow.
 				DbC.Assert( this, readResponse.DataObjects.Length > 0,
