@@ -91,18 +91,18 @@ namespace DorsaLix.BO.OperationControl
 						_CurrentState == BoOperationState.Initializing,
 						"Current state is not Initializing");
 
-			// The state is determined before the startup incident is added, so that Failure
-			// incident does not turn this start-up into Failed, and the event below lists no
-			// raised incidents.
-			_CurrentState = DetermineCurrentState();
+			// The state is determined after the startup incident is added, so that Failure
+			// incident turns this start-up into Failed. The event below lists no raised incidents.
 			
 			// create startup incident
-			if ((startupError != null) && (_CurrentState != BoOperationState.Failed))
+			if (startupError != null)
             {
 				BoIncident startupIncident = new BoIncident(BoIncidentSeverity.Failure, BoIncidentKind.StartupError);
 				startupIncident.Error = startupError;
 				AddToActiveIncidents(startupIncident);
 			}
+
+			_CurrentState = DetermineCurrentState();
 
 			if (StateChanged != null)
 			{
