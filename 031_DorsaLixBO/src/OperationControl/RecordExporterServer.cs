@@ -480,6 +480,13 @@ namespace DorsaLix.BO.OperationControl
                     return;
                 }
                 Guid invokeId = (Guid)_RequestsByJob[job];
+                _RequestsByJob.Remove(job);
+                job.Finished -= new PersistenceJob.FinishedHandler(HandleExportFinished);
+                ExportJob exportJob = job as ExportJob;
+                if (null != exportJob)
+                {
+                    exportJob.Proceeded -= new ExportJob.ProceededHandler(HandleExportProceeded);
+                }
                 if (null != _Client)
                 {
                     Log.Debug(this, string.Format("Indicating to client (id={0})", invokeId));
