@@ -423,8 +423,8 @@ namespace DorsaLix.BO.OperationControl
 			try
 			{
 				
-				// The entry is never removed after the finish is reported, so finished jobs stay
-				// in the table for the lifetime of this server.
+				// The entry and the event subscriptions are removed when the finish is handled, so
+				// finished jobs do not stay in the table.
 				if (!_RequestsByJob.Contains(job))
 				{
 					Log.Warn(this, "Extract not running");
@@ -433,6 +433,13 @@ namespace DorsaLix.BO.OperationControl
 				}
 				
 				Guid invokeId = (Guid)_RequestsByJob[job];
+				_RequestsByJob.Remove(job);
+				job.Finished -= new PersistenceJob.FinishedHandler(HandleExtractFinished);
+				ExtractJob extractJob = job as ExtractJob;
+				if (extractJob != null)
+				{
+					extractJob.Proceeded -= new ExtractJob.ProceededHandler(HandleExtractProceeded);
+				}
 				
 				if (_Client != null)
 				{
