@@ -467,7 +467,7 @@ namespace DorsaLix.BO
             // client key.
             businessObject.CurveReader.AddClient(_CurveReadingServer.ToString());
             this._CurveWritingServer.Initialize(businessObject.CurveReader);
-            businessObject.CurveReader.AddClient(businessObject.CurveReader.ToString());
+            businessObject.CurveReader.AddClient(_CurveWritingServer.ToString());
             this._CurveLoadingServer.Initialize(businessObject.CurveLoader);
             this._ExporterServer.Initialize(businessObject.PersistenceControl);
             this._ExtractorServer.Initialize(businessObject.PersistenceControl);
