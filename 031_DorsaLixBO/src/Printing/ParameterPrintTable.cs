@@ -135,10 +135,18 @@ namespace DorsaLix.BO.Printing
 								if (value is StringValue)
 								{
 									string v = ((StringValue)value).Value;
-									double d = Convert.ToDouble(v.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "."),
-											 System.Globalization.NumberFormatInfo.InvariantInfo);
-									string format2 = "%" + displayFormat;
-									text = DorsaLix.BO.Common.Helper.Sprintf(format2, d);
+									double d;
+									if ((v != null) && double.TryParse(v.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "."),
+											 System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands,
+											 System.Globalization.NumberFormatInfo.InvariantInfo, out d))
+									{
+										string format2 = "%" + displayFormat;
+										text = DorsaLix.BO.Common.Helper.Sprintf(format2, d);
+									}
+									else
+									{
+										text = (v != null) ? v : string.Empty;
+									}
 								}
 								break;
 						}
