@@ -199,6 +199,7 @@ namespace DorsaLix.BO.Printing
          this.specialRecords.Clear();
          this.specialCount = 0;
 
+         this.overlappedRecords.Clear();
          this.overlappedCount = 0;
 
          this.singleSeqNumber = 1;
