@@ -114,7 +114,8 @@ namespace DorsaLix.BO.Printing
       ArrayList curveIds = new ArrayList();
 
       PrintSettings settings;
-      if ( config == null )
+      BoDisplayConfigWrapper bdw = config as BoDisplayConfigWrapper;
+      if ( bdw == null )
       {
         // add a configuration containing all curves...
         foreach ( CurveDesc cDesc in _DescriptionModel.Root.CurveSet.Curves )
@@ -124,7 +125,6 @@ namespace DorsaLix.BO.Printing
       }
       else
       {
-        BoDisplayConfigWrapper bdw = config as BoDisplayConfigWrapper;
         foreach ( string curveId in bdw.Curves )
         {
           curveIds.Add( curveId );
