@@ -491,8 +491,12 @@ namespace DorsaLix.GUI.Presentation.Controls
           // fails here; the caller must accept the exception.
           uint from = Convert.ToUInt32(singleIndex[0]);
           uint to = Convert.ToUInt32(singleIndex[1]);
-          // Parsed values are assumed ascending; if 'to' is below 'from' the uint subtraction
-          // wraps, so counter becomes huge and the loop adds entries until memory runs out.
+          // Parsed values must be ascending; a range whose 'to' is below 'from' is rejected
+          // with an exception like other malformed parts.
+          if (to < from)
+          {
+            throw new FormatException("Range upper bound is lower than its lower bound.");
+          }
           uint counter = to - from;
           for (uint i = 0; i <= counter; i++)
           {
