@@ -148,7 +148,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
 			this.CondTimeEdit.Enabled = false;
 			this.CondTimeEdit.Location = new System.Drawing.Point(112, 64);
 			this.CondTimeEdit.Name = "CondTimeEdit";
-			this.CondTimeEdit.Properties.Mask.EditMask = "d";
+			this.CondTimeEdit.Properties.Mask.EditMask = "\\d+";
 			this.CondTimeEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.CondTimeEdit.Properties.NullText = "0";
 			this.CondTimeEdit.Size = new System.Drawing.Size(144, 20);
@@ -159,7 +159,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
 			// 
 			this.TimeEdit.Location = new System.Drawing.Point(112, 32);
 			this.TimeEdit.Name = "TimeEdit";
-			this.TimeEdit.Properties.Mask.EditMask = "d";
+			this.TimeEdit.Properties.Mask.EditMask = "\\d+";
 			this.TimeEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			this.TimeEdit.Properties.NullText = "0";
 			this.TimeEdit.Size = new System.Drawing.Size(144, 20);
