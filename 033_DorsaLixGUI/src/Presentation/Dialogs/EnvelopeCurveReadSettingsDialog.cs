@@ -442,7 +442,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
 
         private void WriteReadSettings(bool readNow)
         {
-            BoReadSettings settings = _ReadSettingsValue.Value;
+            BoReadSettings settings = _ReadSettingsValue != null ? _ReadSettingsValue.Value : null;
             if (settings != null)
             {
                 // The trackbar position is stored as a fraction of its span, so Resolution lies in
@@ -486,6 +486,10 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                     CoDIAException.Success,
                     new ResultEventHandler(OnWriteReadSettings),
                     new BoReadSettingsValue(settings));
+            }
+            else
+            {
+                Unlock();
             }
         }
 
@@ -640,6 +644,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                                     // The lock is held until both editors report back through
                                     // OnInitializeFinished, where the count reaching 2 unlocks the
                                     // dialog.
+                                    _InitControlCounter = 0;
                                     Lock(Presentation.UserInteractionProxy.ResourceManager.GetString(EnvelopeCurveResources.Localization.MessageBoxes.Errors.ResponseError));
 
                                     this.textEdit1.InitializeFinished += new EventHandler(OnInitializeFinished);
