@@ -700,6 +700,7 @@ namespace DorsaLix.GUI.Presentation
                   if (!result.IsSuccess())
                   {
                      envelopeCurveDisplay.UpdateEnvelopeCurveError(result.Message);
+                     EndUserOperation();
                   }
                   else
                   {
