@@ -386,7 +386,7 @@ namespace DorsaLix.GUI.Presentation
                 else
                 {
                     UserInteractionProxy.SendMessage(this, 1037, CoDIAException.Success, userInteractionProxy.NormalRecordSteppingDelay);
-                    UserInteractionProxy.SendMessage(null, 1038, CoDIAException.Success, false);
+                    UserInteractionProxy.SendMessage(this, 1038, CoDIAException.Success, false);
                 }
             }
         }
