@@ -91,7 +91,7 @@ namespace DorsaLix.GUI.Presentation
             IEcUserInteractionProxy proxy = _Presentation.UserInteractionProxy as IEcUserInteractionProxy;
             if (proxy != null)
             {
-                BoCurveSetDescData set = proxy.BoCurveSetDescDataValue.Value;
+                BoCurveSetDescData set = (proxy.BoCurveSetDescDataValue != null) ? proxy.BoCurveSetDescDataValue.Value : null;
                 if (set != null)
                 {
                     bool first = true;
@@ -230,11 +230,15 @@ namespace DorsaLix.GUI.Presentation
                     // When flag is false, every cursor entry of every described curve is reset
                     // first. This also reaches curves that are absent from the current record and
                     // from the special curves handled below.
-                    if (!flag && proxy.BoCurveSetDescDataValue != null)
+                    if (!flag && proxy.BoCurveSetDescDataValue != null && proxy.BoCurveSetDescDataValue.Value != null)
                     {
                         BoCurveSetDescData set = proxy.BoCurveSetDescDataValue.Value;
                         foreach (BoCurveDescData desc in set.Curves)
                         {
+                            if (desc == null)
+                            {
+                                continue;
+                            }
                             ArrayList al = _Presentation.MenuBar.GetDynamicDescriptions(desc.UniqueId, cursor);
                             foreach (string id in al)
                             {
