@@ -94,6 +94,7 @@ namespace DorsaLix.GUI.PresentationModel
             {
                 if (GuiHelper.IsNullOrEmptyString(state))
                 {
+                    ecProxy.DeviceStateValue = string.Empty;
                     _PresentationModel.UserInteractionProxy.SendUpdateUIMessage(_PresentationModel, new UpdateDeviceStateEventArgs(null, 0, String.Empty));
                     return;
                 }
