@@ -75,9 +75,9 @@ namespace DorsaLix.GUI.PresentationModel
             set
             {
                 // The parser already adds one, so text "5" is stored as (5 + 1) * 1000 = 6000; a
-                // failed parse leaves the previous number in place, which is still multiplied.
+                // failed parse leaves the previous number in place, which is not multiplied again.
                 _CycleTimeChecked = ParseValueObjectFromType(value, ref _uCycleTime);
-                _uCycleTime = (_uCycleTime * 1000u);
+                if (_CycleTimeChecked) _uCycleTime = (_uCycleTime * 1000u);
                 _CycleTime = value;
             }
         }
@@ -90,7 +90,7 @@ namespace DorsaLix.GUI.PresentationModel
                 _ConditionalCycleTimeChecked = 
                             ParseValueObjectFromType(value, ref _uConditionalCycleTime);
                 // Scales the same way as CycleTime: "2" becomes 3000.
-                _uConditionalCycleTime *= 1000u;
+                if (_ConditionalCycleTimeChecked) _uConditionalCycleTime *= 1000u;
                 _ConditionalCycleTime = value;
             }
         }
