@@ -262,7 +262,7 @@ namespace DorsaLix.GUI.PresentationModel
 				
       // The array is sized from the same split used in the loop, so every token gets exactly one
       // node; an empty token between two separators has no non-digit, matches the first branch and
-      // reaches Convert.ToInt32.
+      // fails to parse there, which rejects the whole input.
       EC_Impl.BoExpressionNode[]  nodes = new EC_Impl.BoExpressionNode[curve_range.Split(new char[]{',', ';'}).Length];
 
       foreach (string curve in curve_range.Split(new char[]{',', ';'}))
@@ -271,7 +271,12 @@ namespace DorsaLix.GUI.PresentationModel
         // RecordNumber == 7.
         if (!Regex.IsMatch(curve, @"\D"))
         {
-          CoDIAValue checkvalue = new I32Value(Convert.ToInt32(curve));
+          int number;
+          if (!int.TryParse(curve, out number))
+          {
+            return null;
+          }
+          CoDIAValue checkvalue = new I32Value(number);
           EC_Impl.BoExpressionVariable  lhs = new EC_Impl.BoExpressionVariable(checkvalue);
           EC_Impl.BoExpressionRelational rel  = new EC_Impl.BoExpressionRelational(EC_Enums.BoExpressionRelationalKind.Equal, record_number, lhs);
           
@@ -283,8 +288,12 @@ namespace DorsaLix.GUI.PresentationModel
           // read from the first and last elements.
           Regex r = new Regex("(-)");
           string[] split = r.Split(curve);
-          int first  = Convert.ToInt32(split[0]);
-          int last   = Convert.ToInt32(split[split.Length-1]);
+          int first;
+          int last;
+          if (!int.TryParse(split[0], out first) || !int.TryParse(split[split.Length-1], out last))
+          {
+            return null;
+          }
 
           // A reversed range such as "9-3" rejects the whole input rather than being swapped.
           if (last < first)
