@@ -94,6 +94,13 @@ namespace DorsaLix.GUI.PresentationModel
     {
       if (disposing)
       {
+        _Activated = false;
+        if (_StepTimer != null)
+        {
+          _StepTimer.Stop();
+          _StepTimer.Dispose();
+        }
+
         if (_Components != null)
         {
           _Components.Dispose();
