@@ -171,13 +171,13 @@ namespace DorsaLix.GUI.PresentationModel
                         // decimal values
                         else if (_ParameterDataType == typeof(CoDIA.Extension.EDDDataTypes.VariableType.Float))
                         {
-                            // With invariant format "2.5" parses as 2.5, while "2,5" is read with
-                            // the comma as a group separator, giving 25.
-                            return new FloatValue(float.Parse(val, System.Globalization.NumberFormatInfo.InvariantInfo));
+                            // With invariant format "2.5" parses as 2.5, while "2,5" does not
+                            // parse; a FormatException results and null is returned.
+                            return new FloatValue(float.Parse(val, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo));
                         }
                         else if (_ParameterDataType == typeof(CoDIA.Extension.EDDDataTypes.VariableType.Double))
                         {
-                            return new DoubleValue(double.Parse(val, System.Globalization.NumberFormatInfo.InvariantInfo));
+                            return new DoubleValue(double.Parse(val, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo));
                         }
                         else return null;
                     }
