@@ -202,6 +202,10 @@ namespace DorsaLix.GUI.PresentationModel
             String[] retVal = null;
             if (IsEnumeration)
             {
+                if (_Enumerations == null)
+                {
+                    return new String[0];
+                }
                 retVal = new String[_Enumerations.Count];
                 retVal.Initialize();
                 _Enumerations.Values.CopyTo(retVal, 0);
@@ -214,7 +218,7 @@ namespace DorsaLix.GUI.PresentationModel
         /// </summary>
         public void Reset()
         {
-            if (IsEnumeration)
+            if (IsEnumeration && _Enumerations != null)
             {
                 _Enumerations.Clear();
             }
