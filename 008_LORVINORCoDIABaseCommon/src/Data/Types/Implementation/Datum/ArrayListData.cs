@@ -33,7 +33,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         }
 
         /// <summary>
-        /// Leaves the list null, so ReadXml and WriteXml throw until SetValue supplies one.
+        /// Leaves the list null, so WriteXml throws until SetValue or ReadXml supplies one.
         /// </summary>
         public ArrayListData()
         {
@@ -137,7 +137,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         }
 
         /// <summary>
-        /// The caller must say how many Entity elements follow; the list must already exist, and
+        /// The caller must say how many Entity elements follow; a missing list is created, and
         /// keys are parsed as Int32 so a non-numeric key throws.
         /// </summary>
         public void ReadXml(System.Xml.XmlReader reader, int entitiesCount)
@@ -172,6 +172,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
                     reader.ReadEndElement();
 
                     DictionaryEntry enty = new DictionaryEntry(keyValue, valueValue);
+                    if (this.boxedValue == null)
+                    {
+                        this.boxedValue = new ArrayList();
+                    }
                     this.boxedValue.Add(enty);
                 }
 
