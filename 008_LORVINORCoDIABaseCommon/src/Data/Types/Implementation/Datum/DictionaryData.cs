@@ -54,16 +54,12 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         #endregion
 
         /// <summary>
-        /// Clears the dictionary held before, so a caller that passed it in sees it emptied.
+        /// The dictionary held before is left as it is, as a caller may still hold it.
         /// </summary>
         public override void SetValue(object newValue)
         {
             Log.Notice(this, "MethodEnter: SetValue");
             DbC.Require(this, newValue is IDictionary, "Wrong Type");
-            if (!ReferenceEquals(newValue, this.boxedValue))
-            {
-                DisposeBoxedValue();
-            }
             this.boxedValue = newValue as IDictionary;
         }
 
