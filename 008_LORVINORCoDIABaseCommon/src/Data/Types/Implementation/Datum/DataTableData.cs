@@ -73,16 +73,12 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         }
 
 		/// <summary>
-		/// Disposes the table held before, so a caller still holding it gets a disposed table.
+		/// The table held before is left as it is, as a caller may still hold it.
 		/// </summary>
 		public override void SetValue(object newValue)
 		{
             Log.Notice(this, "MethodEnter: SetValue");
 			DbC.Require(this,(newValue is DataTable),"Wrong Type");
-            if (!ReferenceEquals(this.boxedValue, newValue))
-            {
-                DisposeBoxedValue();
-            }
 			this.boxedValue = newValue as DataTable;
 		}
 
