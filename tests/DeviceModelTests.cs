@@ -317,5 +317,14 @@ namespace Tests
             Assert.Equal("1010", ((XmlElement)saved.SelectSingleNode("/Dataset/Parameter[@Name='SU_Length_1']")).GetAttribute("Value"));
             Assert.True(saved.SelectNodes("/Dataset/Parameter").Count > 100);
         }
+
+        [Fact]
+        public void DM4_Lcr20OfflineRootListsTheDeviceImagePageBeforeSetupAndDiagnostics()
+        {
+            DataObjectContainerBase dataset = new Lcr20.Dataset().DataObjectContainer;
+            EDDMenuDataObject root = dataset.AllDataObjects.OfType<EDDMenuDataObject>().First(menu => menu.IsEntryRoot);
+            Assert.Equal(new[] { "RootPageWithDeviceImage", "Offline_Setup_1852772994_0_1", "Offline_Diagnostics_1010250155_0_1" },
+                root.GetList().Select(item => item.Reference));
+        }
     }
 }
