@@ -1192,8 +1192,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 					// Same key as the add. It is removed before the client is notified.
 					accessPort.RemoveRequestFromQueue("Sequence_New"+context.RequestIdentifier);
 					Log.Notice(this, "MethodEnter 2.: "+System.Reflection.MethodInfo.GetCurrentMethod().Name);
-					// parameter must be non-null here even though the work itself never used it.
-					func_client.FunctionFinishedNotification(context.ExecutionResult.Result.ResponseCode, instance, new TransparentFunctionResult(hasParameter, parameter.RequestQueueEntry));
+					func_client.FunctionFinishedNotification(context.ExecutionResult.Result.ResponseCode, instance, new TransparentFunctionResult(hasParameter, hasParameter ? parameter.RequestQueueEntry : null));
 					if (!context.ExecutionResult.IsSuccessful())
 					{
 						LogOutput( LogType.ERR, context.ExecutionResult.Result.ResponseCode, "Sequence_ExportToExcel failed");
@@ -1830,8 +1829,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 					// Same key as the add. It is removed before the client is notified.
 					accessPort.RemoveRequestFromQueue("Sequence_ResetView"+context.RequestIdentifier);
 					Log.Notice(this, "MethodEnter 2.: "+System.Reflection.MethodInfo.GetCurrentMethod().Name);
-					// parameter must be non-null here even though the work did not use it.
-					func_client.FunctionFinishedNotification(context.ExecutionResult.Result.ResponseCode, instance, new TransparentFunctionResult(hasParameter, parameter.RequestQueueEntry));
+					func_client.FunctionFinishedNotification(context.ExecutionResult.Result.ResponseCode, instance, new TransparentFunctionResult(hasParameter, hasParameter ? parameter.RequestQueueEntry : null));
 					if (!context.ExecutionResult.IsSuccessful())
 					{
 						LogOutput( LogType.ERR, context.ExecutionResult.Result.ResponseCode, "Sequence_ResetView failed");
