@@ -374,5 +374,12 @@ namespace Tests
             Assert.Equal("False", run.Get(Options + "11.IsValid"));
             Assert.Equal(image, File.ReadAllText(window.Image));
         }
+
+        [Fact]
+        public void HR1_AnUpdateWithoutARequestIdEndsWithItsFinishedNotification()
+        {
+            // a client that names only the instance: the manager gets no request parameters
+            Invoke("Update", new InstanceParameters("HistoROM"));
+        }
     }
 }
