@@ -381,5 +381,17 @@ namespace Tests
             // a client that names only the instance: the manager gets no request parameters
             Invoke("Update", new InstanceParameters("HistoROM"));
         }
+
+        [Fact]
+        public void HR2_ACursorJumpToTheSecondEntryOfTheListStaysThere()
+        {
+            CompleteRead();
+            BoHistoROMEventValueListElement[] list = subscriber.Last.HistoRomEventValueList;
+            float second = list[1].PositionAxisX;
+            Assert.NotEqual(list[0].PositionAxisX, second);
+            Invoke("HRSetCursorData", Request(new ArrayList { CursorRequests.Visible, 1 }, new ArrayList { 0, true }));
+            Invoke("HRSetCursorData", Request(new ArrayList { CursorRequests.Jump }, new ArrayList { second, false }));
+            Assert.Contains(subscriber.Last.HistoROMCursors, cursor => cursor != null && cursor.Visible && cursor.Position == second);
+        }
     }
 }
