@@ -479,7 +479,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
         private TimeSpan DetermineTimeSpanFirstValue(BoHistoROMCurveData[] allCurves)
         {
             TimeSpan val = new TimeSpan();
-            foreach (BoHistoROMCurveData boCurve in allCurves)
+            foreach (BoHistoROMCurveData boCurve in allCurves ?? new BoHistoROMCurveData[0])
             {
                 if (boCurve.CurvePoints != null)
                 {
@@ -501,7 +501,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
         private TimeSpan DetermineTimeSpanLastValue(BoHistoROMCurveData[] allCurves)
         {
             TimeSpan val = new TimeSpan();
-            foreach (BoHistoROMCurveData boCurve in allCurves)
+            foreach (BoHistoROMCurveData boCurve in allCurves ?? new BoHistoROMCurveData[0])
             {
                 if (boCurve.CurvePoints != null)
                 {
