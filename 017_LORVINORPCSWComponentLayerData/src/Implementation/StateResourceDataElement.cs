@@ -110,9 +110,8 @@ namespace LORVINOR.PCSW.ComponentLayer.Data.Implementation
 		/// </summary>
 		public StateResourceDataElement(StateResourceDataElement copy) 
 		{
-			// The copy shares the same Image, so disposing either element disposes the image the
-			// other still holds.
-			this.stateIcon = copy.stateIcon;
+			// Each element holds its own Image, so disposing one leaves the other's image intact.
+			this.stateIcon = copy.stateIcon == null ? null : (Image)copy.stateIcon.Clone();
 			this.stateToolTip = copy.stateToolTip;
 		}
 
