@@ -192,10 +192,11 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.StateMachine
 
                     msg = "Signal " + signalContainer.StateMachineSignal.Name + " is not supported by " + ToString() +
                           " state machine: " + signalContainer.SignalIdentifier + " in state: " + GetCurrentState();
+                    _IsExecutionActive = false;
                     DbC.Fail(this, msg);
                 }
-                // The flag is not reset when DbC.Fail throws, so after such a failure later
-                // signals would only be queued and never executed.
+                // The flag is reset before DbC.Fail throws, so after such a failure later
+                // signals are still executed.
                 _IsExecutionActive = false;
             }
         }
