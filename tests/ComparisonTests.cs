@@ -236,5 +236,19 @@ namespace Tests
             Assert.Equal(true, reader.Read[0].Value.BoxedValue);
             new BoDatasetWriter(dataset).Sequence_Write(null, BoDatasetMemberId.Configuration, false);
         }
+
+        [Fact]
+        public void DC6_ClearingTheModeWithoutOfflineOnlineRaisesNoModeChange()
+        {
+            Assembly panelAssembly = Assembly.Load("PF.DatasetComparison.GUI.ComparisonDxPanel");
+            Control panel = (Control)Activator.CreateInstance(panelAssembly.GetTypes().Single(type => typeof(IComparisonGuiPanel).IsAssignableFrom(type)));
+            List<EDatasetSelectionType[]> modes = new List<EDatasetSelectionType[]>();
+            ((IComparisonGuiPanel)panel).SetCompareModes(false, true, true);
+            ((IComparisonGuiPanel)panel).InitializeLocalization(new CoDIA.Infrastructure.Localization.ResourceManager());
+            ((IComparisonGuiPanel)panel).InputModeSelectionChanged += types => modes.Add(types);
+            Find<DevExpress.XtraEditors.ComboBoxEdit>(panel).Single().SelectedIndex = 0;
+            ((IComparisonGuiPanel)panel).SignalStateMachineTransition(EGuiState.Error);
+            Assert.Equal(new[] { EDatasetSelectionType.Online, EDatasetSelectionType.File }, modes.Single());
+        }
     }
 }
