@@ -393,5 +393,23 @@ namespace Tests
             Invoke("HRSetCursorData", Request(new ArrayList { CursorRequests.Jump }, new ArrayList { second, false }));
             Assert.Contains(subscriber.Last.HistoROMCursors, cursor => cursor != null && cursor.Visible && cursor.Position == second);
         }
+
+        [Fact]
+        public void HR6_AMenuDescriptionWithACommentInASubmenuStillBuildsTheMenuBar()
+        {
+            string description;
+            using (StreamReader reader = new StreamReader(typeof(LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port.HistoROMStateController).Assembly
+                .GetManifestResourceStream("LORVINOR.CoDIA.HistoROM.GUI.Resources.HistoROMImageResources.bardescription.xml")))
+            {
+                description = reader.ReadToEnd();
+            }
+            // the window's own menus, with a comment among the items of its file menu
+            description = description.Replace("<Caption>File</Caption>", "<Caption>File</Caption><!-- the file actions -->");
+            using (LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.MenuBarControl menu = new LORVINOR.PCSW.PresentationLayer.WinFormBase.Controls.MenuBarControl())
+            {
+                menu.InitBar = new LORVINOR.PCSW.ComponentLayer.Data.Presentation.BarRepository(description, (DevExpress.Utils.ImageCollection)null, new Hashtable(), (Hashtable)null, (Hashtable)null);
+                Assert.Equal(2, menu.Bar.LinksPersistInfo.Count);
+            }
+        }
     }
 }
