@@ -925,6 +925,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
                         CoDIA.Infrastructure.Logging.Log.Error(this, MethodBase.GetCurrentMethod().Name, e);
                         Logger.WriteError(this, this.ResponseData, "Parameter: {0} has no type! {1}", new object[] { parameters[index].Name, e.Message });
                         Execute(SMCurveStateResult.ERROR);
+                        context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
+                        return;
                     }
                 }
                 // Storing the list marks the types as read for ReadRequiredParamTypesIfNotExists.
