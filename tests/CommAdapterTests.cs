@@ -317,5 +317,42 @@ namespace Tests
             Assert.True(Wait(() => main.ServiceEnvironment.ConnHandle != null && !main.ServiceEnvironment.ConnHandle.Equals(before)));
             Assert.NotNull(((CaBinaryTransferResultDataReadSMData)Run(Request(Envelope(2)))).Curve);
         }
+
+        [Fact]
+        public void CA1_CancelOfAQueuedReadKeepsTheOrderOfTheOthers()
+        {
+            CommAdapterMainPort main = (CommAdapterMainPort)Host.Program.Find("CommAdapterMainPort");
+            Device.HARTDevicePort device = host.Port<Device.HARTDevicePort>();
+            Assert.True(Wait(() => main.ServiceEnvironment.ExistConnHandle));
+            device.ResponseDelayMs = 30;
+            Guid running = Guid.Empty, first = Guid.Empty, second = Guid.Empty;
+            try
+            {
+                running = Start(Request(Envelope(2)));
+                Assert.True(Wait(() => main.CurrentJob != null));
+                PrireLin.CommAdapter.Base.ICaJob runningJob = main.CurrentJob;
+                first = Start(Request(Envelope(2)));
+                Guid cancelled = Start(Request(Envelope(2)));
+                second = Start(Request(Envelope(2)));
+                PrireLin.CommAdapter.Base.ICaJob[] queued = main.JobQueue.ToArray().Cast<PrireLin.CommAdapter.Base.ICaJob>().ToArray();
+                Assert.Equal(3, queued.Length);
+
+                // the middle one of three waiting reads is cancelled: the first of the others runs next
+                server.CancelBinaryTransactionRequest(CoRoutine.NewRequestIdentifier(), cancelled);
+                server.CancelBinaryTransactionRequest(CoRoutine.NewRequestIdentifier(), running);
+                Assert.True(Wait(() => main.CurrentJob != null && main.CurrentJob != runningJob));
+                Assert.Same(queued[0], main.CurrentJob);
+                Assert.Equal(new object[] { queued[2] }, main.JobQueue.ToArray());
+            }
+            finally
+            {
+                foreach (Guid invoke in new[] { second, first, running })
+                {
+                    server.CancelBinaryTransactionRequest(CoRoutine.NewRequestIdentifier(), invoke);
+                }
+                device.ResponseDelayMs = 0;
+            }
+        }
+
     }
 }
