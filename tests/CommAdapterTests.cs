@@ -354,5 +354,14 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void CA1_TankTraceReadsWithoutTheDynamicAlgorithmAmplitudeArgument()
+        {
+            // a description without dynamic algorithms need not name the amplitude flag
+            CaBinaryTransferRequestDataRead request = Request(new CaBinaryTransferPropertySetTanktrace());
+            request.Arguments.Remove("dynAlgoAvRelAmplAvailable");
+            CaBinaryTransferResultDataReadTankTraces tankTraces = (CaBinaryTransferResultDataReadTankTraces)Run(request);
+            Assert.Contains(CaTargetType.Detection1, tankTraces.TankTraces.TankTraces.Select(trace => trace.TargetType));
+        }
     }
 }
