@@ -531,12 +531,14 @@ namespace PrireLin.DataTypes.EC.Implementations
     #endregion
 
     /// <summary>
-    /// Throws InvalidCastException if obj is not a CaCurve. Null arrays must match; otherwise every
+    /// Returns false if obj is null or not a CaCurve. Null arrays must match; otherwise every
     /// element is compared.
     /// </summary>
     public override bool Equals(object obj)
     {
-      CaCurve cac = (CaCurve)obj;
+      CaCurve cac = obj as CaCurve;
+      if (cac == null)
+        return false;
       bool ret = true;
       ret &= cac._dataTypePhysicalLength == _dataTypePhysicalLength;
       ret &= cac._delta == _delta;
