@@ -135,14 +135,14 @@ namespace PrireLin.DataTypes.EC.Implementations
     #endregion
 
     /// <summary>
-    /// The base comparison covers Y and Rawdata; only X is compared here. Throws if obj is not a
-    /// CaCurveXY.
+    /// The base comparison covers Y and Rawdata; only X is compared here. Returns false if obj is
+    /// null or not a CaCurveXY.
     /// </summary>
     public override bool Equals(object obj)
     {
-      if (obj == null)
+      CaCurveXY cac = obj as CaCurveXY;
+      if (cac == null)
         return false;
-      CaCurveXY cac = (CaCurveXY)obj;
       bool ret = base.Equals(obj);
       ret &= !(cac.DataY == null) ^ DataY == null;
       if (!ret || cac.DataY == null)
