@@ -42,7 +42,9 @@ namespace PrireLin.DataTypes.Implementations
         /// </summary>
         public override bool Equals(object obj)
         {
-          CaErrorDocData errorDocData = (CaErrorDocData)obj;
+          CaErrorDocData errorDocData = obj as CaErrorDocData;
+          if (errorDocData == null)
+            return false;
           if (errorDocData.array == null)
             return array == null;
           if (array == null || array.Length != errorDocData.array.Length)
