@@ -176,7 +176,7 @@ namespace PrireLin.DataTypes.Implementations
     /// </summary>
     public bool Equals(object obj)
     {
-      CaEventListData value = (CaEventListData)obj;
+      CaEventListData value = obj as CaEventListData;
       if (obj == null || GetType() != obj.GetType())
         return false;
       if (!(
