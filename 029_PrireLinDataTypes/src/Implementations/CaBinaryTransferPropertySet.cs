@@ -46,6 +46,8 @@ namespace PrireLin.DataTypes.Implementations
             Resolution = other.Resolution;
             Uncompressed = other.Uncompressed;
             XMaxDecimation = other.XMaxDecimation;
+            Version = other.Version;
+            ReadOrderKey = other.ReadOrderKey;
         }
 
         /// <summary>
