@@ -363,5 +363,26 @@ namespace Tests
             CaBinaryTransferResultDataReadTankTraces tankTraces = (CaBinaryTransferResultDataReadTankTraces)Run(request);
             Assert.Contains(CaTargetType.Detection1, tankTraces.TankTraces.TankTraces.Select(trace => trace.TargetType));
         }
+
+        [Fact]
+        public void CA4_SignedEightBitCurveReadsItsNegativeSamples()
+        {
+            // a curve of 100 signed 8-bit samples: 127, -128, -1, then zeros
+            XmlElement block = new XmlDocument().CreateElement("Block");
+            block.SetAttribute("Name", "SignedCurve");
+            block.SetAttribute("Layout", "Curve");
+            block.SetAttribute("ItemId", "12");
+            block.SetAttribute("XUnit", "1010");
+            block.SetAttribute("YUnit", "1660");
+            block.SetAttribute("SampleDataType", "4");
+            block.SetAttribute("XMin", "0");
+            block.SetAttribute("XMax", "10");
+            block.SetAttribute("Data", "7F80FF" + new string('0', 194));
+            host.Port<Device.HARTDevicePort>().Image.Blocks.Add(block);
+
+            CaBinaryTransferResultDataReadSMData curve = (CaBinaryTransferResultDataReadSMData)Run(Request(Envelope(12)));
+            Assert.Null(curve.Error);
+            Assert.Equal(new float[] { 127, -128, -1, 0 }, ((CaCurve)curve.Curve).Data.Take(4));
+        }
     }
 }
