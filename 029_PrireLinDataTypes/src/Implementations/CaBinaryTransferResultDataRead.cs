@@ -33,8 +33,8 @@ namespace PrireLin.DataTypes.Implementations {
              }
              CaBinaryTransferResultDataRead lOther = obj as CaBinaryTransferResultDataRead;
              // Only the curve is compared. The tag and error are ignored, and a null _Curve
-             // throws.
-             return _Curve.Equals(lOther._Curve);
+             // equals only a null _Curve.
+             return _Curve == null ? lOther._Curve == null : _Curve.Equals(lOther._Curve);
         }
 
         /// <summary>
