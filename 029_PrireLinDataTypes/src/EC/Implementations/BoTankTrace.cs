@@ -302,6 +302,8 @@ namespace PrireLin.DataTypes.EC.Implementations
                 _TankTraces[de.Key] = new BoTankTrace((BoTankTrace)de.Value);
             }
             _ParameterTTStatus = source._ParameterTTStatus;
+            _ParameterBottomMrk = source._ParameterBottomMrk;
+            _ParameterLevelMrk = source._ParameterLevelMrk;
             _ParameterTTStatusEnumValueNotActive = source._ParameterTTStatusEnumValueNotActive;
         }
 
