@@ -38,13 +38,17 @@ namespace DorsaLix.BO
         }
 
         /// <summary>
-        /// The server is disposed without a null check, so it must exist before a disposing call.
+        /// The server may not have been created yet, so it is checked for null before it is
+        /// disposed.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing == true)
             {
-                _DescriptionDataAccessServer.Dispose();
+                if (_DescriptionDataAccessServer != null)
+                {
+                    _DescriptionDataAccessServer.Dispose();
+                }
             }
 
             base.Dispose(disposing);
