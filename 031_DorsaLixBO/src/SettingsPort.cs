@@ -76,7 +76,10 @@ namespace DorsaLix.BO
             // objects may already have been finalized.
             if (disposing)
             {
-                this._SettingsDataAccessServer.Dispose();
+                if (this._SettingsDataAccessServer != null)
+                {
+                    this._SettingsDataAccessServer.Dispose();
+                }
             }
 
             base.Dispose(disposing);
