@@ -139,7 +139,14 @@ namespace DorsaLix.BO.CurveDataServices
         ~DataSetAccess()
         {
             Log.Notice(this, "MethodEnter: ~DataSetAccess");
-            Dispose(false);
+            try
+            {
+                Dispose(false);
+            }
+            catch (Exception exception)
+            {
+                Trace.CatchedException(this, exception);
+            }
         }
 
         /// <summary>
