@@ -504,6 +504,11 @@ namespace DorsaLix.BO.CurveTransmitting
 						if (this._RequestFailed != null) this._RequestFailed(request);
 						this.CleanUpRequest(request);
 						break;
+					case CurveJobState.Canceled:
+						// Signal canceled requests
+						if (this._RequestCanceled != null) this._RequestCanceled(request);
+						this.CleanUpRequest(request);
+						break;
 					default:
 						// Update progress of request
 						if (this._RequestProgressChanged != null) this._RequestProgressChanged(request);
