@@ -533,16 +533,16 @@ namespace DorsaLix.BO
                 oneClickPrintLogic = null;
             }
 
-            // These servers are dereferenced without null checks, so this relies on
-            // InitializingServices having created all of them.
-            _CurveLoadingServer.Dispose();
-            _CurveReadingServer.Dispose();
-            _CurveWritingServer.Dispose();
-            _ExporterServer.Dispose();
-            _ExtractorServer.Dispose();
-            _OperationStateServer.Dispose();
-            _PersistenceProviderServer.Dispose();
-            _PrintConfigServer.Dispose();
+            // A server may not have been created yet, so each is checked for null before it is
+            // disposed.
+            if (_CurveLoadingServer != null) _CurveLoadingServer.Dispose();
+            if (_CurveReadingServer != null) _CurveReadingServer.Dispose();
+            if (_CurveWritingServer != null) _CurveWritingServer.Dispose();
+            if (_ExporterServer != null) _ExporterServer.Dispose();
+            if (_ExtractorServer != null) _ExtractorServer.Dispose();
+            if (_OperationStateServer != null) _OperationStateServer.Dispose();
+            if (_PersistenceProviderServer != null) _PersistenceProviderServer.Dispose();
+            if (_PrintConfigServer != null) _PrintConfigServer.Dispose();
             // The business object came from MainPort; it is only released here, not disposed.
             this.businessObject = null;
 
