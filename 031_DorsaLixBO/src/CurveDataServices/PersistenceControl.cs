@@ -90,7 +90,14 @@ namespace DorsaLix.BO.CurveDataServices
 		~PersistenceControl()
 		{
 			Log.Notice(this, "MethodEnter: ~PersistenceControl");
-			Dispose(false);
+			try
+			{
+				Dispose(false);
+			}
+			catch (Exception exception)
+			{
+				Trace.CatchedException(this, exception);
+			}
 		}
 
 		public void Initialize(
