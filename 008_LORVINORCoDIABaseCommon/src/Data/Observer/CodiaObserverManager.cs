@@ -138,7 +138,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer
             // unknown variable is ignored.
             if (GetObserverFromCache(n) != null)
             {
-                ModifyObserver(n, observer);
+                ModifyObserverInCache(n, observer);
             }
         }
 
