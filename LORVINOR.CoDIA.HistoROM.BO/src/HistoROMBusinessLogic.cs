@@ -133,7 +133,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// <summary>
 		/// Used to create clean up. Depends on when the cancel call returns.
 		/// </summary>
-		private bool isDisposeable;
+		private bool isDisposable;
 
 		/// <summary>
 		/// The server implementation of the Binary Transaction Service.
@@ -338,7 +338,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 			this.histoRomDataContainerParameterPath = histoRomDataContainerParameterPath;
 			progressDisposeRequired = false;
 			isReadRunning = false;
-			isDisposeable = false;
+			isDisposable = false;
 			lastErrorMsg = string.Empty;
 			histoRomMainPort = null;
 			dataManager = null;
@@ -758,7 +758,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 			RemoveFromFuncExeManager();
 			isDeactivated = true;
 			// Lets the cancel response dispose this object again if it arrives after deactivation.
-			isDisposeable = true;
+			isDisposable = true;
 			// Cancelling needs dataManager and the consumer, so it must come before the Dispose
 			// call below.
 			CancelBinaryTransactionRequest();
@@ -1080,7 +1080,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 			// after Deactivate allowed it.
 			if ((dataManager != null) &&
 				(invokeId == dataManager.InvokeId) &&
-				isDisposeable)
+				isDisposable)
 			{
 				Dispose();
 			}//if ((dataManager != null) && ...

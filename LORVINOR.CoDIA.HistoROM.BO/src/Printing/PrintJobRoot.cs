@@ -22,7 +22,7 @@ public class PrintJobRoot : PrintJobBase
 	/// <summary>
 	/// Container to store this Object in
 	/// </summary>
-protected LORVINOR.CoDIA.Interface.BusinessLogic.IBusinessLogicBase businessObjctItem = null;
+protected LORVINOR.CoDIA.Interface.BusinessLogic.IBusinessLogicBase businessObjectItem = null;
 	/// <summary>
 	/// True only for the job that reads the entire table; decides whether data already read during
 	/// this print run is deleted before a new read starts.
@@ -43,7 +43,7 @@ protected LORVINOR.CoDIA.Interface.BusinessLogic.IBusinessLogicBase businessObjc
 	{
 		Log.Notice(this, "MethodEnter: OnPrint");
 
-		businessObjctItem = businessObject;
+		businessObjectItem = businessObject;
 		thisIsTheRootJob = rootJob;
         // Tighter spacing between tables for every job built on this class.
         smallerTableGap = true;
@@ -61,7 +61,7 @@ protected LORVINOR.CoDIA.Interface.BusinessLogic.IBusinessLogicBase businessObjc
 			// no need to release referenced objects, 
 			//   referenced objectes are created without this object and 
 			//   this object is not responsible for their lifetime
-			businessObjctItem = null;
+			businessObjectItem = null;
 		}
 
 		base.Dispose(disposing);
@@ -121,8 +121,8 @@ protected LORVINOR.CoDIA.Interface.BusinessLogic.IBusinessLogicBase businessObjc
 	{
 		Log.Notice(this, "MethodEnter: OnPrint");
 		DbC.RequireParameterNotNull(this, context);
-		DbC.RequireMemberNotNull(this, businessObjctItem);
-		DbC.RequireMemberNotNull(this, businessObjctItem.ResourceManager);
+		DbC.RequireMemberNotNull(this, businessObjectItem);
+		DbC.RequireMemberNotNull(this, businessObjectItem.ResourceManager);
 
 		// The root job renders nothing and reports itself finished at once; derived jobs override
 		// this to print.
@@ -399,12 +399,12 @@ protected LORVINOR.CoDIA.Interface.BusinessLogic.IBusinessLogicBase businessObjc
 	protected bool HasBusinessObjInterface
 	{
 		// Any business object that does not implement IHistoROMBusinessLogic counts as absent.
-		get {return ( businessObjctItem as IHistoROMBusinessLogic)!=null;}
+		get {return ( businessObjectItem as IHistoROMBusinessLogic)!=null;}
 	}
 
 	private IHistoROMBusinessLogic GetBusinessObjInterface()
 	{
-		IHistoROMBusinessLogic businessObject = (businessObjctItem as IHistoROMBusinessLogic);
+		IHistoROMBusinessLogic businessObject = (businessObjectItem as IHistoROMBusinessLogic);
 		return businessObject;
 	}
 	#endregion

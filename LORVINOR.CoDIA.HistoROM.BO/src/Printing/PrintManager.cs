@@ -24,7 +24,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing
         /// <summary>
         /// The business logic object
         /// </summary>
-        protected IBusinessLogicBase businessObjctItem = null;
+        protected IBusinessLogicBase businessObjectItem = null;
 
         #endregion
 
@@ -37,7 +37,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing
         public PrintManager(IBusinessLogicBase businessObject)
         {
             global::CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: PrintManager");
-            businessObjctItem = businessObject;
+            businessObjectItem = businessObject;
             printJobInformation = new PrintJobInformation();
         }
 
@@ -69,7 +69,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing
             // Print general stuff with Identifier
             if ((object)elementHeader == BO.HistoROMBoResources.Printing.General.HistoROMText)
             {
-                printJob = new PrintJobRoot(businessObjctItem, true, printSettings);
+                printJob = new PrintJobRoot(businessObjectItem, true, printSettings);
                 // Creating the root job resets the shared title flag, so each printout prints its
                 // title exactly once.
                 printJobInformation.TitlePrinted = false;
@@ -77,17 +77,17 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing
             // Print Event List with event value info
             else if ((object)elementHeader == BO.HistoROMBoResources.LabelsAndCaptionsGUI.TabCaptions.TabTable)
             {
-                printJob = new PrintJobEventValueList(businessObjctItem, false, printSettings, printJobInformation);
+                printJob = new PrintJobEventValueList(businessObjectItem, false, printSettings, printJobInformation);
             }
             // Print graphic
             else if ((object)elementHeader == BO.HistoROMBoResources.LabelsAndCaptionsGUI.TabCaptions.TabGraphic)
             {
-                printJob = new PrintJobGraphic(businessObjctItem, false, printSettings, printJobInformation);
+                printJob = new PrintJobGraphic(businessObjectItem, false, printSettings, printJobInformation);
             }
             // Print statistic values
             else if ((object)elementHeader == BO.HistoROMBoResources.LabelsAndCaptionsGUI.TabCaptions.TabStatistic)
             {
-                printJob = new PrintJobStatistic(businessObjctItem, false, printSettings, printJobInformation);
+                printJob = new PrintJobStatistic(businessObjectItem, false, printSettings, printJobInformation);
             }
 
             // An unknown header gives a null job.

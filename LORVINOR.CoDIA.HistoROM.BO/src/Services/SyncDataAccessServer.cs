@@ -92,7 +92,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				context.ExecutionState = SequenceContext.SequenceExecutionState.Running;
 			}
 
-			bool enabledice = false;
+			bool eventListRequested = false;
 			DataReference dataRef = new DataReference();
 			DataReference[] dataRefPointer = null;
 
@@ -104,7 +104,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 			{
 				DbC.RequireParameterNotNull(this, this._server);
 
-				enabledice = false;
+				eventListRequested = false;
 				dataRefPointer = dataReferences;
 				// All references are checked, not just the first; one event-list reference is
 				// enough to keep the whole request from being forwarded.
@@ -114,13 +114,13 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 					if (dataRef.DataObjectReference is PrireLin.Services.Eventlist.DataReferences.BoEventListDataReferenceValue)
 					{
 						theString = this._businessLogic.LastErrorMessage;
-						enabledice = true;
+						eventListRequested = true;
 					}
 				}
 
 				// An event-list read is finished here without a call to the server and without
 				// sending a read response to the client.
-				if (enabledice == true)
+				if (eventListRequested == true)
 				{
 					context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
 					return;
@@ -231,7 +231,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 			int elementPointer = 0;
 
 			DataAccessClientData.WriteDataObjectsResponse callData = null;
-			int[] cleintids = null;
+			int[] clientIds = null;
 
 			if (context.ExecutionPosition == 0)
 			{
@@ -244,13 +244,13 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				elementPointer = 0;
 				// Holds the client references seen so far; an update or cancel entry passes the
 				// partly filled array, so entries after it are still zero.
-				cleintids = new int[writeRequestDatas.Length];
-				cleintids.Initialize();
+				clientIds = new int[writeRequestDatas.Length];
+				clientIds.Initialize();
 
 				bool returnvalues = false;
 				foreach (WriteRequestData data in writeRequestDatas)
 				{
-					cleintids[elementPointer++] = ((DataContainer)data).ClientReference;
+					clientIds[elementPointer++] = ((DataContainer)data).ClientReference;
 
 					// A cancel-event-list reference stops the running update in the business
 					// logic, which replies to the client itself.
@@ -258,7 +258,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 					{
 						Log.Notice(this, "is BoCancelHistoRomReferenceValue");
 						returnvalues = true;
-						this._businessLogic.StopUpdate(requestId, cleintids, this._client);
+						this._businessLogic.StopUpdate(requestId, clientIds, this._client);
 						continue;
 					}
 
@@ -267,7 +267,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 					if (data.DataObjectReference is PrireLin.Services.Eventlist.DataReferences.BoUpdateEventListReferenceValue)
 					{
 						returnvalues = true;
-						this._businessLogic.StartUpdate(requestId, cleintids, this._client);
+						this._businessLogic.StartUpdate(requestId, clientIds, this._client);
 						continue;
 					}
 
@@ -315,13 +315,13 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 			#region Step 3.4: Copy the Calldata.
 			// The client references are taken from the server's response, not from the request, so
 			// they match what the server actually processed.
-			cleintids = new int[callData.ClientRefIds.Length];
-			cleintids.Initialize();
-			Array.Copy(callData.ClientRefIds, cleintids, callData.ClientRefIds.Length);
+			clientIds = new int[callData.ClientRefIds.Length];
+			clientIds.Initialize();
+			Array.Copy(callData.ClientRefIds, clientIds, callData.ClientRefIds.Length);
 			#endregion
 
 			#region Step 3.5: Fire the callback function.
-			this._client.WriteDataObjectsResponse(requestId, callData.ResponseCode, cleintids);
+			this._client.WriteDataObjectsResponse(requestId, callData.ResponseCode, clientIds);
 			#endregion
 			
 			#region clear context

@@ -93,7 +93,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
         /// none in use it is 5846464. Freed ids below the maximum are not reused, so ids stay
         /// unique among the current internal subscriptions.
         /// </summary>
-        private int GetNewHistromInternalSubscriptionID()
+        private int GetNewHistoROMInternalSubscriptionID()
         {
             // The start constant is the floor for every internal id. An empty list therefore
             // yields exactly this value.
@@ -126,10 +126,10 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 
             // If no internal subscription exists, nothing is sent. Subscribing or unsubscribing
             // while this loop runs changes the ArrayList and makes the enumerator throw.
-            foreach (int subsriptionId in internalParameterSubscriptionIds)
+            foreach (int subscriptionId in internalParameterSubscriptionIds)
             {
-                Log.Notice(this, "PublishBoHistoromDataContainer notify:" + subsriptionId);
-                _client.PublishNotification(subsriptionId, notificationData);
+                Log.Notice(this, "PublishBoHistoromDataContainer notify:" + subscriptionId);
+                _client.PublishNotification(subscriptionId, notificationData);
             }
         }
         #endregion
@@ -164,7 +164,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
             // must check the local id list first.
             if (IsParameterAnHistoromInternOne(DataObjects))
             {
-                int newSubscriptionId = GetNewHistromInternalSubscriptionID();
+                int newSubscriptionId = GetNewHistoROMInternalSubscriptionID();
                 // The id is stored before the response is sent. Any publish triggered by the
                 // response or by the next call then already reaches this subscriber.
                 internalParameterSubscriptionIds.Add(newSubscriptionId);

@@ -36,7 +36,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
             // moves right up against its right neighbour. The freed share goes to the nearest
             // expanded group on its left.
             const int gap = 4;
-            UInt32 indixe;
+            UInt32 index;
 
             // left collapse
             if (group.Equals(gbNavigation))
@@ -52,7 +52,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 // a 2 pixel margin rather than the 4 pixel gap.
                 gbCursorData.Width = rect.Left - 2 - gbCursorData.Location.X;
 
-                indixe = 0; 
+                index = 0; 
                 // The cursor data's end anchor also takes the shares of collapsed groups further
                 // right. Example: with shares {40,30,15,15} and the measured-value group collapsed
                 // but the events group expanded, the end anchor is 40+30+15 = 85.
@@ -67,22 +67,22 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 }
                 // The start and end anchors differ, so cursor data stretches with the form between
                 // them.
-                this.AddToLayoutMgr(gbCursorData, indixe, (uint)100, indixe + offset, (uint)(100));
+                this.AddToLayoutMgr(gbCursorData, index, (uint)100, index + offset, (uint)(100));
 
                 // This is the same sum as offset above, so the collapsed navigation box starts
                 // where cursor data ends.
-                indixe = indixe + HorzFooterArray[0] + HorzFooterArray[1];
+                index = index + HorzFooterArray[0] + HorzFooterArray[1];
                 if (gbVisibilityMeasuredValue.IsCollapsed)
                 {
-                    indixe += HorzFooterArray[2];
+                    index += HorzFooterArray[2];
                     if (gbVisibilityEvents.IsCollapsed)
                     {
-                        indixe += HorzFooterArray[3];
+                        index += HorzFooterArray[3];
                     }
                 }
                 // Start and end anchors are equal, so the collapsed box sits at one point and
                 // keeps its fixed width instead of scaling with the form.
-                this.AddToLayoutMgr(gbNavigation, indixe, (uint)(100), indixe, (uint)(100));
+                this.AddToLayoutMgr(gbNavigation, index, (uint)(100), index, (uint)(100));
                 return;
             }
 
@@ -105,12 +105,12 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 // With shares {40,30,15,15} and the events group expanded, the collapsed middle
                 // group is anchored at 85. With the events group also collapsed it is anchored at
                 // 100.
-                indixe = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2];
+                index = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2];
                 if (gbVisibilityEvents.IsCollapsed)
                 {
-                    indixe += HorzFooterArray[3];
+                    index += HorzFooterArray[3];
                 }
-                this.AddToLayoutMgr(gbVisibilityMeasuredValue, indixe, (uint)(100), indixe, (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityMeasuredValue, index, (uint)(100), index, (uint)(100));
                 return;
             }
 
@@ -135,8 +135,8 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
 
                 // The sum of all four shares, normally the right edge of the footer, so the
                 // collapsed events box is pinned there.
-                indixe = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2] + HorzFooterArray[3];
-                this.AddToLayoutMgr(gbVisibilityEvents, indixe, (uint)(100), indixe, (uint)(100));
+                index = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2] + HorzFooterArray[3];
+                this.AddToLayoutMgr(gbVisibilityEvents, index, (uint)(100), index, (uint)(100));
             }
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         private void ExpandGroup(ICollapsibleGroupControl group, bool active)
         {
             const int gap = 4;
-            UInt32 indixe;
+            UInt32 index;
             UInt32 offset;
 
             // left expand
@@ -170,13 +170,13 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 rootTocRect = RectangleToClient(rootTocRect);
                 gbNavigation.Width = rootTocRect.Left - gap - gbNavigation.Location.X;
 
-                indixe = 0;
+                index = 0;
                 offset = HorzFooterArray[0];
                 // Once navigation is expanded, cursor data no longer absorbs its share, so its end
                 // anchor returns to its own share.
-                this.AddToLayoutMgr(gbCursorData, indixe, (uint)100, indixe + offset, (uint)(100));
+                this.AddToLayoutMgr(gbCursorData, index, (uint)100, index + offset, (uint)(100));
                 
-                indixe = indixe + offset;
+                index = index + offset;
                 offset = HorzFooterArray[1];
                 // Navigation takes over the shares of collapsed groups to its right, the same way
                 // cursor data does in CollapseGroup.
@@ -188,7 +188,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                         offset += HorzFooterArray[3];
                     }
                 }
-                this.AddToLayoutMgr(gbNavigation, indixe, (uint)(100), indixe + offset, (uint)(100));
+                this.AddToLayoutMgr(gbNavigation, index, (uint)(100), index + offset, (uint)(100));
                 return;
             }
 
@@ -239,14 +239,14 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 }
 
                 offset = HorzFooterArray[2];
-                indixe = HorzFooterArray[0] + HorzFooterArray[1];
+                index = HorzFooterArray[0] + HorzFooterArray[1];
                 if (gbVisibilityEvents.IsCollapsed)
                 {
                     // A collapsed events group hands its share to the middle group, so the middle
                     // group's end anchor reaches 100 with shares {40,30,15,15}.
                     offset += HorzFooterArray[3];
                 }
-                this.AddToLayoutMgr(gbVisibilityMeasuredValue, indixe, (uint)(100), indixe + offset, (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityMeasuredValue, index, (uint)(100), index + offset, (uint)(100));
                 return;
             }
 
@@ -271,10 +271,10 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                     this.ExpandGroup(gbVisibilityMeasuredValue, false);
                 }
 
-                indixe = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2];
+                index = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2];
                 // The events group stretches between the sum of the first three shares and that
                 // sum plus its own share.
-                this.AddToLayoutMgr(gbVisibilityEvents, indixe, (uint)(100), indixe + HorzFooterArray[3], (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityEvents, index, (uint)(100), index + HorzFooterArray[3], (uint)(100));
             }
         }
         /// <summary>

@@ -198,17 +198,17 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors {
     /// This method provides the right number of points 
     /// (not all values of a channel are visible, depends on the operation time)
     /// </summary>
-    /// <param name="arrayLenght">Provides the lenght of a Y - value array</param>
-    /// <param name="intervall">Is the intervall of trend storage time</param>
+    /// <param name="arrayLength">Provides the length of a Y - value array</param>
+    /// <param name="interval">Is the interval of trend storage time</param>
     /// <param name="operationHourInSeconds">Is the operation time in seconds</param>
     /// <returns>Returns the number of points</returns>
-    private int GetNumberPoints(int arrayLenght, float intervall, uint operationHourInSeconds) {
+    private int GetNumberPoints(int arrayLength, float interval, uint operationHourInSeconds) {
       int numberPoints = 0;
       // Counts points from index 0 until the time distance exceeds the operating time, e.g.
       // interval 60, offset 0, 600 s gives 11 points (0 to 600 s).
-      for (; numberPoints < arrayLenght; numberPoints++) {
+      for (; numberPoints < arrayLength; numberPoints++) {
         // Uses the offset in timeOffsetInSec, so CreateCurves must set it before this runs.
-        float difference = Math.Abs(this.CalculateValueX(numberPoints, intervall));
+        float difference = Math.Abs(this.CalculateValueX(numberPoints, interval));
         if (difference > operationHourInSeconds) {
           break;
         }

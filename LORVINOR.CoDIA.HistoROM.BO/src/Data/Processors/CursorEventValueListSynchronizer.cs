@@ -191,7 +191,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
         /// <summary>
         /// Move to the next (to the right) element of the list.
         /// </summary>
-        public BoHistoROMEventValueListElement[] Next(int possibleCurosrID)
+        public BoHistoROMEventValueListElement[] Next(int possibleCursorID)
         {
             Log.Notice(this, "MethodEnter: Next");
             DbC.RequireMemberNotNull(this, this.cursors,
@@ -201,9 +201,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
             if (this.listIndexMax > this.listIndexMin)
             {
                 // The current active cursor is saved and restored at the end, so a cursor picked
-                // through possibleCurosrID is moved only for this call and does not stay active.
+                // through possibleCursorID is moved only for this call and does not stay active.
                 BoHistoROMCursors localActiveCursor = this.activeCursor;
-                CheckCursorSelection(possibleCurosrID);
+                CheckCursorSelection(possibleCursorID);
                 int listIndex = GetActiveCursorMetaData(out returnArray);
                 // Next steps to a lower list index, taking the nearest visible entry at or below
                 // the stored index minus one.
@@ -244,7 +244,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
         /// <summary>
         /// Move to the previous (to the left) element of the list.
         /// </summary>
-        public BoHistoROMEventValueListElement[] Previous(int possibleCurosrID)
+        public BoHistoROMEventValueListElement[] Previous(int possibleCursorID)
         {
             Log.Notice(this, "MethodEnter: Previous");
             DbC.RequireMemberNotNull(this, this.cursors,
@@ -254,7 +254,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
             if (this.listIndexMax > this.listIndexMin)
             {
                 BoHistoROMCursors localActiveCursor = this.activeCursor;
-                CheckCursorSelection(possibleCurosrID);
+                CheckCursorSelection(possibleCursorID);
                 int listIndex = GetActiveCursorMetaData(out returnArray);
                 // Previous steps to a higher list index, taking the nearest visible entry at or
                 // above the stored index plus one.
@@ -1079,15 +1079,15 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
             return cursor;
         }
 
-        private void CheckCursorSelection(int possibleCurosrID)
+        private void CheckCursorSelection(int possibleCursorID)
         {
             // -1 keeps the current active cursor. An unknown id also leaves it unchanged. If ids
             // repeat, the last match is used.
-            if (possibleCurosrID != -1)
+            if (possibleCursorID != -1)
             {
                 for (int i = 0; i < this.cursors.Length; i++)
                 {
-                    if (this.cursors[i].Id == possibleCurosrID)
+                    if (this.cursors[i].Id == possibleCursorID)
                     {
                         this.activeCursor = this.cursors[i];
                     }

@@ -490,7 +490,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
             SetLabelAndTooltip("LabelDescriptionViewModel", GetEventLabel(allLabels));
             SetLabelAndTooltip("LabelDescriptionTextViewModel", singleElement.HistoRomEvent.Text);
 
-            SetLabelAndTooltip("LabelDescription1ViewModel", GetDescreptionLabel(allLabels));
+            SetLabelAndTooltip("LabelDescription1ViewModel", GetDescriptionLabel(allLabels));
             this.SetDescriptionLabel(0, "LabelDescription1TextViewModel", wholeDescription);
 
             string valueString; 
@@ -547,7 +547,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
         /// </summary>
         /// <param name="allLabels">all labels.</param>
         /// <returns>the label value.</returns>
-        private static string GetDescreptionLabel(IDictionary allLabels)
+        private static string GetDescriptionLabel(IDictionary allLabels)
         {
             // Same fallback as GetEventLabel, but no null check is made on the dictionary before
             // the lookup.

@@ -55,8 +55,8 @@ public class PrintJobEventValueList : PrintJobRoot
 	{
 		Log.Notice(this, "MethodEnter: OnPrint");
 		DbC.RequireParameterNotNull(this, context);
-		DbC.RequireMemberNotNull(this, businessObjctItem);
-		DbC.RequireMemberNotNull(this, businessObjctItem.ResourceManager);
+		DbC.RequireMemberNotNull(this, businessObjectItem);
+		DbC.RequireMemberNotNull(this, businessObjectItem.ResourceManager);
 		DbC.RequireMemberNotNull(this, tableEventValueList);
 			
 		bool finished = false;
@@ -67,7 +67,7 @@ public class PrintJobEventValueList : PrintJobRoot
 		   printJobInformation.TitlePrinted == false)
 		{
 			// Print title only one time
-			string text = businessObjctItem.ResourceManager.GetString(HistoROMBoResources.Printing.General.HistoROMText);
+			string text = businessObjectItem.ResourceManager.GetString(HistoROMBoResources.Printing.General.HistoROMText);
 			PrintTitle(context, text);
 			Log.Debug(this, "Title rendered");
 			_RenderState = RenderState.Title;
@@ -117,8 +117,8 @@ public class PrintJobEventValueList : PrintJobRoot
 				// The table is built before StartProvideNewPage, because OnPrint requires it to be
 				// non-null.
 				tableEventValueList = new PrintTableEventValueList( 
-					(businessObjctItem as LORVINOR.CoDIA.HistoROM.BO.Interfaces.IHistoROMBusinessLogic).DataManager.HistoROMBoContainer);
-				tableEventValueList.Caption = (businessObjctItem as LORVINOR.CoDIA.HistoROM.BO.Interfaces.IHistoROMBusinessLogic).GetOCPCaption();
+					(businessObjectItem as LORVINOR.CoDIA.HistoROM.BO.Interfaces.IHistoROMBusinessLogic).DataManager.HistoROMBoContainer);
+				tableEventValueList.Caption = (businessObjectItem as LORVINOR.CoDIA.HistoROM.BO.Interfaces.IHistoROMBusinessLogic).GetOCPCaption();
 
 				// Proceed OPCInterface to start printing
 				StartProvideNewPage();

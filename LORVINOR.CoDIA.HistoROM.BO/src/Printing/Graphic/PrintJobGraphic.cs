@@ -86,7 +86,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
         /// </summary>
         protected override void OnLoadDataIntoDiagram()
         {
-            (Diagram as HistoROMDiagramPrinter).DataContainer = (businessObjctItem as HistoROMBusinessLogic).DataManager.HistoROMBoContainer;
+            (Diagram as HistoROMDiagramPrinter).DataContainer = (businessObjectItem as HistoROMBusinessLogic).DataManager.HistoROMBoContainer;
             (Diagram as HistoROMDiagramPrinter).Update();
         }
 
@@ -109,7 +109,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             {
                 // The title is printed only once per printout; the shared flag stops another job
                 // from printing it again.
-                string str = businessObjctItem.ResourceManager.GetString(BO.HistoROMBoResources.Printing.General.HistoROMText);
+                string str = businessObjectItem.ResourceManager.GetString(BO.HistoROMBoResources.Printing.General.HistoROMText);
                 this.PrintTitle(context, str);
 
                 Log.Debug(this, "Title rendered");
@@ -126,14 +126,14 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             {
                 // The deactivation message is passed to the diagram together with the size 700 x
                 // 200.
-                this.PrintDiagram(context, (businessObjctItem as HistoROMBusinessLogic).DataManager.HistoROMBoContainer.SoftwareDeactivatedMessage, new Point(700 , 200));
+                this.PrintDiagram(context, (businessObjectItem as HistoROMBusinessLogic).DataManager.HistoROMBoContainer.SoftwareDeactivatedMessage, new Point(700 , 200));
 
                 Log.Debug(this, "Diagram rendered");
 
                 // Continue with legend
                 this._RenderState = RenderState.RenderLegend;
 
-                (businessObjctItem as IHistoROMBusinessLogic).DataManager.SetAllChangedFlags(false);
+                (businessObjectItem as IHistoROMBusinessLogic).DataManager.SetAllChangedFlags(false);
 
                 // After the diagram is printed the changed flags are cleared, undoing the
                 // SetAllChangedFlags(true) set while the data was read.
@@ -204,9 +204,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                 // page is requested, so the job never starts printing.
                 if (this.HasBusinessObjInterface == true)
                 {
-                    (businessObjctItem as IHistoROMBusinessLogic).DataManager.SetAllChangedFlags(true);
+                    (businessObjectItem as IHistoROMBusinessLogic).DataManager.SetAllChangedFlags(true);
 
-                    BoHistoROMDataContainer dataContainer = (businessObjctItem as IHistoROMBusinessLogic).DataManager.HistoROMBoContainer;
+                    BoHistoROMDataContainer dataContainer = (businessObjectItem as IHistoROMBusinessLogic).DataManager.HistoROMBoContainer;
 
                     this.tableStatistic = new PrintTableStatistic(dataContainer);
                     this.tableStatistic.Caption = string.Format("{0}", dataContainer.LabelsAndCaptions["GroupBoxOverallStatisticViewModel"]);
@@ -215,7 +215,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
                     this.tableChannelStatistic.Caption = string.Format("{0}", dataContainer.LabelsAndCaptions["GroupBoxChannelStatisticViewModel"]);
 
                     this.diagramLegend = new PrintTableDiagramLegend(dataContainer);
-                    this.diagramLegend.Caption = (businessObjctItem as IHistoROMBusinessLogic).GetOCPDiagramLegendCaption();
+                    this.diagramLegend.Caption = (businessObjectItem as IHistoROMBusinessLogic).GetOCPDiagramLegendCaption();
                     // The diagram printer is created last, after the tables it is printed
                     // alongside, and just before the first page is requested.
                     this.Diagram = new HistoROMDiagramPrinter();

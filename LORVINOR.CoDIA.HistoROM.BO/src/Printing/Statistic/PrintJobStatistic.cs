@@ -70,8 +70,8 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic
     {
       Log.Notice(this, "MethodEnter: OnPrint");
       DbC.RequireParameterNotNull(this, context);
-      DbC.RequireMemberNotNull(this, this.businessObjctItem);
-      DbC.RequireMemberNotNull(this, businessObjctItem.ResourceManager);
+      DbC.RequireMemberNotNull(this, this.businessObjectItem);
+      DbC.RequireMemberNotNull(this, businessObjectItem.ResourceManager);
       // The tables exist only after ProceedAfterReadHistoRomTable has run without error, so
       // printing must not start before that.
       DbC.RequireMemberNotNull(this, tableStatistic);
@@ -82,7 +82,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic
       if ((_RenderState == RenderState.Header) && (!printJobInformation.TitlePrinted))
       {
         // print title
-        string text = businessObjctItem.ResourceManager.GetString(HistoROMBoResources.Printing.General.HistoROMText);
+        string text = businessObjectItem.ResourceManager.GetString(HistoROMBoResources.Printing.General.HistoROMText);
         PrintTitle(context, text);
         Log.Debug(this, "Title rendered");
         _RenderState = RenderState.HeaderRenderDone;
@@ -126,7 +126,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Statistic
         // OnPrint's contract check on tableStatistic would fail if it were called.
         if (HasBusinessObjInterface)
         {
-          BoHistoROMDataContainer boHistoROMDataContainer = ((businessObjctItem as HistoROM.BO.Interfaces.IHistoROMBusinessLogic).DataManager.HistoROMBoContainer);
+          BoHistoROMDataContainer boHistoROMDataContainer = ((businessObjectItem as HistoROM.BO.Interfaces.IHistoROMBusinessLogic).DataManager.HistoROMBoContainer);
           tableStatistic = new PrintTableStatistic(boHistoROMDataContainer);
           tableStatistic.Caption = string.Format("{0}", boHistoROMDataContainer.LabelsAndCaptions["GroupBoxOverallStatisticViewModel"]);
           tableChannelStatistic = new PrintTableChannelStatistic(boHistoROMDataContainer);

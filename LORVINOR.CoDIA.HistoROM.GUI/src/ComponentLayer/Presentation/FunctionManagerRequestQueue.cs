@@ -61,15 +61,15 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Presentation
     public readonly int RequestId;
     public readonly global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionIdentifier Identifier;
     public readonly global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters Parameters;
-    public readonly bool DirectToBusinesObejct;
+    public readonly bool DirectToBusinessObject;
 
     public FunctionManagerRequestQueueObject(int requestId, global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionIdentifier identifier,
-                           global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters parameters, bool directToBusinesObejct)
+                           global::CoDIA.Services.Application.UserInteraction.FunctionExecutionService.FunctionParameters parameters, bool directToBusinessObject)
     {
       this.RequestId = requestId;
       this.Identifier = identifier;
       this.Parameters = parameters;
-      this.DirectToBusinesObejct = directToBusinesObejct;
+      this.DirectToBusinessObject = directToBusinessObject;
     }
 
     /// <summary>
