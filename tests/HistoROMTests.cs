@@ -87,9 +87,9 @@ namespace Tests
             Assert.True(functions.Result.IsSuccessful(), function + ": " + functions.Result.Message);
         }
 
-        private static HstoROMRequestParameters Request(ArrayList requests, ArrayList values)
+        private static HistoROMRequestParameters Request(ArrayList requests, ArrayList values)
         {
-            return new HstoROMRequestParameters("HistoROM", requests, values, 0);
+            return new HistoROMRequestParameters("HistoROM", requests, values, 0);
         }
 
         /// <summary>Incident texts of the last container the BO published.</summary>

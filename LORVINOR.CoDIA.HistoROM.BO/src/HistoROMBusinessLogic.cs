@@ -2413,7 +2413,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Used to update the data container.
 		/// </summary>
 		/// <param name="iUpdatedViewValues">Values to be updated</param>
-		public void UpdateBoHistoROMView(HstoROMRequestParameters iUpdatedViewValues)
+		public void UpdateBoHistoROMView(HistoROMRequestParameters iUpdatedViewValues)
 		{
 			Log.Notice(this, string.Format("MethodEnter: {0}", MethodBase.GetCurrentMethod().Name));
 
@@ -2433,7 +2433,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Used to set the cursor data.
 		/// </summary>
 		/// <param name="cursorRequestsValues">Cursorvalues to be set</param>
-		public void SetCursorData(HstoROMRequestParameters cursorRequestsValues)
+		public void SetCursorData(HistoROMRequestParameters cursorRequestsValues)
 		{
 			Log.Notice(this, "MethodEnter: SetCursorData");
 
@@ -2458,7 +2458,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Used to save HistoROM Data to an excel table.
 		/// </summary>
 		/// <param name="filePath">Path as string</param>
-		public void SaveHistoROMDataAsExcel(HstoROMRequestParameters filePath)
+		public void SaveHistoROMDataAsExcel(HistoROMRequestParameters filePath)
 		{
 			Log.Notice(this, "MethodEnter: SaveHistoROMDataAsExcel");
 
@@ -2537,7 +2537,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Used to load HistoROM data from a file.
 		/// </summary>
 		/// <param name="parameter">Filename</param>
-		public void LoadFromFile(HstoROMRequestParameters parameter)
+		public void LoadFromFile(HistoROMRequestParameters parameter)
 		{
 			Log.Notice(this, "MethodEnter: LoadFromFile");
 
@@ -2569,7 +2569,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Used to save HistoROM data to file.
 		/// </summary>
 		/// <param name="parameter">Filename or not relevant</param>
-		public void SaveDataToFile(HstoROMRequestParameters parameter, bool saveAsFlag)
+		public void SaveDataToFile(HistoROMRequestParameters parameter, bool saveAsFlag)
 		{
 			Log.Notice(this, "MethodEnter: SaveDataToFile");
 

@@ -633,11 +633,11 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 
 		
 		/// <summary>
-		/// Body of the view update sequence. It takes HstoROMRequestParameters and passes the whole
+		/// Body of the view update sequence. It takes HistoROMRequestParameters and passes the whole
 		/// object to UpdateBoHistoROMView.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_UpdateBoHistoROMView_Impl_27f274d1(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_UpdateBoHistoROMView_Impl_27f274d1(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -759,9 +759,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		private void Sequence_UpdateBoHistoROMView_Proxy_27f274d1(AsynchronousExecution.SequenceContext context)
 		{
 			Object[] seqParams = context.SequenceParameters;
-			// The last entry is cast to HstoROMRequestParameters. Any other non-null object stored
+			// The last entry is cast to HistoROMRequestParameters. Any other non-null object stored
 			// there throws InvalidCastException.
-			Sequence_UpdateBoHistoROMView_Impl_27f274d1(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_UpdateBoHistoROMView_Impl_27f274d1(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		/// <summary>
@@ -769,7 +769,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// the same as for the other entry points.
 		/// </summary>
 		public 
-		void Sequence_UpdateBoHistoROMView(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_UpdateBoHistoROMView(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_UpdateBoHistoROMView_Proxy_27f274d1);
 			if (context == null)
@@ -800,7 +800,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Body of the cursor sequence. The whole parameter object is passed to SetCursorData.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_SetCursorData_Impl_7fe9cec5(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_SetCursorData_Impl_7fe9cec5(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -922,12 +922,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_SetCursorData.
-			Sequence_SetCursorData_Impl_7fe9cec5(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_SetCursorData_Impl_7fe9cec5(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  This method sets new current cursor data.
 		public 
-		void Sequence_SetCursorData(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_SetCursorData(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_SetCursorData_Proxy_7fe9cec5);
 			if (context == null)
@@ -959,7 +959,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// SaveHistoROMDataAsExcel.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_ExportToExcel_Impl_d3d105d5(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_ExportToExcel_Impl_d3d105d5(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -1080,12 +1080,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_ExportToExcel.
-			Sequence_ExportToExcel_Impl_d3d105d5(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_ExportToExcel_Impl_d3d105d5(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  This method saves the current HistoROM data into an Excel file.
 		public 
-		void Sequence_ExportToExcel(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_ExportToExcel(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_ExportToExcel_Proxy_d3d105d5);
 			if (context == null)
@@ -1274,7 +1274,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// Body of the load sequence. The whole parameter object is passed to LoadFromFile.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_LoadFromFile_Impl_f8bc4f79(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_LoadFromFile_Impl_f8bc4f79(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -1399,12 +1399,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_LoadFromFile.
-			Sequence_LoadFromFile_Impl_f8bc4f79(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_LoadFromFile_Impl_f8bc4f79(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  This method loads the HistoROM data from file.
 		public 
-		void Sequence_LoadFromFile(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_LoadFromFile(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_LoadFromFile_Proxy_f8bc4f79);
 			if (context == null)
@@ -1436,7 +1436,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// passed to SaveDataToFile and in its names.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_SaveToFile_Impl_3bd5bc92(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_SaveToFile_Impl_3bd5bc92(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -1558,12 +1558,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_SaveToFile.
-			Sequence_SaveToFile_Impl_3bd5bc92(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_SaveToFile_Impl_3bd5bc92(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  This method saves the current HistoROM data into a HistoROM file.
 		public 
-		void Sequence_SaveToFile(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_SaveToFile(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_SaveToFile_Proxy_3bd5bc92);
 			if (context == null)
@@ -1595,7 +1595,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// SaveDataToFile receives true.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_SaveAsToFile_Impl_7abcb81c(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_SaveAsToFile_Impl_7abcb81c(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -1717,12 +1717,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_SaveAsToFile.
-			Sequence_SaveAsToFile_Impl_7abcb81c(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_SaveAsToFile_Impl_7abcb81c(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  Saves the HistoROM data as a new HistoROM file.
 		public 
-		void Sequence_SaveAsToFile(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_SaveAsToFile(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_SaveAsToFile_Proxy_7abcb81c);
 			if (context == null)
@@ -1754,7 +1754,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// only read at completion.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_ResetView_Impl_8220f570(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_ResetView_Impl_8220f570(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -1874,12 +1874,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_ResetView.
-			Sequence_ResetView_Impl_8220f570(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_ResetView_Impl_8220f570(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  This method resets the GUI only.
 		public 
-		void Sequence_ResetView(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_ResetView(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			AsynchronousExecution.Implementation.SequenceFunction sequence = new AsynchronousExecution.Implementation.SequenceFunction(Sequence_ResetView_Proxy_8220f570);
 			if (context == null)
@@ -1911,7 +1911,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		/// parameter must be non-null from the start.
 		/// </summary>
 		[AsynchronousExecution.SynchronousExecutionAllowed()]
-		private void Sequence_EnableGUI_Impl_96e26eb1(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter) 
+		private void Sequence_EnableGUI_Impl_96e26eb1(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter) 
 		{
 			#region Sequence variable declarations
 			CoDIAException response = default (CoDIAException); 
@@ -2034,12 +2034,12 @@ namespace LORVINOR.CoDIA.HistoROM.BO
 		{
 			Object[] seqParams = context.SequenceParameters;
 			// Indices and casts must match the array built in Sequence_EnableGUI.
-			Sequence_EnableGUI_Impl_96e26eb1(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HstoROMRequestParameters)seqParams[4]);
+			Sequence_EnableGUI_Impl_96e26eb1(context, (FunctionExecutionService.IFunctionExecutionClient)seqParams[0], (Int32)seqParams[1], (FunctionExecutionService.FunctionIdentifier)seqParams[2], (String)seqParams[3], (HistoROMRequestParameters)seqParams[4]);
 		}
 		
 		///  This method enables all GUI elements and updated values only in BO-side.
 		public 
-		void Sequence_EnableGUI(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HstoROMRequestParameters parameter)
+		void Sequence_EnableGUI(AsynchronousExecution.SequenceContext context, FunctionExecutionService.IFunctionExecutionClient func_client, Int32 requestID, FunctionExecutionService.FunctionIdentifier func, String instanceName, HistoROMRequestParameters parameter)
 		{
 			// Binds the EnableGUI proxy so resumptions re-enter this sequence's body. A null
 			// context starts the sequence fresh, and a disposed context is rejected.

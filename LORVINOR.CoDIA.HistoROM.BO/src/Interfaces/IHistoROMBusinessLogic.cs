@@ -98,19 +98,19 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Interfaces
         /// Updates the the parameters of the historom view.
         /// </summary>
         /// <param name="iUpdatedViewValues">The object containg the values with which the current view should be updated.</param>
-        void UpdateBoHistoROMView(HstoROMRequestParameters iUpdatedViewValues);
+        void UpdateBoHistoROMView(HistoROMRequestParameters iUpdatedViewValues);
 
         /// <summary>
         /// Sets the position of the historom cursors.
         /// </summary>
         /// <param name="cursorRequestsValues">The object containing the values with which the cursors' positions should be set.</param>
-        void SetCursorData(HstoROMRequestParameters cursorRequestsValues);
+        void SetCursorData(HistoROMRequestParameters cursorRequestsValues);
 
         /// <summary>
         /// Saves the historom data in excel format.
         /// </summary>
         /// <param name="filePath">The parameters object containing the file path data.</param>
-        void SaveHistoROMDataAsExcel(HstoROMRequestParameters filePath);
+        void SaveHistoROMDataAsExcel(HistoROMRequestParameters filePath);
         
 		/// <summary>
         /// Resets the historom data container for a new data 
@@ -121,14 +121,14 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Interfaces
         /// Loads data from the saved file.
         /// </summary>
         /// <param name="parameter"></param>
-        void LoadFromFile(HstoROMRequestParameters parameter);
+        void LoadFromFile(HistoROMRequestParameters parameter);
 
         /// <summary>
         /// Saves the data to the respective file
         /// </summary>
         /// <param name="parameter">Request parameter.</param>
         /// <param name="saveAsFlag">True if to 'Save As'.</param>
-        void SaveDataToFile(HstoROMRequestParameters parameter, bool saveAsFlag);
+        void SaveDataToFile(HistoROMRequestParameters parameter, bool saveAsFlag);
 
         /// <summary>
         /// Resets the the historom view.

@@ -101,11 +101,11 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				manager.Sequence_SetVisibleFilters(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters.RequestParameters);
 				break;
 			case "HR_Update_BoHistoROMView":
-				// Functions that need HistoROM-specific data check for HstoROMRequestParameters
+				// Functions that need HistoROM-specific data check for HistoROMRequestParameters
 				// first and set msg instead of calling the manager when the type does not match.
-				if (parameter as HstoROMRequestParameters != null)
+				if (parameter as HistoROMRequestParameters != null)
 				{
-					manager.Sequence_UpdateBoHistoROMView(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+					manager.Sequence_UpdateBoHistoROMView(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				}
 				else
 				{
@@ -113,9 +113,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				}
 				break;
 			case "HRSetCursorData":
-				if (parameter as HstoROMRequestParameters != null)
+				if (parameter as HistoROMRequestParameters != null)
 				{
-					manager.Sequence_SetCursorData(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+					manager.Sequence_SetCursorData(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				}
 				else
 				{
@@ -123,9 +123,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				}
 				break;
 			case "HRExportExcel":
-				if (parameter as HstoROMRequestParameters != null)
+				if (parameter as HistoROMRequestParameters != null)
 				{
-					manager.Sequence_ExportToExcel(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+					manager.Sequence_ExportToExcel(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				}
 				else
 				{
@@ -136,9 +136,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				manager.Sequence_New(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters.RequestParameters);
 				break;
 			case "HRLoadFromFile":
-				if (parameter as HstoROMRequestParameters != null)
+				if (parameter as HistoROMRequestParameters != null)
 				{
-					manager.Sequence_LoadFromFile(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+					manager.Sequence_LoadFromFile(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				}
 				else
 				{
@@ -146,9 +146,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				}
 				break;
 			case "HRSaveToFile":
-				if (parameter as HstoROMRequestParameters != null)
+				if (parameter as HistoROMRequestParameters != null)
 				{
-					manager.Sequence_SaveToFile(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+					manager.Sequence_SaveToFile(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				}
 				else
 				{
@@ -156,9 +156,9 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				}
 				break;
 			case "HRSaveAsToFile":
-				if (parameter as HstoROMRequestParameters != null)
+				if (parameter as HistoROMRequestParameters != null)
 				{
-					manager.Sequence_SaveAsToFile(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+					manager.Sequence_SaveAsToFile(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				}
 				else
 				{
@@ -166,14 +166,14 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Services
 				}
 				break;
 			case "HRReset":
-				// HRReset passes HstoROMRequestParameters without a type check, so a parameter of
+				// HRReset passes HistoROMRequestParameters without a type check, so a parameter of
 				// another type reaches the manager as null.
-				manager.Sequence_ResetView(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+				manager.Sequence_ResetView(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
 				break;
             case "HREnableGUI":
-                if (parameter as HstoROMRequestParameters != null)
+                if (parameter as HistoROMRequestParameters != null)
                 {
-                    manager.Sequence_EnableGUI(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HstoROMRequestParameters);
+                    manager.Sequence_EnableGUI(new SequenceContext(), base.ExternalProvidedFunctionExecutionClient, requestID, func, instance, parameter as HistoROMRequestParameters);
                 }
                 else
                 {

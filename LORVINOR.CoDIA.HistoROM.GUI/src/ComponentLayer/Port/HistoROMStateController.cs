@@ -650,7 +650,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                 HistoROMFilters filter = id == ChannelFilterRootId ? ChannelFilters : (id == EventFilterRootId ? EventFilters : (HistoROMFilters)id);
                 this.visibleFilters = Convert.ToBoolean(entry.Value) ? (this.visibleFilters | filter) : (this.visibleFilters & ~filter);
                 InvokeFunction(HistoROMDataReferences.HRSetCurrentVisibleFilter,
-                    new HstoROMRequestParameters(HistoROMDataReferences.instanceName, (int)this.visibleFilters));
+                    new HistoROMRequestParameters(HistoROMDataReferences.instanceName, (int)this.visibleFilters));
             }
         }
 
@@ -689,16 +689,16 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
                     InvokeFileFunction(HistoROMDataReferences.HRExportExcel, file);
                     break;
                 case (int)HistoROMModuleActionsId.NewHistoROM:
-                    InvokeFunction(HistoROMDataReferences.HRNew, new HstoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
+                    InvokeFunction(HistoROMDataReferences.HRNew, new HistoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
                     break;
                 case (int)HistoROMModuleActionsId.UpdateHistoROM:
-                    InvokeFunction(HistoROMDataReferences.FMUpdateFunctionStr, new HstoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
+                    InvokeFunction(HistoROMDataReferences.FMUpdateFunctionStr, new HistoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
                     break;
                 case (int)HistoROMModuleActionsId.CancelHistoROM:
-                    InvokeFunction(HistoROMDataReferences.HRCancelRead, new HstoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
+                    InvokeFunction(HistoROMDataReferences.HRCancelRead, new HistoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
                     break;
                 case (int)HistoROMModuleActionsId.ResetHistoROM:
-                    InvokeFunction(HistoROMDataReferences.HRReset, new HstoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
+                    InvokeFunction(HistoROMDataReferences.HRReset, new HistoROMRequestParameters(HistoROMDataReferences.instanceName, itemId));
                     break;
             }
         }
@@ -712,7 +712,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
 
         private void InvokeFileFunction(string function, string file)
         {
-            HstoROMRequestParameters parameters = new HstoROMRequestParameters(HistoROMDataReferences.instanceName, 0);
+            HistoROMRequestParameters parameters = new HistoROMRequestParameters(HistoROMDataReferences.instanceName, 0);
             // No values (not an empty list) tells the business object that no file was chosen.
             if (file != null)
             {
@@ -724,7 +724,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
 
         private void SetCursorData(CursorRequests request, params object[] values)
         {
-            HstoROMRequestParameters parameters = new HstoROMRequestParameters(HistoROMDataReferences.instanceName,
+            HistoROMRequestParameters parameters = new HistoROMRequestParameters(HistoROMDataReferences.instanceName,
                 new ArrayList(new object[] { request }), new ArrayList(values), (int)request);
             InvokeFunction(HistoROMDataReferences.HRSetCursorData, parameters);
         }
@@ -746,7 +746,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.ComponentLayer.Port
             if (requests.Count > 0)
             {
                 InvokeFunction(HistoROMDataReferences.HRUpdateView,
-                    new HstoROMRequestParameters(HistoROMDataReferences.instanceName, requests, values, 0));
+                    new HistoROMRequestParameters(HistoROMDataReferences.instanceName, requests, values, 0));
             }
         }
 

@@ -9,7 +9,7 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Parameters
     /// request.
     /// </summary>
     [System.Serializable]
-    public class HstoROMRequestParameters : RequestParameters
+    public class HistoROMRequestParameters : RequestParameters
     {
         /// <summary>
         /// These are untyped ArrayLists, so the element types are decided by whoever fills them.
@@ -46,7 +46,7 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Parameters
         /// Use this constructor when the request needs no update lists. Callers must handle
         /// UpdateRequests and UpdateValues being null.
         /// </summary>
-        public HstoROMRequestParameters(string instanceName, int requestId) : base(instanceName, requestId)
+        public HistoROMRequestParameters(string instanceName, int requestId) : base(instanceName, requestId)
         {
             this.updateRequests = null;
             this.updateValues = null;
@@ -56,7 +56,7 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Parameters
         /// The lists are stored by reference, not copied. Changes the caller makes to them
         /// afterwards show up in this request.
         /// </summary>
-        public HstoROMRequestParameters(string instanceName, ArrayList iUpdateRequest, ArrayList iViewValues, int requestId) : base(instanceName, requestId)
+        public HistoROMRequestParameters(string instanceName, ArrayList iUpdateRequest, ArrayList iViewValues, int requestId) : base(instanceName, requestId)
         {
             this.updateRequests = iUpdateRequest;
             this.updateValues = iViewValues;
