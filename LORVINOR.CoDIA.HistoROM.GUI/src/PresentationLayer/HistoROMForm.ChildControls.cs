@@ -67,7 +67,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 }
                 // The start and end anchors differ, so cursor data stretches with the form between
                 // them.
-                this.AddToLayoutMgr(gbCursorData, index, (uint)100, index + offset, (uint)(100));
+                this.AddToLayoutMgr(gbCursorData, index, 100, index + offset, 100);
 
                 // This is the same sum as offset above, so the collapsed navigation box starts
                 // where cursor data ends.
@@ -82,7 +82,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 }
                 // Start and end anchors are equal, so the collapsed box sits at one point and
                 // keeps its fixed width instead of scaling with the form.
-                this.AddToLayoutMgr(gbNavigation, index, (uint)(100), index, (uint)(100));
+                this.AddToLayoutMgr(gbNavigation, index, 100, index, 100);
                 return;
             }
 
@@ -110,7 +110,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 {
                     index += HorzFooterArray[3];
                 }
-                this.AddToLayoutMgr(gbVisibilityMeasuredValue, index, (uint)(100), index, (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityMeasuredValue, index, 100, index, 100);
                 return;
             }
 
@@ -136,7 +136,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 // The sum of all four shares, normally the right edge of the footer, so the
                 // collapsed events box is pinned there.
                 index = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2] + HorzFooterArray[3];
-                this.AddToLayoutMgr(gbVisibilityEvents, index, (uint)(100), index, (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityEvents, index, 100, index, 100);
             }
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 offset = HorzFooterArray[0];
                 // Once navigation is expanded, cursor data no longer absorbs its share, so its end
                 // anchor returns to its own share.
-                this.AddToLayoutMgr(gbCursorData, index, (uint)100, index + offset, (uint)(100));
+                this.AddToLayoutMgr(gbCursorData, index, 100, index + offset, 100);
                 
                 index = index + offset;
                 offset = HorzFooterArray[1];
@@ -188,7 +188,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                         offset += HorzFooterArray[3];
                     }
                 }
-                this.AddToLayoutMgr(gbNavigation, index, (uint)(100), index + offset, (uint)(100));
+                this.AddToLayoutMgr(gbNavigation, index, 100, index + offset, 100);
                 return;
             }
 
@@ -246,7 +246,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                     // group's end anchor reaches 100 with shares {40,30,15,15}.
                     offset += HorzFooterArray[3];
                 }
-                this.AddToLayoutMgr(gbVisibilityMeasuredValue, index, (uint)(100), index + offset, (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityMeasuredValue, index, 100, index + offset, 100);
                 return;
             }
 
@@ -274,7 +274,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 index = HorzFooterArray[0] + HorzFooterArray[1] + HorzFooterArray[2];
                 // The events group stretches between the sum of the first three shares and that
                 // sum plus its own share.
-                this.AddToLayoutMgr(gbVisibilityEvents, index, (uint)(100), index + HorzFooterArray[3], (uint)(100));
+                this.AddToLayoutMgr(gbVisibilityEvents, index, 100, index + HorzFooterArray[3], 100);
             }
         }
         /// <summary>
@@ -528,20 +528,20 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                     {
                         // The mouse position is passed on so zooming and scrolling centre on the
                         // point under the pointer.
-                        diagramview.ZoomIn((new PointF((float)e.X, (float)e.Y)));
+                        diagramview.ZoomIn((new PointF(e.X, e.Y)));
                     }
                     else
                     {
-                        diagramview.ZoomOut((new PointF((float)e.X, (float)e.Y)));
+                        diagramview.ZoomOut((new PointF(e.X, e.Y)));
                     }
                 }
                 else if (e.Delta > 0)
                 {
-                    diagramview.ScrollUp(new PointF((float)e.X, (float)e.Y));
+                    diagramview.ScrollUp(new PointF(e.X, e.Y));
                 }
                 else
                 {
-                    diagramview.ScrollDown(new PointF((float)e.X, (float)e.Y));
+                    diagramview.ScrollDown(new PointF(e.X, e.Y));
                 }
             }
         }
