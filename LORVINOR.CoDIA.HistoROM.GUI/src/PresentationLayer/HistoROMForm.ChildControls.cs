@@ -50,7 +50,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
                 rect = RectangleToClient(rect);
                 // Cursor data grows to fill the space up to the collapsed navigation box, leaving
                 // a 2 pixel margin rather than the 4 pixel gap.
-                gbCursorData.Width = rect.Left - 2 - gbCursorData.Location.X;
+                gbCursorData.Width = rect.Left - MARGIN - gbCursorData.Location.X;
 
                 index = 0; 
                 // The cursor data's end anchor also takes the shares of collapsed groups further

@@ -47,7 +47,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
             int miYPos = loRectangle.Bottom;
             // The footer fills the rest of the visible client height, less a 2-pixel bottom
             // margin.
-            int miHeight =  VisibleClientHeight - miYPos - 2;
+            int miHeight =  VisibleClientHeight - miYPos - MARGIN;
 
             gbCursorData.Location = new Point(miXPos, miYPos);
             // Width is a percentage of the form width, minus the gap. Integer division truncates.
