@@ -137,7 +137,7 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Data.Processors
                                     // warning and the event is still added with its current text.
                                     if (char.IsNumber(eventText,0))
                                     {
-                                        // this is a devicestate, display as hex value. see tickets #30293, #45616
+                                        // this is a devicestate, display as hex value.
                                         eventText = string.Format("DeviceState: 0x{0:x8}", Convert.ToUInt32(eventText));
                                     }
                                 }
