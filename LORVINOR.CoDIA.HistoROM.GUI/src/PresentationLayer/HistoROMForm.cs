@@ -360,7 +360,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
 
             // The menu entry with key 101 is hidden only after the base class has finished
             // initialising the menu bar. Hiding it earlier could be undone by that initialisation.
-            VisibleMenuBar();
+            HideMenuBarItem();
         }
 
         /// <summary>
@@ -377,13 +377,13 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
 
             // The toolbar entry with key 101 is hidden after the base initialisation, for the same
             // reason as the menu bar.
-            VisibleToolBar();
+            HideToolBarItem();
         }
 
         /// <summary>
         /// Hides a toolbar item
         /// </summary>
-        private void VisibleToolBar()
+        private void HideToolBarItem()
         {
             toolBar.VisibleItem = new DictionaryEntry(101, false);
         }
@@ -391,7 +391,7 @@ namespace LORVINOR.CoDIA.HistoROM.GUI.PresentationLayer
         /// <summary>
         /// Hides a menubar item
         /// </summary>
-        private void VisibleMenuBar()
+        private void HideMenuBarItem()
         {
             menuBar.VisibleItem = new DictionaryEntry(101, false);
         }
