@@ -319,7 +319,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.Common
         /// <param name="p1">Punkt 1</param>
         /// <param name="p2">Punkt 2</param>
         /// <returns>Den zugehörenden x-Wert</returns>
-        public static float IntemediatePointX(float yValue, PointF p1, PointF p2)
+        public static float IntermediatePointX(float yValue, PointF p1, PointF p2)
         {
             // On a vertical line every point has x = p1.X.
             if (p1.X == p2.X)

@@ -150,12 +150,12 @@ namespace PrireLin.BaseLib.CALTEZO.Configuration
 		    replaced.AppendFormat(System.Globalization.CultureInfo.InvariantCulture,"{0}_{1}" , deviceTag.Trim(), deviceName.Trim());
 		    // These are the characters Windows forbids in file names; the list does not include
 		    // control characters.
-		    string forbiddenCharaters ="\\/:*?\"<>|";
+		    string forbiddenCharacters ="\\/:*?\"<>|";
 		
 		    // replace forbidden characters by _
-		    for(int i = 0; i < forbiddenCharaters.Length; i ++)
+		    for(int i = 0; i < forbiddenCharacters.Length; i ++)
 		    {
-			    char item = forbiddenCharaters[i];
+			    char item = forbiddenCharacters[i];
 			    // Each forbidden character becomes '_', e.g. "LT/01" and "FMR:5" give
 			    // "LT_01_FMR_5".
 			    replaced.Replace(item,'_' );
