@@ -78,8 +78,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.View.TankTrace
 					drawPoints[pointCount] = point;
 					++pointCount;
 				}
-				using (Pen krummenPen = new Pen(color, 1.0f)) {
-					pad.DrawLines (krummenPen, drawPoints);
+				using (Pen linePen = new Pen(color, 1.0f)) {
+					pad.DrawLines (linePen, drawPoints);
 				}
 			}
 		}
