@@ -34,7 +34,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 		/// </summary>
 		public BaseScaleStripeViewModel Stripe
 		{
-			get { return (BaseScaleStripeViewModel)Stripes[0]; }
+			get { return Stripes[0]; }
 		}
 	}
 }

@@ -40,8 +40,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
 			return new TtSectionViewModel((RootViewModel)parent, this);
 		}
 
-		public BaseScaleStripeViewModel EchoScaleStripe { get { return (BaseScaleStripeViewModel)this.BottomScaleGroup.Stripes[0]; } }
-		public BaseScaleStripeViewModel LevelScaleStripe { get { return (BaseScaleStripeViewModel)this.LeftScaleGroup.Stripes[0]; } }
+		public BaseScaleStripeViewModel EchoScaleStripe { get { return this.BottomScaleGroup.Stripes[0]; } }
+		public BaseScaleStripeViewModel LevelScaleStripe { get { return this.LeftScaleGroup.Stripes[0]; } }
 
 		public override BaseScaleStripeViewModel XScaleStripe { get { return this.EchoScaleStripe; } }
 		public override BaseScaleStripeViewModel YScaleStripe { get { return this.LevelScaleStripe; } }
