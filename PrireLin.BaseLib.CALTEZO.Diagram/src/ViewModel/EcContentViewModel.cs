@@ -68,7 +68,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
             get
             {
                 // The marker layer is looked up by its fixed id ".Marker".
-                return (EcMarkerLayerViewModel)LookupLayer(".Marker");
+                return (EcMarkerLayerViewModel)LookupLayer(EcMarkerLayerViewModel.LayerId);
             }
         }
 

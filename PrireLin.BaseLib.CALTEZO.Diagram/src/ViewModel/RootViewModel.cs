@@ -166,14 +166,14 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel
     public EcSectionViewModel EcSection {
       get { 
         // These lookups rely on the sections being registered under the keys "EC" and "TT".
-        return (EcSectionViewModel) _Sections ["EC"];
+        return (EcSectionViewModel) _Sections [EcSectionViewModel.SectionId];
       }
     } // EcSection
 
 
     public TtSectionViewModel TtSection {
       get { 
-        return (TtSectionViewModel) _Sections ["TT"];
+        return (TtSectionViewModel) _Sections [TtSectionViewModel.SectionId];
       }
     } // TtSection
 

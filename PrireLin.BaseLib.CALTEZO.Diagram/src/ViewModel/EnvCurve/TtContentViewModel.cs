@@ -71,9 +71,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel.EnvCurve
 		{
 			get
 			{
-				// The id must match TtTankTraceLineLayerViewModel.LayerId, or the cast receives
-				// whatever LookupLayer returns for an unknown id.
-				return ((TtTankTraceLineLayerViewModel) (base.LookupLayer(".TankTraceLine")));
+				return ((TtTankTraceLineLayerViewModel) (base.LookupLayer(TtTankTraceLineLayerViewModel.LayerId)));
 			}
 		}
 		
@@ -82,8 +80,7 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel.EnvCurve
 		{
 			get
 			{
-				// The id must match TtTankTracePointLayerViewModel.LayerId.
-				return ((TtTankTracePointLayerViewModel) (base.LookupLayer(".TankTracePoint")));
+				return ((TtTankTracePointLayerViewModel) (base.LookupLayer(TtTankTracePointLayerViewModel.LayerId)));
 			}
 		}
 		
