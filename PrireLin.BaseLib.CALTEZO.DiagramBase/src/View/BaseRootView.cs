@@ -570,8 +570,8 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 				// Only line size changes move the layout. Other properties, such as colour, just
 				// need a redraw.
 				switch ( property ) {
-					case "LineWidth":
-					case "LineHeight":
+					case BaseRootViewModel.BorderPropertyLineWidth:
+					case BaseRootViewModel.BorderPropertyLineHeight:
 						Rethink ();
 						break;
 				}
@@ -583,8 +583,8 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 		protected virtual void HandleCellGridChanged (BaseRootViewModel sender, string property) {
 			try {
 				switch ( property ) {
-					case "LineWidth":
-					case "LineHeight":
+					case BaseRootViewModel.CellGridPropertyLineWidth:
+					case BaseRootViewModel.CellGridPropertyLineHeight:
 						Rethink ();
 						break;
 				}

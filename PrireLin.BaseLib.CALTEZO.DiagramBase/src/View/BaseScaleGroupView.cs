@@ -520,7 +520,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 				// redraw.
 				switch (property)
 				{
-					case "LineHeight":
+					case BaseScaleGroupViewModel.SeparatorPropertyLineHeight:
 					{
 						if (ViewModel.Location == ScaleLocation.Top || ViewModel.Location == ScaleLocation.Bottom)
 							UpdatePreferredExtent();
@@ -528,7 +528,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 						break;
 					}
 
-					case "LineWidth":
+					case BaseScaleGroupViewModel.SeparatorPropertyLineWidth:
 					{
 						if (ViewModel.Location == ScaleLocation.Left || ViewModel.Location == ScaleLocation.Right)
 							UpdatePreferredExtent();

@@ -423,9 +423,9 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 				// unchanged extent raises no event.
 				switch (property)
 				{
-					case "Text":
-					case "TextFont":
-					case "TickTextFont":
+					case BaseScaleStripeViewModel.AxisPropertyText:
+					case BaseScaleStripeViewModel.AxisPropertyTextFont:
+					case BaseScaleStripeViewModel.AxisPropertyTickTextFont:
 					{
 						UpdatePreferredExtent();
 						break;
@@ -433,7 +433,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 
 					// TickTextExtent enters only the vertical sizing, so horizontal stripes skip
 					// the recomputation.
-					case "TickTextExtent":
+					case BaseScaleStripeViewModel.AxisPropertyTickTextExtent:
 					{
 						if (ViewModel.Location == ScaleLocation.Left || ViewModel.Location == ScaleLocation.Right)
 							UpdatePreferredExtent();

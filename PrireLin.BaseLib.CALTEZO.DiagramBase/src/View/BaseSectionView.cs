@@ -115,7 +115,7 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View {
 				switch (property) {
 					// Thickness changes the size of the areas, so layout is redone before the
 					// redraw. Other properties only need a repaint.
-					case "Thickness":
+					case BaseSectionViewModel.SeparatorPropertyThickness:
 						Rethink();
 						break;
 
@@ -134,9 +134,9 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View {
 				switch (property) {
 					// These properties change the pad size, so layout is redone. Other properties,
 					// such as the text, only need a repaint.
-					case "Visible":
-					case "Font":
-					case "Extent":
+					case BaseSectionViewModel.PadPropertyVisible:
+					case BaseSectionViewModel.PadPropertyFont:
+					case BaseSectionViewModel.PadPropertyExtent:
 						Rethink();
 						break;
 
