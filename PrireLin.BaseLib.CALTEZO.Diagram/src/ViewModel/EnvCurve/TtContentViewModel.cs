@@ -101,18 +101,18 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.ViewModel.EnvCurve
 		/// </summary>
 		protected override void BuildInitialLayers()
 		{
-			TtGridLayerViewModel layer = new TtGridLayerViewModel(this);
-			layer.IsVisible = true;
-			base.AddLayer(0, layer);
-			TtTankTraceLineLayerViewModel layer2 = new TtTankTraceLineLayerViewModel(this);
-			layer2.IsVisible = true;
-			base.AddLayer(1, layer2);
-			TtTankTracePointLayerViewModel layer3 = new TtTankTracePointLayerViewModel(this);
-			layer3.IsVisible = true;
-			base.AddLayer(2, layer3);
-			BaseCursorLayerViewModel layer4 = new BaseCursorLayerViewModel(TtContentViewModel.CursorLayerId, this);
-			layer4.IsVisible = true;
-			base.AddLayer(3, layer4);
+			TtGridLayerViewModel gridLayer = new TtGridLayerViewModel(this);
+			gridLayer.IsVisible = true;
+			base.AddLayer(0, gridLayer);
+			TtTankTraceLineLayerViewModel lineLayer = new TtTankTraceLineLayerViewModel(this);
+			lineLayer.IsVisible = true;
+			base.AddLayer(1, lineLayer);
+			TtTankTracePointLayerViewModel pointLayer = new TtTankTracePointLayerViewModel(this);
+			pointLayer.IsVisible = true;
+			base.AddLayer(2, pointLayer);
+			BaseCursorLayerViewModel cursorLayer = new BaseCursorLayerViewModel(TtContentViewModel.CursorLayerId, this);
+			cursorLayer.IsVisible = true;
+			base.AddLayer(3, cursorLayer);
 		}
 		
 		
