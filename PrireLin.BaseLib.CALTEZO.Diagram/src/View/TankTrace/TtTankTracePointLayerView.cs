@@ -44,10 +44,10 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.View.TankTrace
 			// A null array draws nothing.
 			if (pointArr != null) {
 				using (Pen pen = new Pen (color)) {
-					foreach (PointF point1 in pointArr) {
-						PointF point2 = ViewModel.ScaleManager.TtPosCurveToWorld(point1);
-						point = new Point (mapperX.PosWorldToPixel(point2.X) + topLeft.X,
-							(_Size.Height - mapperY.PosWorldToPixel(point2.Y)) + topLeft.Y);
+					foreach (PointF curvePoint in pointArr) {
+						PointF worldPoint = ViewModel.ScaleManager.TtPosCurveToWorld(curvePoint);
+						point = new Point (mapperX.PosWorldToPixel(worldPoint.X) + topLeft.X,
+							(_Size.Height - mapperY.PosWorldToPixel(worldPoint.Y)) + topLeft.Y);
 						// Symbols with a negative pixel coordinate are skipped; the content
 						// rectangle is passed along as the clip area.
 						if (point.X >= 0 && point.Y >= 0) {
