@@ -834,7 +834,7 @@ namespace PrireLin.BaseLib.GUI.Controls
                   XmlElement elem = node as XmlElement;
                   if (!_Identifier.Contains(elem.Name))
                   {
-                    _Identifier.Add(elem.Name, Convert.ToInt32(((XmlNode)elem.Attributes[0]).Value));
+                    _Identifier.Add(elem.Name, Convert.ToInt32(elem.Attributes[0].Value));
                   }
                 }
               }

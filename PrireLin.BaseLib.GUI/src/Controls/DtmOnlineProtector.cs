@@ -33,7 +33,7 @@ namespace PrireLin.BaseLib.GUI.Controls
         {
             get
             {
-                return this.Image as object;
+                return this.Image;
             }
             set
             {

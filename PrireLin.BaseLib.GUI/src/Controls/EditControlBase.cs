@@ -127,7 +127,7 @@ namespace PrireLin.BaseLib.GUI.Controls
             get
             {
                 // This returns null when the stored layer does not implement IPresentationLayer.
-                return _PresentationLayer as IPresentationLayer;
+                return _PresentationLayer;
             }
             set
             {

@@ -419,7 +419,7 @@ namespace PrireLin.BaseLib.GUI.Dialogs
                 {
                     case 17:
                         {
-                            OnUpdateUI((object)data[0], (UpdateEventArgsBase)data[1]);
+                            OnUpdateUI(data[0], (UpdateEventArgsBase)data[1]);
                             break;
                         }
                     case 24:
@@ -489,7 +489,7 @@ namespace PrireLin.BaseLib.GUI.Dialogs
                 // edit control here.
                 if (control is MemoEdit)
                 {
-                    if (((control as MemoEdit) as Control).ContainsFocus)
+                    if ((control as MemoEdit).ContainsFocus)
                     {
                         isEditControl = (control as MemoEdit).Properties.AcceptsReturn;
                         if (isEditControl)
@@ -518,7 +518,7 @@ namespace PrireLin.BaseLib.GUI.Dialogs
 
                 if (control is DevExpress.XtraEditors.BaseButton)
                 {
-                    if (((control as DevExpress.XtraEditors.BaseButton) as Control).ContainsFocus)
+                    if ((control as DevExpress.XtraEditors.BaseButton).ContainsFocus)
                     {
                         button = control as DevExpress.XtraEditors.BaseButton;
                         break;

@@ -97,7 +97,7 @@ namespace PrireLin.BaseLib.GUI.Forms
     /// </summary>
     public PrireLinBaseForm()
     {
-      _GUIAvailabilityMask = (uint) GUIBaseFlags._None;
+      _GUIAvailabilityMask = GUIBaseFlags._None;
       _QuickStartModuleEnabler = new Hashtable();
       
       InitializeComponent();
@@ -1711,7 +1711,7 @@ namespace PrireLin.BaseLib.GUI.Forms
       /// <summary>
       /// No avialability
       /// </summary>
-      public const uint _None = (uint)0x0000;
+      public const uint _None = 0x0000;
     }
   }
 }

@@ -262,7 +262,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
             DataPath path = new DataPath(variableName);
 
             // first item is set only when we don't subscribe the Value attribute
-            if (_SubscribedAttributes.Contains((AttributeSubscribeIDs)AttributeSubscribeIDs.Value))
+            if (_SubscribedAttributes.Contains(AttributeSubscribeIDs.Value))
             {
                 dataReferences = new DataReference[_SubscribedAttributes.Count];
             }

@@ -143,7 +143,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 				if(this.statusChanged != null)
 				{
 					// Listeners always get a null environment from this wrapper.
-					this.statusChanged((CaServiceEnvironment)null, this.Task.Status);
+					this.statusChanged(null, this.Task.Status);
 				}
 			}
 		}
@@ -195,7 +195,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
 		public virtual bool Execute()
 		{
-			this.ProgressChange((CaServiceEnvironment) null, 0, "Execute");
+			this.ProgressChange(null, 0, "Execute");
 			return false;
 		}
 
@@ -208,7 +208,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			// event is released even if the caller catches the throw.
 			if(this.getStatusFinished != null)
 			{
-				this.getStatusFinished((byte[]) null, CaResult.Error);
+				this.getStatusFinished(null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -217,7 +217,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		{
 			if(this.getStatusFinished != null)
 			{
-				this.getStatusFinished((byte[]) null, CaResult.Error);
+				this.getStatusFinished(null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -229,7 +229,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		{
 			if(this.getStatusFinished != null)
 			{
-				this.getStatusFinished((byte[]) null, CaResult.Error);
+				this.getStatusFinished(null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -242,7 +242,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			// Same order as in GetStatus: signal Error first, then throw.
 			if(this.prepareFinished != null)
 			{
-				this.prepareFinished((byte[]) null, CaResult.Error);
+				this.prepareFinished(null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -254,7 +254,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 		{
 			if(this.prepareFinished != null)
 			{
-				this.prepareFinished((byte[]) null, CaResult.Error);
+				this.prepareFinished(null, CaResult.Error);
 			}
 			throw new NotSupportedException();
 		}
@@ -278,7 +278,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			if(this.progressChanged != null)
 			{
 				// The jobEnvironment argument is ignored and null is passed on.
-				this.progressChanged((CaServiceEnvironment) null, value, message);
+				this.progressChanged(null, value, message);
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			// Forwards the inner task's status changes to this wrapper's own subscribers.
 			if(this.statusChanged != null)
 			{
-				this.statusChanged((CaServiceEnvironment) null, status);
+				this.statusChanged(null, status);
 			}
 		}
 
@@ -373,7 +373,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			catch (Exception ex)
 			{
 				Log.Error(null, MethodInfo.GetCurrentMethod().Name, ex);
-				Logger.WriteError(typeof(BusDecorator), (CaBinaryTransferResultData) null, "some parameter to prepare resolution a not complete");
+				Logger.WriteError(typeof(BusDecorator), null, "some parameter to prepare resolution a not complete");
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         {
             Sequence_ReadParameterEnumerationList_Impl(context, reqParameters, "DecoratorReadRefCurve", paramPath =>
             {
-                IDictionary snappedParameters = ((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters;
+                IDictionary snappedParameters = BinaryTransferRequestDataRead.SnappedParameters;
                 return ValidateSnapped(snappedParameters, paramPath) ? (string)snappedParameters[paramPath] : paramPath;
             });
         }

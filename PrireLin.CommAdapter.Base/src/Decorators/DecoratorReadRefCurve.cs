@@ -679,10 +679,10 @@ namespace PrireLin.CommAdapter.Base.Decorators
                     // A snapped parameter is requested under its mapped path, unless the mapping
                     // starts with "BO.". Example: "P1" mapped to "X.Y" reads "X.Y.Validity".
                     // Mapped to "BO.Z", it reads "P1.Validity".
-                    bool isSnapped = ValidateSnapped(((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters, paramPath);
+                    bool isSnapped = ValidateSnapped(BinaryTransferRequestDataRead.SnappedParameters, paramPath);
                     if (isSnapped)
                     {
-                        paramPath = (string)((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters[paramPath];
+                        paramPath = (string)BinaryTransferRequestDataRead.SnappedParameters[paramPath];
                     }
                     references.Add(new DataReference(new DataObjectReferenceValue(string.Format("{0}.{1}", paramPath, "Validity")), clientReference++));
                     references.Add(new DataReference(new DataObjectReferenceValue(string.Format("{0}.{1}", paramPath, "Label")), clientReference++));
@@ -1007,11 +1007,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 DbC.RequireMemberNotNull(this, reqParameters);
                 ProgressChange(index, reqParameters.Length, 86u, 99u, "ReadParameter");
                 string paramPath = reqParameters[index].Name;
-                isSnapped = ValidateSnapped(((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters, paramPath);
+                isSnapped = ValidateSnapped(BinaryTransferRequestDataRead.SnappedParameters, paramPath);
                 DataReference[] dataReferences = new DataReference[1];
                 if (isSnapped)
                 {
-                    paramPath = (string)((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters[paramPath];
+                    paramPath = (string)BinaryTransferRequestDataRead.SnappedParameters[paramPath];
                 }
                 Logger.WriteInfo(this, "DecoratorReadRefCurve ReadParameter request Parameter value: {0} name: {1}", new object[] { index, paramPath });
                 // The parameter index serves as the client reference for this single-object
@@ -1221,11 +1221,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 // Display format and unit apply only to numeric parameters. Other types log empty
                 // text in their place.
                 String displayFormat = (param.IsInteger || param.IsFloat) ? String.Format(", {0}", param.DisplayFormat) : String.Empty;
-                String unit = (param.IsInteger || param.IsFloat) ? ((CoDIA.BasicDataTypes.CoDIAValue)param.Unit).ToString() : String.Empty;
+                String unit = (param.IsInteger || param.IsFloat) ? param.Unit.ToString() : String.Empty;
                 // Takes the fifth dot-separated segment of the type's text. Fewer segments throw,
                 // and the catch below logs the parameter as invalid.
                 String pType = param.Type.ToString().Split('.')[4];
-                string paramName = (isSnapped) ? (string)((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters[param.Name] : param.Name;
+                string paramName = (isSnapped) ? (string)BinaryTransferRequestDataRead.SnappedParameters[param.Name] : param.Name;
                 String paramMessage = String.Format("{0,-34} [{1, -32}, {2,-11}, {3,-10}{4}] = {5}{6}.", paramName, param.Label, param.Quality, pType, displayFormat, param.Value, unit);
 
                 Logger.WriteInfo(this, paramMessage);
@@ -1240,7 +1240,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 {
                     paramName = reqParameters[index].Name;
                 }
-                Logger.WriteError(this, (CaBinaryTransferResultDataReadRefData)this.ResponseData, "DecoratorReadRefCurve ReadParameter response Parameter: {0} name: {1} invalid!", new object[] { index, paramName });
+                Logger.WriteError(this, this.ResponseData, "DecoratorReadRefCurve ReadParameter response Parameter: {0} name: {1} invalid!", new object[] { index, paramName });
             }
         }
 

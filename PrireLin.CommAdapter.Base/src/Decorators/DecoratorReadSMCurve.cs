@@ -118,8 +118,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
             if (ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient != null)
             {
-                ((CaParameterBlockDataTransferClient)ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient).BlockDataProgressNotificationEvent += DecoratorReadSMCurve_BlockDataProgressNotificationEvent;
-                ((CaParameterBlockDataTransferClient)ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient).BlockDataAbortNotificationEvent += DecoratorReadSMCurve_BlockDataAbortNotificationEvent;
+                ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient.BlockDataProgressNotificationEvent += DecoratorReadSMCurve_BlockDataProgressNotificationEvent;
+                ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient.BlockDataAbortNotificationEvent += DecoratorReadSMCurve_BlockDataAbortNotificationEvent;
             }
 
             // Only logged: the curve read still goes on without the decoder libraries.
@@ -1561,7 +1561,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             {
                 var p = reqParameters[index];
                 var display = p.IsInteger || p.IsFloat ? String.Format(", {0}", p.DisplayFormat) : String.Empty;
-                var unit = p.IsInteger || p.IsFloat ? ((CoDIAValue)p.Unit).ToString() : String.Empty;
+                var unit = p.IsInteger || p.IsFloat ? p.Unit.ToString() : String.Empty;
                 var type = p.Type.ToString().Split('.')[4];
 
                 var path = isSnapped ? (string)BinaryTransferRequestDataRead.SnappedParameters[p.Name] : p.Name;
@@ -1616,8 +1616,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
             if (ParentCaJob.RequestData != null && ParentCaJob.RequestData.ServiceEnvironment != null && ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient != null)
             {
-                ((CaParameterBlockDataTransferClient)ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient).BlockDataProgressNotificationEvent -= DecoratorReadSMCurve_BlockDataProgressNotificationEvent;
-                ((CaParameterBlockDataTransferClient)ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient).BlockDataAbortNotificationEvent -= DecoratorReadSMCurve_BlockDataAbortNotificationEvent;
+                ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient.BlockDataProgressNotificationEvent -= DecoratorReadSMCurve_BlockDataProgressNotificationEvent;
+                ParentCaJob.RequestData.ServiceEnvironment.CaParameterBlockDataTransferClient.BlockDataAbortNotificationEvent -= DecoratorReadSMCurve_BlockDataAbortNotificationEvent;
             }
 
             base.Dispose();

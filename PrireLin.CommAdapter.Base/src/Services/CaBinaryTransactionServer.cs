@@ -548,7 +548,7 @@ namespace PrireLin.CommAdapter.Base.Services
             xmlnsm.AddNamespace("descr", doc.DocumentElement.NamespaceURI);
             xmlnsm.AddNamespace("xsi", "http://www.w3.org/2001/XMLSchema-instance");
 
-            XmlNodeList list = ((XmlNode)doc).SelectNodes(descriptionPath, xmlnsm);
+            XmlNodeList list = doc.SelectNodes(descriptionPath, xmlnsm);
             // With exactly one Arguments element its children are read; otherwise the matched
             // nodes themselves are walked and none is named Argument.
             if (list.Count == 1)

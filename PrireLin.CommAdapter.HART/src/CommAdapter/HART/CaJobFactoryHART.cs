@@ -168,7 +168,7 @@ namespace PrireLin.CommAdapter.HART
 			// Fixed request for an uncompressed read of item 1 with a zero X range; the version
 			// comes from the "versionParameterRead" argument, which may be absent from the
 			// arguments.
-			propSetReadSmCurve.CompressionTypeUncompressed = (byte)0;
+			propSetReadSmCurve.CompressionTypeUncompressed = 0;
 			propSetReadSmCurve.ItemId = 0x0001;
 			propSetReadSmCurve.Resolution = 12.0f;
 			propSetReadSmCurve.Uncompressed = true;

@@ -58,8 +58,8 @@ namespace PrireLin.DataTypes.EC.Implementations
 			_NewState = source._NewState;
 			// BoIncidentList.Clone copies only the list, so incidents are still shared with the
 			// source.
-			_RaisedIncidents = source._RaisedIncidents.Clone() as BoIncidentList;
-			_ClearedIncidents = source._ClearedIncidents.Clone() as BoIncidentList;
+			_RaisedIncidents = source._RaisedIncidents.Clone();
+			_ClearedIncidents = source._ClearedIncidents.Clone();
 		}
 
 		#endregion Construction, Initialization

@@ -53,8 +53,8 @@ namespace PrireLin.DataTypes.EC.Implementations
         public BoRecord()
         {
             _Type = BoRecordType.SequentialRec;
-            _SeqIndex = (uint)0;
-            _SeqNumber = (uint)0;
+            _SeqIndex = 0;
+            _SeqNumber = 0;
             _SpecialId = "";
             _Info = new BoRecordInfo();
             _Parameters = new Hashtable();

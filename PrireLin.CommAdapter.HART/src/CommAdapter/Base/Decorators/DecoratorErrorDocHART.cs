@@ -53,8 +53,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
             // closing or the run is ending, this jumps straight to ClosePort so the transfer port
             // is not left open, and it skips the switch below.
             if (ResponseData != null
-                && ((CaBinaryTransferResultData)ResponseData).Error != null
-                && !((CaBinaryTransferResultData)ResponseData).Error.IsSuccess()
+                && ResponseData.Error != null
+                && !ResponseData.Error.IsSuccess()
                 )
             {
                 this.Result = CaResult.Failed;
@@ -268,8 +268,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
                                     // ResponseData is cast here without a null check. This branch
                                     // relies on ResponseData having been set earlier in the run.
-                                    if (((CaBinaryTransferResultData)ResponseData).Error == null
-                                        || ((CaBinaryTransferResultData)ResponseData).Error.IsSuccess()
+                                    if (ResponseData.Error == null
+                                        || ResponseData.Error.IsSuccess()
                                         ) // error doc not availible after port not opened
                                     {
                                         // The raw bytes are copied into the result only when the
@@ -482,7 +482,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             Logger.WriteInfo(this, "Prepare");
             // The transaction id kept here is reused in every later open, read and close frame.
             // The device responses are checked against it.
-            this.internalCommData.TransactionID = CaArguments.GetTransactionIDValue(this.ResponseData, this.Arguments, ((CaBinaryTransferPropertySet)this.RequestData).TransactionIdTag);
+            this.internalCommData.TransactionID = CaArguments.GetTransactionIDValue(this.ResponseData, this.Arguments, this.RequestData.TransactionIdTag);
             this.internalCommData.Version = CaArguments.GetCommand(this.ResponseData, this.Arguments, "versionErrorDocData");
             this.internalCommData.BlockInstance = (byte)this.ParentCaJob.RequestData.RequestData.BlockInstance;
             this.internalCommData.BitResolution = CaArguments.GetCommand(this.ResponseData, this.Arguments, "bitResolutionDefault");
@@ -495,11 +495,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
             reqData[0] = this.internalCommData.BlockInstance;
             reqData[1] = this.internalCommData.ItemId;
-            reqData[2] = ((CaBinaryTransferPropertySet)this.RequestData).Version;
+            reqData[2] = this.RequestData.Version;
             reqData[3] = this.internalCommData.BitResolution;
-            this.BigBitConverter.GetBytes(((CaBinaryTransferPropertySet)this.RequestData).XUnit).CopyTo(reqData, 4);
-            this.BigBitConverter.GetBytes(((CaBinaryTransferPropertySet)this.RequestData).XMin).CopyTo(reqData, 6);
-            this.BigBitConverter.GetBytes(((CaBinaryTransferPropertySet)this.RequestData).XMax).CopyTo(reqData, 10);
+            this.BigBitConverter.GetBytes(this.RequestData.XUnit).CopyTo(reqData, 4);
+            this.BigBitConverter.GetBytes(this.RequestData.XMin).CopyTo(reqData, 6);
+            this.BigBitConverter.GetBytes(this.RequestData.XMax).CopyTo(reqData, 10);
             this.BigBitConverter.GetBytes(this.internalCommData.XDecimation).CopyTo(reqData, 14);
             reqData[18] = this.internalCommData.ComprTypeValue;
 
@@ -531,9 +531,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
             {
                 // Matches one specific error message text exactly and replaces it with a shorter
                 // text for the user. Any change to that wording upstream stops the match.
-                if (((Exception)((CaBinaryTransferResultData)this.ResponseData).Error).Message == "Prepare - response status: ACCESS_RESTRICTED")
+                if (this.ResponseData.Error.Message == "Prepare - response status: ACCESS_RESTRICTED")
                 {
-                    ((CaBinaryTransferResultData)this.ResponseData).Error = new CoDIAException("access isn't allowed or not available.");
+                    this.ResponseData.Error = new CoDIAException("access isn't allowed or not available.");
                 }
 
                 Logger.WriteError(this, this.ResponseData, string.Format("{0}.Prepare result: {1}", this.GetType(), commResult));
@@ -597,7 +597,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         protected override void GetStatus()
         {
             ProgressChange(12, "GetStatus");
-            this.BusTask.GetStatus(CaArguments.GetTransactionIDValue(this.ResponseData, this.Arguments, ((CaBinaryTransferPropertySet)this.RequestData).TransactionIdTag)
+            this.BusTask.GetStatus(CaArguments.GetTransactionIDValue(this.ResponseData, this.Arguments, this.RequestData.TransactionIdTag)
                                                                , (byte)this.ParentCaJob.RequestData.RequestData.BlockInstance
                                                                , System.Convert.ToByte(this.RequestData.ItemId));
         }

@@ -76,9 +76,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
 						// goes straight to the terminal state.
 						try
 						{
-							internalCommData.TransactionID = CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, ((CaBinaryTransferPropertySet)RequestData).TransactionIdTag);
-							internalCommData.Version = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData, Arguments, ((string)"versionTanktrace"));
-							internalCommData.ParameterTTStatusNotActiveEnumValue = CaArguments.GetStringValue((CaBinaryTransferResultData)ResponseData, Arguments, "paramTTStatusNotActiveEnumValue");
+							internalCommData.TransactionID = CaArguments.GetTransactionIDValue(ResponseData, Arguments, RequestData.TransactionIdTag);
+							internalCommData.Version = CaArguments.GetCommand(ResponseData, Arguments, "versionTanktrace");
+							internalCommData.ParameterTTStatusNotActiveEnumValue = CaArguments.GetStringValue(ResponseData, Arguments, "paramTTStatusNotActiveEnumValue");
 						}
 						catch(Exception ex)
 						{
@@ -114,7 +114,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 							// These values are stored as strings. A missing key or unparsable text
 							// throws here instead of producing a state-machine error.
 							internalCommData.ParamDynAlgoMultiEchoPosMmValueMm = (float.Parse((string)respondedInternalReqParameters["paramDynAlgoMultiEchoPos"]));
-							internalCommData.ParamDynAlgoReliableCount = (byte)(Byte.Parse((string)respondedInternalReqParameters["paramDynAlgoReliableCount"]));
+							internalCommData.ParamDynAlgoReliableCount = Byte.Parse((string)respondedInternalReqParameters["paramDynAlgoReliableCount"]);
 							// The Prepare answer comes back through PrepareCallFinished_BusTask as
 							// Success, Busy or Error, and is handled in WaitPrepareCallRead.
 							PrepareCall();
@@ -323,10 +323,10 @@ namespace PrireLin.CommAdapter.Base.Decorators
             // Compression type and bit resolution are fixed here. GetStatus later compares the
             // device's echoed bit resolution against this value.
             internalCommData.ComprTypeValue = 0x00;
-			internalCommData.XUnit = ((CaBinaryTransferPropertySet)RequestData).XUnit;
-            internalCommData.XMin = ((CaBinaryTransferPropertySet)RequestData).XMin;
-			internalCommData.XMax = ((CaBinaryTransferPropertySet)RequestData).XMax;
-            internalCommData.XDec = ((CaBinaryTransferPropertySet)RequestData).XMaxDecimation;
+			internalCommData.XUnit = RequestData.XUnit;
+            internalCommData.XMin = RequestData.XMin;
+			internalCommData.XMax = RequestData.XMax;
+            internalCommData.XDec = RequestData.XMaxDecimation;
             internalCommData.BitResolution = 0x0C;
 			// BlockInstance is stored in internalCommData so that every later response can be
 			// checked against it.
@@ -419,7 +419,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 			}
 
 			// Reached for a null response or an unexpected prepare status. Both count as an error.
-			Logger.WriteError(this, (CaBinaryTransferResultData)null
+			Logger.WriteError(this, null
 				, "{0}.Prepare result: {1}", this.GetType(), commResult);
 
 			Execute(SMCurveStateResult.Error);
@@ -602,10 +602,10 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 request = new byte[5];
 
                 internalCommData.OpenFunctionCodeRequest
-                        = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData,
+                        = CaArguments.GetCommand(ResponseData,
                                 BinaryTransferRequestDataRead.Arguments, "openFunctionCodeRequest");
                 internalCommData.FrameSizeTanktrace
-                        = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData,
+                        = CaArguments.GetCommand(ResponseData,
                                 BinaryTransferRequestDataRead.Arguments, "frameSizeTanktrace");
 
                 request[0] = internalCommData.TransactionID;
@@ -620,11 +620,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 // The coroutine runtime re-enters at position 1 later.
                 if (context.WaitForResponse(1))
                 {
-                    context.PushObject((Object) request);
-                    context.PushObject((Object) bytes);
-                    context.PushObject((Object) status);
-                    context.PushObject((Object) errorMessage);
-                    context.PushObject((Object) deviceStatusCode);
+                    context.PushObject(request);
+                    context.PushObject(bytes);
+                    context.PushObject(status);
+                    context.PushObject(errorMessage);
+                    context.PushObject(deviceStatusCode);
                     return;
                 } // if
 
@@ -667,16 +667,16 @@ namespace PrireLin.CommAdapter.Base.Decorators
                                     ref errorMessage,
                                     "OpenPort FrameSizeTanktrace were wrong.")
                                     ||
-                            !Validate(bytes[3], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[3], 0x00, ref errorMessage,
                                     "OpenPort MasterOffset1/2 were wrong.")
                                     ||
-                            !Validate(bytes[4], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[4], 0x00, ref errorMessage,
                                     "OpenPort MasterOffset2/2 were wrong.")
                                     ||
-                            !Validate(bytes[5], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[5], 0x00, ref errorMessage,
                                     "OpenPort DeviceOffset1/2 were wrong.")
                                     ||
-                            !Validate(bytes[6], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[6], 0x00, ref errorMessage,
                                     "OpenPort DeviceOffset2/2 were wrong.")
                     )
                     {
@@ -818,16 +818,16 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 context.Yield();
                 if (context.WaitForResponse(1))
                 {
-                    context.PushObject((Object) request);
-                    context.PushObject((Object) bytes);
-                    context.PushObject((Object) status);
-                    context.PushObject((Object) errorMessage);
-                    context.PushObject((Object) count);
-                    context.PushObject((Object) stream);
-                    context.PushObject((Object) deviceStatusCode);
+                    context.PushObject(request);
+                    context.PushObject(bytes);
+                    context.PushObject(status);
+                    context.PushObject(errorMessage);
+                    context.PushObject(count);
+                    context.PushObject(stream);
+                    context.PushObject(deviceStatusCode);
                     // The offset is written back into the sequence parameters so that the proxy
                     // passes the same offset to Impl on resume.
-                    context.SequenceParameters[0] = (Object) readDataDeviceOffset;
+                    context.SequenceParameters[0] = readDataDeviceOffset;
                     return;
                 } // if
 
@@ -854,13 +854,13 @@ namespace PrireLin.CommAdapter.Base.Decorators
                             || !Validate(bytes[0], internalCommData.TransactionID,
                                     ref errorMessage, "ReadData TransactionID were wrong.")
                             ||
-                            !Validate(bytes[1], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[1], 0x00, ref errorMessage,
                                     "FunctionCode were wrong.")
                             ||
-                            !Validate(bytes[3], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[3], 0x00, ref errorMessage,
                                     "ReadData MasterOffset1/2 were wrong.")
                             ||
-                            !Validate(bytes[4], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[4], 0x00, ref errorMessage,
                                     "ReadData MasterOffset2/2 were wrong.")
                             ||
                             !Validate(
@@ -997,10 +997,10 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 request = new byte[5];
 
                 internalCommData.CloseFunctionCodeRequest
-                        = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData,
+                        = CaArguments.GetCommand(ResponseData,
                                 BinaryTransferRequestDataRead.Arguments, "closeFunctionCodeRequest");
                 internalCommData.CloseFunctionCodeResponse
-                        = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData,
+                        = CaArguments.GetCommand(ResponseData,
                                 BinaryTransferRequestDataRead.Arguments, "closeFunctionCodeResponse");
                 
                 request[0] = internalCommData.TransactionID;
@@ -1013,12 +1013,12 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 context.Yield();
                 if (context.WaitForResponse(1))
                 {
-                    context.PushObject((Object) request);
-                    context.PushObject((Object) bytes);
-                    context.PushObject((Object) status);
-                    context.PushObject((Object) errorMessage);
-                    context.PushObject((Object) deviceStatusCode);
-                    context.PushObject((Object) sequenceParameters);
+                    context.PushObject(request);
+                    context.PushObject(bytes);
+                    context.PushObject(status);
+                    context.PushObject(errorMessage);
+                    context.PushObject(deviceStatusCode);
+                    context.PushObject(sequenceParameters);
                     return;
                 } // if
 
@@ -1050,16 +1050,16 @@ namespace PrireLin.CommAdapter.Base.Decorators
                                     ref errorMessage,
                                     "ClosePort FrameSizeTanktrace were wrong.")
                             ||
-                            !Validate(bytes[3], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[3], 0x00, ref errorMessage,
                                     "ClosePort MasterOffset1/2 were wrong.")
                             ||
-                            !Validate(bytes[4], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[4], 0x00, ref errorMessage,
                                     "ClosePort MasterOffset2/2 were wrong.")
                             ||
-                            !Validate(bytes[5], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[5], 0x00, ref errorMessage,
                                     "ClosePort DeviceOffset1/2 were wrong.")
                             ||
-                            !Validate(bytes[6], (byte)0x00, ref errorMessage,
+                            !Validate(bytes[6], 0x00, ref errorMessage,
                                     "ClosePort DeviceOffset2/2 were wrong."))
                     {
                         Helper.Logger.WriteError(this, ResponseData, errorMessage);
@@ -1178,7 +1178,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 request = new byte[20];
                 request[0] = internalCommData.TransactionID;
                 request[1] = (byte)ParentCaJob.RequestData.RequestData.BlockInstance;
-                request[2] = CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, CaTransactionIdTag.ServerTransactionId);
+                request[2] = CaArguments.GetTransactionIDValue(ResponseData, Arguments, CaTransactionIdTag.ServerTransactionId);
                 request[3] = internalCommData.Version;
                 request[4] = internalCommData.BitResolution;
                 Array.Copy(BigBitConverter.GetBytes(internalCommData.XUnit), 0, request, 5, 2);                         // 5,6   wXUnit
@@ -1191,11 +1191,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 context.Yield();
                 if (context.WaitForResponse(1))
                 {
-                    context.PushObject((Object) request);
-                    context.PushObject((Object) bytes);
-                    context.PushObject((Object) status);
-                    context.PushObject((Object) prepareStatus);
-                    context.PushObject((Object) sequenceParameters);
+                    context.PushObject(request);
+                    context.PushObject(bytes);
+                    context.PushObject(status);
+                    context.PushObject(prepareStatus);
+                    context.PushObject(sequenceParameters);
                     return;
                 } // if
 

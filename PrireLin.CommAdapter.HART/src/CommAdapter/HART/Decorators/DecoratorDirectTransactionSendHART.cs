@@ -43,7 +43,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 			// Runs before the state switch, so an error already stored on the response data ends
 			// the task on any entry, including the re-entry from the sequence after a failed
 			// reply.
-			if (ResponseData != null && (((CaBinaryTransferResultData)ResponseData).Error != null && !((CaBinaryTransferResultData)ResponseData).Error.IsSuccess()))
+			if (ResponseData != null && (ResponseData.Error != null && !ResponseData.Error.IsSuccess()))
 			{
 				Result = CaResult.Error;
 				Logger.WriteInfo(this, "\nExecute first chance end result {0}\n", Result);
@@ -58,7 +58,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 				{
 					State = SMCurveState.Start;
 
-					var transaction = (string)((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).Arguments["Transaction"];
+					var transaction = (string)BinaryTransferRequestDataRead.Arguments["Transaction"];
 
 					ushort slot;
 					ushort index;
@@ -70,7 +70,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 					// Aborted, so Result becomes Error unless the task was aborted or idle.
 					if (error != string.Empty)
 					{
-						 ((CaBinaryTransferResultData)ResponseData).Error = new CoDIAException(error);
+						 ResponseData.Error = new CoDIAException(error);
 						 State = SMCurveState.Error;
 						 Execute(SMCurveStateResult.Aborted);
 						 break;
@@ -87,7 +87,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 					}
 					catch
 					{
-						((CaBinaryTransferResultData)ResponseData).Error = new CoDIAException("command to big for byte");
+						ResponseData.Error = new CoDIAException("command to big for byte");
 						State = SMCurveState.Error;
 						Execute(SMCurveStateResult.Aborted);
 						break;
@@ -97,7 +97,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
 					if (error != string.Empty)
 					{
-						((CaBinaryTransferResultData)ResponseData).Error = new CoDIAException(error);
+						ResponseData.Error = new CoDIAException(error);
 						State = SMCurveState.Error;
 						Execute(SMCurveStateResult.Aborted);
 						break;
@@ -226,12 +226,12 @@ namespace PrireLin.CommAdapter.HART.Decorators
 				// Detection errors re-enter with Failed rather than Aborted; the error stored here
 				// still ends the task through the early check in Execute.
 				case CaDeviceStatusCode.DeviceDetectionError:
-					((CaBinaryTransferResultData)ResponseData).Error = new CoDIAException(statusCode.ToString());
+					ResponseData.Error = new CoDIAException(statusCode.ToString());
 					Execute(SMCurveStateResult.Failed);
 				break;
 
 				default:
-					((CaBinaryTransferResultData)ResponseData).Error = new CoDIAException(statusCode.ToString());
+					ResponseData.Error = new CoDIAException(statusCode.ToString());
 					Execute(SMCurveStateResult.Aborted);
 				break;
 			}
@@ -281,7 +281,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 			if (!ex.IsSuccessful())
 			{
 				var error = string.Format("unexpected answer: {0}", ex.Result.ResponseCode);
-				Logger.WriteError(this, (CaBinaryTransferResultData) ResponseData, error);
+				Logger.WriteError(this, ResponseData, error);
 				return Convert.ToByte(CaDeviceStatusCode.CommunicationError);
 			}
 
@@ -292,7 +292,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
 			if (!response.CommunicationException.IsSuccess())
 			{
 				var error = string.Format("commError: {0}", response.CommunicationException);
-				Logger.WriteError(this, (CaBinaryTransferResultData) ResponseData, error);
+				Logger.WriteError(this, ResponseData, error);
 				return Convert.ToByte(CaDeviceStatusCode.CommunicationError);
 			}
 

@@ -503,7 +503,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         length = transferResponse[2];
                         readData = new byte[length];
                         Array.Copy(transferResponse, 7, readData, 0, length);
-                        WriteDataLogFromReadData(readData, length, (uint)_readDataDeviceOffset);
+                        WriteDataLogFromReadData(readData, length, _readDataDeviceOffset);
                         EventListData.SetRawData(readDataDeviceOffset, readData);
                         // Moves the next read offset past this chunk: offset 40 + length 20 gives
                         // 60. This field is what the eventListReadData state passes to ReadData on

@@ -202,8 +202,8 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         Result = CaResult.Error;
                     }
                     else if ((smResult == SMCurveStateResult.Failed) ||
-                             (((CaBinaryTransferResultData)ResponseData).Error != null) &&
-                             (!((CaBinaryTransferResultData)ResponseData).Error.IsSuccess()))
+                             (ResponseData.Error != null) &&
+                             (!ResponseData.Error.IsSuccess()))
                     {
                         Result = CaResult.Failed;
                     }
@@ -252,10 +252,10 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 pl = new byte[5];
 
                 //Header-Byte
-                pl[0] = CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, CaTransactionIdTag.ClosePortTransacNo);
+                pl[0] = CaArguments.GetTransactionIDValue(ResponseData, Arguments, CaTransactionIdTag.ClosePortTransacNo);
 
                 //Command
-                pl[1] = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData, BinaryTransferRequestDataRead.Arguments, "closeFunctionCodeRequest");
+                pl[1] = CaArguments.GetCommand(ResponseData, BinaryTransferRequestDataRead.Arguments, "closeFunctionCodeRequest");
 
                 //Maximum Frame Size
                 pl[2] = 0x00;  //closePort
@@ -286,10 +286,10 @@ namespace PrireLin.CommAdapter.HART.Decorators
                     // checked at all.
                     if ((responseData.Length >= 6) &&
                         ((responseData[0] != pl[0]) ||
-                         ((responseData[1] != CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData, BinaryTransferRequestDataRead.Arguments, "closeFunctionCodeResponse")) &&
+                         ((responseData[1] != CaArguments.GetCommand(ResponseData, BinaryTransferRequestDataRead.Arguments, "closeFunctionCodeResponse")) &&
                           (responseData[1] != 0))))
                     {
-                        Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, "Sequence_ClosePort response data are inconsistent");
+                        Logger.WriteError(this, ResponseData, "Sequence_ClosePort response data are inconsistent");
                     }
 
                     State = SMCurveState.Unspecific_Failure_Handling;
@@ -303,7 +303,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 // The close failed. Result is set to Failed here, but the Success passed on means
                 // result handling may overwrite it with Success.
                 default:
-                    Logger.WriteError(this, (CaBinaryTransferResultData)
+                    Logger.WriteError(this,
                                 ResponseData, "DecoratorHistoRomEventsHART ClosePort response status: {0}.", result);
                     State = SMCurveState.Unspecific_Failure_Handling;
                     Result = CaResult.Failed;
@@ -367,7 +367,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
             Logger.WriteInfo(this, "set Filteroption:   " + filterOption);
 
             // The prepare payload is two bytes: the request version and the filter option.
-            BusTask.Prepare(CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, RequestData.TransactionIdTag), new byte[] { RequestData.Version, filterOption });
+            BusTask.Prepare(CaArguments.GetTransactionIDValue(ResponseData, Arguments, RequestData.TransactionIdTag), new byte[] { RequestData.Version, filterOption });
         }
 
         
@@ -396,7 +396,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
         {
             if (commResult == CaResult.Failed)
             {
-                Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, string.Format("{0}.Prepare result: {1}", this.GetType(), commResult));
+                Logger.WriteError(this, ResponseData, string.Format("{0}.Prepare result: {1}", this.GetType(), commResult));
                 Execute(SMCurveStateResult.Failed);
                 return;
             }
@@ -426,12 +426,12 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         return;
 
                     default:
-                        Logger.WriteError(this, (CaBinaryTransferResultData)
+                        Logger.WriteError(this,
                                     ResponseData, "EventlistPrepare Response unexpected status: " + status);
                         break;
                 }
             }
-            Logger.WriteError(this, (CaBinaryTransferResultData)
+            Logger.WriteError(this,
                                     ResponseData ,"Prepare result: " + commResult);
             Execute(SMCurveStateResult.Failed);
         }
@@ -441,14 +441,14 @@ namespace PrireLin.CommAdapter.HART.Decorators
             Logger.WriteInfo(this, "GetStatus");
             ProgressChange(20, "GetStatus");
 
-            BusTask.GetStatus(CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, RequestData.TransactionIdTag), null);
+            BusTask.GetStatus(CaArguments.GetTransactionIDValue(ResponseData, Arguments, RequestData.TransactionIdTag), null);
         }
 
         protected override void GetStatusFinished_BusTask(byte[] responseData, CaResult commResult)
         {
             if (commResult == CaResult.Failed)
             {
-                Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, string.Format("{0}.GetStatus result: {1}", this.GetType(), commResult));
+                Logger.WriteError(this, ResponseData, string.Format("{0}.GetStatus result: {1}", this.GetType(), commResult));
                 Execute(SMCurveStateResult.Failed);
                 return;
             }
@@ -490,7 +490,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                     }
                     else
                     {
-                        Logger.WriteError(this, (CaBinaryTransferResultData)
+                        Logger.WriteError(this,
                                     ResponseData, "get status: " + status);
                         Execute(SMCurveStateResult.Failed);
                     }
@@ -531,12 +531,12 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 Logger.MethodEnterSeqRequest(this, MethodBase.GetCurrentMethod().Name);
                 // Maps the read progress onto the 40 to 87 range, using the offset out of the
                 // total raw length.
-                this.ProgressChange((Int32)readDataDeviceOffset, EventListData.RawDataLength, 40, 87, "ReadData");
+                this.ProgressChange(readDataDeviceOffset, EventListData.RawDataLength, 40, 87, "ReadData");
 
                 pl = new byte[7];
 
                 //Header-Byte
-                pl[0] = CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, RequestData.TransactionIdTag);
+                pl[0] = CaArguments.GetTransactionIDValue(ResponseData, Arguments, RequestData.TransactionIdTag);
 
                 //Command
                 pl[1] = 0x04;  //Transfer
@@ -580,7 +580,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         pl[3] != responseData[3] ||
                         pl[4] != responseData[4])
                     {
-                        Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, "DecoratorHistoRomEventsHART ReadData response doesn't match on request!");
+                        Logger.WriteError(this, ResponseData, "DecoratorHistoRomEventsHART ReadData response doesn't match on request!");
 
                         Execute(SMCurveStateResult.Failed);
                         ProgressChange(87, "ReadData");
@@ -596,13 +596,13 @@ namespace PrireLin.CommAdapter.HART.Decorators
 
                         // Logs with _readDataDeviceOffset, which still holds the previous offset
                         // here, because it is updated only after this call.
-                        WriteDataLogFromReadData(readBuffer, segmentLengthFromDevice, (uint)_readDataDeviceOffset);
+                        WriteDataLogFromReadData(readBuffer, segmentLengthFromDevice, _readDataDeviceOffset);
 
 
                         // The segment is stored at the offset that was requested, not at
                         // _readDataDeviceOffset, so the data lands where the device was asked to
                         // read from.
-                        EventListData.SetRawData((Int32)readDataDeviceOffset, readBuffer);
+                        EventListData.SetRawData(readDataDeviceOffset, readBuffer);
                         // The next request resumes at the offset just past this segment. For
                         // example, offset 40 plus a 20-byte segment gives 60. The sum is cast to
                         // ushort, so an offset past 65535 wraps around.
@@ -617,7 +617,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         break;
                 default:
                     ProgressChange(87, "ReadData");
-                    Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, "DecoratorHistoRomEventsHART ReadData status: " + result);
+                    Logger.WriteError(this, ResponseData, "DecoratorHistoRomEventsHART ReadData status: " + result);
                     Execute(SMCurveStateResult.Failed);
                     break;
             }
@@ -676,13 +676,13 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 pl = new byte[5];
 
                 //Header-Byte
-                pl[0] = CaArguments.GetTransactionIDValue((CaBinaryTransferResultData)ResponseData, Arguments, RequestData.TransactionIdTag);
+                pl[0] = CaArguments.GetTransactionIDValue(ResponseData, Arguments, RequestData.TransactionIdTag);
 
                 //Command
-                pl[1] = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData, BinaryTransferRequestDataRead.Arguments, "openFunctionCodeRequest");
+                pl[1] = CaArguments.GetCommand(ResponseData, BinaryTransferRequestDataRead.Arguments, "openFunctionCodeRequest");
 
                 //Maximum Frame Size
-                pl[2] = CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData, BinaryTransferRequestDataRead.Arguments, "defaultFrameSize");
+                pl[2] = CaArguments.GetCommand(ResponseData, BinaryTransferRequestDataRead.Arguments, "defaultFrameSize");
 
                 //Timeout
                 pl[3] = 0x00;
@@ -710,10 +710,10 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 // NotImplemented is treated like Success and still has to pass the 7-byte
                 // consistency check.
                 case CaDeviceStatusCode.NotImplemented:
-                    if (responseData.Length != 7 || responseData[0] != pl[0] || responseData[1] != CaArguments.GetCommand((CaBinaryTransferResultData)ResponseData, BinaryTransferRequestDataRead.Arguments, "openFunctionCodeResponse"))
+                    if (responseData.Length != 7 || responseData[0] != pl[0] || responseData[1] != CaArguments.GetCommand(ResponseData, BinaryTransferRequestDataRead.Arguments, "openFunctionCodeResponse"))
                     {
-                        Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, "Sequence_OpenPort response data are inconsistent");
-                        Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, "DecoratorHistoRomEventsHART OpenPort response status: " + result);
+                        Logger.WriteError(this, ResponseData, "Sequence_OpenPort response data are inconsistent");
+                        Logger.WriteError(this, ResponseData, "DecoratorHistoRomEventsHART OpenPort response status: " + result);
                         Execute(SMCurveStateResult.Failed);
                     }
                     else
@@ -734,7 +734,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                     Execute(SMCurveStateResult.Busy);
                    break;
                 default:
-                    Logger.WriteError(this, (CaBinaryTransferResultData)ResponseData, "DecoratorHistoRomEventsHART OpenPort response status: " + result);
+                    Logger.WriteError(this, ResponseData, "DecoratorHistoRomEventsHART OpenPort response status: " + result);
                     Execute(SMCurveStateResult.Failed);
                     break;
             }

@@ -826,7 +826,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                 Logger.MethodEnterSeqRequest(this, MethodBase.GetCurrentMethod().Name);
                 // Maps the byte offset within the raw stream onto the 40 to 87 percent range of
                 // the overall progress.
-                ProgressChange((int) readDataDeviceOffset, internalCommData.RawDataStream.Length, 40, 87, "ReadData");
+                ProgressChange(readDataDeviceOffset, internalCommData.RawDataStream.Length, 40, 87, "ReadData");
 
 
 
@@ -899,7 +899,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                         byteArr = new byte[noOfBytes];
                         Array.Copy(data, 7, byteArr, 0, noOfBytes);
                         this.WriteDataLogFromReadData(byteArr, noOfBytes, this.internalReadDataOffset);
-                        this.SetRawData((int)readDataDeviceOffset, byteArr);
+                        this.SetRawData(readDataDeviceOffset, byteArr);
                         // The sum is cast to ushort and wraps above 65535, matching the 16-bit
                         // offset field in the request.
                         this.internalReadDataOffset = (ushort)(readDataDeviceOffset+ byteArr.Length);
