@@ -51,7 +51,7 @@ namespace PrireLin.CommAdapter.Base
 
             if (job.IsEndOfTransferTaskNecessary)
             {
-                SetReleatedEndOfTransferTask(job.EndOfTransferType, ref job);
+                SetRelatedEndOfTransferTask(job.EndOfTransferType, ref job);
             }
             return job;
         }
@@ -116,10 +116,10 @@ namespace PrireLin.CommAdapter.Base
         }
 
         /// <summary>Sets the end-of-transfer task for a job whose tasks transfer <paramref name="endOfTransferType"/> data.</summary>
-        public abstract void SetReleatedEndOfTransferTask(Type endOfTransferType, ref CaJob job);
+        public abstract void SetRelatedEndOfTransferTask(Type endOfTransferType, ref CaJob job);
 
         /// <summary>As above, around the given bus decorator.</summary>
-        protected abstract void SetReleatedEndOfTransferTask(ICaTaskBus busDecorator, Type endOfTransferType, ref CaJob job);
+        protected abstract void SetRelatedEndOfTransferTask(ICaTaskBus busDecorator, Type endOfTransferType, ref CaJob job);
 
         public abstract void AddTanktraceTask(CaJob toJob, CaBinaryTransferPropertySet propSet);
 

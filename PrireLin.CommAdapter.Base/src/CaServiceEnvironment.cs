@@ -61,7 +61,7 @@ namespace PrireLin.CommAdapter.Base
         private bool connIsOpening;
         private bool connIsClosing;
         private bool reopenAfterClose;
-        private bool weAreAtDeactiating;
+        private bool weAreAtDeactivating;
 
         private ITimerServer timerServer;
         private string moduleName = string.Empty;
@@ -207,10 +207,10 @@ namespace PrireLin.CommAdapter.Base
         }
 
         /// <summary>Set while the main port deactivates: a closed connection is then not reopened.</summary>
-        public bool WeAreAtDeactiating
+        public bool WeAreAtDeactivating
         {
-            get { return weAreAtDeactiating; }
-            set { weAreAtDeactiating = value; }
+            get { return weAreAtDeactivating; }
+            set { weAreAtDeactivating = value; }
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace PrireLin.CommAdapter.Base
             bool closeFirst = false;
             lock (syncRoot)
             {
-                if (connIsOpening || weAreAtDeactiating || cmTransactionManagementServer == null)
+                if (connIsOpening || weAreAtDeactivating || cmTransactionManagementServer == null)
                 {
                     return;
                 }
@@ -333,7 +333,7 @@ namespace PrireLin.CommAdapter.Base
             {
                 enabled(handle);
             }
-            if (weAreAtDeactiating)
+            if (weAreAtDeactivating)
             {
                 CloseConnection();
                 return;
@@ -392,7 +392,7 @@ namespace PrireLin.CommAdapter.Base
             }
             context.ExecutionState = SequenceContext.SequenceExecutionState.Finished;
 
-            if (weAreAtDeactiating)
+            if (weAreAtDeactivating)
             {
                 if (mainPort != null)
                 {

@@ -67,7 +67,7 @@ namespace PrireLin.BaseLib.GUI.Forms
     protected const short DATASET_LOCK = 0x2;
     protected const short DEVICE_LOCK = 0x4;
     protected const short FM_LOCK = 0x8;
-    protected const int DTMONLINEPROT_INTERVALL = 1000;
+    protected const int DTMONLINEPROT_INTERVAL = 1000;
     protected const int DTMONLINEPROT_THRESHOLD = 3000;
 
     private IHeader _Header;
@@ -560,11 +560,11 @@ namespace PrireLin.BaseLib.GUI.Forms
     /// <param name="isEnabled">
     /// enable flag
     /// </param>
-    protected virtual void OnDoReactionByEnabeling( FMTokenizer tokenizer, bool isEnabled )
+    protected virtual void OnDoReactionByEnabling( FMTokenizer tokenizer, bool isEnabled )
     {
       if ( null != tokenizer  )
       {
-        Log.Notice( this, "OnDoReactionByEnabeling: " + tokenizer.ToString() );
+        Log.Notice( this, "OnDoReactionByEnabling: " + tokenizer.ToString() );
       }
 
       if ( null != UserInteractionProxy
@@ -1584,7 +1584,7 @@ namespace PrireLin.BaseLib.GUI.Forms
             // OnDoReactionByVisibility a second time inside the loop.
             if ( tokenizer.HasInvokedEnableFunc )
             {
-              OnDoReactionByEnabeling( tokenizer, tokenizer.IsEnable );
+              OnDoReactionByEnabling( tokenizer, tokenizer.IsEnable );
             }
             else if ( tokenizer.HasInvokedVisibleFunc )
             {

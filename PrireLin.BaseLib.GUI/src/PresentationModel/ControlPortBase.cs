@@ -241,7 +241,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
             // runs last.
             ShutdownEndEvent -= new ShutdownHandler(OnShutdownEnd);            
             ServiceManager.ReleaseServices();            
-            DettachModelFromUserInterface();            
+            DetachModelFromUserInterface();            
             base.OnShutdownEnd(port);
         }
 
@@ -1008,7 +1008,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
             return _UserInterface.AttachToModel(_GUIUserInteractionProxy);
         }
 
-        private void DettachModelFromUserInterface()
+        private void DetachModelFromUserInterface()
         {
             DbC.RequireMemberNotNull(this, _UserInterface);
             DbC.RequireMemberNotNull(this, _GUIUserInteractionProxy);

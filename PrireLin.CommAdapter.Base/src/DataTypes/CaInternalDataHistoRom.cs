@@ -49,7 +49,7 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 		public float TrendIntervall;
 		
 		public CaDevicePrepareCmdStatus PrepareStatus_res;
-		private bool areInputSelectorsAreExpliciteDefined = false;
+		private bool areInputSelectorsExplicitlyDefined = false;
 		public EDDListType	InputSelectorEnum;
 		public ushort	InputSelector1;
 		public ushort	InputSelector2;
@@ -57,10 +57,10 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 		public ushort	InputSelector4;
 		public ushort	InputSelectorOff;
 
-		public bool AreInputSelectorsAreExpliciteDefined
+		public bool AreInputSelectorsExplicitlyDefined
 		{
-			get {return this.areInputSelectorsAreExpliciteDefined;}
-			set {this.areInputSelectorsAreExpliciteDefined = value;}
+			get {return this.areInputSelectorsExplicitlyDefined;}
+			set {this.areInputSelectorsExplicitlyDefined = value;}
 		}
 
 		public byte GetStatusStatus_res;
@@ -116,9 +116,9 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 		/// <summary>
 		/// create and initialize raw data array
 		/// </summary>
-		public int InitialRawDataStream(bool predictRealDataSizelenght)
+		public int InitialRawDataStream(bool predictRealDataSizeLength)
 		{
-			if(predictRealDataSizelenght)
+			if(predictRealDataSizeLength)
 			{
 				int activeChannel = this.GetCountOfActiveChannel();
 				if(activeChannel == 0)
@@ -131,9 +131,9 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 				{
 					// Rounds the entry count down to a whole number of points per active channel,
 					// e.g. 100 entries with 3 channels gives 33 * 3 = 99 points.
-					int maxPointsFitingForAllActiveChannel = (this.MaxTrendEntries_req/activeChannel)*activeChannel;
+					int maxPointsFittingForAllActiveChannels = (this.MaxTrendEntries_req/activeChannel)*activeChannel;
 					// Four bytes per point, so 99 points need 396 bytes.
-					int size = maxPointsFitingForAllActiveChannel * 4;
+					int size = maxPointsFittingForAllActiveChannels * 4;
 					this.RawDataStream = new byte[size];
 				}
 			}

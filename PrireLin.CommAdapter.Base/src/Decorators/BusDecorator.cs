@@ -347,11 +347,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
 				readDatapoints = requestData.XMaxPoints * 0.5f * sliderPosition;
 				iBitResolution = 6;
 			}
-			int impliciteReadDatapoints = Convert.ToInt32(Math.Round(readDatapoints,0));
+			int implicitReadDatapoints = Convert.ToInt32(Math.Round(readDatapoints,0));
 			// Full resolution sends decimation 0; otherwise it is the span per point to three
 			// decimals, e.g. span 100 over 200 points gives 0.5. If the rounded point count is 0,
 			// this float division gives infinity rather than throwing.
-			xDecimation = sliderPosition==1 ? 0 : Convert.ToSingle(Math.Round(applicationData / impliciteReadDatapoints, 3));
+			xDecimation = sliderPosition==1 ? 0 : Convert.ToSingle(Math.Round(applicationData / implicitReadDatapoints, 3));
 			
 			try
 			{
@@ -363,7 +363,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 															"xmin: {2}, xmax: {3}, " +
 															"result xdec: {4} and bitres: {5}.",
 															requestData.Resolution,
-															impliciteReadDatapoints,
+															implicitReadDatapoints,
 															requestData.XMin,
 															requestData.XMax,
 															xDecimation,

@@ -66,7 +66,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         /// Indicates if all input selectors are explicit be defined [paramHBInputSelector1;paramHBInputSelector2;paramHBInputSelector3;paramHBInputSelector4]
         /// else it should be fetched with [paramHbInputSelector]
         /// </summary>
-        protected static bool AreInputSelectorsAreExplicitDefined(string[] reqParameterNameAlias)
+        protected static bool AreInputSelectorsExplicitlyDefined(string[] reqParameterNameAlias)
         {
             // Only counts matches, so a list that names the same selector four times also returns
             // true.
@@ -304,8 +304,8 @@ namespace PrireLin.CommAdapter.Base.Decorators
         {
             internalCommData.MaxTrendEntries_req = ushort.Parse((string)resParameters["paramHBMaxTrendEntries"]);
 
-            internalCommData.AreInputSelectorsAreExpliciteDefined = AreInputSelectorsAreExplicitDefined(reqParameterNames);
-            if (internalCommData.AreInputSelectorsAreExpliciteDefined)
+            internalCommData.AreInputSelectorsExplicitlyDefined = AreInputSelectorsExplicitlyDefined(reqParameterNames);
+            if (internalCommData.AreInputSelectorsExplicitlyDefined)
             {
                 // Read only when all four selector names were requested. Otherwise the selectors
                 // keep their previous values.

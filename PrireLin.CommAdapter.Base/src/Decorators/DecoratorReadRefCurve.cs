@@ -411,7 +411,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                             // ping inserted whenever the interval has run out.
                             if (!parameterOrientedBBDTIsActivated)
                             {
-                                if (IsPingForSequencialNeeded())
+                                if (IsPingForSequentialNeeded())
                                 {
                                     State = SMCurveState.READPARAMVALUES;
                                     Ping();
@@ -419,7 +419,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                                 else
                                 {
                                     State = SMCurveState.READPARAMVALUES;
-                                    ReadSequencialNextParameters();
+                                    ReadSequentialNextParameters();
                                 }
                             }
                             else
@@ -482,12 +482,12 @@ namespace PrireLin.CommAdapter.Base.Decorators
             return false;
         }
 
-        private void ReadSequencialNextParameters()
+        private void ReadSequentialNextParameters()
         {
             Sequence_ReadParameter(null, pingSaveReqParameters, pingSaveIndex, pingSaveResParameters, parameterReadOnBusyRetries);
         }
 
-        private bool IsPingForSequencialNeeded()
+        private bool IsPingForSequentialNeeded()
         {
             // Example: last ping at 10:00:00 with a 5 second interval. A ping is needed for any
             // read started after 10:00:05. It keeps the device connection alive between slow

@@ -40,7 +40,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
         /// <summary>
         /// Readonly, but it may still be overwritten in the constructor, and it is, from
-        /// "pingAtFollowUpTransferSec". IsPingForSequencialNeeded compares against it.
+        /// "pingAtFollowUpTransferSec". IsPingForSequentialNeeded compares against it.
         /// </summary>
         protected readonly int _pingSaveTimeInSec = 5;
 
@@ -157,7 +157,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
         /// <summary>
         /// Sends a status request whose answer re-enters Execute in the current state. The
-        /// timestamp restarts the ping interval used by IsPingForSequencialNeeded.
+        /// timestamp restarts the ping interval used by IsPingForSequentialNeeded.
         /// </summary>
         protected virtual void Ping()
         {
@@ -464,7 +464,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                     // whenever the ping interval has passed since the last one.
                     if (_ParameterOrientedBinaryBlocDataTransferIsActivated == false)
                     {
-                        if (IsPingForSequencialNeeded())
+                        if (IsPingForSequentialNeeded())
                         {
                             State = SMCurveState.READPARAMVALUES;
                             Ping();
@@ -472,7 +472,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                         }
 
                         State = SMCurveState.READPARAMVALUES;
-                        ReadSequencialNextParameters();
+                        ReadSequentialNextParameters();
                         break;
                     }
                     else
@@ -548,7 +548,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             return false;
         }
 
-        private void ReadSequencialNextParameters()
+        private void ReadSequentialNextParameters()
         {
             Sequence_ReadParameter(null, PingSaveReqParameters, PingSaveIndex, PingSaveResParameters, _parameterReadOnBusyRetries);
         }
@@ -557,7 +557,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         /// Example: last ping at t and 5 s interval, so a ping is needed for any read started after
         /// t + 5 s.
         /// </summary>
-        private bool IsPingForSequencialNeeded()
+        private bool IsPingForSequentialNeeded()
         {
             var dt = PingSaveLastPingTime.AddSeconds(_pingSaveTimeInSec);
             return dt < DateTime.Now;
@@ -714,7 +714,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             bool isSnapped = false;
 
             ArrayList references = null;
-            ReadDataObjectsResponse readProperyAttributesResponse = null;
+            ReadDataObjectsResponse readPropertyAttributesResponse = null;
             bool retValue = false;
             string errMsg = null;
             object[] paraObj = null;
@@ -727,7 +727,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 paraObj = ((object[])context.PopObject());
                 errMsg = ((string)context.PopObject());
                 retValue = ((bool)context.PopObject());
-                readProperyAttributesResponse = ((ReadDataObjectsResponse)context.PopObject());
+                readPropertyAttributesResponse = ((ReadDataObjectsResponse)context.PopObject());
                 references = ((ArrayList)context.PopObject());
                 isSnapped = ((bool)context.PopObject());
                 paraPath = ((string)context.PopObject());
@@ -810,9 +810,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
             // (context.ExecutionPosition == 1)
             Logger.MethodEnterSeqResponse(this, MethodBase.GetCurrentMethod().Name);
 
-            readProperyAttributesResponse = context.ExecutionResult.Result as ReadDataObjectsResponse;
+            readPropertyAttributesResponse = context.ExecutionResult.Result as ReadDataObjectsResponse;
 
-            retValue = GetResponseParameterAttributes(this, readProperyAttributesResponse, ref reqParameters);
+            retValue = GetResponseParameterAttributes(this, readPropertyAttributesResponse, ref reqParameters);
 
             if (!retValue)
             {
@@ -850,7 +850,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             context.PushObject((paraPath));
             context.PushObject((isSnapped));
             context.PushObject((references));
-            context.PushObject((readProperyAttributesResponse));
+            context.PushObject((readPropertyAttributesResponse));
             context.PushObject((retValue));
             context.PushObject((errMsg));
             context.PushObject((paraObj));
@@ -1022,7 +1022,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             string paraPath = null;
 
             ArrayList references = null;
-            ReadDataObjectsResponse reponse = null;
+            ReadDataObjectsResponse response = null;
             Exception e1 = null;
             int ti = 0;
 
@@ -1034,7 +1034,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 e2 = ((Exception)context.PopObject());
                 ti = ((int)context.PopObject());
                 e1 = ((Exception)context.PopObject());
-                reponse = ((ReadDataObjectsResponse)context.PopObject());
+                response = ((ReadDataObjectsResponse)context.PopObject());
                 references = ((ArrayList)context.PopObject());
                 paraPath = ((string)context.PopObject());
                 pi = ((int)context.PopObject());
@@ -1091,7 +1091,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             // (context.ExecutionPosition == 1)
             Logger.MethodEnterSeqResponse(this, MethodBase.GetCurrentMethod().Name);
 
-            reponse = context.ExecutionResult.Result as ReadDataObjectsResponse;
+            response = context.ExecutionResult.Result as ReadDataObjectsResponse;
 
             if (context.ExecutionResult.Result.IsSuccessful() == false)
             {
@@ -1115,7 +1115,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
                     // ends without running the success path below.
                     try
                     {
-                        parameter[ti].Type = reponse.DataObjects[ti].Value;
+                        parameter[ti].Type = response.DataObjects[ti].Value;
                     }
                     catch (Exception e)
                     {
@@ -1145,7 +1145,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             context.PushObject((pi));
             context.PushObject((paraPath));
             context.PushObject((references));
-            context.PushObject((reponse));
+            context.PushObject((response));
             context.PushObject((e1));
             context.PushObject((ti));
             context.PushObject((e2));

@@ -679,7 +679,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         /// helps to get ride of memory leaks, cause hastables handled by reference.
         /// </summary>
         /// <param name="hash"></param>
-        protected void DisposeHastableHelper(ref System.Collections.Hashtable hash)
+        protected void DisposeHashtableHelper(ref System.Collections.Hashtable hash)
         {
             // The table is cleared as well as dropped, so other holders of the same reference also
             // see it empty. ref lets the caller's field become null.

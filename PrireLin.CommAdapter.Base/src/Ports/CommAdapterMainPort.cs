@@ -342,7 +342,7 @@ namespace PrireLin.CommAdapter.Base.Ports
                     {//circular muss man aufpassen!!
                         serviceEnvironment.CloseConnection();
                     }
-                    else if (serviceEnvironment.WeAreAtDeactiating)
+                    else if (serviceEnvironment.WeAreAtDeactivating)
                     {//circular muss man aufpassen!!
                         DeactivatePort();
                     }
@@ -1140,7 +1140,7 @@ namespace PrireLin.CommAdapter.Base.Ports
             // The flag is set before the jobs are aborted so that, when the running job reaches
             // Finished, its handler calls DeactivatePort. If the connection is opening or closing
             // now, deactivation waits for that handler.
-            serviceEnvironment.WeAreAtDeactiating = true;
+            serviceEnvironment.WeAreAtDeactivating = true;
             AbortJobs("connection aborted");
 
             if (!serviceEnvironment.ConnIsOpening && !serviceEnvironment.ConnIsClosing)

@@ -399,10 +399,10 @@ namespace PrireLin.CommAdapter.Base.Services
             return res;
         }
 
-        private static CaFunctionIdentifiers ParseFunctionIdentifier(FunctionIdentifier functionIdentifier, out CoDIAException resExeption)
+        private static CaFunctionIdentifiers ParseFunctionIdentifier(FunctionIdentifier functionIdentifier, out CoDIAException resException)
         {
             CaFunctionIdentifiers ident = CaFunctionIdentifiers.ILLEGAL;
-            resExeption = CoDIAException.Success;
+            resException = CoDIAException.Success;
             try
             {
                 // Enum.Parse is case sensitive and also accepts numeric strings, so "0" parses to
@@ -411,7 +411,7 @@ namespace PrireLin.CommAdapter.Base.Services
             }
             catch
             {
-                resExeption = new FunctionNotFoundException();
+                resException = new FunctionNotFoundException();
             }
             return ident;
         }

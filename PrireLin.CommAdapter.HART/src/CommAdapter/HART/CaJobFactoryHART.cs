@@ -21,7 +21,7 @@ namespace PrireLin.CommAdapter.HART
 		/// Wraps a task with no property set in the HART bus decorator so the end task talks over
 		/// HART, then delegates the type dispatch.
 		/// </summary>
-		public override void SetReleatedEndOfTransferTask(Type endOfTransferType, ref CaJob job)
+		public override void SetRelatedEndOfTransferTask(Type endOfTransferType, ref CaJob job)
 		{
 			Logger.MethodEnter(this, MethodInfo.GetCurrentMethod().Name);
 			
@@ -29,7 +29,7 @@ namespace PrireLin.CommAdapter.HART
 			ICaTaskBus busDecorator = new BusDecoratorHART(new CaTask(job, null));
 
 			// call with decorator
-			this.SetReleatedEndOfTransferTask(busDecorator, endOfTransferType, ref job);
+			this.SetRelatedEndOfTransferTask(busDecorator, endOfTransferType, ref job);
 		}
 
 
@@ -37,7 +37,7 @@ namespace PrireLin.CommAdapter.HART
 		/// Picks the end-of-transfer decorator matching the property set type and wraps the given
 		/// bus decorator; exactly one end task is set per call.
 		/// </summary>
-		protected override void SetReleatedEndOfTransferTask(ICaTaskBus busDecorator, Type endOfTransferType, ref CaJob job)
+		protected override void SetRelatedEndOfTransferTask(ICaTaskBus busDecorator, Type endOfTransferType, ref CaJob job)
 		{
 			Logger.MethodEnter(this, MethodInfo.GetCurrentMethod().Name);
 

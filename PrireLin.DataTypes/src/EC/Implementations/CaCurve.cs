@@ -338,7 +338,7 @@ namespace PrireLin.DataTypes.EC.Implementations
     private int Decode()
     {
       int error = -1;
-      int phisicalLength = Convert.ToInt32(GetDataTypePhysicalLength(CaCurveDataType.Float));
+      int physicalLength = Convert.ToInt32(GetDataTypePhysicalLength(CaCurveDataType.Float));
       ushort[] data;
       EN_CompressionType comprTyp = (EN_CompressionType)Convert.ToByte(compressionType);
       try
@@ -358,7 +358,7 @@ namespace PrireLin.DataTypes.EC.Implementations
         dataType = CaCurveDataType.Float;
         DataY = floatData;
         Rawdata = null;
-        _dataTypePhysicalLength = (uint)phisicalLength;
+        _dataTypePhysicalLength = (uint)physicalLength;
       }
       catch(Exception ex)
       {
@@ -375,7 +375,7 @@ namespace PrireLin.DataTypes.EC.Implementations
     private void ChangeDataTypeToDefaultToday()
     {
       int originPhysicalLength = Convert.ToInt32(DataTypePhysicalLength);
-      int phisicalLength = Convert.ToInt32(GetDataTypePhysicalLength(CaCurveDataType.Float));
+      int physicalLength = Convert.ToInt32(GetDataTypePhysicalLength(CaCurveDataType.Float));
       ArrayList a = new ArrayList (Rawdata.Length / originPhysicalLength);
 
       for (int i = 0; i < Rawdata.Length; i += originPhysicalLength)
@@ -416,7 +416,7 @@ namespace PrireLin.DataTypes.EC.Implementations
       dataType = CaCurveDataType.Float;
       DataY = (float[])a.ToArray(typeof(float));
       Rawdata = null;
-      _dataTypePhysicalLength = (uint)phisicalLength;
+      _dataTypePhysicalLength = (uint)physicalLength;
     }
 
     /// <summary>

@@ -96,7 +96,7 @@ namespace PrireLin.CommAdapter.HART.Decorators
                                 State = SMCurveState.SetError;
                                 Execute(SMCurveStateResult.Fault);
                             }
-                            else if (!this.internalCommData.AreInputSelectorsAreExpliciteDefined)
+                            else if (!this.internalCommData.AreInputSelectorsExplicitlyDefined)
                             {
                                 ResponseData.Error = new CoDIA.Infrastructure.Exceptions.CoDIAException("Missing inputselectors at the configuration - reinstall DeviceDTM please.");
                                 State = SMCurveState.SetError;
