@@ -28,7 +28,7 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 		/// <summary>
 		/// Exactly two sequence items, each filled by the constructor so none is null.
 		/// </summary>
-		public CaInternalSmSequenceItem[] Seq = new CaInternalSmSequenceItem[2];
+		public CaInternalSmSequenceItem[] Seq = new CaInternalSmSequenceItem[CaInternalTanktraceConstants.SmSequenceMax];
 
 		public CaInternalSmSequence()
 		{
@@ -45,7 +45,7 @@ namespace PrireLin.CommAdapter.Base.DataTypes
 		/// <summary>
 		/// Fixed 50-byte buffer; only the first Index bytes are meaningful.
 		/// </summary>
-		public byte[] Item = new byte [50];
+		public byte[] Item = new byte [CaInternalTanktraceConstants.SmMaxItemPerSequence];
 
 		// für das SDC:
 		// hält die Buchftaben als Original Sequenz
