@@ -57,8 +57,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 				}
 				catch
 				{
-					IDictionary retVal = new Hashtable();
-					return retVal;
+					return new Hashtable();
 				}
 			}
 		}

@@ -492,8 +492,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             // Example: last ping at 10:00:00 with a 5 second interval. A ping is needed for any
             // read started after 10:00:05. It keeps the device connection alive between slow
             // sequential reads.
-            bool pingNeededForSequential = pingSaveLastPingTime.AddSeconds(pingSaveTimeInSec) < DateTime.Now;
-            return pingNeededForSequential;
+            return pingSaveLastPingTime.AddSeconds(pingSaveTimeInSec) < DateTime.Now;
         }
 
         private void ReadParameterEnumerationList()

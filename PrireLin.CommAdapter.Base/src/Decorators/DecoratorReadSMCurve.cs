@@ -559,8 +559,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
         /// </summary>
         private bool IsPingForSequentialNeeded()
         {
-            var dt = PingSaveLastPingTime.AddSeconds(_pingSaveTimeInSec);
-            return dt < DateTime.Now;
+            return PingSaveLastPingTime.AddSeconds(_pingSaveTimeInSec) < DateTime.Now;
         }
 
         private void ReadParameterEnumerationList()

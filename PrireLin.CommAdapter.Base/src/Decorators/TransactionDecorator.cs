@@ -205,8 +205,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 				stringHexRepresentation.AppendFormat("{0:x2}", data[i]);
 			}
 
-			var toReturn = stringHexRepresentation.ToString();
-			return toReturn;
+			return stringHexRepresentation.ToString();
 		}
 
 

@@ -422,8 +422,7 @@ namespace PrireLin.CommAdapter.Base.Environment
 
                 string strIdForByte = arguments_string.Split('.')[0];
                 // Convert.ToByte with base 16 throws on non-hex text or values above FF.
-                byte idAsByte = System.Convert.ToByte(strIdForByte, 16);
-                return idAsByte;
+                return System.Convert.ToByte(strIdForByte, 16);
             }
 
             // Prefer the wrapper type; otherwise the value must be a boxed byte, because unboxing
