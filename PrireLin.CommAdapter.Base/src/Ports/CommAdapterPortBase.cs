@@ -62,7 +62,7 @@ namespace PrireLin.CommAdapter.Base.Ports
             DbC.Assert(this, caBinaryTransactionServer == null, "only one CaBinaryTransactionServer is supported.");
             // jobFactory is passed as it stands, so it has to be set before a client asks for the
             // service.
-            caBinaryTransactionServer = new CaBinaryTransactionServer((ICaJobWorker)(object)base.MainPort, client, jobFactory);
+            caBinaryTransactionServer = new CaBinaryTransactionServer((ICaJobWorker)base.MainPort, client, jobFactory);
             return caBinaryTransactionServer;
         }
 
