@@ -417,22 +417,22 @@ namespace PrireLin.BaseLib.GUI.Dialogs
             {
                 switch (clientRefId)
                 {
-                    case 17:
+                    case (int)BaseGUIActionIds.UpdateUI:
                         {
                             OnUpdateUI(data[0], (UpdateEventArgsBase)data[1]);
                             break;
                         }
-                    case 24:
+                    case (int)BaseGUIActionIds.Lock:
                         {
                             Lock(Convert.ToString(data[1]));
                             break;
                         }
-                    case 25:
+                    case (int)BaseGUIActionIds.Unlock:
                         {
                             Unlock();
                             break;
                         }
-                    case 26:
+                    case (int)BaseGUIActionIds.InvokeEventHandler:
                         {
                             // Case 26 runs a handler sent from the model on the UI thread. data[0]
                             // is the handler, data[1] the sender and data[2] the event args.
@@ -442,7 +442,7 @@ namespace PrireLin.BaseLib.GUI.Dialogs
                             }
                             break;
                         }
-                    case 12:
+                    case (int)BaseGUIActionIds.LanguageChange:
                         {
                             OnLanguage((data[0] as ICultureInfoDataType).Value);
                             break;
