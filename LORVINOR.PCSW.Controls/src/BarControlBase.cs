@@ -1411,7 +1411,7 @@ namespace LORVINOR.PCSW.Controls
             string newName, string newCaption, int newImageIndex, string prevoiusId,
             bool hasGroup, bool init)
         {
-            bool addet = false;
+            bool added = false;
             BarItem item = Activator.CreateInstance(bartype) as BarItem;
             if (null != item)
             {
@@ -1462,7 +1462,7 @@ namespace LORVINOR.PCSW.Controls
 
                                     BarItemLink link = (pItem as BarSubItem).AddItem(lpi.Item);
                                     link.BeginGroup = hasGroup;
-                                    addet = (null != link);
+                                    added = (null != link);
                                 }
                                 else
                                 {
@@ -1476,7 +1476,7 @@ namespace LORVINOR.PCSW.Controls
                                                 tree.Insert(tree.GetById(link.ItemId), lpi);
                                                 BarItemLink link0 = (pItem as BarSubItem).InsertItem(link, lpi.Item);
                                                 link0.BeginGroup = hasGroup;
-                                                addet = (null != link0);
+                                                added = (null != link0);
                                                 break;
                                             }
                                         }
@@ -1488,7 +1488,7 @@ namespace LORVINOR.PCSW.Controls
                     }
                 }
             }
-            return (addet) ? item : (BarItem)null;
+            return (added) ? item : (BarItem)null;
         }
 
         public BarItem GetItemById(string uniqueId)

@@ -1056,9 +1056,9 @@ ComparisonTreeNodeMenu menuNode = comparisonTreeNode as ComparisonTreeNodeMenu;
 					-1);
 				// Children are appended first. An empty menu below this one has already been
 				// removed by then, so chains of menus without parameters disappear completely.
-				for(int childNodenIndex = 0; childNodenIndex < menuNode.Children.Length; childNodenIndex++)
+				for(int childNodeIndex = 0; childNodeIndex < menuNode.Children.Length; childNodeIndex++)
 				{
-					this.CreateSubNodes(actParentNode, menuNode.Children[childNodenIndex]);
+					this.CreateSubNodes(actParentNode, menuNode.Children[childNodeIndex]);
 				}
 				// Remove menu nodes that ended up without any children.
 				if(!actParentNode.HasChildren)

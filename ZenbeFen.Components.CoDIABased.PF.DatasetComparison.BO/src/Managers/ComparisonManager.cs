@@ -315,7 +315,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 			}
 			else if(masterDataset is EDDMenuDataItem && slaveDataset is EDDMenuDataItem)
 			{
-				Sequence_GetMenuSubTreeItems(context.NewChild(), masterDataset as EDDMenuDataItem, this.FlatenEddMenu(slaveDataset as EDDMenuDataItem));
+				Sequence_GetMenuSubTreeItems(context.NewChild(), masterDataset as EDDMenuDataItem, this.FlattenEddMenu(slaveDataset as EDDMenuDataItem));
 			}
 			else if(masterDataset is EDDMenuDataItem && slaveDataset is FileDataset)
 			{
@@ -331,7 +331,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 			}
 			else if(masterDataset is FileDataset && slaveDataset is EDDMenuDataItem)
 			{
-				Sequence_GetMenuSubTreeItems(context.NewChild(), masterDataset as FileDataset, this.FlatenEddMenu(slaveDataset as EDDMenuDataItem));
+				Sequence_GetMenuSubTreeItems(context.NewChild(), masterDataset as FileDataset, this.FlattenEddMenu(slaveDataset as EDDMenuDataItem));
 			}
 			else
 			{
@@ -1144,7 +1144,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 		/// occurrence in depth-first order wins and later duplicates are dropped. The result's
 		/// order follows Hashtable enumeration, which is not the menu order.
 		/// </summary>
-		private EDDVariableDataItem[] FlatenEddMenu(EDDMenuDataItem eddMenuDataItem)
+		private EDDVariableDataItem[] FlattenEddMenu(EDDMenuDataItem eddMenuDataItem)
 		{
 			Hashtable dataContainer = new Hashtable();
 
@@ -1152,7 +1152,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 			{
 				if(eddMenuDataItem.ChildDataItems[i] is   EDDMenuDataItem)
 				{
-					EDDVariableDataItem[] dataItems = this.FlatenEddMenu(eddMenuDataItem.ChildDataItems[i] as EDDMenuDataItem);
+					EDDVariableDataItem[] dataItems = this.FlattenEddMenu(eddMenuDataItem.ChildDataItems[i] as EDDMenuDataItem);
 					foreach(EDDVariableDataItem item in dataItems)
 					{
 						if(!dataContainer.ContainsKey(item.Name))
@@ -1170,15 +1170,15 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.Managers
 				}
 			}
 
-			EDDVariableDataItem[] flatenDataItems = new EDDVariableDataItem[dataContainer.Count];
+			EDDVariableDataItem[] flattenedDataItems = new EDDVariableDataItem[dataContainer.Count];
 
 			int index = 0;
 			foreach(Object key in dataContainer.Keys)
 			{
-				flatenDataItems[index] = dataContainer[key] as EDDVariableDataItem;
+				flattenedDataItems[index] = dataContainer[key] as EDDVariableDataItem;
 				index++;
 			}
-			return flatenDataItems;
+			return flattenedDataItems;
 		}
 
 

@@ -539,13 +539,13 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.PrintEngine
 	
 			Id = string.Empty;
 
-			DataTable paramaterTable = _DataSet.Tables["Parameter"];
+			DataTable parameterTable = _DataSet.Tables["Parameter"];
 
-			if(paramaterTable != null)
+			if(parameterTable != null)
 			{
 				Id = Guid.NewGuid().ToString();
 
-				DataRow newRow = paramaterTable.NewRow();
+				DataRow newRow = parameterTable.NewRow();
 				newRow["Id"] = Id;
 				newRow["MenuId"] = parentMenuId;
 				newRow["Parity"] = GetParityIdentifier(parameter.Parity);
@@ -555,7 +555,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.BO.PrintEngine
 				newRow["1stValueUnit"] = parameter.ComparisonDataValues[0].ToString();
 				newRow["2ndValueUnit"] = parameter.ComparisonDataValues[1].ToString();
 				
-				paramaterTable.Rows.Add(newRow);
+				parameterTable.Rows.Add(newRow);
 				result = true;
 			}
 			return result;

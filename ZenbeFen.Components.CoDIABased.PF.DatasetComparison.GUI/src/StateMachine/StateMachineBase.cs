@@ -181,12 +181,12 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine
             if (_IsExecutionActive == false)
             {
                 _IsExecutionActive = true;
-                bool  isSuccessfullyEecuted;
+                bool  isSuccessfullyExecuted;
 
                 // If Execute returns false, the current state had no transition for the signal,
                 // and that case is reported as a contract failure.
-                isSuccessfullyEecuted = Execute();
-                if (isSuccessfullyEecuted == false)
+                isSuccessfullyExecuted = Execute();
+                if (isSuccessfullyExecuted == false)
                 {
                     string msg;
 

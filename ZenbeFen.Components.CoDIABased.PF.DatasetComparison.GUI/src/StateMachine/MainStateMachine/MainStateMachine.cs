@@ -26,22 +26,22 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.M
 
         protected override void EntryIdle()
         {
-            _ActionLayer.SingalNewState(EGuiState.Idle);
+            _ActionLayer.SignalNewState(EGuiState.Idle);
         }
 
         protected override void EntryInputSelection()
         {
-            _ActionLayer.SingalNewState(EGuiState.InputSelection);
+            _ActionLayer.SignalNewState(EGuiState.InputSelection);
         }
 
         protected override void EntryReady()
         {
-            _ActionLayer.SingalNewState(EGuiState.Ready);
+            _ActionLayer.SignalNewState(EGuiState.Ready);
         }
 
         protected override void EntryReadingData()
         {
-            _ActionLayer.SingalNewState(EGuiState.ReadingData);
+            _ActionLayer.SignalNewState(EGuiState.ReadingData);
             // The new state is signalled before the compare sequence starts, so the panel already
             // shows ReadingData while reading begins.
             _ActionLayer.Sequence_StartCompare(null);

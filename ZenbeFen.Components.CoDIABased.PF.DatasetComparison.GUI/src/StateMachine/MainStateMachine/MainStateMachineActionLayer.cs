@@ -535,7 +535,7 @@ namespace ZenbeFen.Components.CoDIABased.PF.DatasetComparison.GUI.StateMachine.M
             }
         }
 
-        internal void SingalNewState(EGuiState state)
+        internal void SignalNewState(EGuiState state)
         {
             _GuiPanel.SignalStateMachineTransition(state);
         }

@@ -171,12 +171,12 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
                     //close the Value node
                     reader.ReadEndElement();
 
-                    DictionaryEntry enty = new DictionaryEntry(keyValue, valueValue);
+                    DictionaryEntry entry = new DictionaryEntry(keyValue, valueValue);
                     if (this.boxedValue == null)
                     {
                         this.boxedValue = new ArrayList();
                     }
-                    this.boxedValue.Add(enty);
+                    this.boxedValue.Add(entry);
                 }
 
                 reader.ReadEndElement();

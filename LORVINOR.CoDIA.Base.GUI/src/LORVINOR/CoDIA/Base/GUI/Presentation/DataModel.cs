@@ -861,8 +861,8 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 				if (coDIAResultEventArgs.HasArguments() && (coDIAResultEventArgs.Arguments.Length > 1))
 				{
 					string modelReferenceId = coDIAResultEventArgs.Arguments[0] as string;
-					string hmtlData = coDIAResultEventArgs.Arguments[1] as string;
-					OnSetLanguageTextData(modelReferenceId, hmtlData);
+					string htmlData = coDIAResultEventArgs.Arguments[1] as string;
+					OnSetLanguageTextData(modelReferenceId, htmlData);
 				}
 			}
 
