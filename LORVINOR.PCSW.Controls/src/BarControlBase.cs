@@ -1408,7 +1408,7 @@ namespace LORVINOR.PCSW.Controls
         /// is returned, as it is when newId is already registered.
         /// </summary>
         public BarItem AddTool(string parentId, System.Type bartype, string newId, 
-            string newName, string newCaption, int newImageIndex, string prevoiusId,
+            string newName, string newCaption, int newImageIndex, string previousId,
             bool hasGroup, bool init)
         {
             bool added = false;
@@ -1430,7 +1430,7 @@ namespace LORVINOR.PCSW.Controls
                         BarContentTree tree = toolTable[pItem] as BarContentTree;
                         if (null != tree && tree.IsDynamic)
                         {
-                            if (null == prevoiusId)
+                            if (null == previousId)
                             {
                                 // Without a previous id, the tree must already hold at least one
                                 // link; the new id follows the id of its last link.
@@ -1438,7 +1438,7 @@ namespace LORVINOR.PCSW.Controls
                             }
                             else
                             {
-                                item.Id = GetItemById(prevoiusId).Id;
+                                item.Id = GetItemById(previousId).Id;
                             }
                             // During initial loading the id is moved past DynamicOffset. For
                             // example, a base id 42 gives 20043 with init and 43 without it.
@@ -1456,7 +1456,7 @@ namespace LORVINOR.PCSW.Controls
                                 {
                                     (item as BarCheckItem).CheckedChanged += new ItemClickEventHandler(OnCheckChanged);
                                 }
-                                if (null == prevoiusId)
+                                if (null == previousId)
                                 {
                                     tree.Add(lpi);
 
@@ -1466,7 +1466,7 @@ namespace LORVINOR.PCSW.Controls
                                 }
                                 else
                                 {
-                                    BarItem prevItem = GetItemById(prevoiusId);
+                                    BarItem prevItem = GetItemById(previousId);
                                     if (null != prevItem)
                                     {
                                         foreach (BarItemLink link in prevItem.Links)

@@ -92,7 +92,7 @@ namespace LORVINOR.CoDIA.Base.Common.Helper
         /// <param name="Values">Values des Enums</param>
         /// <param name="selectValue">Eingabewter</param>
         /// <returns>bool true/false</returns>
-        public static bool isSelectedValueInEnumlistt(Array Values, int selectValue)
+        public static bool isSelectedValueInEnumList(Array Values, int selectValue)
         {
             bool IsInEnum = false;
             // Each element is cast to int, so Values must hold int-convertible items such as enum

@@ -28,9 +28,9 @@ namespace LORVINOR.CoDIA.Base.Common.Port
             get { return this.sessionObjects.Count; }
         }
 
-        public Guid CreateNewSession(ServiceBase owner, string reason, Object requestIdentifer, ServiceBase[] listener)
+        public Guid CreateNewSession(ServiceBase owner, string reason, Object requestIdentifier, ServiceBase[] listener)
         {
-            ServiceSessionObject session = new ServiceSessionObject(owner, reason, requestIdentifer, listener);
+            ServiceSessionObject session = new ServiceSessionObject(owner, reason, requestIdentifier, listener);
             Guid id = session.SessionId;
             // Hashtable.Add throws on a duplicate key; a fresh Guid per session keeps keys unique,
             // and the event fires only after the session is stored.
@@ -79,7 +79,7 @@ namespace LORVINOR.CoDIA.Base.Common.Port
         /// </summary>
         public object GetSessionRequestIdentifer(Guid sessionId)
         {
-            return ((ServiceSessionObject)this.sessionObjects[sessionId]).RequestIdentifer;
+            return ((ServiceSessionObject)this.sessionObjects[sessionId]).RequestIdentifier;
         }
 
 
@@ -96,7 +96,7 @@ namespace LORVINOR.CoDIA.Base.Common.Port
             Guid id =  Guid.Empty;
             foreach (DictionaryEntry entry in sessionObjects)
             {
-                if (((ServiceSessionObject)entry.Value).RequestIdentifer.Equals(o))
+                if (((ServiceSessionObject)entry.Value).RequestIdentifier.Equals(o))
                 {
                     id = (Guid)entry.Key;
                     break;

@@ -37,13 +37,13 @@ namespace LORVINOR.CoDIA.Base.Common.Port
             get { return this.listenerServer; }
         }
 
-        #region public object RequestIdentifer
+        #region public object RequestIdentifier
 
-        public object RequestIdentifer
+        public object RequestIdentifier
         {
-            get { return this.requestIdentifer; }
+            get { return this.requestIdentifier; }
         }
-        private readonly object requestIdentifer;
+        private readonly object requestIdentifier;
         #endregion
 
 
@@ -51,11 +51,11 @@ namespace LORVINOR.CoDIA.Base.Common.Port
         /// Arguments are stored as given, including null; the listener array is kept by reference,
         /// not copied.
         /// </summary>
-        public ServiceSessionObject(ServiceBase owner, string reason, Object requestIdentifer, ServiceBase[] listenerServer)
+        public ServiceSessionObject(ServiceBase owner, string reason, Object requestIdentifier, ServiceBase[] listenerServer)
         {
             this.listenerServer = listenerServer;
             this.reason = reason;
-            this.requestIdentifer = requestIdentifer;
+            this.requestIdentifier = requestIdentifier;
             this.owner = owner;
             this.sessionId = Guid.NewGuid();
         }

@@ -40,9 +40,9 @@ namespace LORVINOR.CoDIA.Interface.Port
         /// </summary>
         /// <param name="owner">The owner.</param>
         /// <param name="reason">The reason.</param>
-        /// <param name="requestIdentifer">The request identifier.</param>
+        /// <param name="requestIdentifier">The request identifier.</param>
         /// <param name="listener">The listener.</param>
-        Guid CreateNewSession(ServiceBase owner, string reason, object requestIdentifer, ServiceBase[] listener);
+        Guid CreateNewSession(ServiceBase owner, string reason, object requestIdentifier, ServiceBase[] listener);
 
         /// <summary>
         /// Destroys an existing session.

@@ -8,7 +8,7 @@ namespace LORVINOR.PCSW.Interface.WinFormBase
 	public interface ISupportFunctionManager
 	{
 		void ReactByLocking(IFMTokenizer fmTokenizer, bool isLocked);
-		void ReactByEnabeling(IFMTokenizer fmTokenizer, bool isEnabled);
+		void ReactByEnabling(IFMTokenizer fmTokenizer, bool isEnabled);
 		void ReactByVisibility(IFMTokenizer fmTokenizer, bool isVisible);
 		void ReactByAdditionalFunction(IFMTokenizer fmTokenizer, object data);
 	}

@@ -305,7 +305,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer {
         /// <summary>
         /// Performs the initialization of the observer.
         /// </summary>
-        protected virtual void OnIntitialObserver(String variableName) {
+        protected virtual void OnInitialObserver(String variableName) {
             this.AttributesData.Sequence_BaseSubscriptionContainerSubscribeData(
                 null,
                 GetDataReferences(variableName),
@@ -402,7 +402,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Observer {
             // check arguments -> fail fast
             DbC.RequireParameterNotNull(this, variableName);
 
-            OnIntitialObserver(variableName);
+            OnInitialObserver(variableName);
         }
 
         /// <summary>

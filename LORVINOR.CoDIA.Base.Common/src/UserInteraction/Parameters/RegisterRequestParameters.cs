@@ -39,11 +39,11 @@ namespace LORVINOR.CoDIA.Base.Common.UserInteraction.Parameters
         /// Constructor.
         /// </summary>
         /// <param name="instanceName">Name of the instance.</param>
-		/// <param name="requestIdentifer">Identifier of the request.</param>
-		public RegisterRequestParameters(string instanceName, int requestIdentifer)
+		/// <param name="requestIdentifier">Identifier of the request.</param>
+		public RegisterRequestParameters(string instanceName, int requestIdentifier)
         {
             // The id is stored as given; no range check is applied here.
-            requestId = requestIdentifer;
+            requestId = requestIdentifier;
 
             instance = instanceName;
 

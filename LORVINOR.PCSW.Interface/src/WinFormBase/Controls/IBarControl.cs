@@ -50,7 +50,7 @@ namespace LORVINOR.PCSW.Interface.WinFormBase.Controls
 		/// Adds a tool under the parent after the item named by the previous id; init chooses
 		/// whether it is set up at once.
 		/// </summary>
-		BarItem AddTool(string parentId, Type bartype, string newId, string newName, string newCaption, int newImageIndex, string prevoiusId, bool hasGroup, bool init);
+		BarItem AddTool(string parentId, Type bartype, string newId, string newName, string newCaption, int newImageIndex, string previousId, bool hasGroup, bool init);
 
 		event ClickEventHandler CustomClickEvent;
 		event CheckEventHandler CustomCheckEvent;

@@ -280,9 +280,9 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel
             OnReactByLocking(fmTokenizer, isLocked);
         }
 
-        public void ReactByEnabeling(IFMTokenizer fmTokenizer, bool isEnabled)
+        public void ReactByEnabling(IFMTokenizer fmTokenizer, bool isEnabled)
         {
-            OnReactByEnabeling(fmTokenizer, isEnabled);
+            OnReactByEnabling(fmTokenizer, isEnabled);
         }
 
         public void ReactByVisibility(IFMTokenizer fmTokenizer, bool isVisible)
@@ -304,7 +304,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel
             FirePerformReadUpdate(this, new PropertyChangedEventArgs(LINKPROPERTIES[4]));
         }
 
-        protected virtual void OnReactByEnabeling(IFMTokenizer fmTokenizer, bool isEnabled)
+        protected virtual void OnReactByEnabling(IFMTokenizer fmTokenizer, bool isEnabled)
         {
             AccessEnabled = isEnabled;
         }

@@ -14,7 +14,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.ViewModel {
         public ToolBarViewModel(string refId) : this(refId, "ToolBarArea") {}
         public ToolBarViewModel(string refId, string areaId) : base(refId, areaId) {}
 
-        protected override void OnReactByEnabeling(IFMTokenizer fmTokenizer, bool isEnabled) {
+        protected override void OnReactByEnabling(IFMTokenizer fmTokenizer, bool isEnabled) {
             enabled = isEnabled;
             if (!enablerSet.Contains(fmTokenizer.Id)) {
                 // The value stored and published here is AccessEnabled, not the isEnabled

@@ -942,11 +942,11 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 		}
 
 		/// <summary>
-		/// Sets the selction changed data.
+		/// Sets the selection changed data.
 		/// </summary>
 		/// <param name="args">The args.</param>
 		/// <returns>The ReadResponseData args.</returns>
-		private ICoDIAEventArgs SetSelctionChangedData(ICoDIAEventArgs args)
+		private ICoDIAEventArgs SetSelectionChangedData(ICoDIAEventArgs args)
 		{
 			ICoDIAEventArgs revArgs = null;
 
@@ -958,7 +958,7 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 					PCSWValueInt32 selectionValue = coDIAResultEventArgs.Arguments[0] as PCSWValueInt32;
 					if (selectionValue != null)
 					{
-						revArgs = OnSetSelctionChangedData(args, selectionValue.ReferenceID, selectionValue.ToInt32());
+						revArgs = OnSetSelectionChangedData(args, selectionValue.ReferenceID, selectionValue.ToInt32());
 					}
 				}
 			}
@@ -967,11 +967,11 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 		}
 		
 		/// <summary>
-		/// Sets the selction changed data.
+		/// Sets the selection changed data.
 		/// </summary>
 		/// <param name="args">The args.</param>
 		/// <returns>The ReadResponseData args.</returns>
-		private ICoDIAEventArgs SetSelctionChangedKeyData(ICoDIAEventArgs args)
+		private ICoDIAEventArgs SetSelectionChangedKeyData(ICoDIAEventArgs args)
 		{
 			ICoDIAEventArgs revArgs = null;
 
@@ -983,7 +983,7 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 					PCSWValueGeneric selectionGenericValue = coDIAResultEventArgs.Arguments[0] as PCSWValueGeneric;
 					if (selectionGenericValue != null)
 					{
-						revArgs = OnSetSelctionChangedKeyData(args, selectionGenericValue.ReferenceID, selectionGenericValue.BoxedValue);
+						revArgs = OnSetSelectionChangedKeyData(args, selectionGenericValue.ReferenceID, selectionGenericValue.BoxedValue);
 					}
 				}
 			}
@@ -1227,25 +1227,25 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 		}
 
 		/// <summary>
-		/// Called when [selction changed data].
+		/// Called when [selection changed data].
 		/// </summary>
 		/// <param name="args">The args.</param>
 		/// <param name="modelReferenceId">The model reference class.</param>
 		/// <param name="selection">The selection.</param>
 		/// <returns>The ReadResponseData args.</returns>
-		protected virtual ICoDIAEventArgs OnSetSelctionChangedData(ICoDIAEventArgs args, string modelReferenceId, int selection)
+		protected virtual ICoDIAEventArgs OnSetSelectionChangedData(ICoDIAEventArgs args, string modelReferenceId, int selection)
 		{
 			return new CoDIAResultEventArgs(args.ClientReferenceId, args.Result, new object[] { modelReferenceId, selection } );
 		}
 		
 		/// <summary>
-		/// Called when [selction changed data].
+		/// Called when [selection changed data].
 		/// </summary>
 		/// <param name="args">The args.</param>
 		/// <param name="modelReferenceId">The model reference class.</param>
 		/// <param name="key">The key.</param>
 		/// <returns>The ReadResponseData args.</returns>
-		protected virtual ICoDIAEventArgs OnSetSelctionChangedKeyData(ICoDIAEventArgs args, string modelReferenceId, object key)
+		protected virtual ICoDIAEventArgs OnSetSelectionChangedKeyData(ICoDIAEventArgs args, string modelReferenceId, object key)
 		{
 			return new CoDIAResultEventArgs(args.ClientReferenceId, args.Result, new object[] { modelReferenceId, key } );
 		}
@@ -1380,10 +1380,10 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 						revArgs = SetEnterChangedData(args);
 						break;
 					case (int)NotifyMessageResults.SELECTION:
-						revArgs = SetSelctionChangedData(args);
+						revArgs = SetSelectionChangedData(args);
 						break;
 					case (int)NotifyMessageResults.SELECTION_KEY:
-						revArgs = SetSelctionChangedKeyData(args);
+						revArgs = SetSelectionChangedKeyData(args);
 						break;
 					case (int)NotifyMessageResults.TABLE_DATA_SOURCE:
 						revArgs = SetTableDataSourceChangedData(args);

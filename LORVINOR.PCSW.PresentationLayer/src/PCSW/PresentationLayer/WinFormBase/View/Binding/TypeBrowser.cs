@@ -16,14 +16,14 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.View.Binding
 		/// <summary>
 		/// Initializes a new instance of the TypeBrowser class.
 		/// </summary>
-		/// <param name="onlyThisTypeOrDescandants">
+		/// <param name="onlyThisTypeOrDescendants">
 		///	Only the members on this type or derivations of this type will
 		///	be shown in this User Interface.
 		/// </param>
-		public TypeBrowser(System.Type onlyThisTypeOrDescandants) 
+		public TypeBrowser(System.Type onlyThisTypeOrDescendants) 
 		{
 			// Create the actual form that the user interface this for this type
-			tbf = new TypeBrowserForm(onlyThisTypeOrDescandants);
+			tbf = new TypeBrowserForm(onlyThisTypeOrDescendants);
 		}
 
 	    /////////////////////////////////////////////////////////////////////////
@@ -109,27 +109,27 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.View.Binding
 		private System.Type _selectedType;
 
 		// the user can only select between these types...
-		System.Type _onlyThisTypeOrDescandants;
+		System.Type _onlyThisTypeOrDescendants;
 
 		/// <summary>
 		/// Initializes a new instance of the TypeBrowserForm class.
 		/// </summary>
-		/// <param name="onlyThisTypeOrDescandants">
+		/// <param name="onlyThisTypeOrDescendants">
 		/// The type to all selection to... Note, this can be null
 		/// which means ANY type?
 		/// </param>
-		public TypeBrowserForm(System.Type onlyThisTypeOrDescandants) 
+		public TypeBrowserForm(System.Type onlyThisTypeOrDescendants) 
 		{
 			// Must be stored before InitializeComponent, because the tree view is built from this
 			// value there.
-			_onlyThisTypeOrDescandants = onlyThisTypeOrDescandants;
+			_onlyThisTypeOrDescendants = onlyThisTypeOrDescendants;
 			
 			InitializeComponent();
 		}
 
 		private void InitializeComponent() 
 		{
-			tvTypes = new TypeBrowserTreeView(_onlyThisTypeOrDescandants);
+			tvTypes = new TypeBrowserTreeView(_onlyThisTypeOrDescendants);
 			this.btnLoad = new System.Windows.Forms.Button();
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();

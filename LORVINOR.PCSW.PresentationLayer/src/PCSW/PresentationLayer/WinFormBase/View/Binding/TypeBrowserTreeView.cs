@@ -34,9 +34,9 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.View.Binding
 		private readonly System.Type baseType;
 		private readonly Hashtable assemblies = new Hashtable();
 
-		public TypeBrowserTreeView(System.Type onlyThisTypeOrDescandants)
+		public TypeBrowserTreeView(System.Type onlyThisTypeOrDescendants)
 		{
-			baseType = onlyThisTypeOrDescandants;
+			baseType = onlyThisTypeOrDescendants;
 			Sorted = true;
 			if (baseType != null)
 			{

@@ -165,7 +165,7 @@ namespace LORVINOR.CoDIA.Base.BO.Common.Port.CoDIALayer
 		/// <summary>
 		/// Returns a snapshot copy in Hashtable order, not in the order the services were added.
 		/// </summary>
-		public CodiaService[] GetSevices()
+		public CodiaService[] GetServices()
 		{
 			CodiaService[] services = new CodiaService[serviceDictionary.Values.Count];
 			serviceDictionary.Values.CopyTo(services, 0);
