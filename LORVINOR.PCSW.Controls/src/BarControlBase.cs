@@ -289,7 +289,7 @@ namespace LORVINOR.PCSW.Controls
         /// </summary>
         protected virtual IAreaManager OnCreateAreaManager()
         {
-            return (IAreaManager)null;
+            return null;
         }
 
         #endregion
@@ -480,7 +480,7 @@ namespace LORVINOR.PCSW.Controls
                 // all.
                 if (null != InitFinishedEvent)
                 {
-                    InitFinishedEvent(this, (Hashtable)null, (Hashtable)null, (Hashtable)null);
+                    InitFinishedEvent(this, null, null, null);
                 }
             }
         }
@@ -1488,7 +1488,7 @@ namespace LORVINOR.PCSW.Controls
                     }
                 }
             }
-            return (added) ? item : (BarItem)null;
+            return (added) ? item : null;
         }
 
         public BarItem GetItemById(string uniqueId)
@@ -1737,7 +1737,7 @@ namespace LORVINOR.PCSW.Controls
             get
             {
                 // The getter returns an empty repository; only the setter loads a description.
-                return new BarRepository(string.Empty, (ImageCollection)null, (Hashtable)null, (Hashtable)null, (Hashtable)null);
+                return new BarRepository(string.Empty, null, null, null, null);
             }
             set
             {

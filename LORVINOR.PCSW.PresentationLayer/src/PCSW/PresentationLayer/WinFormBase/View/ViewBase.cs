@@ -25,7 +25,7 @@ namespace LORVINOR.PCSW.PresentationLayer.WinFormBase.View
         private IComponent component;
 
         public ViewBase()
-            : this((Type)null, string.Empty, string.Empty, false)
+            : this(null, string.Empty, string.Empty, false)
         {
         }
 
