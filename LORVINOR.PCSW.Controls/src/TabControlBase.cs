@@ -42,8 +42,7 @@ namespace LORVINOR.PCSW.Controls
             get
             {
                 // Yields null when the selected page is not a TabPageControlBase.
-                TabPageControlBase tabPageControlBase = SelectedTabPage as TabPageControlBase;
-                return tabPageControlBase;
+                return SelectedTabPage as TabPageControlBase;
             }
             set
             {

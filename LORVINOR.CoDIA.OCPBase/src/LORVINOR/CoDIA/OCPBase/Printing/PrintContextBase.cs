@@ -205,8 +205,7 @@ namespace LORVINOR.CoDIA.OCPBase.Printing
         SizeF sF = _Pad.MeasureString(text, font);
         // Rounding up keeps the integer size at least as large as the text, e.g. 12.2 x 7.9
         // becomes 13 x 8.
-        Size size = new Size((int)Math.Ceiling(sF.Width), (int)Math.Ceiling(sF.Height));
-        return size;
+        return new Size((int)Math.Ceiling(sF.Width), (int)Math.Ceiling(sF.Height));
     }
 
     /// <summary>

@@ -136,8 +136,7 @@ namespace LORVINOR.CoDIA.OCPBase.Printing {
 
 		protected virtual IPrintContextBase OnCreatePrintContext(Graphics pad, Rectangle area, bool landscape)
 		{
-			IPrintContextBase res = new PrintContextBase(pad, area, landscape);
-			return res;
+			return new PrintContextBase(pad, area, landscape);
 		}
 
 		protected abstract void OnNotifyReadPhaseProgress(uint current, uint final);
