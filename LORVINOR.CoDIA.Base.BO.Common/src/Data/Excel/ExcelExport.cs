@@ -38,8 +38,8 @@ namespace LORVINOR.CoDIA.Base.BO.Common.Data.Excel {
             }
             // Jet 4.0 with Excel 8.0 writes the older .xls format; the table name becomes the
             // sheet.
-            string sciob = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filepath + ";Extended Properties=Excel 8.0;";
-            using ( OleDbConnection conn = new OleDbConnection(sciob)) {
+            string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filepath + ";Extended Properties=Excel 8.0;";
+            using ( OleDbConnection conn = new OleDbConnection(connectionString)) {
                 try {
                     conn.Open ();
                     StringBuilder sb = new StringBuilder();
