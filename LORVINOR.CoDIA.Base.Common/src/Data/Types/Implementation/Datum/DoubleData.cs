@@ -113,7 +113,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
             if (this.BoxedValue != null)
             {
                 //Probe, ob es DoubleValuestring ist
-                TypeDecoder decoder = new TypeDecoder((String)boxedValue.ToString());
+                TypeDecoder decoder = new TypeDecoder(boxedValue.ToString());
                 if (decoder.ToType(typeof(Double)) != null)
                 {
                     dou.SetValue(this.boxedValue);
