@@ -1323,43 +1323,43 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 						break;
 
 					// System state
-					case 105:
+					case (int)StateControllerActions.UpdateConnectionState:
 						revArgs = SetConnectionState(args);
 						break;
-					case 113:
+					case (int)StateControllerActions.UpdateCommunicationInProgressState:
 						revArgs = SetCommunicationInProgressState(args);
 						break;
-					case 111:
+					case (int)StateControllerActions.UpdateCommunicationEnablesState:
 						revArgs = SetCommunicationState(args);
 						break;
-					case 103:
+					case (int)StateControllerActions.UpdateUserRoleState:
 						revArgs = SetUserRoleState(args);
 						break;
-					case 100:
+					case (int)StateControllerActions.UpdateLockingState:
 						revArgs = SetLockingState(args);
 						break;
-					case 107:
+					case (int)StateControllerActions.UpdateDatasetLockedState:
 						revArgs = SetDatasetLockedState(args);
 						break;
-					case 101:
+					case (int)StateControllerActions.UpdateDatasetState:
 						revArgs = SetDatasetState(args);
 						break;
-					case 108:
+					case (int)StateControllerActions.UpdateDirectEditModeState:
 						revArgs = SetDirectEditModeState(args);
 						break;
-					case 112:
+					case (int)StateControllerActions.UpdateDatasetModifiedInDeviceState:
 						revArgs = SetDatasetModifiedInDeviceState(args);
 						break;
-					case 106:
+					case (int)StateControllerActions.UpdateProgressInfoState:
 						revArgs = SetProgressInfoState(args);
 						break;
-					case 109:
+					case (int)StateControllerActions.UpdateDeviceDiagnosisState:
 						revArgs = SetDeviceDiagnosisState(args);
 						break;
-					case 110:
+					case (int)StateControllerActions.UpdatePermitModalDialogsState:
 						revArgs = SetPermitModalDialogsState(args);
 						break;
-					case 102:
+					case (int)StateControllerActions.UpdateLanguageState:
 						revArgs = SetLanguageState(args);
 						break;
 						// FM Model specific
