@@ -330,7 +330,7 @@ namespace DorsaLix.BO.OperationControl
 
 				//read range
 				ParameterRefDesc[] triggerParamRefs = _DescriptionModel.Root.CurveSet.Measurement.ReadRange.CalculationTriggers;
-				// Every early return in this method skips the device read. OnRecieveDataSync, and
+				// Every early return in this method skips the device read. OnReceiveDataSync, and
 				// with it SetupSettingsMonitors, then never runs from this path, so no monitors
 				// are created.
 				if(triggerParamRefs == null)
@@ -398,7 +398,7 @@ namespace DorsaLix.BO.OperationControl
 				paramIdCollection.CopyTo(paramIds, 0);
 				// The reply arrives through the callback, which sets up the monitors and, on
 				// success, the range.
-				DataAccessConsumer.DatasReceivedHandler callback = new DataAccessConsumer.DatasReceivedHandler(OnRecieveDataSync);
+				DataAccessConsumer.DatasReceivedHandler callback = new DataAccessConsumer.DatasReceivedHandler(OnReceiveDataSync);
 				_DataAccessConsumer.ReadDataObjects(paramIds, callback);
 			} 
 			catch(Exception ex)
@@ -408,9 +408,9 @@ namespace DorsaLix.BO.OperationControl
 				throw;
 			}
 		}
-		private void OnRecieveDataSync(IDictionary parameterValues, CoDIAException result)
+		private void OnReceiveDataSync(IDictionary parameterValues, CoDIAException result)
 		{
-			CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OnRecieveDataSync");
+			CoDIA.Infrastructure.Logging.Log.Notice(this, "MethodEnter: OnReceiveDataSync");
 			// Monitors are set up whether or not the read succeeded. Only a successful read goes
 			// on to set the range.
 			SetupSettingsMonitors();

@@ -76,7 +76,7 @@ namespace DorsaLix.GUI.Presentation
         public const int SaveEchoCurveAsAfterWarning = 403;
         public const int ExportingAfterStop = 602;
         public const int ExtractingAfterStop = 701;
-        public const int CloseSeviceAfterStop = 900;
+        public const int CloseServiceAfterStop = 900;
         public const int MoveToFirstCurves = 1001;
         public const int MoveToNextCurves = 1002;
         public const int MoveToPreviousCurves = 1003;
@@ -89,7 +89,7 @@ namespace DorsaLix.GUI.Presentation
         public const int SaveDataSetAsAfterStop = 403;
         public const int DataSetSaveAs = (int)EnvelopeCurveGUIActionIds.SaveAsDataSetFallback;
         public const int ExportingDataSetAfterStop = 602;
-        public const int ExtractingDataSetAterStop = 701;
+        public const int ExtractingDataSetAfterStop = 701;
         /// <summary>The write of the curve was cancelled because of a warning.</summary>
         public const int WritingCurveWarning = 302;
 

@@ -41,7 +41,7 @@ namespace DorsaLix.GUI.Presentation
     protected new class GUIFlags : PrireLinBaseForm.GUIBaseFlags
     {
       public const uint _Dirty = 0x00200000;
-      public const uint _ReadingAvaiable = 0x00400000;
+      public const uint _ReadingAvailable = 0x00400000;
     }
 
     #endregion

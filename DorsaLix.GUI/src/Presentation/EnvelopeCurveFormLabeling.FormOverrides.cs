@@ -710,9 +710,9 @@ namespace DorsaLix.GUI.Presentation
         /// To be able to change the already created ContextMenus,
         /// this method provides a method to add new entrys to these ContextMenus.
         /// </summary>
-        public void AdaptContextMenu( string uniqueId, params string[] additionalEntrys )
+        public void AdaptContextMenu( string uniqueId, params string[] additionalEntries )
         {
-            _ToolAdapter.AdaptContextMenu( uniqueId, additionalEntrys );
+            _ToolAdapter.AdaptContextMenu( uniqueId, additionalEntries );
         }
 
         public void AdaptDynamicCursorMenuSection( MenuAction action, int cursor, bool flag )

@@ -559,7 +559,7 @@ namespace DorsaLix.GUI.Presentation
 			EndUserOperation();
 		}
 
-		private void OnCursorApperanceChanged(object sender, EventArgs args)
+		private void OnCursorAppearanceChanged(object sender, EventArgs args)
 		{
 			envelopeCurveDisplay.UpdateCursorGroup();
 		}

@@ -93,7 +93,7 @@ namespace DorsaLix.GUI.Presentation
                   BeginUserOperation(UserOperations.MessageBoxResult);
                   Exporting(null);
                   break;
-               case EcMessageIds.ExtractingDataSetAterStop:
+               case EcMessageIds.ExtractingDataSetAfterStop:
                   BeginUserOperation(UserOperations.MessageBoxResult);
                   Extracting();
                   break;
@@ -103,7 +103,7 @@ namespace DorsaLix.GUI.Presentation
                   break;
                // This case continues closing the device application after the running transfer has
                // been cancelled by ExecuteDeactivateServices.
-               case EcMessageIds.CloseSeviceAfterStop :
+               case EcMessageIds.CloseServiceAfterStop :
                   BeginUserOperation(UserOperations.MessageBoxResult);
                   ExecuteDeactivateServices();
                   break;
@@ -311,7 +311,7 @@ namespace DorsaLix.GUI.Presentation
             this.envelopeCurveDisplay.RegisterZoomChanged(new EventHandler(OnZoomChanged));
             this.envelopeCurveDisplay.RegisterCurveMoving(new CurveMovingEventHandler(OnCurveMoving));
             this.envelopeCurveDisplay.RegisterZoomRectChanged(new ZoomRectEventHandler(OnZoomRectChanged));
-            this.envelopeCurveDisplay.RegisterChangeApperanceCursor(new EventHandler(OnCursorApperanceChanged));
+            this.envelopeCurveDisplay.RegisterChangeApperanceCursor(new EventHandler(OnCursorAppearanceChanged));
 
             IEcUserInteractionProxy proxy = this.UserInteractionProxy as IEcUserInteractionProxy;
 
@@ -427,7 +427,7 @@ namespace DorsaLix.GUI.Presentation
             case EcMessageIds.MoveToLastCurves:
                ToggleToLastCurves();
                break;
-            case EcMessageIds.CloseSeviceAfterStop :
+            case EcMessageIds.CloseServiceAfterStop :
                ExecuteDeactivateServices();
                break;
          }
@@ -450,7 +450,7 @@ namespace DorsaLix.GUI.Presentation
                DiscardMapEditing();
             }
 
-            // A running read or write is cancelled first. CloseSeviceAfterStop is passed along so
+            // A running read or write is cancelled first. CloseServiceAfterStop is passed along so
             // that CancelReadingSequence later calls this method again; returning here keeps the
             // close from going on while the transfer is still active.
             if (proxy.IsReadingMode)
@@ -458,7 +458,7 @@ namespace DorsaLix.GUI.Presentation
                if (proxy.IsReadingWritingSequenceOk || proxy.IsReadWriteSequenceRunning)
                {
                   //Cancel Reading
-                  UserInteractionProxy.SendMessage(this, EcMessageIds.CancelTransmitCurves, CoDIAException.Success, new Object[] { null, EcMessageIds.CloseSeviceAfterStop }); 
+                  UserInteractionProxy.SendMessage(this, EcMessageIds.CancelTransmitCurves, CoDIAException.Success, new Object[] { null, EcMessageIds.CloseServiceAfterStop }); 
                   return;
                }
             }
@@ -468,18 +468,18 @@ namespace DorsaLix.GUI.Presentation
                if (proxy.IsReadingWritingSequenceOk || proxy.IsReadWriteSequenceRunning)
                {
                   //Cancel Writing
-                  UserInteractionProxy.SendMessage(this, EcMessageIds.CancelWriteCurve, CoDIAException.Success, new Object[] { null, EcMessageIds.CloseSeviceAfterStop }); 
+                  UserInteractionProxy.SendMessage(this, EcMessageIds.CancelWriteCurve, CoDIAException.Success, new Object[] { null, EcMessageIds.CloseServiceAfterStop }); 
                   return;
                }
             }
 
             // Stepped record reading is stopped before closing. OnContinueAfterStop then calls
-            // this method again with CloseSeviceAfterStop.
+            // this method again with CloseServiceAfterStop.
             if (CanRecordStepped())
             {
                //reading of records
                UserInteractionProxy.SendMessage(this, (int)BoPresentationEventIds.PEI_StopRecordSteppedBeforeClose, CoDIAException.Success,
-                  new ResultEventHandler(OnContinueAfterStop), EcMessageIds.CloseSeviceAfterStop);
+                  new ResultEventHandler(OnContinueAfterStop), EcMessageIds.CloseServiceAfterStop);
             }
             else
             {

@@ -161,7 +161,7 @@ namespace DorsaLix.GUI.Presentation
         /// <summary>
         /// Updates the contect menu for the appropriate menu item.
         /// </summary>
-        public void AdaptContextMenu(string uniqueId, params string[] additionalEntrys)
+        public void AdaptContextMenu(string uniqueId, params string[] additionalEntries)
         {
             // Both the item links and the menu's own links are cleared. If no tree matches
             // uniqueId, the menu stays empty.
@@ -201,11 +201,11 @@ namespace DorsaLix.GUI.Presentation
                     }
                 }
 
-                if ((additionalEntrys != null) && (additionalEntrys.Length > 0))
+                if ((additionalEntries != null) && (additionalEntries.Length > 0))
                 {
                     // Only the first additional entry is used. It is added only if it resolves to
                     // a BarSubItem, and it always starts its own group at the end of the menu.
-                    BarSubItem sub = _Presentation.MenuBar.GetToolItemById(additionalEntrys[0]) as BarSubItem;
+                    BarSubItem sub = _Presentation.MenuBar.GetToolItemById(additionalEntries[0]) as BarSubItem;
                     if (sub != null)
                     {
                         _DiagramContextMenu.ItemLinks.Add(sub, true);

@@ -1808,7 +1808,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 						ResetCursors();
 
 						_MapVectorEditor = new MapVectorEditor(desc.UniqueId, "Cursor1", editingArguments);
-						_MapVectorEditor.IncidentOccured += new MapVectorEditor.IncidentOccuredHandler(HandleEditIncidentOccured);
+						_MapVectorEditor.IncidentOccured += new MapVectorEditor.IncidentOccuredHandler(HandleEditIncidentOccurred);
 						diagramControl.StartCurveEditing(_MapVectorEditor);
 					}
 				}
@@ -1914,7 +1914,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 
 		private void HandleCurveEditingEnded(DiagramControl sender, CurveEditingEndedEventArgs eventArgs) {
 			try {
-				((MapVectorEditor)eventArgs.Editor).IncidentOccured -= new MapVectorEditor.IncidentOccuredHandler(HandleEditIncidentOccured);
+				((MapVectorEditor)eventArgs.Editor).IncidentOccured -= new MapVectorEditor.IncidentOccuredHandler(HandleEditIncidentOccurred);
 
 				IEcUserInteractionProxy proxy = GetUserInterface().UserInteractionProxy as IEcUserInteractionProxy;
 
@@ -1967,7 +1967,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 			}
 		}
 
-		private void HandleEditIncidentOccured(MapVectorEditor editor, MapVectorEditor.Incident incident) {
+		private void HandleEditIncidentOccurred(MapVectorEditor editor, MapVectorEditor.Incident incident) {
 			try {
 				// Incidents are reported only while modal dialogs are permitted; otherwise they
 				// are dropped without a message.
@@ -1997,7 +1997,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 				}
 			}
 			catch (Exception e) {
-				LogTrace.Method.TerminateAbnormal(this, "HandleEditIncidentOccured", e.Message);
+				LogTrace.Method.TerminateAbnormal(this, "HandleEditIncidentOccurred", e.Message);
 			}
 		}
 

@@ -145,8 +145,8 @@ namespace DorsaLix.GUI.Presentation.Interfaces
 
         /// <summary>Responsible for initializing the context menu of the specified user control.</summary>
         /// <param name="uniqueId">The unique id where the context menu items are determined in a configuration file by.</param>
-        /// <param name="additionalEntrys">Additional menu names to add on the beginning of the menu strip.</param>
-        void AdaptContextMenu(string uniqueId, params string[] additionalEntrys);
+        /// <param name="additionalEntries">Additional menu names to add on the beginning of the menu strip.</param>
+        void AdaptContextMenu(string uniqueId, params string[] additionalEntries);
 
         /// <summary>Responsible for adapting the menu section by the specified action with the specified flag.</summary>
         /// <param name="action">The action to do.</param>
