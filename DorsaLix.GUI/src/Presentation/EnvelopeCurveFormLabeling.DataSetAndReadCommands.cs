@@ -15,6 +15,7 @@ using CoDIA.Services.Application.UserInteraction.MessagingService;
 using CoDIA.BasicDataTypes;
 
 using PrireLin.BaseLib.GUI.Core;
+using PrireLin.BaseLib.GUI.PresentationModel;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
 using PrireLin.BaseLib.GUI.Forms;
 using DorsaLix.GUI;
@@ -109,7 +110,7 @@ namespace DorsaLix.GUI.Presentation
                 // which command asked for it.
                 if (true == CanRecordStepped())
                 {
-                    Stop(400);
+                    Stop(EcMessageIds.NewEchoCurveAfterWarning);
                 }
                 else
                 {
@@ -120,7 +121,7 @@ namespace DorsaLix.GUI.Presentation
                     // dataset is replaced without asking.
                     if ((true == proxy.IsDirty) && ((IGUIUserInteractionProxy)proxy).IsModalDialogPermit)
                     {
-                        ((IGUIUserInteractionProxy)proxy).SendMessage(this, 22, CoDIAException.Success,
+                        ((IGUIUserInteractionProxy)proxy).SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success,
                                                 new ResultEventHandler(OnNewDataSet), 2000,
                                                 DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
                                                 DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.UnsavedCurves,
@@ -142,7 +143,7 @@ namespace DorsaLix.GUI.Presentation
         {
             if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
             {
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1024,
+                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.NewDataSet,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(OnNewDataSet));
             }
@@ -158,7 +159,7 @@ namespace DorsaLix.GUI.Presentation
 
             if (true == CanRecordStepped())
             {
-                Stop(401);
+                Stop(EcMessageIds.OpenEchoCurveAfterWarning);
             }
             else
             {
@@ -191,7 +192,7 @@ namespace DorsaLix.GUI.Presentation
                             {
                                 #region Ausgecheckt es gibt zu speichernde Skalen
 
-                                ((IGUIUserInteractionProxy)proxy).SendMessage(this, 22, CoDIAException.Success,
+                                ((IGUIUserInteractionProxy)proxy).SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success,
                                                         new ResultEventHandler(OnOpenDataSet), 2001,
                                         DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
                                         DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.UnsavedCurves,
@@ -219,7 +220,7 @@ namespace DorsaLix.GUI.Presentation
         {
             if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
             {
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1025,
+                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.OpenDataSet,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(OnOpenDataSet),
                                                                 fileName);
@@ -265,7 +266,7 @@ namespace DorsaLix.GUI.Presentation
             {
                 if (true == CanRecordStepped())
                 {
-                    Stop(402);
+                    Stop(EcMessageIds.SaveEchoCurveAfterWarning);
                 }
                 else
                 {
@@ -294,7 +295,7 @@ namespace DorsaLix.GUI.Presentation
 
             if (true == CanRecordStepped())
             {
-                Stop(403);
+                Stop(EcMessageIds.SaveEchoCurveAsAfterWarning);
             }
             else
             {
@@ -384,7 +385,7 @@ namespace DorsaLix.GUI.Presentation
                     // callback.
                     if (true == _ServivceAvtivated)
                     {
-                        UserInteractionProxy.SendMessage(this, 1028, CoDIAException.Success,
+                        UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SaveAsDataSetFallback, CoDIAException.Success,
                                                     new ResultEventHandler(OnCancelReadingWritingCurves), true);
                     }
                     else
@@ -410,11 +411,11 @@ namespace DorsaLix.GUI.Presentation
             {
                 if (true == CanRecordStepped())
                 {
-                    Stop(303);
+                    Stop(EcMessageIds.TransmitCurvesAfterStop);
                 }
                 else
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1029,
+                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.SingleReadCurves,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(StartCurveTransmittingProcedure));
                 }
@@ -431,11 +432,11 @@ namespace DorsaLix.GUI.Presentation
             {
                 if (true == CanRecordStepped())
                 {
-                    Stop(304);
+                    Stop(EcMessageIds.TransmitRecordsAfterStop);
                 }
                 else
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1030,
+                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.CyclicReadCurves,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(StartCurveTransmittingProcedure));
                 }
@@ -455,14 +456,14 @@ namespace DorsaLix.GUI.Presentation
                 // is sent. The codes 301/302 identify which transfer was cancelled.
                 if (true == proxy.IsReadingMode)
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1016,
+                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, EcMessageIds.CancelTransmitCurves,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(OnCancelReadingWritingCurves),
                                                                     301);
                 }
                 else if (true == proxy.IsWritingMode)
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1017,
+                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, EcMessageIds.CancelWriteCurve,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(OnCancelReadingWritingCurves),
                                                                     302);
@@ -485,7 +486,7 @@ namespace DorsaLix.GUI.Presentation
                 // dereferenced after checking only the cast to IGUIUserInteractionProxy, so this
                 // path assumes an IEcUserInteractionProxy.
                 UInt32 index = proxy.BoRecordValue == null ? 0 : proxy.BoRecordValue.Value.SeqIndex;
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1019,
+                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.ReadSpecialRefCurve,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(StartCurveTransmittingProcedure),
                                                                 index,
@@ -538,7 +539,7 @@ namespace DorsaLix.GUI.Presentation
                         // mode.
                         BeginUserOperation(Presentation.Interfaces.UserOperations.WriteOperationWithExtensionScale);
 
-                        ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, 1013,
+                        ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                                                         CoDIAException.Success,
                                                         new CoDIAValueReaderCallback(UpdateSequentialRecord),
                                                         proxy.GetCurrentRecordNumber());

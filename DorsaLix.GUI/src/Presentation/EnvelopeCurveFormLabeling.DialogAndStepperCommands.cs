@@ -9,6 +9,7 @@ using MessagingService = CoDIA.Services.Application.UserInteraction.MessagingSer
 using PrireLin.BaseLib.CALTEZO.Diagram;
 using PrireLin.BaseLib.GUI.CompositeControls.DataLayer;
 using PrireLin.BaseLib.GUI.Forms;
+using PrireLin.BaseLib.GUI.PresentationModel;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
 using DorsaLix.GUI.Presentation.Controls;
 using DorsaLix.GUI.Presentation.Dialogs;
@@ -34,11 +35,11 @@ namespace DorsaLix.GUI.Presentation
                 // only when neither is active.
                 if (CanRecordStepped())
                 {
-                    Stop(701);
+                    Stop(EcMessageIds.ExtractingAfterStop);
                 }
                 else if ((userInteractionProxy.IsReadingMode && (userInteractionProxy.IsReadingWritingSequenceOk || userInteractionProxy.IsReadWriteSequenceRunning)))
                 {
-                    UserInteractionProxy.SendMessage(this, 1016, CoDIAException.Success, new ResultEventHandler(OnCancelReadingWritingCurves), 701);
+                    UserInteractionProxy.SendMessage(this, EcMessageIds.CancelTransmitCurves, CoDIAException.Success, new ResultEventHandler(OnCancelReadingWritingCurves), EcMessageIds.ExtractingDataSetAfterStop);
                 }
                 else if (UserInteractionProxy.IsModalDialogPermit)
                 {
@@ -50,7 +51,7 @@ namespace DorsaLix.GUI.Presentation
                         // open.
                         BeginUserOperation(UserOperations.SendData);
 
-                        UserInteractionProxy.SendMessage(this, 1034, CoDIAException.Success, new ResultEventHandler(OnExtractResult), extractCurveDialog.Expression);
+                        UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.ExtractByExpression, CoDIAException.Success, new ResultEventHandler(OnExtractResult), extractCurveDialog.Expression);
                     }
                     // The position is stored even after Cancel, so the dialog reopens where it was
                     // left.
@@ -75,11 +76,11 @@ namespace DorsaLix.GUI.Presentation
                     // Same gating as Extracting, with its own request id.
                     if (CanRecordStepped())
                     {
-                        Stop(602);
+                        Stop(EcMessageIds.ExportingAfterStop);
                     }
                     else if ((userInteractionProxy.IsReadingMode && (userInteractionProxy.IsReadingWritingSequenceOk || userInteractionProxy.IsReadWriteSequenceRunning)))
                     {
-                        UserInteractionProxy.SendMessage(this, 1016, CoDIAException.Success, new ResultEventHandler(OnCancelReadingWritingCurves), 602);
+                        UserInteractionProxy.SendMessage(this, EcMessageIds.CancelTransmitCurves, CoDIAException.Success, new ResultEventHandler(OnCancelReadingWritingCurves), EcMessageIds.ExportingDataSetAfterStop);
                     }
                     else if (UserInteractionProxy.IsModalDialogPermit)
                     {
@@ -112,7 +113,7 @@ namespace DorsaLix.GUI.Presentation
                             // OnExportMessages can resume the export.
                             if ((File.Exists(filename) && UserInteractionProxy.IsModalDialogPermit))
                             {
-                                UserInteractionProxy.SendMessage(this, 22, CoDIAException.Success, new ResultEventHandler(OnExportMessages), 2004, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.OverWriteFile, MessagingService.InputDialogIcon.Exclamation, MessagingService.InputDialogButtons.YesNo, MessagingService.InputDialogButton.Yes, new object[] { dialog });
+                                UserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success, new ResultEventHandler(OnExportMessages), 2004, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.OverWriteFile, MessagingService.InputDialogIcon.Exclamation, MessagingService.InputDialogButtons.YesNo, MessagingService.InputDialogButton.Yes, new object[] { dialog });
                             }
                             else
                             {
@@ -155,7 +156,7 @@ namespace DorsaLix.GUI.Presentation
                         // permitted dialog, no message is sent and nothing is exported.
                         if (UserInteractionProxy.IsModalDialogPermit)
                         {
-                            UserInteractionProxy.SendMessage(this, 22, CoDIAException.Success, new ResultEventHandler(OnExportMessages), 2005, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, new CoDIA.Infrastructure.Localization.UnlocalizedString(e.Message), MessagingService.InputDialogIcon.Exclamation, MessagingService.InputDialogButtons.OKCancel, MessagingService.InputDialogButton.Cancel);
+                            UserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success, new ResultEventHandler(OnExportMessages), 2005, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, new CoDIA.Infrastructure.Localization.UnlocalizedString(e.Message), MessagingService.InputDialogIcon.Exclamation, MessagingService.InputDialogButtons.OKCancel, MessagingService.InputDialogButton.Cancel);
                         }
                     }
 
@@ -168,13 +169,13 @@ namespace DorsaLix.GUI.Presentation
                         switch (selection)
                         {
                             case 0:
-                                UserInteractionProxy.SendMessage(this, 1031, CoDIAException.Success, new ResultEventHandler(OnExportResult), filename, new uint[] { userInteractionProxy.GetCurrentRecordNumber() }, exportCurveDialog.IncludeParameters, exportCurveDialog.IncludeRecords);
+                                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.ExportRecords, CoDIAException.Success, new ResultEventHandler(OnExportResult), filename, new uint[] { userInteractionProxy.GetCurrentRecordNumber() }, exportCurveDialog.IncludeParameters, exportCurveDialog.IncludeRecords);
                                 break;
                             case 1:
-                                UserInteractionProxy.SendMessage(this, 1032, CoDIAException.Success, new ResultEventHandler(OnExportResult), filename, exportCurveDialog.IncludeParameters, exportCurveDialog.IncludeRecords);
+                                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.ExportAll, CoDIAException.Success, new ResultEventHandler(OnExportResult), filename, exportCurveDialog.IncludeParameters, exportCurveDialog.IncludeRecords);
                                 break;
                             case 2:
-                                UserInteractionProxy.SendMessage(this, 1033, CoDIAException.Success, new ResultEventHandler(OnExportResult), filename, exportCurveDialog.Expression, exportCurveDialog.IncludeParameters, exportCurveDialog.IncludeRecords);
+                                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.ExportByExpression, CoDIAException.Success, new ResultEventHandler(OnExportResult), filename, exportCurveDialog.Expression, exportCurveDialog.IncludeParameters, exportCurveDialog.IncludeRecords);
                                 break;
                             default:
                                 break;
@@ -273,7 +274,7 @@ namespace DorsaLix.GUI.Presentation
                 // Running stepping is stopped before the remarks dialog can open.
                 if ((CanRecordStepped()))
                 {
-                    Stop(110);
+                    Stop(EcMessageIds.EditRemarksAfterWarning);
                 }
                 else if (UserInteractionProxy.IsModalDialogPermit)
                 {
@@ -356,17 +357,17 @@ namespace DorsaLix.GUI.Presentation
             {
                 // Sends the same message as Pause with false, to leave the paused state before
                 // stepping.
-                UserInteractionProxy.SendMessage(this, 1036, CoDIAException.Success, false);
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingPaused, CoDIAException.Success, false);
                 // A new stepping sequence is started with direction false and the fast delay. If
                 // stepping already runs, only its delay and direction are changed.
                 if ((!userInteractionProxy.IsRecordSteppingStarted))
                 {
-                    UserInteractionProxy.SendMessage(this, 1022, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), false, userInteractionProxy.FastRecordSteppingDelay);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.StartRecordStepping, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), false, userInteractionProxy.FastRecordSteppingDelay);
                 }
                 else
                 {
-                    UserInteractionProxy.SendMessage(this, 1037, CoDIAException.Success, userInteractionProxy.FastRecordSteppingDelay);
-                    UserInteractionProxy.SendMessage(this, 1038, CoDIAException.Success, false);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingDelay, CoDIAException.Success, userInteractionProxy.FastRecordSteppingDelay);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingForward, CoDIAException.Success, false);
                 }
             }
         }
@@ -378,15 +379,15 @@ namespace DorsaLix.GUI.Presentation
             if ((userInteractionProxy != null))
             {
                 // As FastBackward, but with the normal delay.
-                UserInteractionProxy.SendMessage(this, 1036, CoDIAException.Success, false);
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingPaused, CoDIAException.Success, false);
                 if ((!userInteractionProxy.IsRecordSteppingStarted))
                 {
-                    UserInteractionProxy.SendMessage(this, 1022, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), false, userInteractionProxy.NormalRecordSteppingDelay);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.StartRecordStepping, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), false, userInteractionProxy.NormalRecordSteppingDelay);
                 }
                 else
                 {
-                    UserInteractionProxy.SendMessage(this, 1037, CoDIAException.Success, userInteractionProxy.NormalRecordSteppingDelay);
-                    UserInteractionProxy.SendMessage(this, 1038, CoDIAException.Success, false);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingDelay, CoDIAException.Success, userInteractionProxy.NormalRecordSteppingDelay);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingForward, CoDIAException.Success, false);
                 }
             }
         }
@@ -397,7 +398,7 @@ namespace DorsaLix.GUI.Presentation
             {
                 // The request id is handed on so OnContinueAfterStop can resume the action that
                 // forced the stop.
-                UserInteractionProxy.SendMessage(this, 1035, CoDIAException.Success, new ResultEventHandler(OnContinueAfterStop), requestId);
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.StopRecordStepping, CoDIAException.Success, new ResultEventHandler(OnContinueAfterStop), requestId);
             }
         }
 
@@ -405,7 +406,7 @@ namespace DorsaLix.GUI.Presentation
         {
             if ((UserInteractionProxy != null))
             {
-                UserInteractionProxy.SendMessage(this, 1036, CoDIAException.Success, true);
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingPaused, CoDIAException.Success, true);
             }
         }
 
@@ -416,15 +417,15 @@ namespace DorsaLix.GUI.Presentation
             {
                 // Direction true steps forward. The start and update logic is the same as
                 // Backward.
-                UserInteractionProxy.SendMessage(this, 1036, CoDIAException.Success, false);
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingPaused, CoDIAException.Success, false);
                 if ((!userInteractionProxy.IsRecordSteppingStarted))
                 {
-                    UserInteractionProxy.SendMessage(this, 1022, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), true, userInteractionProxy.NormalRecordSteppingDelay);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.StartRecordStepping, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), true, userInteractionProxy.NormalRecordSteppingDelay);
                 }
                 else
                 {
-                    UserInteractionProxy.SendMessage(this, 1037, CoDIAException.Success, userInteractionProxy.NormalRecordSteppingDelay);
-                    UserInteractionProxy.SendMessage(this, 1038, CoDIAException.Success, true);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingDelay, CoDIAException.Success, userInteractionProxy.NormalRecordSteppingDelay);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetRecordSteppingForward, CoDIAException.Success, true);
                 }
             }
         }

@@ -16,6 +16,7 @@ using PrireLin.BaseLib.GUI;
 using PrireLin.BaseLib.GUI.Forms;
 using PrireLin.BaseLib.GUI.Interfaces;
 using PrireLin.BaseLib.GUI.Presentation.Interfaces;
+using PrireLin.BaseLib.GUI.PresentationModel;
 using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
 using PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces;
 
@@ -315,11 +316,11 @@ namespace DorsaLix.GUI.Presentation
                         this.UICommandManager.UpdateCommands( );
                     break;
 
-                case 1004:
+                case (int)EnvelopeCurveGUIActionIds.GetGlobalInfo:
                     OnGetGlobalInfo( (DorsaLix.GUI.Core.Interfaces.GlobalInfoEventArgs)args );
                     break;
 
-                case 1045:
+                case (int)EnvelopeCurveGUIActionIds.UpdateDeviceState:
                     DorsaLix.GUI.Core.Interfaces.UpdateDeviceStateEventArgs pfargs = (DorsaLix.GUI.Core.Interfaces.UpdateDeviceStateEventArgs)args;
 
                     // update operating conditions
@@ -329,115 +330,115 @@ namespace DorsaLix.GUI.Presentation
                         envelopeCurveDisplay.UpdateDeviceState( pfargs.AttributeRef, pfargs.DateValue );
                     break;
 
-                case 1050:
+                case (int)EnvelopeCurveGUIActionIds.ReadRangeChanged:
                     OnReadRangeChanged( ( (ReadRangeChangedEventArgs)args ).Valid,
                         ( (ReadRangeChangedEventArgs)args ).RangeLower,
                         ( (ReadRangeChangedEventArgs)args ).RangeUpper,
                         ( (ReadRangeChangedEventArgs)args ).RangeUnit );
                     break;
 
-                case 1061:
+                case (int)EnvelopeCurveGUIActionIds.ModifiedStateChanged:
                     // update IsDirty-Status
                     OnSaveDataModifiedStateChangedEvent( ( (ModifiedStateChangedEventArgs)args ).Modified );
                     break;
 
-                case 1062:
+                case (int)EnvelopeCurveGUIActionIds.PersistenceFailed:
                     OnPersistenceFailedEvent( ( (PersistenceFailedEventArgs)args ).PersitanceFailed );
                     break;
 
-                case 1064:
+                case (int)EnvelopeCurveGUIActionIds.OperationStateChange:
                     OperationStateChangedEvent( ( (DorsaLix.GUI.Core.Interfaces.OperationStateChangedEventArgs)args ).OperationState );
                     break;
 
-                case 1063:
+                case (int)EnvelopeCurveGUIActionIds.ReferenceCurveChanged:
                     OnReferenceCurveChangedEvent( ( (DorsaLix.GUI.Core.Interfaces.ReferenceCurveChangedEventArgs)args ).IsAvailable,
                         ( (DorsaLix.GUI.Core.Interfaces.ReferenceCurveChangedEventArgs)args ).Reason );
                     break;
 
-                case 1068:
+                case (int)EnvelopeCurveGUIActionIds.ProgressChanged:
                     OnProgressChanged( ( (DorsaLix.GUI.Core.Interfaces.ProgressChangedEventArgs)args ).CurrentProgress,
                         ( (DorsaLix.GUI.Core.Interfaces.ProgressChangedEventArgs)args ).FinalProgress );
                     break;
 
-                case 1065:
+                case (int)EnvelopeCurveGUIActionIds.ExportCompleted:
                     OnExportCompleted( args.Result );
                     break;
 
-                case 1066:
+                case (int)EnvelopeCurveGUIActionIds.ExtractCompleted:
                     OnExtractCompleted( args.Result );
                     break;
 
-                case 1067:
+                case (int)EnvelopeCurveGUIActionIds.FilteringCompleted:
                     OnFilteringCompleted( args.Result );
                     break;
 
-                case 1051:
+                case (int)EnvelopeCurveGUIActionIds.CurveReading:
                     StartReadingSequence();
                     break;
 
-                case 1052:
+                case (int)EnvelopeCurveGUIActionIds.CurveCancelReading:
                     CurveCancelReadingEventArgs cancelArgs = (DorsaLix.GUI.Core.Interfaces.CurveCancelReadingEventArgs)args;
                     CancelReadingSequence( cancelArgs.CancelId, cancelArgs.Cancel );
                     break;
 
-                case 1054:
+                case (int)EnvelopeCurveGUIActionIds.CurveReadingCompletionInfo:
                     CurveReadingCompletionInfoEventArgs completeArgs = (DorsaLix.GUI.Core.Interfaces.CurveReadingCompletionInfoEventArgs)args;
                     CompleteReadingSequence( completeArgs.CompletionInfo );
                     break;
 
-                case 1055:
+                case (int)EnvelopeCurveGUIActionIds.CurveReadingStateInfo:
                     CurveReadingStateInfoEventArgs executArgs = (DorsaLix.GUI.Core.Interfaces.CurveReadingStateInfoEventArgs)args;
                     ExecutingReadingSequence( executArgs.StateInfo );
                     break;
 
-                case 1053:
+                case (int)EnvelopeCurveGUIActionIds.CurveReadingAvailableChanged:
                     CurveReadingAvailableChangedEventArgs readingArgs = (DorsaLix.GUI.Core.Interfaces.CurveReadingAvailableChangedEventArgs)args;
                     OnReadingAvailableChanged( readingArgs.Available );
                     break;
 
-                case 1056:
+                case (int)EnvelopeCurveGUIActionIds.CurveWriting:
                     StartWritingSequence();
                     break;
 
-                case 1057:
+                case (int)EnvelopeCurveGUIActionIds.CurveCancelWriting:
                     CurveCancelWritingEventArgs scancelArgs = (DorsaLix.GUI.Core.Interfaces.CurveCancelWritingEventArgs)args;
                     CancelWritingSequence( scancelArgs.CancelId, scancelArgs.Cancel );
                     break;
 
-                case 1059:
+                case (int)EnvelopeCurveGUIActionIds.CurveWritingCompletionInfo:
                     CurveWritingCompletionInfoEventArgs scompleteArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingCompletionInfoEventArgs)args;
                     CompleteWritingSequence( scompleteArgs.CompletionInfo );
                     break;
 
-                case 1060:
+                case (int)EnvelopeCurveGUIActionIds.CurveWritingStateInfo:
                     CurveWritingStateInfoEventArgs sexecutArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingStateInfoEventArgs)args;
                     ExecutingWritingSequence( sexecutArgs.StateInfo );
                     break;
 
-                case 1058:
+                case (int)EnvelopeCurveGUIActionIds.CurveWritingAvailableChanged:
                     CurveWritingAvailableChangedEventArgs swritingEventArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingAvailableChangedEventArgs)args;
                     OnWritingAvailableChanged( swritingEventArgs.Available );
                     break;
 
-                case 1015:
+                case (int)EnvelopeCurveGUIActionIds.InitCurveSets:
                     OnBoCurveSetDescDataInitialization( (DorsaLix.GUI.Core.Interfaces.CurveDescDataEventArgs)args );
                     break;
 
                 // Read settings messages are further split by action id; action ids other than 116
                 // and 106 are ignored.
-                case 1039:
+                case (int)EnvelopeCurveGUIActionIds.GetBoReadSettingsValue:
                     switch ( ( (DorsaLix.GUI.Core.Interfaces.ReadSettingsEventArgs)args ).ActionId )
                     {
-                        case 116:
+                        case (int)RequestActions.InitiallyInitDiagram:
                             OnInitDiagram( (DorsaLix.GUI.Core.Interfaces.ReadSettingsEventArgs)args );
                             break;
 
-                        case 106:
+                        case (int)RequestActions.ResetReadSettings:
                             OnResetReadRanges( (DorsaLix.GUI.Core.Interfaces.ReadSettingsEventArgs)args );
                             break;
                     }
                     break;
-                case 1011:
+                case (int)EnvelopeCurveGUIActionIds.GetSpecialBoRecordValue:
                     UpdateSpecialRecord( (DorsaLix.GUI.Core.Interfaces.SpecialRecordEventArgs)args );
                     break;
                 default:
@@ -479,11 +480,11 @@ namespace DorsaLix.GUI.Presentation
                     envelopeCurveDisplay.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
                     // Trigger init of IItemCursorMenus
-                    base.UserInteractionProxy.SendMessage( this, 1005, CoDIAException.Success );
-                    base.UserInteractionProxy.SendMessage( this, 1006, CoDIAException.Success );
-                    base.UserInteractionProxy.SendMessage( this, 1007, CoDIAException.Success );
-                    base.UserInteractionProxy.SendMessage( this, 1008, CoDIAException.Success );
-                    base.UserInteractionProxy.SendMessage( this, 1009, CoDIAException.Success );
+                    base.UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.RegisterOperationState, CoDIAException.Success );
+                    base.UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.RegisterExport, CoDIAException.Success );
+                    base.UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.RegisterExtract, CoDIAException.Success );
+                    base.UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.RegisterFiltering, CoDIAException.Success );
+                    base.UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.RegisterPersistence, CoDIAException.Success );
                     // set focus control
                     SubscribeFocusControl( null );
                 }
@@ -512,10 +513,10 @@ namespace DorsaLix.GUI.Presentation
                     {
                         // request ModalDialog for Save-data-handling
                         UserInteractionProxy.SendMessage( this,
-                                                          22,
+                                                          (int)GUIRequestIDs.GUIReqId_ShowMessageBox,
                                                           CoDIAException.Success,
                                                           new ResultEventHandler( OnSaveDataSet ),
-                                                          2007,
+                                                          EcMessageIds.SaveEchoCurveAsAfterStop,
                                                           DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
                                                           DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.MustSaveCurves,
                                                           CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogIcon.Question,
@@ -608,21 +609,21 @@ namespace DorsaLix.GUI.Presentation
                 if ( false == _Initialized )
                 {
                     base.UserInteractionProxy.SendMessage( this,
-                        1002,
+                        EcMessageIds.GetOperationStateRequest,
                         CoDIAException.Success,
                         new ResultEventHandler( OnGetOperationState ) );
                     base.UserInteractionProxy.SendMessage( this,
-                        1010,
+                        (int)EnvelopeCurveGUIActionIds.GetCurveReadWriteAvailable,
                         CoDIAException.Success,
                         new ResultEventHandler( OnGetCurveReadWriteAvailable ),
                         true );
 
                     //Open reference file
-                    base.UserInteractionProxy.SendMessage( this, 1000, CoDIAException.Success, (object[])null );
+                    base.UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.GetOperationMode, CoDIAException.Success, (object[])null );
 
                 }
                 base.UserInteractionProxy.SendMessage( this,
-                    1010,
+                    (int)EnvelopeCurveGUIActionIds.GetCurveReadWriteAvailable,
                     CoDIAException.Success,
                     new ResultEventHandler( OnGetCurveReadWriteAvailable ),
                     true );
@@ -798,14 +799,14 @@ namespace DorsaLix.GUI.Presentation
                 {
                     // A newly created record asks the proxy for the sequential record count, which
                     // arrives later through UpdateSequentialRecordCount.
-                    UserInteractionProxy.SendMessage( this, 1014, completionInfo.Error, new CoDIAValueReaderCallback( this.UpdateSequentialRecordCount ), -1 );
+                    UserInteractionProxy.SendMessage( this, EcMessageIds.UpdateSequentialRecordCount, completionInfo.Error, new CoDIAValueReaderCallback( this.UpdateSequentialRecordCount ), -1 );
                 }
                 else if ( completionInfo.AllGlobalCurves.Length > 0 && completionInfo.CopiedGlobalCurves.Length == 0 )
                 {
                     String[] invalidCurves = completionInfo.AllGlobalCurves;
                     foreach ( String testString in invalidCurves )
                     {
-                        UserInteractionProxy.SendMessage( this, 1011, completionInfo.Error, testString );
+                        UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.GetSpecialBoRecordValue, completionInfo.Error, testString );
                     }
                 }
             }

@@ -22,6 +22,7 @@ namespace DorsaLix.GUI.Presentation
 	using PrireLin.BaseLib.GUI.Core.Interfaces;
 	using PrireLin.BaseLib.GUI.Forms;
 	using PrireLin.BaseLib.GUI.Helper;
+	using PrireLin.BaseLib.GUI.PresentationModel;
 	using PrireLin.BaseLib.GUI.PresentationModel.Interfaces;
 	using PrireLin.BaseLib.CALTEZO.Diagram.Common;
 	using PrireLin.BaseLib.CALTEZO.Diagram.OperationControl;
@@ -317,7 +318,7 @@ namespace DorsaLix.GUI.Presentation
 			// and a proxy exists.
 			if (_ServivceAvtivated && result.IsSuccess() && (UserInteractionProxy != null))
 			{
-				UserInteractionProxy.SendMessage(this, 1000, CoDIAException.Success);
+				UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetOperationMode, CoDIAException.Success);
 			}
 		}
 
@@ -359,7 +360,7 @@ namespace DorsaLix.GUI.Presentation
 						readSettings.Value.ReadRangeLower = (float)ecUserInteractionProxy.InitiallyReadRangeLower;
 						readSettings.Value.ReadRangeUpper = (float)ecUserInteractionProxy.InitiallyReadRangeUpper;
 
-						UserInteractionProxy.SendMessage(this, 1023, CoDIAException.Success, new ResultEventHandler(OnWriteReadSettings), new BoReadSettingsValue(readSettings.Value));
+						UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetBoReadSettingsValue, CoDIAException.Success, new ResultEventHandler(OnWriteReadSettings), new BoReadSettingsValue(readSettings.Value));
 					}
 				}
 			}
@@ -401,7 +402,7 @@ namespace DorsaLix.GUI.Presentation
 						// The current record is requested with UpdateSequentialRecord as the
 						// callback, so ending the operation and resetting the status bar happen
 						// there.
-						UserInteractionProxy.SendMessage(this, 1013, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), ecUserInteractionProxy.GetCurrentRecordNumber());
+						UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateSequentialRecord), ecUserInteractionProxy.GetCurrentRecordNumber());
 					}
 				}
 				else
@@ -430,7 +431,7 @@ namespace DorsaLix.GUI.Presentation
 				IEcUserInteractionProxy ecUserInteractionProxy = UserInteractionProxy as IEcUserInteractionProxy;
 				if (ecUserInteractionProxy != null)
 				{
-					UserInteractionProxy.SendMessage(this, 1013, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateInitialSequentialRecord), ecUserInteractionProxy.GetCurrentRecordNumber());
+					UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue, CoDIAException.Success, new CoDIAValueReaderCallback(UpdateInitialSequentialRecord), ecUserInteractionProxy.GetCurrentRecordNumber());
 				}
 			}
 			else
@@ -539,7 +540,7 @@ namespace DorsaLix.GUI.Presentation
 								// message.
 								if (UserInteractionProxy.IsModalDialogPermit)
 								{
-									UserInteractionProxy.SendMessage(this, 22, CoDIAException.Success, null, -1,
+									UserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success, null, -1,
 										EnvelopeCurveResources.Localization.MessageBoxes.Captions.InfoCaption, EnvelopeCurveResources.Localization.MessageBoxes.Infos.CreateMapFirst,
 										 InputDialogIcon.Information, InputDialogButtons.OK, InputDialogButton.Button1);
 								}
@@ -584,7 +585,7 @@ namespace DorsaLix.GUI.Presentation
 						config.DisplayRange.EcYMax = _DisplayData.DisplayRange.AmplitudeUpper;
 						config.DisplayRange.TtYMin = _DisplayData.DisplayRange.LevelLower;
 						config.DisplayRange.TtYMax = _DisplayData.DisplayRange.LevelUpper;
-						ecUserInteractionProxy.SendMessage(null, 1049, CoDIAException.Success, null, config);
+						ecUserInteractionProxy.SendMessage(null, (int)EnvelopeCurveGUIActionIds.SetDisplayConfigValue, CoDIAException.Success, null, config);
 					}
 				}
 			}
@@ -608,7 +609,7 @@ namespace DorsaLix.GUI.Presentation
 						config.GridSettings.EcYGridDist = _DisplayData.GridSettings.AmplitudeDist;
 						config.GridSettings.TtYGridPos = _DisplayData.GridSettings.LevelPos;
 						config.GridSettings.TtYGridDist = _DisplayData.GridSettings.LevelDist;
-						ecUserInteractionProxy.SendMessage(null, 1049, CoDIAException.Success, null, config);
+						ecUserInteractionProxy.SendMessage(null, (int)EnvelopeCurveGUIActionIds.SetDisplayConfigValue, CoDIAException.Success, null, config);
 					}
 				}
 			}
@@ -637,21 +638,21 @@ namespace DorsaLix.GUI.Presentation
 						// UpdateCommands.
 						if (UserInteractionProxy.IsModalDialogPermit)
 						{
-							UserInteractionProxy.SendMessage(this, 22, CoDIAException.Success, null, -1, EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
+							UserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success, null, -1, EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
 								EnvelopeCurveResources.Localization.MessageBoxes.Exclamations.ExceededBothDirections, InputDialogIcon.Exclamation, InputDialogButtons.OK, InputDialogButton.Button1);
 						}
 						return;
 					case ZoomDirection.X:
 						if (UserInteractionProxy.IsModalDialogPermit)
 						{
-							UserInteractionProxy.SendMessage(this, 22, CoDIAException.Success, null, -1, EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
+							UserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success, null, -1, EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
 								EnvelopeCurveResources.Localization.MessageBoxes.Exclamations.ExceededXDirection, InputDialogIcon.Exclamation, InputDialogButtons.OK, InputDialogButton.Button1);
 						}
 						return;
 					case ZoomDirection.Y:
 						if (UserInteractionProxy.IsModalDialogPermit)
 						{
-							UserInteractionProxy.SendMessage(this, 22, CoDIAException.Success, null, -1, EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
+							UserInteractionProxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success, null, -1, EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
 								EnvelopeCurveResources.Localization.MessageBoxes.Exclamations.ExceededYDirection, InputDialogIcon.Exclamation, InputDialogButtons.OK, InputDialogButton.Button1);
 						}
 						return;

@@ -38,7 +38,7 @@ namespace DorsaLix.GUI.Presentation
                 // This message goes out first on both paths below, before the stepping state is
                 // checked.
                 UserInteractionProxy.SendMessage (this,
-                    1036,
+                    (int)EnvelopeCurveGUIActionIds.SetRecordSteppingPaused,
                     CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                     false);
 
@@ -48,7 +48,7 @@ namespace DorsaLix.GUI.Presentation
                 if (!proxy.IsRecordSteppingStarted)
                 {
                     UserInteractionProxy.SendMessage (this,
-                        1022,
+                        (int)EnvelopeCurveGUIActionIds.StartRecordStepping,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new CoDIAValueReaderCallback (UpdateSequentialRecord),
                         true,
@@ -57,12 +57,12 @@ namespace DorsaLix.GUI.Presentation
                 else
                 {
                     UserInteractionProxy.SendMessage (this,
-                        1037,
+                        (int)EnvelopeCurveGUIActionIds.SetRecordSteppingDelay,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         proxy.FastRecordSteppingDelay);
 
                     UserInteractionProxy.SendMessage (this,
-                        1038,
+                        (int)EnvelopeCurveGUIActionIds.SetRecordSteppingForward,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         true);
                 }
@@ -95,7 +95,7 @@ namespace DorsaLix.GUI.Presentation
                 this.BeginUserOperation(UserOperations.MapEditMode);
 
                 UserInteractionProxy.SendMessage (this,
-                    1039,
+                    (int)EnvelopeCurveGUIActionIds.GetBoReadSettingsValue,
                     CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                     RequestActions.ResetReadSettings);
             }
@@ -136,7 +136,7 @@ namespace DorsaLix.GUI.Presentation
                 // Records are numbered from 1 here: the first is requested as 1 and the last as
                 // the record count.
                 UserInteractionProxy.SendMessage (this,
-                    1013,
+                    (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                     CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                     new CoDIAValueReaderCallback (UpdateSequentialRecord),
                     (uint) 1);
@@ -163,7 +163,7 @@ namespace DorsaLix.GUI.Presentation
                     // The target is computed from the current record number without a range check,
                     // so moving back from the first record asks for the number before it.
                     UserInteractionProxy.SendMessage(this,
-                        1013,
+                        (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new CoDIAValueReaderCallback(UpdateSequentialRecord),
                         (proxy.GetCurrentRecordNumber() - 1));
@@ -188,7 +188,7 @@ namespace DorsaLix.GUI.Presentation
                     this.BeginUserOperation(UserOperations.DisplayMode);
 
                     UserInteractionProxy.SendMessage (this,
-                        1013,
+                        (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new CoDIAValueReaderCallback (UpdateSequentialRecord),
                         proxy.GetCurrentRecordNumber ());
@@ -216,7 +216,7 @@ namespace DorsaLix.GUI.Presentation
                     // The target is computed from the current record number without a range check,
                     // so moving on from the last record asks for one past the record count.
                     UserInteractionProxy.SendMessage (this,
-                        1013,
+                        (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new CoDIAValueReaderCallback (UpdateSequentialRecord),
                         (proxy.GetCurrentRecordNumber () + 1));
@@ -243,7 +243,7 @@ namespace DorsaLix.GUI.Presentation
                     // The record count is used as the number of the last record, because numbering
                     // starts at 1.
                     UserInteractionProxy.SendMessage (this,
-                        1013,
+                        (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new CoDIAValueReaderCallback (UpdateSequentialRecord),
                         proxy.GetRecordCount ());
@@ -283,7 +283,7 @@ namespace DorsaLix.GUI.Presentation
                     // of the map curve. Both casts assume the proxy returns a BoItemDescData for
                     // the map curve id. StartCurveTransmittingProcedure receives the result.
                     UserInteractionProxy.SendMessage (this,
-                        1018,
+                        (int)EnvelopeCurveGUIActionIds.ReadSpecialCurve,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new ResultEventHandler (StartCurveTransmittingProcedure),
                         proxy.BoRecordValue.Value.SeqIndex,
@@ -385,7 +385,7 @@ namespace DorsaLix.GUI.Presentation
                         // The file name and the ideal echo curve id are sent together.
                         // OnLoadIdealEchoCurve handles the result.
                         UserInteractionProxy.SendMessage (this,
-                            1040,
+                            (int)EnvelopeCurveGUIActionIds.CurveLoading,
                             CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                             new ResultEventHandler (OnLoadIdealEchoCurve),
                             openFileDialog.FileName,

@@ -237,7 +237,7 @@ namespace DorsaLix.GUI.Presentation
                 // avoids a redundant device request on every focus change.
                 if ((null != proxy) && ((int)BoOperationMode.Operate != (int)proxy.OperationMode))
                 {
-                    UserInteractionProxy.SendMessage(this, 1001, CoDIAException.Success, new ResultEventHandler(OnSetOperationMode), BoOperationMode.Operate);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetOperationMode, CoDIAException.Success, new ResultEventHandler(OnSetOperationMode), BoOperationMode.Operate);
                 }
             }
         }
@@ -255,7 +255,7 @@ namespace DorsaLix.GUI.Presentation
                 // is already in that mode.
                 if ((null != proxy) && (BoOperationMode.Diagnosis != proxy.OperationMode))
                 {
-                    UserInteractionProxy.SendMessage(this, 1001, CoDIAException.Success, new ResultEventHandler(OnSetOperationMode), BoOperationMode.Diagnosis);
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SetOperationMode, CoDIAException.Success, new ResultEventHandler(OnSetOperationMode), BoOperationMode.Diagnosis);
                 }
             }
         }

@@ -8,6 +8,7 @@ using DorsaLix.GUI.Presentation.Interfaces;
 using static DorsaLix.GUI.EnvelopeCurveResources;
 using PrireLin.DataTypes.EC.Implementations;
 using DorsaLix.GUI.PresentationModel;
+using DorsaLix.GUI.PresentationModel.Interfaces;
 
 namespace DorsaLix.GUI.Presentation.Dialogs
 {
@@ -320,12 +321,12 @@ namespace DorsaLix.GUI.Presentation.Dialogs
 			{
 				// Condition control data is routed to the child control; all other ids go to the
 				// base dialog.
-				case 1041:
+				case (int)EnvelopeCurveGUIActionIds.GetBoParameterIdSetValue:
 				{
 					envelopeCurveParameterCondition1.Update((DorsaLix.GUI.Core.Interfaces.CustomParametersEventArgs)args);
 					break;
 				}
-				case 1046:
+				case (int)EnvelopeCurveGUIActionIds.GetBoCyclicReadSettingsValue:
 				{
 					_Data.InitializeModel((DorsaLix.GUI.Core.Interfaces.CyclicReadSettingsEventArgs)args);
 					break;

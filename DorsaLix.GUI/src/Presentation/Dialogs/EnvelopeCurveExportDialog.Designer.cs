@@ -419,7 +419,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
             {
               if (PrireLin.BaseLib.GUI.Core.GuiHelper.IsNullOrEmptyString(saveFileDialog.FileName))
               {
-                this.Presentation.UserInteractionProxy.SendMessage(this.Presentation, 22, CoDIA.Infrastructure.Exceptions.CoDIAException.Success, new PrireLin.BaseLib.GUI.PresentationModel.Interfaces.ResultEventHandler(this.OnMessages), 2003, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.EnterFilename, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogIcon.Question, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButtons.Ok, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButton.Button1);
+                this.Presentation.UserInteractionProxy.SendMessage(this.Presentation, (int)PrireLin.BaseLib.GUI.PresentationModel.GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIA.Infrastructure.Exceptions.CoDIAException.Success, new PrireLin.BaseLib.GUI.PresentationModel.Interfaces.ResultEventHandler(this.OnMessages), 2003, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.EnterFilename, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogIcon.Question, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButtons.Ok, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButton.Button1);
               }
               else
               {
@@ -431,7 +431,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
           }
           catch (Exception ex)
           {
-            this.Presentation.UserInteractionProxy.SendMessage(this.Presentation, 22, CoDIA.Infrastructure.Exceptions.CoDIAException.Success, new PrireLin.BaseLib.GUI.PresentationModel.Interfaces.ResultEventHandler(this.OnMessages), 2005, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, new UnlocalizedString (ex.Message), CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogIcon.Question, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButtons.Ok, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButton.Button1);
+            this.Presentation.UserInteractionProxy.SendMessage(this.Presentation, (int)PrireLin.BaseLib.GUI.PresentationModel.GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIA.Infrastructure.Exceptions.CoDIAException.Success, new PrireLin.BaseLib.GUI.PresentationModel.Interfaces.ResultEventHandler(this.OnMessages), 2005, DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption, new UnlocalizedString (ex.Message), CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogIcon.Question, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButtons.Ok, CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogButton.Button1);
           }
         }
       }
