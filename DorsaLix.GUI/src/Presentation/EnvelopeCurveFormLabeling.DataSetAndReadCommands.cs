@@ -119,9 +119,9 @@ namespace DorsaLix.GUI.Presentation
                     // default button. The tag 2000 lets OnNewDataSet tell the answer apart from
                     // the direct result of message 1024. When modal dialogs are not allowed, the
                     // dataset is replaced without asking.
-                    if ((true == proxy.IsDirty) && ((IGUIUserInteractionProxy)proxy).IsModalDialogPermit)
+                    if ((true == proxy.IsDirty) && proxy.IsModalDialogPermit)
                     {
-                        ((IGUIUserInteractionProxy)proxy).SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success,
+                        proxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success,
                                                 new ResultEventHandler(OnNewDataSet), 2000,
                                                 DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
                                                 DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.UnsavedCurves,
@@ -141,9 +141,9 @@ namespace DorsaLix.GUI.Presentation
         /// </summary>
         private void ExecuteNewDataSet()
         {
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.NewDataSet,
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.NewDataSet,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(OnNewDataSet));
             }
@@ -164,15 +164,15 @@ namespace DorsaLix.GUI.Presentation
             else
             {
                 IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
-                if ((null != proxy) && ((IGUIUserInteractionProxy)proxy).IsModalDialogPermit)
+                if ((null != proxy) && proxy.IsModalDialogPermit)
                 {
                     using (OpenFileDialog openDialog = new OpenFileDialog())
                     {
-                        openDialog.Title = ((IGUIUserInteractionProxy)proxy).ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveOpenCaption);
-                        openDialog.Filter = ((IGUIUserInteractionProxy)proxy).ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveFileFilter);
+                        openDialog.Title = proxy.ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveOpenCaption);
+                        openDialog.Filter = proxy.ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveFileFilter);
                         openDialog.FilterIndex = 1;
                         openDialog.CheckFileExists = true;
-                        openDialog.InitialDirectory = ((IGUIUserInteractionProxy)proxy).Configuration.EnvelopeCurveFilePath;
+                        openDialog.InitialDirectory = proxy.Configuration.EnvelopeCurveFilePath;
                         openDialog.RestoreDirectory = true;
                         if (DialogResult.OK == openDialog.ShowDialog(this))
                         {
@@ -181,7 +181,7 @@ namespace DorsaLix.GUI.Presentation
                             // unsaved-curves prompt.
                             if (false == GuiHelper.IsNullOrEmptyString(openDialog.FileName))
                             {
-                                ((IGUIUserInteractionProxy)proxy).Configuration.EnvelopeCurveFilePath =
+                                proxy.Configuration.EnvelopeCurveFilePath =
                                     Path.GetDirectoryName(openDialog.FileName);
                             }
 
@@ -192,7 +192,7 @@ namespace DorsaLix.GUI.Presentation
                             {
                                 #region Ausgecheckt es gibt zu speichernde Skalen
 
-                                ((IGUIUserInteractionProxy)proxy).SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success,
+                                proxy.SendMessage(this, (int)GUIRequestIDs.GUIReqId_ShowMessageBox, CoDIAException.Success,
                                                         new ResultEventHandler(OnOpenDataSet), 2001,
                                         DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
                                         DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.UnsavedCurves,
@@ -218,9 +218,9 @@ namespace DorsaLix.GUI.Presentation
         /// </summary>
         private void ExecuteOpenDataSet(String fileName)
         {
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.OpenDataSet,
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.OpenDataSet,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(OnOpenDataSet),
                                                                 fileName);
@@ -233,9 +233,9 @@ namespace DorsaLix.GUI.Presentation
 
         private void ExecuteSaveDataSet()
         {
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(
+                UserInteractionProxy.SendMessage(
                                         this, 1026,
                                         CoDIAException.Success,
                                         new ResultEventHandler(OnSaveDataSet)); ;
@@ -248,9 +248,9 @@ namespace DorsaLix.GUI.Presentation
         /// </summary>
         private void ExecuteSaveAsDataSet(String currentPath, bool isAppendToFile)
         {
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(
+                UserInteractionProxy.SendMessage(
                                         this, 1027,
                                         CoDIAException.Success,
                                         new ResultEventHandler(OnSaveDataSet), currentPath, isAppendToFile);
@@ -280,7 +280,7 @@ namespace DorsaLix.GUI.Presentation
                     {
                         BeginUserOperation(Presentation.Interfaces.UserOperations.ControlDefaultOperation);
 
-                        ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(
+                        UserInteractionProxy.SendMessage(
                                                 this, 1026,
                                                 CoDIAException.Success,
                                                 new ResultEventHandler(OnSaveDataSet));
@@ -300,7 +300,7 @@ namespace DorsaLix.GUI.Presentation
             else
             {
                 bool isPathInitialized = false;
-                if (((IGUIUserInteractionProxy)UserInteractionProxy).IsModalDialogPermit)
+                if (UserInteractionProxy.IsModalDialogPermit)
                 {
                     IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
                     if (null != proxy)
@@ -315,16 +315,16 @@ namespace DorsaLix.GUI.Presentation
                             // below by a Yes/No/Cancel question about appending, not by the
                             // dialog.
                             saveDialog.OverwritePrompt = false;
-                            saveDialog.InitialDirectory = ((IGUIUserInteractionProxy)proxy).Configuration.EnvelopeCurveFilePath;
-                            saveDialog.Title = ((IGUIUserInteractionProxy)proxy).ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveSaveAsCaption);
-                            saveDialog.Filter = ((IGUIUserInteractionProxy)proxy).ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveFileFilter);
+                            saveDialog.InitialDirectory = proxy.Configuration.EnvelopeCurveFilePath;
+                            saveDialog.Title = proxy.ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveSaveAsCaption);
+                            saveDialog.Filter = proxy.ResourceManager.GetString(DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.CurveFileFilter);
                             saveDialog.FileName = proxy.GetCurrentFilename();
                             // An empty current file name falls back to a configured name built
                             // from device tag and name. Null tag or name are passed as empty
                             // strings so the call always gets two non-null values.
                             if (GuiHelper.IsNullOrEmptyString(saveDialog.FileName))
                             {
-                                saveDialog.FileName = ((IGUIUserInteractionProxy)proxy).Configuration.CreateFileName((proxy.DeviceTag == null ? "" : proxy.DeviceTag),
+                                saveDialog.FileName = proxy.Configuration.CreateFileName((proxy.DeviceTag == null ? "" : proxy.DeviceTag),
                                                                                         (proxy.DeviceName == null ? "" : proxy.DeviceName));
                             }
                             if (DialogResult.OK == saveDialog.ShowDialog())
@@ -333,7 +333,7 @@ namespace DorsaLix.GUI.Presentation
                                 // append prompt and the direct save both start from the new path.
                                 if (false == GuiHelper.IsNullOrEmptyString(saveDialog.FileName))
                                 {
-                                    ((IGUIUserInteractionProxy)proxy).Configuration.EnvelopeCurveFilePath =
+                                    proxy.Configuration.EnvelopeCurveFilePath =
                                         Path.GetDirectoryName(saveDialog.FileName);
                                 }
 
@@ -343,7 +343,7 @@ namespace DorsaLix.GUI.Presentation
                                 // the file name so OnSaveDataSet can continue with it.
                                 if (false == File.Exists(saveDialog.FileName))
                                 {
-                                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(
+                                    UserInteractionProxy.SendMessage(
                                                                 this, 1027,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(OnSaveDataSet), 
@@ -351,7 +351,7 @@ namespace DorsaLix.GUI.Presentation
                                 }
                                 else
                                 {
-                                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(
+                                    UserInteractionProxy.SendMessage(
                                                null, 22, CoDIAException.Success,
                                                new ResultEventHandler(OnSaveDataSet), 2002,
                                                DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
@@ -407,7 +407,7 @@ namespace DorsaLix.GUI.Presentation
         /// </summary>
         private void ReadCurve()
         {
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
                 if (true == CanRecordStepped())
                 {
@@ -415,7 +415,7 @@ namespace DorsaLix.GUI.Presentation
                 }
                 else
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.SingleReadCurves,
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SingleReadCurves,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(StartCurveTransmittingProcedure));
                 }
@@ -428,7 +428,7 @@ namespace DorsaLix.GUI.Presentation
 
         private void ReadCurveCyclic()
         {
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
                 if (true == CanRecordStepped())
                 {
@@ -436,7 +436,7 @@ namespace DorsaLix.GUI.Presentation
                 }
                 else
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.CyclicReadCurves,
+                    UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.CyclicReadCurves,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(StartCurveTransmittingProcedure));
                 }
@@ -456,14 +456,14 @@ namespace DorsaLix.GUI.Presentation
                 // is sent. The codes 301/302 identify which transfer was cancelled.
                 if (true == proxy.IsReadingMode)
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, EcMessageIds.CancelTransmitCurves,
+                    UserInteractionProxy.SendMessage(this, EcMessageIds.CancelTransmitCurves,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(OnCancelReadingWritingCurves),
                                                                     301);
                 }
                 else if (true == proxy.IsWritingMode)
                 {
-                    ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, EcMessageIds.CancelWriteCurve,
+                    UserInteractionProxy.SendMessage(this, EcMessageIds.CancelWriteCurve,
                                                                     CoDIAException.Success,
                                                                     new ResultEventHandler(OnCancelReadingWritingCurves),
                                                                     302);
@@ -477,16 +477,16 @@ namespace DorsaLix.GUI.Presentation
         private void ReadReferenceCurve()
         {
             IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
-            if (null != ((IGUIUserInteractionProxy)UserInteractionProxy))
+            if (null != UserInteractionProxy)
             {
                 BeginUserOperation(Presentation.Interfaces.UserOperations.ControlDefaultOperation);
 
                 // With no record value the sequence index 0 is sent. The reference curve id is
                 // cast to BoItemDescData, so GetRefCurveId must return that type. The proxy is
-                // dereferenced after checking only the cast to IGUIUserInteractionProxy, so this
+                // dereferenced after checking only UserInteractionProxy against null, so this
                 // path assumes an IEcUserInteractionProxy.
                 UInt32 index = proxy.BoRecordValue == null ? 0 : proxy.BoRecordValue.Value.SeqIndex;
-                ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.ReadSpecialRefCurve,
+                UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.ReadSpecialRefCurve,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(StartCurveTransmittingProcedure),
                                                                 index,
@@ -502,7 +502,7 @@ namespace DorsaLix.GUI.Presentation
         private void EditParameters()
         {
             IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
-            if ((null != proxy) && ((IGUIUserInteractionProxy)proxy).IsModalDialogPermit)
+            if ((null != proxy) && proxy.IsModalDialogPermit)
             {
                 IPresentationEditParamDialog dlg = new Dialogs.EnvelopeCurveEditParamDialog(this);
 
@@ -539,7 +539,7 @@ namespace DorsaLix.GUI.Presentation
                         // mode.
                         BeginUserOperation(Presentation.Interfaces.UserOperations.WriteOperationWithExtensionScale);
 
-                        ((IGUIUserInteractionProxy)UserInteractionProxy).SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
+                        UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue,
                                                         CoDIAException.Success,
                                                         new CoDIAValueReaderCallback(UpdateSequentialRecord),
                                                         proxy.GetCurrentRecordNumber());
@@ -552,7 +552,7 @@ namespace DorsaLix.GUI.Presentation
                             // 1049 is sent.
                             displayConfig.Overlapped = envelopeCurveDisplay.Overlapping;
 
-                            ((IGUIUserInteractionProxy)proxy).SendMessage(
+                            proxy.SendMessage(
                                                 null, 1049, CoDIAException.Success, null, displayConfig);
                         }
 
@@ -567,7 +567,7 @@ namespace DorsaLix.GUI.Presentation
         private void EditCyclicReadSettings()
         {
             IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
-            if ((null != proxy) && ((IGUIUserInteractionProxy)proxy).IsModalDialogPermit)
+            if ((null != proxy) && proxy.IsModalDialogPermit)
             {
                 IPresentationCyclicReadSettingsDialog dlg = new Dialogs.EnvelopeCurveCyclicReadSettingsDialog(this);
 

@@ -357,15 +357,15 @@ namespace DorsaLix.GUI.Presentation
             IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
             // The open dialog is shown only if the proxy allows modal dialogs. If not, or if the
             // extended proxy is missing, nothing happens.
-            if ((proxy != null) && ((IGUIUserInteractionProxy)proxy).IsModalDialogPermit)
+            if ((proxy != null) && proxy.IsModalDialogPermit)
             {
                 using (System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog ())
                 {
-                    openFileDialog.Title            = ((IGUIUserInteractionProxy)proxy).ResourceManager.GetString (DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.IdealEchoOpenCaption);
-                    openFileDialog.Filter           = ((IGUIUserInteractionProxy)proxy).ResourceManager.GetString (DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.EchoFileFilter);
+                    openFileDialog.Title            = proxy.ResourceManager.GetString (DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.IdealEchoOpenCaption);
+                    openFileDialog.Filter           = proxy.ResourceManager.GetString (DorsaLix.GUI.EnvelopeCurveResources.Localization.Dialogs.EchoFileFilter);
                     // The dialog opens in the folder last used for ideal echo files, which is
                     // stored in the configuration.
-                    openFileDialog.InitialDirectory = ((IGUIUserInteractionProxy)proxy).Configuration.IdealEchoCurveFilePath;
+                    openFileDialog.InitialDirectory = proxy.Configuration.IdealEchoCurveFilePath;
                     openFileDialog.FilterIndex      = 1;
                     // CheckFileExists makes the dialog refuse a name that does not exist, so the
                     // load request always gets a file that existed when it was chosen.
@@ -378,7 +378,7 @@ namespace DorsaLix.GUI.Presentation
                     // next open starts there.
                     if (DialogResult.OK == openFileDialog.ShowDialog (this))
                     {
-                        ((IGUIUserInteractionProxy)proxy).Configuration.IdealEchoCurveFilePath = System.IO.Path.GetDirectoryName (openFileDialog.FileName);
+                        proxy.Configuration.IdealEchoCurveFilePath = System.IO.Path.GetDirectoryName (openFileDialog.FileName);
 
                         this.BeginUserOperation(UserOperations.MapEditMode);
 
