@@ -855,7 +855,7 @@ namespace DorsaLix.BO
                         this._PersistenceProvider.Deactivate();
                         this._TransmissionControl.Deactivate();
 
-                        // dispose ui data access because it is not allowed before BusinessObject.Deactivate #3637
+                        // dispose ui data access because it is not allowed before BusinessObject.Deactivate
                         DisposeUiDataAccess();
                         ((PrireLin.BaseLib.CALTEZO.Interfaces.Ports.IPortBase)(_MainPort)).RemoveRequestFromQueue("BODeactivate");
                     } break;

@@ -40,8 +40,6 @@ namespace DorsaLix.GUI.Presentation
     {
         #region Event Handling Methods
 
-        //I086.01
-        //I019.01
         private void Display_ChangeLayout(object sender, EventArgs args)
         {
             // -1 means the current hidden/visible combination has no menu entry. This happens when

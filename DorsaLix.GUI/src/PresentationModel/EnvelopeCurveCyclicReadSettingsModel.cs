@@ -155,7 +155,7 @@ namespace DorsaLix.GUI.PresentationModel
                     value = UInt32.Parse(val);
                     value += 1; // one is to be added to present the right value, 
                                 // this value will be substracted on presenting the value 
-                                // at the UI (PR-005-419 (AST-005-362))
+                                // at the UI
                     return true;
                 }  
                 catch (InvalidCastException)
@@ -203,7 +203,7 @@ namespace DorsaLix.GUI.PresentationModel
                     if (currCyclicReadSettings != null)
                     {
                         _uCycleTime = currCyclicReadSettings.CycleTime;
-                        // PR-005-419 (AST-005-362): the CycleTime should be dispalyed at the UI by subtracting by one
+                        // the CycleTime should be dispalyed at the UI by subtracting by one
                         _uCycleTime /= 1000;
                         if (_uCycleTime != 0)
                         {
