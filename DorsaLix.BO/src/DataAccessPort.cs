@@ -162,25 +162,21 @@ namespace DorsaLix.BO
             // fall through to the base port.
             if (typeof(IDataAccessServer) == requestedService)
             {
-                DataAccessClient client = new DataAccessClient();
-                return client;
+                return new DataAccessClient();
             }
 
             if (typeof(IMessagingServer) == requestedService)
             {
-                MessagingClient client = new MessagingClient();
-                return client;
+                return new MessagingClient();
             }
 
             if (typeof(ITopologyManagementServer) == requestedService)
             {
-                TopologyManagementClient client = new TopologyManagementClient();
-                return client;
+                return new TopologyManagementClient();
             }
             if (typeof(ICommunicationManagementServer) == requestedService)
             {
-                CommunicationManagementClient client = new CommunicationManagementClient();
-                return client;
+                return new CommunicationManagementClient();
             }
 
             if (typeof(IBaseSubscriptionServer) == requestedService)
@@ -196,8 +192,7 @@ namespace DorsaLix.BO
             }
             if (typeof(IProgressInformationServer) == requestedService)
             {
-                TransparentProgressInformationClient client = new TransparentProgressInformationClient();
-                return client;
+                return new TransparentProgressInformationClient();
             }
             return base.GetServiceClient(portAliasName, requestedService);
         }

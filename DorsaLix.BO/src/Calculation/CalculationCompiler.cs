@@ -95,9 +95,7 @@ namespace DorsaLix.BO.Calculation
 
 			string codeBase = bootStrap.Location;
 
-			string installationPath = System.IO.Path.GetDirectoryName(codeBase);
-
-			return installationPath;
+			return System.IO.Path.GetDirectoryName(codeBase);
 		}
 	}
 }

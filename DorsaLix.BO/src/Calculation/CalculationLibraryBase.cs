@@ -66,9 +66,7 @@ namespace DorsaLix.BO.Calculation
 				throw new CoDIAException(String.Format("Invalid algorithm ID {0}", algorithmId));
 			}
 
-			Hashtable results = calcHandler(arguments, env);
-
-			return results;
+			return calcHandler(arguments, env);
 		}
 
 		/// <summary>

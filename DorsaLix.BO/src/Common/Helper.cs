@@ -190,8 +190,7 @@ namespace DorsaLix.BO.Common
 				case 'G':
 				{
 					int digits = precision < 0 ? 6 : (precision == 0 ? 1 : precision);
-					string text = Convert.ToDouble(arg, inv).ToString((type == 'g' ? "g" : "G") + digits.ToString(inv), inv);
-					return text;
+					return Convert.ToDouble(arg, inv).ToString((type == 'g' ? "g" : "G") + digits.ToString(inv), inv);
 				}
 				case 's':
 				{

@@ -123,9 +123,7 @@ namespace DorsaLix.BO.CurveTransmitting
 				
 				// Converts the numeric unit enum value to the unit code string that calculations
 				// expect.
-				string valUnit = CalculationHelper.UnitCodeFromEnumValue(valBoUnit);
-
-				return valUnit; 
+				return CalculationHelper.UnitCodeFromEnumValue(valBoUnit);
 			}
 		}
 		#endregion

@@ -609,15 +609,13 @@ namespace DorsaLix.BO.OperationControl
 						// An out parameter must be assigned on every return path, hence the
 						// explicit false before returning.
 						available = false;
-						bool result = false;
-						return result;
+						return false;
 					}
 					string parameterUnit = this._FeaturesCalculationMonitor.GetParameterUnit(text);
 					if (parameterUnit == null)
 					{
 						available = false;
-						bool result = false;
-						return result;
+						return false;
 					}
 					BoParameter boParameter = new BoParameter();
 					boParameter.Value = parameterValue;

@@ -552,8 +552,7 @@ namespace DorsaLix.GUI.Presentation
             try
             {
                 result = false;
-                Keys key = keyData;
-                switch ( key )
+                switch ( keyData )
                 {
                     case Keys.Tab:
                         Control focusControl = GetFocusedControl( this );
@@ -803,8 +802,7 @@ namespace DorsaLix.GUI.Presentation
                 }
                 else if ( completionInfo.AllGlobalCurves.Length > 0 && completionInfo.CopiedGlobalCurves.Length == 0 )
                 {
-                    String[] invalidCurves = completionInfo.AllGlobalCurves;
-                    foreach ( String testString in invalidCurves )
+                    foreach ( String testString in completionInfo.AllGlobalCurves )
                     {
                         UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.GetSpecialBoRecordValue, completionInfo.Error, testString );
                     }

@@ -367,8 +367,7 @@ namespace DorsaLix.GUI.PresentationModel
 
         protected override ControlPortServiceManagerBase OnCreateServiceManager(string defaultDataPortAlias, string messagingPortAlias, string functionExecutionPortAlias, params string[] optionalPortAliases)
         {
-            EnvelopeCurveServiceManager manager = new EnvelopeCurveServiceManager(this, defaultDataPortAlias, messagingPortAlias, functionExecutionPortAlias, optionalPortAliases);
-            return manager;
+            return new EnvelopeCurveServiceManager(this, defaultDataPortAlias, messagingPortAlias, functionExecutionPortAlias, optionalPortAliases);
         }
 
         public override IAbstractClient GetServiceClient(string portAliasName, Type requestedService)
@@ -801,9 +800,7 @@ namespace DorsaLix.GUI.PresentationModel
         
         protected override IGUIUserInteractionProxy OnCreateGUIInteractionProxy()
         {
-            EcUserInteractionProxy userInteractionProxy = new EcUserInteractionProxy(this);
-
-            return userInteractionProxy;
+            return new EcUserInteractionProxy(this);
         }
 
         protected override void OnShutdownFallback()

@@ -239,9 +239,7 @@ namespace DorsaLix.GUI.PresentationModel
       // the widened span.
       EC_Impl.BoExpressionNode[] nodes = new EC_Impl.BoExpressionNode[]{new EC_Impl.BoExpressionLogical(EC_Enums.BoExpressionLogicalKind.And, new EC_Impl.BoExpressionNode[]{minus_relational, plus_relational})};
       
-      EC_Impl.BoExpression expression = new EC_Impl.BoExpression(nodes[0]);
-
-      return expression;
+      return new EC_Impl.BoExpression(nodes[0]);
     }
 
     public EC_Impl.BoExpression BuildRangeStrategy()
