@@ -37,7 +37,7 @@ namespace DorsaLix.GUI.Presentation
         /// <summary>Reads the special record of the ideal echo curve; args: curve id.</summary>
         public const int UpdateIdealEchoCurve = (int)EnvelopeCurveGUIActionIds.GetSpecialBoRecordValue;
         /// <summary>Writes the edited map curve to the device; args: ResultEventHandler, curve id.</summary>
-        public const int ReadCurveStart = (int)EnvelopeCurveGUIActionIds.WriteSpecialCurve;
+        public const int WriteMapCurve = (int)EnvelopeCurveGUIActionIds.WriteSpecialCurve;
         /// <summary>Hands an error to the port's error log; args: CoDIAException.</summary>
         public const int ExceptionOutput = (int)GUIRequestIDs.GUIReqId_UpdateErrorLog;
 
@@ -52,7 +52,7 @@ namespace DorsaLix.GUI.Presentation
         public const int SaveEchoCurve = 402;
         public const int SaveEchoCurveAs = 403;
         /// <summary>Answer to the question whether to save before the window closes (OnCanTerminate).</summary>
-        public const int SaveEchoCurveAsAfterStop = 2007;
+        public const int SaveBeforeClose = 2007;
         public const int GetOperationState = 500;
         public const int ExportDataSet = 600;
         public const int OverwriteExportDataSetAfterWarning = 601;

@@ -516,7 +516,7 @@ namespace DorsaLix.GUI.Presentation
                                                           (int)GUIRequestIDs.GUIReqId_ShowMessageBox,
                                                           CoDIAException.Success,
                                                           new ResultEventHandler( OnSaveDataSet ),
-                                                          EcMessageIds.SaveEchoCurveAsAfterStop,
+                                                          EcMessageIds.SaveBeforeClose,
                                                           DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Captions.EnvelopeCurveCaption,
                                                           DorsaLix.GUI.EnvelopeCurveResources.Common.MsgBox.Descriptions.MustSaveCurves,
                                                           CoDIA.Services.Application.UserInteraction.MessagingService.InputDialogIcon.Question,

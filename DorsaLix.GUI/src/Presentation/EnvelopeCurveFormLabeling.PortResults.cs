@@ -680,7 +680,7 @@ namespace DorsaLix.GUI.Presentation
                      }
                   }
                   break;
-               case EcMessageIds.SaveEchoCurveAsAfterStop:
+               case EcMessageIds.SaveBeforeClose:
                   UserInteractionProxy.ServiceEvents.RemoveResultEvent(requestId);
                   if (args.Length > 0)
                   {
@@ -758,17 +758,17 @@ namespace DorsaLix.GUI.Presentation
  
          if (proxy != null)
          {
-            // A remote map edit is followed by reading the map vector curve, with this same method
+            // A remote map edit is followed by writing the map vector curve, with this same method
             // as the handler for that reply.
             if (EcMessageIds.RemoteEditMap == requestId)
             {
                BeginUserOperation(UserOperations.MessageBoxResult);
-               UserInteractionProxy.SendMessage(this, EcMessageIds.ReadCurveStart, CoDIAException.Success,
+               UserInteractionProxy.SendMessage(this, EcMessageIds.WriteMapCurve, CoDIAException.Success,
                new ResultEventHandler(OnWriteSpecialRecord), proxy.GetMapVectorCurveId().UniqueId);
             }
             else
             {
-               // For the follow-up read only a failure is handled here; success leaves the
+               // For the follow-up write only a failure is handled here; success leaves the
                // operation running.
                if (!result.IsSuccess())
                {
