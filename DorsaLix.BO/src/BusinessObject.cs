@@ -863,9 +863,9 @@ namespace DorsaLix.BO
         }
 
         #region UI data access
-        protected virtual void InitializeUiDataAccess( BaseSubscriptionConsumer subscripService, DataAccessConsumer dataService )
+        protected virtual void InitializeUiDataAccess( BaseSubscriptionConsumer subscriptionService, DataAccessConsumer dataService )
         {
-            this._UiDataSubscriptionService = subscripService;
+            this._UiDataSubscriptionService = subscriptionService;
             this._UiDataAccessService = dataService;
         }
 

@@ -119,25 +119,25 @@ namespace DorsaLix.BO.Calculation
 				if (points1 == null) 
 				{
 					/* two point arrays */
-                    var pointss = curvePoints as CalculationCurvePoint[][];
-					if (pointss == null)
+                    var pointSets = curvePoints as CalculationCurvePoint[][];
+					if (pointSets == null)
 					{
 						Log.Error(this, string.Format("Invalid curvePoints result type (type={0})", curvePoints.GetType()));
 						throw new CoDIAException(string.Format("Invalid curve calculation result type {0}.", curvePoints.GetType()));
 					}
 					// An empty jagged array still returns true with points1 null, so the curve
 					// then carries no points. Elements after the second are ignored.
-					if (pointss.Length >= 1) 
+					if (pointSets.Length >= 1) 
 					{
-						points1 = pointss[0];
+						points1 = pointSets[0];
 						if (points1 == null) 
 						{
 							Log.Error(this, "First curvePoints result element is null");
 							throw new CoDIAException("First curve in curve calculation result is null.");
 						}
-						if (pointss.Length >= 2) 
+						if (pointSets.Length >= 2) 
 						{
-							points2 = pointss[1];
+							points2 = pointSets[1];
 							if (points2 == null) 
 							{
 								Log.Error(this, "Second curvePoints result element is null");

@@ -21,7 +21,7 @@ namespace DorsaLix.BO.Common
 
         #region Construction, Destruction, and Exception Logging
 
-        protected ParametersSubscriptionMonitor _SubcriptionMonitor;
+        protected ParametersSubscriptionMonitor _SubscriptionMonitor;
 
         /// <summary>
         /// The monitor is not checked for null here. A null monitor only fails once a parameter
@@ -32,7 +32,7 @@ namespace DorsaLix.BO.Common
             Log.Notice(this, "MethodEnter: ExpressionNodeEvaluator");
             try
             {
-                _SubcriptionMonitor = monitor;
+                _SubscriptionMonitor = monitor;
 
                 LogTrace.Method.TerminateNormally(this, "ExpressionNodeEvaluator");
             }
@@ -59,7 +59,7 @@ namespace DorsaLix.BO.Common
             // On the finalizer path nothing is released.
             if (disposing)
             {
-                _SubcriptionMonitor = null;
+                _SubscriptionMonitor = null;
             }
         }
 
@@ -286,7 +286,7 @@ namespace DorsaLix.BO.Common
         protected virtual CoDIAValue EvaluateParameter(BoExpressionParameter exprNode)
         {
             CoDIAValue value =
-                _SubcriptionMonitor.GetParameterValue(exprNode.UniqueId);
+                _SubscriptionMonitor.GetParameterValue(exprNode.UniqueId);
 
             Log.Debug(this, String.Format("Parameter expression node evaluated (id={0},value={1})", exprNode.UniqueId, value));
 

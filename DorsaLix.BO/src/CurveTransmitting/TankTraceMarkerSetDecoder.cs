@@ -25,7 +25,7 @@ namespace DorsaLix.BO.CurveTransmitting
 		/// Each marker parameter is looked up by the path the device traces name; a missing key
 		/// gives null, which the cast lets through, so the trace set property becomes null.
 		/// </summary>
-		static public void Excute(BoTankTraceSet tankTraceSet, CaTankTraces caTankTraces, System.Collections.Hashtable parameters)
+		static public void Execute(BoTankTraceSet tankTraceSet, CaTankTraces caTankTraces, System.Collections.Hashtable parameters)
 		{
 			object obj;
 			obj = parameters[caTankTraces.ParameterPathAmplitudeGateWindowSize];

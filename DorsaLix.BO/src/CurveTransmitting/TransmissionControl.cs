@@ -194,7 +194,7 @@ namespace DorsaLix.BO.CurveTransmitting {
 
                // Must run before the loop, which reads ParameterLevelMrk and ParameterBottomMrk
                // from tankTraceSet.
-               TankTraceMarkerSetDecoder.Excute(tankTraceSet, caTankTrace, parameterSet);
+               TankTraceMarkerSetDecoder.Execute(tankTraceSet, caTankTrace, parameterSet);
 
                var codec = new TankTraceLineDecoder(_CodecArguments);
 
@@ -359,7 +359,7 @@ namespace DorsaLix.BO.CurveTransmitting {
             if (requestBuilt) {
                _Jobs.Remove(request);
             }
-            CatastrophyFailJob(job, e);
+            CatastropheFailJob(job, e);
             LogTrace.Method.TerminateAbnormal(this, "RunJob", e.Message);
          }
       }
@@ -875,7 +875,7 @@ namespace DorsaLix.BO.CurveTransmitting {
 
       /// <summary>
       /// Ends the job as canceled, failed or completed with decoded results; any decoding failure
-      /// fails the job through CatastrophyFailJob.
+      /// fails the job through CatastropheFailJob.
       /// </summary>
       protected virtual void CompleteJob(CurveRequest request) {
          Log.Notice(this, "MethodEnter: CompleteJob");
@@ -930,7 +930,7 @@ namespace DorsaLix.BO.CurveTransmitting {
             Trace.CatchedException(this, e);
             if (job != null) {
                // job is set only after the lookup, so a failure before it leaves no job to fail.
-               CatastrophyFailJob(job, e);
+               CatastropheFailJob(job, e);
             }
             LogTrace.Method.TerminateAbnormal(this, "CompleteJob", e.Message);
          }
@@ -1300,7 +1300,7 @@ namespace DorsaLix.BO.CurveTransmitting {
       /// Logs and does not rethrow anything, so a throwing SetFailed cannot escape into a
       /// communicator event.
       /// </summary>
-      protected virtual void CatastrophyFailJob(CurveJob job, Exception error) {
+      protected virtual void CatastropheFailJob(CurveJob job, Exception error) {
          try {
             if (job == null) {
                return;

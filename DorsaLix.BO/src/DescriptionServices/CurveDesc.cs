@@ -95,11 +95,11 @@ namespace DorsaLix.BO.DescriptionServices {
 
             // Optional flag: an absent attribute means false, while a present one must still be an
             // integer string.
-            XmlAttribute speciaReadingAttr = _DomNode.GetAttributeNode("specialReading");
-            if (speciaReadingAttr == null) {
+            XmlAttribute specialReadingAttr = _DomNode.GetAttributeNode("specialReading");
+            if (specialReadingAttr == null) {
                return false;
             }
-            return Convert.ToBoolean(Convert.ToInt32(speciaReadingAttr.Value));
+            return Convert.ToBoolean(Convert.ToInt32(specialReadingAttr.Value));
          }
       }
 

@@ -307,7 +307,7 @@ namespace DorsaLix.BO.OperationControl
 		protected void NextCycle()
 		{
 			// Timer.Interval is a double in milliseconds. The cast assumes it fits in uint.
-			uint lastIterval = (uint)_CycleTimer.Interval;
+			uint lastInterval = (uint)_CycleTimer.Interval;
 
 			uint intervalTime = this.DetermineCycleTime();
 			// An interval of UInt32.MaxValue means no further cycles: no timer is started and no
@@ -332,7 +332,7 @@ namespace DorsaLix.BO.OperationControl
 			// The read starts at once on the first run, while the interval is still the 100 ms
 			// default, or when the interval is unchanged. After an interval change the read waits
 			// for the timer to elapse.
-			if (lastIterval == 100 ||lastIterval == intervalTime)
+			if (lastInterval == 100 ||lastInterval == intervalTime)
 			{
 				StartReadCycle();
 			}

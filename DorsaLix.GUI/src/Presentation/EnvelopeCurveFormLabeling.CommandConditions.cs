@@ -86,19 +86,19 @@ namespace DorsaLix.GUI.Presentation
             }
 
             // cursor activation is allowed
-            BarCheckItem activItem = ((IBarControl)MenuBar).GetItemById("idCursorOneActive") as BarCheckItem;
-            if (activItem != null)
+            BarCheckItem activeItem = ((IBarControl)MenuBar).GetItemById("idCursorOneActive") as BarCheckItem;
+            if (activeItem != null)
             {
               // Once a curve is bound, cursor one becomes the active cursor, and the activation
               // check of cursor two is cleared so only one cursor shows as active.
-              activItem.Enabled = true;
-              activItem.Checked = true;
+              activeItem.Enabled = true;
+              activeItem.Checked = true;
 
               // the other activdesactivation button can be set off now
-              activItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoActive") as BarCheckItem;
-              if (activItem != null)
+              activeItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoActive") as BarCheckItem;
+              if (activeItem != null)
               {
-                activItem.Checked = false;
+                activeItem.Checked = false;
               }
             }
 
@@ -150,17 +150,17 @@ namespace DorsaLix.GUI.Presentation
               freeItem.Checked = false;
             }
 
-            BarCheckItem activItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoActive") as BarCheckItem;
-            if (activItem != null)
+            BarCheckItem activeItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoActive") as BarCheckItem;
+            if (activeItem != null)
             {
               // Mirrors cursor one: cursor two becomes active and cursor one's activation check is
               // cleared.
-              activItem.Enabled = true;
-              activItem.Checked = true;
-              activItem = ((IBarControl)MenuBar).GetItemById("idCursorOneActive") as BarCheckItem;
-              if (activItem != null)
+              activeItem.Enabled = true;
+              activeItem.Checked = true;
+              activeItem = ((IBarControl)MenuBar).GetItemById("idCursorOneActive") as BarCheckItem;
+              if (activeItem != null)
               {
-                activItem.Checked = false;
+                activeItem.Checked = false;
               }
             }
 

@@ -247,9 +247,9 @@ namespace DorsaLix.GUI.Presentation
                                 {
                                     switch (action)
                                     {
-                                        // Visiblity drives item.Enabled, and Enabled drives the
+                                        // Visibility drives item.Enabled, and Enabled drives the
                                         // check mark.
-                                        case MenuAction.Visiblity:
+                                        case MenuAction.Visibility:
                                             item.Enabled = false;
                                             break;
                                         case MenuAction.Enabled:
@@ -289,7 +289,7 @@ namespace DorsaLix.GUI.Presentation
                                             {
                                                 switch (action)
                                                 {
-                                                    case MenuAction.Visiblity:
+                                                    case MenuAction.Visibility:
                                                         bool enabled = flag;
                                                         // An entry is enabled only if flag is true and the
                                                         // curve is checked in the envelope curve display.
@@ -341,7 +341,7 @@ namespace DorsaLix.GUI.Presentation
                                     {
                                         switch (action)
                                         {
-                                            case MenuAction.Visiblity:
+                                            case MenuAction.Visibility:
                                                 bool enabled = flag;
                                                 // A special curve also needs a special record for
                                                 // its id before its entry can be enabled.

@@ -19,8 +19,8 @@ namespace DorsaLix.GUI.PresentationModel
 	public class EnvelopeCurveRecordStepper : Component
 	{  
     #region Member Variables
-    private const int                        _FastIntervall = 70;
-    private const int                        _NormalIntervall = 700;
+    private const int                        _FastInterval = 70;
+    private const int                        _NormalInterval = 700;
     private const int                        _RequestRecordTotalCount = 112;
     private const int                        _RequestSequentialRecord = 100;
     private const int                        _MessageSendValueCallback = 28;
@@ -64,12 +64,12 @@ namespace DorsaLix.GUI.PresentationModel
 
     public int NormalRecordSteppingDelay
     {
-      get { return _NormalIntervall; }
+      get { return _NormalInterval; }
     }
 
     public int FastRecordSteppingDelay
     {
-      get { return _FastIntervall; }
+      get { return _FastInterval; }
     }
     #endregion
 
@@ -87,7 +87,7 @@ namespace DorsaLix.GUI.PresentationModel
       _Components.Add(this);
 
       _StepTimer = new Timer();
-      _StepTimer.Interval = _NormalIntervall;
+      _StepTimer.Interval = _NormalInterval;
     }
 
     protected override void Dispose(bool disposing)

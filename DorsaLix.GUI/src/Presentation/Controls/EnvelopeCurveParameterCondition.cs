@@ -787,7 +787,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 								parameterValue1 = string.Empty;
 								if (parameterName2 != string.Empty)
 								{
-									ParNameCombo2.SelectedIndex = GetComdoIndex(ParNameCombo2, parameterName2);
+									ParNameCombo2.SelectedIndex = GetComboIndex(ParNameCombo2, parameterName2);
 									parameterName2 = string.Empty;
 								}
 							}
@@ -877,7 +877,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 								parameterValue2 = string.Empty;
 								if (parameterName3 != string.Empty)
 								{
-									ParNameCombo3.SelectedIndex = GetComdoIndex(ParNameCombo3, parameterName3);
+									ParNameCombo3.SelectedIndex = GetComboIndex(ParNameCombo3, parameterName3);
 									parameterName3 = string.Empty;
 								}
 							}
@@ -1062,7 +1062,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 					parameterValue1 = string.Empty;
 					if (parameterName2 != string.Empty)
 					{
-						ParNameCombo2.SelectedIndex = GetComdoIndex(ParNameCombo2, parameterName2);
+						ParNameCombo2.SelectedIndex = GetComboIndex(ParNameCombo2, parameterName2);
 						parameterName2 = string.Empty;
 					}
 				}
@@ -1073,7 +1073,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 					parameterValue2 = string.Empty;
 					if (parameterName3 != string.Empty)
 					{
-						ParNameCombo3.SelectedIndex = GetComdoIndex(ParNameCombo3, parameterName3);
+						ParNameCombo3.SelectedIndex = GetComboIndex(ParNameCombo3, parameterName3);
 						parameterName3 = string.Empty;
 					}
 				}
@@ -1232,7 +1232,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 						parameterValue2 = GetExpressionNodeBoxedValue(operands2[1] as BoExpressionRelational);
 						parameterName2 = BuildExpressionNodeToControl(operands2[1] as BoExpressionRelational, OperationCombo3);
 						// Selecting this must come last, because it starts the row-by-row cascade.
-						ParNameCombo1.SelectedIndex = GetComdoIndex(ParNameCombo1, parameterName1);
+						ParNameCombo1.SelectedIndex = GetComboIndex(ParNameCombo1, parameterName1);
 					}
 					else
 					{
@@ -1241,7 +1241,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 						parameterName1 = BuildExpressionNodeToControl(operands[0] as BoExpressionRelational, OperationCombo1);
 						parameterValue2 = GetExpressionNodeBoxedValue(operands[1] as BoExpressionRelational);
 						parameterName2 = BuildExpressionNodeToControl(operands[1] as BoExpressionRelational, OperationCombo3);
-						ParNameCombo1.SelectedIndex = GetComdoIndex(ParNameCombo1, parameterName1);
+						ParNameCombo1.SelectedIndex = GetComboIndex(ParNameCombo1, parameterName1);
 					}
 				}
 				// A bare relation fills only row 1. Rows 2 and 3 stay unselected.
@@ -1249,7 +1249,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 				{
 					parameterValue1 = GetExpressionNodeBoxedValue(exprNode as BoExpressionRelational);
 					parameterName1 = BuildExpressionNodeToControl(exprNode as BoExpressionRelational, OperationCombo1);
-					ParNameCombo1.SelectedIndex = GetComdoIndex(ParNameCombo1, parameterName1);
+					ParNameCombo1.SelectedIndex = GetComboIndex(ParNameCombo1, parameterName1);
 				}
 			}
 		}
@@ -1284,7 +1284,7 @@ namespace DorsaLix.GUI.Presentation.Controls
 		/// <summary>
 		/// Returns the position of the first item with the given id.
 		/// </summary>
-		private int GetComdoIndex(ComboBoxEdit comboBox, string uniqueId)
+		private int GetComboIndex(ComboBoxEdit comboBox, string uniqueId)
 		{
 			int result=0;
 			if (comboBox!=null)

@@ -62,8 +62,8 @@ namespace DorsaLix.GUI.Presentation.Interfaces
         Check,
         /// <summary>Represents the Enable value.</summary>
         Enable,
-        /// <summary>Represents the Visiblity value.</summary>
-        Visiblity = Enable,
+        /// <summary>Represents the Visibility value.</summary>
+        Visibility = Enable,
         /// <summary>Represents the Enabled value.</summary>
         Enabled = Check,
         /// <summary>Represents the Delete value.</summary>
