@@ -234,7 +234,7 @@ namespace DorsaLix.GUI.Presentation
             if (null != UserInteractionProxy)
             {
                 UserInteractionProxy.SendMessage(
-                                        this, 1026,
+                                        this, (int)EnvelopeCurveGUIActionIds.SaveDataSet,
                                         CoDIAException.Success,
                                         new ResultEventHandler(OnSaveDataSet)); ;
             }
@@ -249,7 +249,7 @@ namespace DorsaLix.GUI.Presentation
             if (null != UserInteractionProxy)
             {
                 UserInteractionProxy.SendMessage(
-                                        this, 1027,
+                                        this, EcMessageIds.SaveDataSetAs,
                                         CoDIAException.Success,
                                         new ResultEventHandler(OnSaveDataSet), currentPath, isAppendToFile);
             }
@@ -279,7 +279,7 @@ namespace DorsaLix.GUI.Presentation
                         BeginUserOperation(Presentation.Interfaces.UserOperations.ControlDefaultOperation);
 
                         UserInteractionProxy.SendMessage(
-                                                this, 1026,
+                                                this, (int)EnvelopeCurveGUIActionIds.SaveDataSet,
                                                 CoDIAException.Success,
                                                 new ResultEventHandler(OnSaveDataSet));
                     }
@@ -342,7 +342,7 @@ namespace DorsaLix.GUI.Presentation
                                 if (false == File.Exists(saveDialog.FileName))
                                 {
                                     UserInteractionProxy.SendMessage(
-                                                                this, 1027,
+                                                                this, EcMessageIds.SaveDataSetAs,
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(OnSaveDataSet), 
                                                                 saveDialog.FileName, false);
@@ -551,7 +551,7 @@ namespace DorsaLix.GUI.Presentation
                             displayConfig.Overlapped = envelopeCurveDisplay.Overlapping;
 
                             proxy.SendMessage(
-                                                null, 1049, CoDIAException.Success, null, displayConfig);
+                                                null, (int)EnvelopeCurveGUIActionIds.SetDisplayConfigValue, CoDIAException.Success, null, displayConfig);
                         }
 
                     }

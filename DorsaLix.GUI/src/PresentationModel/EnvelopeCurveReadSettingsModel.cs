@@ -26,10 +26,10 @@ namespace DorsaLix.GUI.PresentationModel
     #endregion
 
     #region Member Variables
-    private const int                                _MessageGetRecordTotalCount = 1014;
-    private const int                                _MessageGetSequentialRecord = 1013;
-    private const int                                _MessageErrorInformation    = 23;
-    private const int                                _MessageSendEvent           = 26;
+    private const int                                _MessageGetRecordTotalCount = (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordTotalCountValue;
+    private const int                                _MessageGetSequentialRecord = (int)EnvelopeCurveGUIActionIds.GetSequentialBoRecordValue;
+    private const int                                _MessageErrorInformation    = (int)GUIRequestIDs.GUIReqId_UpdateErrorLog;
+    private const int                                _MessageSendEvent           = (int)GUIRequestIDs.GUIReqId_InvokeEventHandler;
     private string                                   _NumberOfCurve;
     private DateTime                                 _BeginDateTime;
     private DateTime                                 _EndDateTime;

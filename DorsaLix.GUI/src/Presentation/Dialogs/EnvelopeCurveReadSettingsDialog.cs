@@ -48,7 +48,7 @@ namespace DorsaLix.GUI.Presentation.Dialogs
         private static double RangeMax = 200.0;
 
         private const int ErrorMessageBoxRequestId = 5;
-        private const int ShowExceptionRequestId = 23;
+        private const int ShowExceptionRequestId = (int)PrireLin.BaseLib.GUI.PresentationModel.GUIRequestIDs.GUIReqId_UpdateErrorLog;
 
         private string _XUnit;
 
