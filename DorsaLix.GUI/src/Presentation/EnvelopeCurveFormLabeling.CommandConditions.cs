@@ -256,12 +256,12 @@ namespace DorsaLix.GUI.Presentation
       {
         return false;
       }
-      PrireLin.DataTypes.EC.Interfaces.IBoRecordValue rv = uip.BoSpecialRecordValue(((PrireLin.DataTypes.EC.Implementations.BoItemDescData)uip.GetMapVectorCurveId()).UniqueId);
+      PrireLin.DataTypes.EC.Interfaces.IBoRecordValue rv = uip.BoSpecialRecordValue(uip.GetMapVectorCurveId().UniqueId);
       if (rv == null)
       {
         return false;
       }
-      return rv.Value.SpecialId.Equals(((PrireLin.DataTypes.EC.Implementations.BoItemDescData)uip.GetMapVectorCurveId()).UniqueId);
+      return rv.Value.SpecialId.Equals(uip.GetMapVectorCurveId().UniqueId);
     }
     #endregion
 

@@ -479,8 +479,7 @@ namespace DorsaLix.GUI.Presentation
             {
                 BeginUserOperation(Presentation.Interfaces.UserOperations.ControlDefaultOperation);
 
-                // With no record value the sequence index 0 is sent. The reference curve id is
-                // cast to BoItemDescData, so GetRefCurveId must return that type. The proxy is
+                // With no record value the sequence index 0 is sent. The proxy is
                 // dereferenced after checking only UserInteractionProxy against null, so this
                 // path assumes an IEcUserInteractionProxy.
                 UInt32 index = proxy.BoRecordValue == null ? 0 : proxy.BoRecordValue.Value.SeqIndex;
@@ -488,7 +487,7 @@ namespace DorsaLix.GUI.Presentation
                                                                 CoDIAException.Success,
                                                                 new ResultEventHandler(StartCurveTransmittingProcedure),
                                                                 index,
-                                                                ((BoItemDescData)(proxy.GetRefCurveId())).UniqueId
+                                                                proxy.GetRefCurveId().UniqueId
                                                                 );
             }
         }

@@ -280,14 +280,13 @@ namespace DorsaLix.GUI.Presentation
                     envelopeCurveDisplay.PredefinedEditMode (false);
 
                     // The request carries the sequence index of the shown record and the unique id
-                    // of the map curve. Both casts assume the proxy returns a BoItemDescData for
-                    // the map curve id. StartCurveTransmittingProcedure receives the result.
+                    // of the map curve. StartCurveTransmittingProcedure receives the result.
                     UserInteractionProxy.SendMessage (this,
                         (int)EnvelopeCurveGUIActionIds.ReadSpecialCurve,
                         CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                         new ResultEventHandler (StartCurveTransmittingProcedure),
                         proxy.BoRecordValue.Value.SeqIndex,
-                        ((BoItemDescData) proxy.GetMapVectorCurveId ()).UniqueId);
+                        proxy.GetMapVectorCurveId ().UniqueId);
                 }
             }
         }
@@ -389,7 +388,7 @@ namespace DorsaLix.GUI.Presentation
                             CoDIA.Infrastructure.Exceptions.CoDIAException.Success,
                             new ResultEventHandler (OnLoadIdealEchoCurve),
                             openFileDialog.FileName,
-                            ((BoItemDescData) proxy.GetIdealEchoCurveId ()).UniqueId);
+                            proxy.GetIdealEchoCurveId ().UniqueId);
                     }
                 }
             }

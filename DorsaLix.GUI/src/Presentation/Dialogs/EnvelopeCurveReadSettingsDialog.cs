@@ -621,10 +621,10 @@ namespace DorsaLix.GUI.Presentation.Dialogs
                             {
                                 foreach (BoReadSettingsCurve settingsCurve in _ReadSettingsValue.Value.Curves)
                                 {
-                                    if (settingsCurve._CurveId.Equals(((BoItemDescData)curveItem).UniqueId))
+                                    if (settingsCurve._CurveId.Equals(curveItem.UniqueId))
                                     {
                                         CheckState checkState = settingsCurve._Selected ? CheckState.Checked : CheckState.Unchecked;
-                                        TreeListNode node = checkedCurveListControl.AppendNode(new object[] { string.Empty, ((BoItemDescData)curveItem).Label, checkState }, null);
+                                        TreeListNode node = checkedCurveListControl.AppendNode(new object[] { string.Empty, curveItem.Label, checkState }, null);
                                         node.Tag = curveItem;
                                         node.HasChildren = false;
                                         break;
