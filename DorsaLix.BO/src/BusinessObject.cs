@@ -841,7 +841,7 @@ namespace DorsaLix.BO
                 default:
                     {
                         // casting is needed because multiple interface inheritance
-                        ((PrireLin.BaseLib.CALTEZO.Interfaces.Ports.IPortBase)(_MainPort)).AddRequestToQueue("BODeactivate");
+                        _MainPort.AddRequestToQueue("BODeactivate");
                         this._StartupState = StartupState.Initialized;
                         // Unsubscribing first stops communication and language updates from
                         // reaching components while they are being deactivated.
@@ -857,7 +857,7 @@ namespace DorsaLix.BO
 
                         // dispose ui data access because it is not allowed before BusinessObject.Deactivate
                         DisposeUiDataAccess();
-                        ((PrireLin.BaseLib.CALTEZO.Interfaces.Ports.IPortBase)(_MainPort)).RemoveRequestFromQueue("BODeactivate");
+                        _MainPort.RemoveRequestFromQueue("BODeactivate");
                     } break;
             }
         }

@@ -99,7 +99,7 @@ namespace DorsaLix.BO.Calculation
 			{
 				throw new CoDIAException(
 					String.Format("Invalid value type {0} for unit parameter argument {1}",
-					((System.Reflection.MemberInfo)value.GetType()).Name,
+					value.GetType().Name,
 					argName)
 					);
 			}

@@ -192,7 +192,7 @@ namespace DorsaLix.BO.Calculation
 						rawValue is UInt32
 						))
 					{
-						throw new InvalidCastException(String.Format("Cannot convert from {0} to {1}", rawValue.GetType().Name, ((Enum)targetType).ToString()));
+						throw new InvalidCastException(String.Format("Cannot convert from {0} to {1}", rawValue.GetType().Name, targetType.ToString()));
 					}
 
 					// The invariant culture keeps number formatting independent of the user's
@@ -213,13 +213,13 @@ namespace DorsaLix.BO.Calculation
 						rawValue is Double
 						))
 					{
-						throw new InvalidCastException(String.Format("Cannot convert from {0} to {1}", rawValue.GetType().Name, ((Enum)targetType).ToString()));
+						throw new InvalidCastException(String.Format("Cannot convert from {0} to {1}", rawValue.GetType().Name, targetType.ToString()));
 					}
 					retVal = Convert.ChangeType(rawValue, targetType, System.Globalization.NumberFormatInfo.InvariantInfo);
 					break;
 
 				default:
-					throw new InvalidCastException(String.Format("Cannot convert from {0} to {1}", rawValue.GetType().Name, ((Enum)targetType).ToString()));
+					throw new InvalidCastException(String.Format("Cannot convert from {0} to {1}", rawValue.GetType().Name, targetType.ToString()));
 	
 				// Any boxed type converts to string, for example 1.5 gives "1.5" in the invariant
 				// culture.

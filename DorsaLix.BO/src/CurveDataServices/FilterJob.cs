@@ -169,11 +169,11 @@ namespace DorsaLix.BO.CurveDataServices
 
 				// Sequential numbering starts at 1, so the first window of records begins at the
 				// first record.
-				uint index = (uint) 1;
+				uint index = 1;
 
 				// Prefetches at most one cache window; for example a window of 50 and 1200 records
 				// in the data set gives count 50, and 8 records give 8.
-				uint count = (_Context.RecordCache == null) ? (uint) 0 : Math.Min( _Context.RecordCache.WindowMaxSize, _Context.DataSet.SeqRecordCount);
+				uint count = (_Context.RecordCache == null) ? 0 : Math.Min( _Context.RecordCache.WindowMaxSize, _Context.DataSet.SeqRecordCount);
 
 				Log.Debug( this, string.Format( "Starting data view populating (inv={0},index={1},count={2})", _PopulateInvokeId, index, count));
 

@@ -31,7 +31,7 @@ namespace DorsaLix.BO.CurveDataServices
 			_SpecialRecord = specialRecord;
 			// Zero marks a job that updates the special record only; no sequential record is read
 			// or written.
-			_SeqNumber = (uint)0;
+			_SeqNumber = 0;
 		}
 
 		/// <summary>

@@ -1066,7 +1066,7 @@ namespace DorsaLix.BO.OperationControl
 						{
 							if (settingsCurve._Selected)
 							{
-								idList.Add((string) settingsCurve._CurveId);
+								idList.Add(settingsCurve._CurveId);
 							}
 						}
 						job.CurveIds = (string[]) idList.ToArray(typeof(string));
@@ -1307,7 +1307,7 @@ namespace DorsaLix.BO.OperationControl
 					{
 						occurredIncidents = new ArrayList();
 						BoIncident incident = new BoIncident( BoIncidentSeverity.Error, BoIncidentKind.CurveReadSequence);
-						incident.Error = (Exception) job.Error;
+						incident.Error = job.Error;
 						occurredIncidents.Add(incident);
 					}
 					else
@@ -1324,7 +1324,7 @@ namespace DorsaLix.BO.OperationControl
 									occurredIncidents = new ArrayList();
 								}
 								BoIncident incident = new BoIncident(BoIncidentSeverity.Error, BoIncidentKind.CurveReadGlobalJob);
-								incident.Error = (Exception) curve.Error;
+								incident.Error = curve.Error;
 								incident.AddArgument("CurveId", curve.UniqueId);
 								occurredIncidents.Add(incident);
 							}
@@ -1473,7 +1473,7 @@ namespace DorsaLix.BO.OperationControl
 					{
 						occurredIncidents = new ArrayList();
 						BoIncident incident = new BoIncident( BoIncidentSeverity.Error, BoIncidentKind.CurveWriteSpecial);
-						incident.Error = (Exception) job.Error;
+						incident.Error = job.Error;
 						occurredIncidents.Add(incident);
 					}
 					else
@@ -1499,7 +1499,7 @@ namespace DorsaLix.BO.OperationControl
 									// we will store success in IncidencReporting
 									ex = null;
 								}
-								incident.Error = (Exception) ex;
+								incident.Error = ex;
 								incident.AddArgument("CurveId", curveError.Key);
 								occurredIncidents.Add(incident);
 							}
@@ -1814,7 +1814,7 @@ namespace DorsaLix.BO.OperationControl
 			}
 
 			BoIncident incident = new BoIncident(BoIncidentSeverity.Error, BoIncidentKind.CurveReadSequence);
-			incident.Error = (Exception) ttset.LinesError;
+			incident.Error = ttset.LinesError;
 
 			ArrayList occurredIncidents = new ArrayList();
 			occurredIncidents.Add(incident);
@@ -1832,7 +1832,7 @@ namespace DorsaLix.BO.OperationControl
 			}
 
 			BoIncident incident = new BoIncident(BoIncidentSeverity.Error, BoIncidentKind.CurveReadSequence);
-			incident.Error = (Exception) errorDoc.Error;
+			incident.Error = errorDoc.Error;
 
 			ArrayList occurredIncidents = new ArrayList();
 			occurredIncidents.Add(incident);

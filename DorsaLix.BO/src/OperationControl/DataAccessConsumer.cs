@@ -46,7 +46,7 @@ namespace DorsaLix.BO.OperationControl
             Log.Notice(this, "MethodEnter: DataAccessConsumer");
             try
             {
- 				_Client = (IDataAccessClient) new DataAccessClient();
+ 				_Client = new DataAccessClient();
                 _Owner = parent;
                 
 				LogTrace.Method.TerminateNormally(this, "DataAccessConsumer");

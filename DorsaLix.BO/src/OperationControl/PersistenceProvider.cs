@@ -880,8 +880,8 @@ namespace DorsaLix.BO.OperationControl
                             // zero. For example, a version of 1.2.7 gives major 1 and minor 2, and
                             // a version with a single part 3 gives 3.0.
                             VersionNumberDesc ver = new VersionNumberDesc(globalInfo.DeviceVersion);
-                            uint major = (uint) (ver.Parts.Length >= 1 ? ver.Parts[0] : 0);
-                            uint minor = (uint) (ver.Parts.Length >= 2 ? ver.Parts[1] : 0);
+                            uint major = ver.Parts.Length >= 1 ? ver.Parts[0] : 0;
+                            uint minor = ver.Parts.Length >= 2 ? ver.Parts[1] : 0;
                             fileDevice = new DeviceType(globalInfo.DeviceId, major, minor);
                         }
                         break;
@@ -928,8 +928,8 @@ namespace DorsaLix.BO.OperationControl
                         foreach (DeviceTypeInfoDesc deviceType in _DescriptionModel.Root.DeviceTypes)
                         {
                             VersionNumberDesc ver = deviceType.Version;
-                            uint major = (uint) (ver.Parts.Length >= 1 ? ver.Parts[0] : 0);
-                            uint minor = (uint) (ver.Parts.Length >= 2 ? ver.Parts[1] : 0);
+                            uint major = ver.Parts.Length >= 1 ? ver.Parts[0] : 0;
+                            uint minor = ver.Parts.Length >= 2 ? ver.Parts[1] : 0;
                             compatibleDevices.Add(new DeviceType(deviceType.Name, major, minor));
                         }                        
                         dtmDevice = ((PersistenceProvider.DeviceType) compatibleDevices[0]);
@@ -943,16 +943,16 @@ namespace DorsaLix.BO.OperationControl
                         // so a file matches only if its type appears among the compatible device
                         // types.
                         VersionNumberDesc ver = _DescriptionModel.Root.DeviceType.Version;
-                        uint major = (uint)(ver.Parts.Length >= 1 ? ver.Parts[0] : 0);
-                        uint minor = (uint)(ver.Parts.Length >= 2 ? ver.Parts[1] : 0);
+                        uint major = ver.Parts.Length >= 1 ? ver.Parts[0] : 0;
+                        uint minor = ver.Parts.Length >= 2 ? ver.Parts[1] : 0;
                         dtmDevice = new DeviceType(_DescriptionModel.Root.DeviceType.Name, major, minor);
                     }
 
                     foreach (DeviceTypeInfoDesc deviceType in _DescriptionModel.Root.CompatibleDeviceTypes)
                     {
                         VersionNumberDesc ver = deviceType.Version;
-                        uint major = (uint)(ver.Parts.Length >= 1 ? ver.Parts[0] : 0);
-                        uint minor = (uint)(ver.Parts.Length >= 2 ? ver.Parts[1] : 0);
+                        uint major = ver.Parts.Length >= 1 ? ver.Parts[0] : 0;
+                        uint minor = ver.Parts.Length >= 2 ? ver.Parts[1] : 0;
                         compatibleDevices.Add(new DeviceType(deviceType.Name, major, minor));
                     }
                 }

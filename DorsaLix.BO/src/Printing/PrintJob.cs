@@ -1714,7 +1714,7 @@ namespace DorsaLix.BO.Printing
             }
 
             // Curves with no Transmitable description get MaxPoints 0.
-            uint maxPoints = (uint)(curve.Transmitable != null ? curve.Transmitable.MaxCurvePoints : 0);
+            uint maxPoints = curve.Transmitable != null ? curve.Transmitable.MaxCurvePoints : 0;
 
             CurveInformation curveInfo = default;
             curveInfo.UniqueId = curve.UniqueId;

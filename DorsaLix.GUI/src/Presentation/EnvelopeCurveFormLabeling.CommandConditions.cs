@@ -56,14 +56,14 @@ namespace DorsaLix.GUI.Presentation
     private void ClickCursorDynamic(BarItem actionItem)
     {
       // is this item a dynamic item and in the actual cursor range?
-      if ((actionItem.Id >= ((IBarControl)MenuBar).GetDynamicItem("idCursorOneFree"))
-          && (actionItem.Id < ((IBarControl)MenuBar).GetDynamicItem("idCursorTwoFree")))
+      if ((actionItem.Id >= MenuBar.GetDynamicItem("idCursorOneFree"))
+          && (actionItem.Id < MenuBar.GetDynamicItem("idCursorTwoFree")))
       {
         // only radiobuttons are handled in here / affordable types
         if (actionItem is BarCheckItem)
         {
           // get the guid of the curve
-          string curveId = ((IBarControl)MenuBar).GetDynamicUniqueId(_DisplayData.Cursor1.CursorNumber, actionItem.Id);
+          string curveId = MenuBar.GetDynamicUniqueId(_DisplayData.Cursor1.CursorNumber, actionItem.Id);
 
           // must there be changed something
           if (!_DisplayData.Cursor1.CurveID.Equals(curveId))
@@ -79,14 +79,14 @@ namespace DorsaLix.GUI.Presentation
             envelopeCurveDisplay.BindCursorToCurve(_DisplayData.Cursor1.CursorNumber, _DisplayData.Cursor1.CurveID);
 
             // free cursor on itselft can not be selected anymore
-            BarCheckItem freeItem = ((IBarControl)MenuBar).GetItemById("idCursorOneFree") as BarCheckItem;
+            BarCheckItem freeItem = MenuBar.GetItemById("idCursorOneFree") as BarCheckItem;
             if (freeItem != null)
             {
               freeItem.Checked = false;
             }
 
             // cursor activation is allowed
-            BarCheckItem activeItem = ((IBarControl)MenuBar).GetItemById("idCursorOneActive") as BarCheckItem;
+            BarCheckItem activeItem = MenuBar.GetItemById("idCursorOneActive") as BarCheckItem;
             if (activeItem != null)
             {
               // Once a curve is bound, cursor one becomes the active cursor, and the activation
@@ -95,7 +95,7 @@ namespace DorsaLix.GUI.Presentation
               activeItem.Checked = true;
 
               // the other activdesactivation button can be set off now
-              activeItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoActive") as BarCheckItem;
+              activeItem = MenuBar.GetItemById("idCursorTwoActive") as BarCheckItem;
               if (activeItem != null)
               {
                 activeItem.Checked = false;
@@ -103,7 +103,7 @@ namespace DorsaLix.GUI.Presentation
             }
 
             // desact cursor is allowed
-            BarCheckItem deactItem = ((IBarControl)MenuBar).GetItemById("idCursorOneOff") as BarCheckItem;
+            BarCheckItem deactItem = MenuBar.GetItemById("idCursorOneOff") as BarCheckItem;
             if (deactItem != null)
             {
               deactItem.Enabled = true;
@@ -112,7 +112,7 @@ namespace DorsaLix.GUI.Presentation
           }
 
           // change the cursor popup image to the selected curves color
-          BarSubItem popup = ((IBarControl)MenuBar).GetItemById("idCursorOnePopup") as BarSubItem;
+          BarSubItem popup = MenuBar.GetItemById("idCursorOnePopup") as BarSubItem;
           if (popup != null)
           {
             IEcUserInteractionProxy userInteraction = UserInteractionProxy as IEcUserInteractionProxy;
@@ -120,7 +120,7 @@ namespace DorsaLix.GUI.Presentation
             {
               // The popup glyph is a square of the curve colour, two pixels smaller than the popup
               // height; for a 20 pixel popup that gives 18 by 18.
-              popup.Glyph = GUIHelper.CreateMemoryImage(((PrireLin.DataTypes.EC.Implementations.BoItemDescData)userInteraction.GetCurveDescDataById(_DisplayData.Cursor1.CurveID)).Color, new Size(popup.Height - 2, popup.Height - 2));
+              popup.Glyph = GUIHelper.CreateMemoryImage(userInteraction.GetCurveDescDataById(_DisplayData.Cursor1.CurveID).Color, new Size(popup.Height - 2, popup.Height - 2));
             }
           }
 
@@ -128,11 +128,11 @@ namespace DorsaLix.GUI.Presentation
           (actionItem as BarCheckItem).Checked = true;
         }
       }
-      else if (actionItem.Id >= ((IBarControl)MenuBar).GetDynamicItem("idCursorTwoFree"))
+      else if (actionItem.Id >= MenuBar.GetDynamicItem("idCursorTwoFree"))
       {
         if (actionItem is BarCheckItem)
         {
-          string curveId = ((IBarControl)MenuBar).GetDynamicUniqueId(_DisplayData.Cursor2.CursorNumber, actionItem.Id);
+          string curveId = MenuBar.GetDynamicUniqueId(_DisplayData.Cursor2.CursorNumber, actionItem.Id);
           // Choosing the curve already bound skips the rebinding and only refreshes the glyph and
           // the check state.
           if (!_DisplayData.Cursor2.CurveID.Equals(curveId))
@@ -144,27 +144,27 @@ namespace DorsaLix.GUI.Presentation
             _DisplayData.Cursor2.CurveID = curveId;
             envelopeCurveDisplay.BindCursorToCurve(_DisplayData.Cursor2.CursorNumber, _DisplayData.Cursor2.CurveID);
 
-            BarCheckItem freeItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoFree") as BarCheckItem;
+            BarCheckItem freeItem = MenuBar.GetItemById("idCursorTwoFree") as BarCheckItem;
             if (freeItem != null)
             {
               freeItem.Checked = false;
             }
 
-            BarCheckItem activeItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoActive") as BarCheckItem;
+            BarCheckItem activeItem = MenuBar.GetItemById("idCursorTwoActive") as BarCheckItem;
             if (activeItem != null)
             {
               // Mirrors cursor one: cursor two becomes active and cursor one's activation check is
               // cleared.
               activeItem.Enabled = true;
               activeItem.Checked = true;
-              activeItem = ((IBarControl)MenuBar).GetItemById("idCursorOneActive") as BarCheckItem;
+              activeItem = MenuBar.GetItemById("idCursorOneActive") as BarCheckItem;
               if (activeItem != null)
               {
                 activeItem.Checked = false;
               }
             }
 
-            BarCheckItem deactItem = ((IBarControl)MenuBar).GetItemById("idCursorTwoOff") as BarCheckItem;
+            BarCheckItem deactItem = MenuBar.GetItemById("idCursorTwoOff") as BarCheckItem;
             if (deactItem != null)
             {
               deactItem.Enabled = true;
@@ -173,13 +173,13 @@ namespace DorsaLix.GUI.Presentation
           }
 
           // change the cursor popup image to the selected curves color
-          BarSubItem popup = ((IBarControl)MenuBar).GetItemById("idCursorTwoPopup") as BarSubItem;
+          BarSubItem popup = MenuBar.GetItemById("idCursorTwoPopup") as BarSubItem;
           if (popup != null)
           {
             IEcUserInteractionProxy userInteraction = UserInteractionProxy as IEcUserInteractionProxy;
             if (userInteraction != null)
             {
-              popup.Glyph = GUIHelper.CreateMemoryImage(((PrireLin.DataTypes.EC.Implementations.BoItemDescData)userInteraction.GetCurveDescDataById(_DisplayData.Cursor2.CurveID)).Color, new Size(popup.Height - 2, popup.Height - 2));
+              popup.Glyph = GUIHelper.CreateMemoryImage(userInteraction.GetCurveDescDataById(_DisplayData.Cursor2.CurveID).Color, new Size(popup.Height - 2, popup.Height - 2));
             }
           }
 

@@ -95,7 +95,7 @@ namespace DorsaLix.GUI.Presentation
                                          (int)EnvelopeCurveRequestId.RequestIdStartSequenceReader,
                                             error,  // previous filtering result
                                             new CoDIAValueReaderCallback(UpdateSequentialRecord),
-                                            (bool)true,		// empty envelope curve display
+                                            true,		// empty envelope curve display
                                             eproxy.NormalRecordSteppingDelay);
                 }
             }

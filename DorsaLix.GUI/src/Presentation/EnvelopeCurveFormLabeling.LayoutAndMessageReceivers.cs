@@ -329,7 +329,7 @@ namespace DorsaLix.GUI.Presentation
 				// The dynamic-algorithm toggle is applied to the toolbar item before the diagram
 				// is initialised. The diagram is initialised even when the toolbar, item or proxy
 				// is absent.
-				DevExpress.XtraBars.BarCheckItem dynAlgo = ((IBarControl)ToolBar).GetItemById("idToggleDynAlgo") as DevExpress.XtraBars.BarCheckItem;
+				DevExpress.XtraBars.BarCheckItem dynAlgo = ToolBar.GetItemById("idToggleDynAlgo") as DevExpress.XtraBars.BarCheckItem;
 				if (dynAlgo != null)
 				{
 					IEcUserInteractionProxy ecUserInteractionProxy = UserInteractionProxy as IEcUserInteractionProxy;

@@ -484,13 +484,13 @@ namespace DorsaLix.GUI.Presentation
             else
             {
                //Continue closing device application
-               UserInteractionProxy.SendMessage(this, (int)EcMessageIds.CloseDeviceApplicationAfterService, CoDIAException.Success);
+               UserInteractionProxy.SendMessage(this, EcMessageIds.CloseDeviceApplicationAfterService, CoDIAException.Success);
             }            
          }
          else
          {
             //Continue closing device application
-            UserInteractionProxy.SendMessage(this, (int)EcMessageIds.CloseDeviceApplicationAfterService, CoDIAException.Success);
+            UserInteractionProxy.SendMessage(this, EcMessageIds.CloseDeviceApplicationAfterService, CoDIAException.Success);
          }
       }
 

@@ -197,7 +197,7 @@ namespace DorsaLix.GUI.PresentationModel
             }
             else
             {
-                if (((UpdateEventArgsBase)args).Result.IsSuccess())
+                if (args.Result.IsSuccess())
                 {
                     BoCyclicReadSettings currCyclicReadSettings = args.CyclicReadSettings.Value;
                     if (currCyclicReadSettings != null)
