@@ -9,8 +9,7 @@ namespace DorsaLix.GUI.Presentation
     /// GUIRequestIDs); answers carry the request ids the port's sequences use (400 new, 401 open,
     /// 402 save, 403 save as, 500 operation state, 600/602/603 export, 702 extract, 111 special
     /// record write) or the id of the message box they answer (2007); the continuation ids travel
-    /// with a stop or cancel request and come back unchanged (the same numbers the window passes
-    /// literally, e.g. Stop(303)).
+    /// with a stop or cancel request and come back unchanged.
     /// </summary>
     public static class EcMessageIds
     {
