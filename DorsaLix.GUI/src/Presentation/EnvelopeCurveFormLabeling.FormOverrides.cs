@@ -321,13 +321,13 @@ namespace DorsaLix.GUI.Presentation
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.UpdateDeviceState:
-                    DorsaLix.GUI.Core.Interfaces.UpdateDeviceStateEventArgs pfargs = (DorsaLix.GUI.Core.Interfaces.UpdateDeviceStateEventArgs)args;
+                    DorsaLix.GUI.Core.Interfaces.UpdateDeviceStateEventArgs deviceStateArgs = (DorsaLix.GUI.Core.Interfaces.UpdateDeviceStateEventArgs)args;
 
                     // update operating conditions
-                    if ( null != pfargs.EnumList )
-                        envelopeCurveDisplay.UpdateDeviceState( pfargs.EnumList );
+                    if ( null != deviceStateArgs.EnumList )
+                        envelopeCurveDisplay.UpdateDeviceState( deviceStateArgs.EnumList );
                     else
-                        envelopeCurveDisplay.UpdateDeviceState( pfargs.AttributeRef, pfargs.DateValue );
+                        envelopeCurveDisplay.UpdateDeviceState( deviceStateArgs.AttributeRef, deviceStateArgs.DateValue );
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.ReadRangeChanged:
@@ -387,8 +387,8 @@ namespace DorsaLix.GUI.Presentation
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.CurveReadingStateInfo:
-                    CurveReadingStateInfoEventArgs executArgs = (DorsaLix.GUI.Core.Interfaces.CurveReadingStateInfoEventArgs)args;
-                    ExecutingReadingSequence( executArgs.StateInfo );
+                    CurveReadingStateInfoEventArgs readingStateArgs = (DorsaLix.GUI.Core.Interfaces.CurveReadingStateInfoEventArgs)args;
+                    ExecutingReadingSequence( readingStateArgs.StateInfo );
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.CurveReadingAvailableChanged:
@@ -401,23 +401,23 @@ namespace DorsaLix.GUI.Presentation
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.CurveCancelWriting:
-                    CurveCancelWritingEventArgs scancelArgs = (DorsaLix.GUI.Core.Interfaces.CurveCancelWritingEventArgs)args;
-                    CancelWritingSequence( scancelArgs.CancelId, scancelArgs.Cancel );
+                    CurveCancelWritingEventArgs writingCancelArgs = (DorsaLix.GUI.Core.Interfaces.CurveCancelWritingEventArgs)args;
+                    CancelWritingSequence( writingCancelArgs.CancelId, writingCancelArgs.Cancel );
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.CurveWritingCompletionInfo:
-                    CurveWritingCompletionInfoEventArgs scompleteArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingCompletionInfoEventArgs)args;
-                    CompleteWritingSequence( scompleteArgs.CompletionInfo );
+                    CurveWritingCompletionInfoEventArgs writingCompleteArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingCompletionInfoEventArgs)args;
+                    CompleteWritingSequence( writingCompleteArgs.CompletionInfo );
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.CurveWritingStateInfo:
-                    CurveWritingStateInfoEventArgs sexecutArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingStateInfoEventArgs)args;
-                    ExecutingWritingSequence( sexecutArgs.StateInfo );
+                    CurveWritingStateInfoEventArgs writingStateArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingStateInfoEventArgs)args;
+                    ExecutingWritingSequence( writingStateArgs.StateInfo );
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.CurveWritingAvailableChanged:
-                    CurveWritingAvailableChangedEventArgs swritingEventArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingAvailableChangedEventArgs)args;
-                    OnWritingAvailableChanged( swritingEventArgs.Available );
+                    CurveWritingAvailableChangedEventArgs writingAvailableArgs = (DorsaLix.GUI.Core.Interfaces.CurveWritingAvailableChangedEventArgs)args;
+                    OnWritingAvailableChanged( writingAvailableArgs.Available );
                     break;
 
                 case (int)EnvelopeCurveGUIActionIds.InitCurveSets:
@@ -802,9 +802,9 @@ namespace DorsaLix.GUI.Presentation
                 }
                 else if ( completionInfo.AllGlobalCurves.Length > 0 && completionInfo.CopiedGlobalCurves.Length == 0 )
                 {
-                    foreach ( String testString in completionInfo.AllGlobalCurves )
+                    foreach ( String invalidCurveId in completionInfo.AllGlobalCurves )
                     {
-                        UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.GetSpecialBoRecordValue, completionInfo.Error, testString );
+                        UserInteractionProxy.SendMessage( this, (int)EnvelopeCurveGUIActionIds.GetSpecialBoRecordValue, completionInfo.Error, invalidCurveId );
                     }
                 }
             }
