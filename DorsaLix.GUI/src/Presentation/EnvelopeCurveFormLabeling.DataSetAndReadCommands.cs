@@ -364,7 +364,7 @@ namespace DorsaLix.GUI.Presentation
                                 // The service flag is only false here when the save dialog was
                                 // cancelled, so services are deactivated again after an aborted
                                 // Save As; when it is true they stay as they were.
-                                if (false == _ServivceAvtivated)
+                                if (false == _ServiceActivated)
                                 {
                                     ExecuteDeactivateServices();
                                 }
@@ -381,7 +381,7 @@ namespace DorsaLix.GUI.Presentation
                     // With services active, the read/write transfer is cancelled with the cancel
                     // callback and the argument true. Otherwise only message 16 is sent, with no
                     // callback.
-                    if (true == _ServivceAvtivated)
+                    if (true == _ServiceActivated)
                     {
                         UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.SaveAsDataSetFallback, CoDIAException.Success,
                                                     new ResultEventHandler(OnCancelReadingWritingCurves), true);

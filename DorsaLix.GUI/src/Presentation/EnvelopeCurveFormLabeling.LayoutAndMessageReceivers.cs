@@ -316,7 +316,7 @@ namespace DorsaLix.GUI.Presentation
 		{
 			// The reply is only forwarded when the service is activated, the mode change succeeded
 			// and a proxy exists.
-			if (_ServivceAvtivated && result.IsSuccess() && (UserInteractionProxy != null))
+			if (_ServiceActivated && result.IsSuccess() && (UserInteractionProxy != null))
 			{
 				UserInteractionProxy.SendMessage(this, (int)EnvelopeCurveGUIActionIds.GetOperationMode, CoDIAException.Success);
 			}

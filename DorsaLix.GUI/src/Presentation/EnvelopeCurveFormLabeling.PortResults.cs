@@ -665,7 +665,7 @@ namespace DorsaLix.GUI.Presentation
                            UserInteractionProxy.SendMessage(this, EcMessageIds.SaveDataSetAs, CoDIAException.Success,
                            new ResultEventHandler(OnSaveDataSet), fileName, false);
                         }
-                        else if (_ServivceAvtivated)
+                        else if (_ServiceActivated)
                         {
                            EndUserOperation();
                         }
@@ -707,7 +707,7 @@ namespace DorsaLix.GUI.Presentation
                      // When the service is activated, the operation stays open until the record
                      // count is updated with the current record number. Convert.ToInt32 throws if
                      // that number is not numeric.
-                     if (_ServivceAvtivated)
+                     if (_ServiceActivated)
                      {
                         UserInteractionProxy.SendMessage(this, EcMessageIds.UpdateSequentialRecordCount, CoDIAException.Success,
                            new CoDIAValueReaderCallback(UpdateSequentialRecordCount), Convert.ToInt32(proxy.GetCurrentRecordNumber(), CultureInfo.InvariantCulture));      

@@ -230,7 +230,7 @@ namespace DorsaLix.GUI.Presentation
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            if (_ServivceAvtivated)
+            if (_ServiceActivated)
             {
                 IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
                 // Sends the request only when the proxy is not already in Operate mode. This
@@ -248,7 +248,7 @@ namespace DorsaLix.GUI.Presentation
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
-            if (_ServivceAvtivated)
+            if (_ServiceActivated)
             {
                 IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
                 // Mirrors OnGotFocus. Losing focus returns the device to Diagnosis mode, unless it

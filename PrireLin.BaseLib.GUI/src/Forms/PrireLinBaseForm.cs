@@ -76,7 +76,7 @@ namespace PrireLin.BaseLib.GUI.Forms
     private IStatusBar _StatusBar;
     private IDtmOnlineProtector _DtmOnlineProtector;
 
-    protected bool _ServivceAvtivated;
+    protected bool _ServiceActivated;
     protected uint _GUIAvailabilityMask;
     protected int _LockMask = 0;
     protected Hashtable _QuickStartModuleEnabler;
@@ -312,7 +312,7 @@ namespace PrireLin.BaseLib.GUI.Forms
       Log.Notice( this, "MethodEnter: FormBase.OnInitializePresentation" );
       // The flag is stored even when false. In that case nothing is built and the form stays
       // hidden.
-      _ServivceAvtivated = serviceActivated;
+      _ServiceActivated = serviceActivated;
       if ( serviceActivated )
       {
         // Toolbars and MenueBars initialisieren
