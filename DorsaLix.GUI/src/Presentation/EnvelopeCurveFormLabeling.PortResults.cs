@@ -311,7 +311,7 @@ namespace DorsaLix.GUI.Presentation
             this.envelopeCurveDisplay.RegisterZoomChanged(new EventHandler(OnZoomChanged));
             this.envelopeCurveDisplay.RegisterCurveMoving(new CurveMovingEventHandler(OnCurveMoving));
             this.envelopeCurveDisplay.RegisterZoomRectChanged(new ZoomRectEventHandler(OnZoomRectChanged));
-            this.envelopeCurveDisplay.RegisterChangeApperanceCursor(new EventHandler(OnCursorAppearanceChanged));
+            this.envelopeCurveDisplay.RegisterChangeAppearanceCursor(new EventHandler(OnCursorAppearanceChanged));
 
             IEcUserInteractionProxy proxy = this.UserInteractionProxy as IEcUserInteractionProxy;
 

@@ -107,7 +107,7 @@ namespace DorsaLix.GUI.Presentation
 					envelopeCurveDisplay.UnregisterZoomChanged();
 					envelopeCurveDisplay.UnregisterCurveMoving();
 					envelopeCurveDisplay.UnregisterZoomRectChanged();
-                    envelopeCurveDisplay.UnregisterChangeApperanceCursor();
+                    envelopeCurveDisplay.UnregisterChangeAppearanceCursor();
 					envelopeCurveDisplay.Dispose();
 					envelopeCurveDisplay = null;
 				}

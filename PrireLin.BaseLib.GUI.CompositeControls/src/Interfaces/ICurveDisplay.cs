@@ -56,8 +56,8 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer.Interfaces
 		void RegisterZoomRectChanged(ZoomRectEventHandler zoomRectStarted);
 		void UnregisterZoomRectChanged();
 
-		void RegisterChangeApperanceCursor(System.EventHandler cursorApperanceChanged);
-		void UnregisterChangeApperanceCursor();
+		void RegisterChangeAppearanceCursor(System.EventHandler cursorApperanceChanged);
+		void UnregisterChangeAppearanceCursor();
 
 		void RegisterCurrentCursorChanged(System.EventHandler currentCursorChanged);
 		void UnregisterCurrentCursorChanged();

@@ -99,7 +99,7 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 
 		private CurveMovingEventHandler _CurveMoving;
 		private ZoomRectEventHandler _ZoomRectChanged;
-		private EventHandler _ChangeApperanceCursor;
+		private EventHandler _ChangeAppearanceCursor;
 		private EventHandler _CurrentCursorChanged;
 		private EventHandler _ZoomChanged;
 		private EventHandler _GridChanged;
@@ -457,14 +457,14 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 			_ZoomRectChanged = null;
 		}
 
-		public void RegisterChangeApperanceCursor(EventHandler cursorApperanceChanged)
+		public void RegisterChangeAppearanceCursor(EventHandler cursorApperanceChanged)
 		{
-			_ChangeApperanceCursor = cursorApperanceChanged;
+			_ChangeAppearanceCursor = cursorApperanceChanged;
 		}
 
-		public void UnregisterChangeApperanceCursor()
+		public void UnregisterChangeAppearanceCursor()
 		{
-			_ChangeApperanceCursor = null;
+			_ChangeAppearanceCursor = null;
 		}
 
 		public void RegisterCurrentCursorChanged(EventHandler currentCursorChanged)
@@ -1306,9 +1306,9 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 					// the cursor is not known to the diagram
 				}
 			}
-			if (_ChangeApperanceCursor != null)
+			if (_ChangeAppearanceCursor != null)
 			{
-				_ChangeApperanceCursor(diagramControl, EventArgs.Empty);
+				_ChangeAppearanceCursor(diagramControl, EventArgs.Empty);
 			}
 		}
 
