@@ -1070,7 +1070,7 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 		}
 
 		/// <summary>A curve of the curve list was checked or unchecked.</summary>
-		protected virtual void OnCurveDataVisbility(TreeListNode node)
+		protected virtual void OnCurveDataVisibility(TreeListNode node)
 		{
 			if (node != null && node.Tag != null)
 			{
@@ -1085,8 +1085,8 @@ namespace PrireLin.BaseLib.GUI.CompositeControls.PresentationLayer
 		/// <summary>Wires the lists; called by <see cref="OnInitialize"/>.</summary>
 		protected virtual void InitControls()
 		{
-			treeListCurveData.VisibilityEvent -= new VisibilityEventHandler(OnCurveDataVisbility);
-			treeListCurveData.VisibilityEvent += new VisibilityEventHandler(OnCurveDataVisbility);
+			treeListCurveData.VisibilityEvent -= new VisibilityEventHandler(OnCurveDataVisibility);
+			treeListCurveData.VisibilityEvent += new VisibilityEventHandler(OnCurveDataVisibility);
 		}
 
 		/// <summary>Writes the value of the node's parameter into its value column.</summary>

@@ -979,7 +979,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 			}
 		}
 
-		protected override void OnCurveDataVisbility(TreeListNode node) {
+		protected override void OnCurveDataVisibility(TreeListNode node) {
 			// Visibility is applied first; a cursor is then switched off only if its curve has
 			// just been unchecked; the commands are re-evaluated last.
 			SetCurveVisibility(node);
