@@ -34,9 +34,9 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			RECORDING_NOT_POSSIBLE_AT_MIN_COUNT = DeleteMustLeaveTwoPointsAtLeast
 		}
 
-		public delegate void IncidentOccuredHandler(MapVectorEditor editor, Incident incident);
+		public delegate void IncidentOccurredHandler(MapVectorEditor editor, Incident incident);
 
-		public event IncidentOccuredHandler IncidentOccured;
+		public event IncidentOccurredHandler IncidentOccurred;
 
 		#endregion
 
@@ -1047,8 +1047,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			// segments across the range, and the same rule is checked against RangeExtent in
 			// ReadConfiguration.
 			if (extent <= (PARABOLA_LEFT_POINTS + PARABOLA_RIGHT_POINTS) * _RangeMinXDelta) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.PointsTooCloseToInsert);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.PointsTooCloseToInsert);
 				}
 				return;
 			}
@@ -1095,8 +1095,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			newPointCount += leftInnerPoints.Count + 1;
 			newPointCount += rightInnerPoints.Count + 1;
 			if (_Curve.Description.MaxPoints > 0 && newPointCount > _Curve.Description.MaxPoints) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.MaxPointCountReached);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.MaxPointCountReached);
 				}
 				return;
 			}
@@ -1659,8 +1659,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 
 		public bool AddPoint() {
 			if (_Curve.Description.MaxPoints > 0 && _Curve.Points1.Length >= _Curve.Description.MaxPoints) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.MaxPointCountReached);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.MaxPointCountReached);
 				}
 				return false;
 			}
@@ -1671,8 +1671,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			}
 
 			if (_CurrentPoint == 0) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.CannotInsertBeforeFirstPoint);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.CannotInsertBeforeFirstPoint);
 				}
 				return false;
 			}
@@ -1683,8 +1683,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			// falls below MinXDelta. Example: neighbours at X 1.0 and 1.0001 give a half gap of
 			// 0.00005.
 			if (curPoint.X - newPoint.X < _MinXDelta) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.PointsTooCloseToInsert);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.PointsTooCloseToInsert);
 				}
 				return false;
 			}
@@ -1698,8 +1698,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 
 		public int AddPointHere(float worldX, float worldY) {
 			if (_Curve.Description.MaxPoints > 0 && _Curve.Points1.Length >= _Curve.Description.MaxPoints) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.MaxPointCountReached);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.MaxPointCountReached);
 				}
 				return -1;
 			}
@@ -1710,8 +1710,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			// whether the (0,0) insert from AddPoint succeeds.
 			int beforePoint = _Curve.FindPointBefore(curveX);
 			if (beforePoint == -1) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.CannotInsertBeforeFirstPoint);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.CannotInsertBeforeFirstPoint);
 				}
 				return -1;
 			}
@@ -1724,8 +1724,8 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 					// A gap of under two MinXDelta has no X that keeps MinXDelta from both
 					// neighbours.
 					if (afterX - beforeX < 2F * _MinXDelta) {
-						if (IncidentOccured != null) {
-							IncidentOccured(this, Incident.PointsTooCloseToInsert);
+						if (IncidentOccurred != null) {
+							IncidentOccurred(this, Incident.PointsTooCloseToInsert);
 						}
 						return -1;
 					} else if (curveX < beforeX + _MinXDelta) {
@@ -1749,14 +1749,14 @@ namespace PrireLin.BaseLib.CALTEZO.Diagram.Curve {
 			// remain for interpolation and range editing.
 			ArrayList pointsToRemove = this.SelectedPoints;
 			if (pointsToRemove.Contains(0)) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.CannotDeleteFirstPoint);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.CannotDeleteFirstPoint);
 				}
 				return;
 			}
 			if (_Curve.Points1.Length - pointsToRemove.Count < 2) {
-				if (IncidentOccured != null) {
-					IncidentOccured(this, Incident.DeleteMustLeaveTwoPointsAtLeast);
+				if (IncidentOccurred != null) {
+					IncidentOccurred(this, Incident.DeleteMustLeaveTwoPointsAtLeast);
 				}
 				return;
 			}

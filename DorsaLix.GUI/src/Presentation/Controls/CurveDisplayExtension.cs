@@ -1808,7 +1808,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 						ResetCursors();
 
 						_MapVectorEditor = new MapVectorEditor(desc.UniqueId, "Cursor1", editingArguments);
-						_MapVectorEditor.IncidentOccured += new MapVectorEditor.IncidentOccuredHandler(HandleEditIncidentOccurred);
+						_MapVectorEditor.IncidentOccurred += new MapVectorEditor.IncidentOccurredHandler(HandleEditIncidentOccurred);
 						diagramControl.StartCurveEditing(_MapVectorEditor);
 					}
 				}
@@ -1914,7 +1914,7 @@ namespace DorsaLix.GUI.Presentation.Controls {
 
 		private void HandleCurveEditingEnded(DiagramControl sender, CurveEditingEndedEventArgs eventArgs) {
 			try {
-				((MapVectorEditor)eventArgs.Editor).IncidentOccured -= new MapVectorEditor.IncidentOccuredHandler(HandleEditIncidentOccurred);
+				((MapVectorEditor)eventArgs.Editor).IncidentOccurred -= new MapVectorEditor.IncidentOccurredHandler(HandleEditIncidentOccurred);
 
 				IEcUserInteractionProxy proxy = GetUserInterface().UserInteractionProxy as IEcUserInteractionProxy;
 
