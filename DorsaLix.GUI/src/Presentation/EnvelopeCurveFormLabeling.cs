@@ -372,8 +372,8 @@ namespace DorsaLix.GUI.Presentation
         /// </summary>
         /// <param name="sender">item to change (if any)</param>
         /// <param name="enable">enable/ disable flag </param>
-        /// <param name="independendByDTM">indicates if the modification has to be done independent of the state of this presentation's device type manager</param>
-        protected override void AdaptMenu(object sender, bool enable, bool independendByDTM)
+        /// <param name="independentByDTM">indicates if the modification has to be done independent of the state of this presentation's device type manager</param>
+        protected override void AdaptMenu(object sender, bool enable, bool independentByDTM)
         {
             IEcUserInteractionProxy proxy = UserInteractionProxy as IEcUserInteractionProxy;
             if (null != proxy)
@@ -387,7 +387,7 @@ namespace DorsaLix.GUI.Presentation
                     // Unless the caller asks for DTM-independent handling, an item stays enabled
                     // only when the display is initialized, the recorder is stopped, and the
                     // operation state is GoodTrip or BadTrip.
-                    if (!independendByDTM)
+                    if (!independentByDTM)
                     {
                         enable      = enable && envelopeCurveDisplay.IsInitialized;
                         enable      = enable && (RecorderState.Stopped == proxy.RecorderState);
@@ -398,13 +398,13 @@ namespace DorsaLix.GUI.Presentation
 			        switch(item.Name)
 			        {
 				        case "idWriteMapToDevice":
-					        // This check applies even when independendByDTM is true. Writing the
+					        // This check applies even when independentByDTM is true. Writing the
 					        // map is blocked for as long as the device model holds the lock.
 					        enable  = enable && !IsLockedByDeviceModel;
 				            break;
 			        }
 
-                    base.AdaptMenu(sender, enable, independendByDTM);
+                    base.AdaptMenu(sender, enable, independentByDTM);
 				
                     // in addition set menu items only active if cursor is set (no dynamic cursor)
 				    AdaptDynamicCursorMenuSection(MenuAction.Enable, _DisplayData.Cursor1.CursorNumber, enable);

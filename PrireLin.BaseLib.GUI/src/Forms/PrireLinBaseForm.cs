@@ -435,17 +435,17 @@ namespace PrireLin.BaseLib.GUI.Forms
     /// <param name="enable">
     /// Collapsed modus
     /// </param>
-    /// <param name="independendByDTM">
+    /// <param name="independentByDTM">
     /// Flag if independend by DTM
     /// </param>
-    protected virtual void AdaptMenu( object sender, bool enable, bool independendByDTM )
+    protected virtual void AdaptMenu( object sender, bool enable, bool independentByDTM )
     {
       if ( null != UserInteractionProxy )
       {
         UICommand command = sender as UICommand;
         if ( null != command )
         {
-          if ( !independendByDTM )
+          if ( !independentByDTM )
           {
             // Commands that are independent of the DTM skip the FM lock check. All menu and tool
             // commands still stay disabled until _Initialized is set and the user role is
@@ -470,17 +470,17 @@ namespace PrireLin.BaseLib.GUI.Forms
     /// <param name="enable">
     /// enable flag
     /// </param>
-    /// <param name="independendByDTM">
+    /// <param name="independentByDTM">
     /// Flag if independend by DTM
     /// </param>
-    protected virtual void AdaptTools( object sender, bool enable, bool independendByDTM )
+    protected virtual void AdaptTools( object sender, bool enable, bool independentByDTM )
     {
       if ( null != UserInteractionProxy )
       {
         UICommand command = sender as UICommand;
         if ( null != command )
         {
-          if ( !independendByDTM )
+          if ( !independentByDTM )
           {
             enable = enable && !IsLockedByFunctionManager;
           }
@@ -501,10 +501,10 @@ namespace PrireLin.BaseLib.GUI.Forms
     /// <param name="enable">
     /// enable flag
     /// </param>
-    /// <param name="independendByDTM">
+    /// <param name="independentByDTM">
     /// Flag if independend by DTM
     /// </param>
-    protected virtual void AdaptStatus( object sender, bool enable, bool independendByDTM )
+    protected virtual void AdaptStatus( object sender, bool enable, bool independentByDTM )
     {
       if ( null != UserInteractionProxy )
       {
@@ -513,7 +513,7 @@ namespace PrireLin.BaseLib.GUI.Forms
         {
           // Status items ignore the FM lock and _Initialized. Permission is applied only to items
           // that depend on the DTM.
-          if ( !independendByDTM )
+          if ( !independentByDTM )
           {
             enable = enable && IsUserAccessPermitted;
           }
