@@ -244,7 +244,7 @@ namespace DorsaLix.GUI.PresentationModel
                                    FMHREnabledFunc, FMHRVisibleFunc,
                                    FMCONCEnabledFunc, FMCONCVisibleFunc,
                                    FMABOUTEnabledFunc, FMABOUTVisibleFunc,
-                                   FMModulesVisiblityFunc
+                                   FMModulesVisibilityFunc
                                };
         }
 

@@ -130,7 +130,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
         private string FMViscosityTextFunc = "Functions.Viscosity_Dialog.Text";
         private string FMLinearizationTextFunc = "Functions.Linearization_Dialog.Text";
         private string FMABOUTTextFunc = "Functions.AboutBox_Dialog.Text";
-        private string FMModulesVisiblityTextFunc = "Functions.VisibilityInToolbar.Text";
+        private string FMModulesVisibilityTextFunc = "Functions.VisibilityInToolbar.Text";
 
         private string FMECHelpFunc = "Functions.EC_Dialog.Help";
         private string FMEVHelpFunc = "Functions.EV_Dialog.Help";
@@ -144,7 +144,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
         private string FMViscosityHelpFunc = "Functions.Viscosity_Dialog.Help";
         private string FMLinearizationHelpFunc = "Functions.Linearization_Dialog.Help";
         private string FMABOUTHelpFunc = "Functions.AboutBox_Dialog.Help";
-        private string FMModulesVisiblityHelpFunc = "Functions.VisibilityInToolbar.Help";
+        private string FMModulesVisibilityHelpFunc = "Functions.VisibilityInToolbar.Help";
 
         protected string FMECEnabledFunc = "Functions.EC_Dialog.IsEnabled";
         protected string FMEVEnabledFunc = "Functions.EV_Dialog.IsEnabled";
@@ -157,7 +157,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
         protected string FMCONCEnabledFunc = "Functions.Concentration_Dialog.IsEnabled";
         protected string FMViscosityEnabledFunc = "Functions.Viscosity_Dialog.IsEnabled";
         protected string FMABOUTEnabledFunc = "Functions.AboutBox_Dialog.IsEnabled";
-        protected string FMModulesVisiblityFunc = "Functions.VisibilityInToolbar.IsEnabled";
+        protected string FMModulesVisibilityFunc = "Functions.VisibilityInToolbar.IsEnabled";
 
         protected string FMECVisibleFunc = "Functions.EC_Dialog.IsVisible";
         protected string FMEVVisibleFunc = "Functions.EV_Dialog.IsVisible";
@@ -488,7 +488,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
                                 fmTokenizer = new FMTokenizer(new BooleanValue(false), FMABOUTVisibleFunc);
                             break;
                         case "VisibilityInToolbar":
-                                fmTokenizer = new FMTokenizer(new BooleanValue(false), FMModulesVisiblityFunc);
+                                fmTokenizer = new FMTokenizer(new BooleanValue(false), FMModulesVisibilityFunc);
                             break;
                         }
                         if (fmTokenizer != null)
@@ -1732,8 +1732,8 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
                                     _FunctionManageModules.Add(FMABOUTHelpFunc, null);
                                     break;
                                 case "VisibilityInToolbar":
-                                    _FunctionManageModules.Add(FMModulesVisiblityTextFunc, null);
-                                    _FunctionManageModules.Add(FMModulesVisiblityHelpFunc, null);
+                                    _FunctionManageModules.Add(FMModulesVisibilityTextFunc, null);
+                                    _FunctionManageModules.Add(FMModulesVisibilityHelpFunc, null);
                                     break;
                             }
                         }

@@ -39,7 +39,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration
         public const string FMViscosityModulAlias = "Viscosity_Dialog";
         public const string FMLinearizationModulAlias = "Linearization_Dialog";
         public const string FMABOUTModulAlias = "AboutBox_Dialog";
-        public const string FMModulesVisiblityAlias = "VisibilityInToolbar";
+        public const string FMModulesVisibilityAlias = "VisibilityInToolbar";
 
         /// <summary>
         /// Pattern "Functions.&lt;alias&gt;", for example "Functions.EC_Dialog".
@@ -78,7 +78,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Enumeration
         /// This field gives "Functions.VisibilityInToolbar.IsEnabled", with the IsEnabled suffix,
         /// not IsVisible.
         /// </summary>
-        public readonly string FMModulesVisiblityFunc = string.Format("Functions.{0}.IsEnabled", FMModulesVisiblityAlias);
+        public readonly string FMModulesVisibilityFunc = string.Format("Functions.{0}.IsEnabled", FMModulesVisibilityAlias);
         /// <summary>
         /// Pattern "Functions.&lt;alias&gt;.IsVisible", for example
         /// "Functions.EC_Dialog.IsVisible".

@@ -48,7 +48,7 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 		private readonly string FMViscosityTextFunc = string.Format("Functions.{0}.Text", "Viscosity_Dialog");
 		private readonly string FMABOUTTextFunc = string.Format("Functions.{0}.Text", "AboutBox_Dialog");
 		private readonly string FMHRUpdateTextFunc = string.Format("Functions.{0}.Text", "HR_Update");
-		private readonly string FMModulesVisiblityTextFunc = string.Format("Functions.{0}.Text", "VisibilityInToolbar");
+		private readonly string FMModulesVisibilityTextFunc = string.Format("Functions.{0}.Text", "VisibilityInToolbar");
 		private readonly string FMECHelpFunc = string.Format("Functions.{0}.Help", "EC_Dialog");
 		private readonly string FMEVHelpFunc = string.Format("Functions.{0}.Help", "EV_Dialog");
 		private readonly string FMLinOnHelpFunc = string.Format("Functions.{0}.Help", "LinOnline");
@@ -61,7 +61,7 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 		private readonly string FMViscosityHelpFunc = string.Format("Functions.{0}.Help", "Viscosity_Dialog");
 		private readonly string FMABOUTHelpFunc = string.Format("Functions.{0}.Help", "AboutBox_Dialog");
 		private readonly string FMHRUpdateHelpFunc = string.Format("Functions.{0}.Help", "HR_Update");
-		private readonly string FMModulesVisiblityHelpFunc = string.Format("Functions.{0}.Help", "VisibilityInToolbar");
+		private readonly string FMModulesVisibilityHelpFunc = string.Format("Functions.{0}.Help", "VisibilityInToolbar");
 
 		/// <summary>
 		/// UNKNOWN stays in place until a role byte from 0x00 to 0x03 arrives.
@@ -263,8 +263,8 @@ namespace LORVINOR.CoDIA.Base.GUI.Presentation
 									AddModuleKey(FMHRUpdateHelpFunc);
 									break;
 								case "VisibilityInToolbar":
-									AddModuleKey(FMModulesVisiblityTextFunc);
-									AddModuleKey(FMModulesVisiblityHelpFunc);
+									AddModuleKey(FMModulesVisibilityTextFunc);
+									AddModuleKey(FMModulesVisibilityHelpFunc);
 									break;
 							case "Viscosity_Dialog":
 								AddModuleKey(FMViscosityTextFunc);
