@@ -687,7 +687,7 @@ namespace PrireLin.BaseLib.GUI.Controls
     // the name of the bar object is unique in the bars objects collection
     public BarItem AddTool(string parentId, Type barType,
                             string newId, string newName, string newCaption,
-                            int newImageIndex, string prevoiusId, bool hasGroup, bool init)
+                            int newImageIndex, string previousId, bool hasGroup, bool init)
     {
       bool bDone = false;
       // an id already registered (the same dynamic entries added again) is not added: the add fails
@@ -716,14 +716,14 @@ namespace PrireLin.BaseLib.GUI.Controls
               _BarManager.BeginUpdate();
               try
               {
-              if (prevoiusId == null)
+              if (previousId == null)
               {
                 // in front of the first item
                 item.Id = toolTree.GetByIndex(toolTree.GetCount() - 1).Item.Id;
               }
               else
               {
-                item.Id = GetItemById(prevoiusId).Id;
+                item.Id = GetItemById(previousId).Id;
               }
               // The first insertion (init) moves the id into the dynamic range. For example, last
               // id 7 gives 7 + 20000 + 1 = 20008. Later insertions count on by one, e.g. 8.
@@ -737,7 +737,7 @@ namespace PrireLin.BaseLib.GUI.Controls
                 (item as BarCheckItem).CheckedChanged += new ItemClickEventHandler(this.OnCheckChanged);
               }
 
-              if (prevoiusId == null)
+              if (previousId == null)
               {
                 toolTree.Add(newItem);
                 BarItemLink barLink = (parent as BarSubItem).AddItem(newItem.Item);
@@ -746,7 +746,7 @@ namespace PrireLin.BaseLib.GUI.Controls
               }
               else
               {
-                BarItem prevItem = GetItemById(prevoiusId);
+                BarItem prevItem = GetItemById(previousId);
                 if (prevItem != null)
                 {
                   // The new link goes at the position of the previous item's link, both in the

@@ -56,7 +56,7 @@ namespace PrireLin.BaseLib.GUI.Interfaces
 
 		int GetId(string uniqueId);
 
-		BarItem AddTool(string parentId, System.Type barType, string newId, string newName, string newCaption, int newImageIndex, string prevoiusId, bool hasGroup, bool init);
+		BarItem AddTool(string parentId, System.Type barType, string newId, string newName, string newCaption, int newImageIndex, string previousId, bool hasGroup, bool init);
 
 		event ClickEventHandler CustomClickEvent;
 
