@@ -77,7 +77,7 @@ namespace LORVINOR.CoDIA.Base.Common.Port
         /// No existence check: an unknown id makes the indexer return null and the cast dereference
         /// throw.
         /// </summary>
-        public object GetSessionRequestIdentifer(Guid sessionId)
+        public object GetSessionRequestIdentifier(Guid sessionId)
         {
             return ((ServiceSessionObject)this.sessionObjects[sessionId]).RequestIdentifier;
         }

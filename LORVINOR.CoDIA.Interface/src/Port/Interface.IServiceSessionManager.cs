@@ -61,7 +61,7 @@ namespace LORVINOR.CoDIA.Interface.Port
         /// <summary>
         /// Returns an object which identifies a request regardless to the service type.
         /// </summary>
-        object GetSessionRequestIdentifer(Guid sessionId);
+        object GetSessionRequestIdentifier(Guid sessionId);
 
         /// <summary>
         /// Gets the session ID.

@@ -138,7 +138,7 @@ namespace PrireLin.CommAdapter.Base.Services
         {
             // The session identifier is stored as a Guid by StartBinaryTransactionRequest, hence
             // the cast.
-            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifer(sessionID);
+            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifier(sessionID);
             caBinaryTransactionClient.BinaryTransactionCompletedNotification(invokeId, compressionType, responseData);
             // Completion and failure end the session; started and progress notifications keep it
             // alive.
@@ -152,20 +152,20 @@ namespace PrireLin.CommAdapter.Base.Services
         /// <param name="reason">Reason expression</param>
         public void SendToClientFailedNotification(Guid sessionID, CoDIAException reason)
         {
-            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifer(sessionID);
+            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifier(sessionID);
             caBinaryTransactionClient.BinaryTransactionFailedNotification(invokeId, reason);
             businessLogic.ServiceSessionManager.DestroySession(this, sessionID);
         }
 
         public void SendToClientStartedNotification(Guid sessionID)
         {
-            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifer(sessionID);
+            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifier(sessionID);
             caBinaryTransactionClient.BinaryTransactionExecutionStartedNotification(invokeId);
         }
 
         public void SendToClientProgressChangedNotification(Guid sessionID, uint current, uint max)
         {
-            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifer(sessionID);
+            Guid invokeId = (Guid)businessLogic.ServiceSessionManager.GetSessionRequestIdentifier(sessionID);
             caBinaryTransactionClient.BinaryTransactionProgressChangedNotification(invokeId, current, max);
         }
     }
@@ -447,7 +447,7 @@ namespace PrireLin.CommAdapter.Base.Services
 
             // Builds a typed result from the response and then ends the session after notifying
             // the client.
-            CaFunctionInstanceHandler handle = (CaFunctionInstanceHandler)businessLogic.ServiceSessionManager.GetSessionRequestIdentifer(sessionID);
+            CaFunctionInstanceHandler handle = (CaFunctionInstanceHandler)businessLogic.ServiceSessionManager.GetSessionRequestIdentifier(sessionID);
             FunctionResult functionResult = CreateFunctionResultData(handle, responseData);
 
             caFunctionExecutionClient.FunctionFinishedNotification(reason, handle, functionResult);
@@ -496,7 +496,7 @@ namespace PrireLin.CommAdapter.Base.Services
         /// <param name="max">Max-Value</param>
         public void SendToClientProgressChangedNotification(Guid sessionID, uint current, uint max)
         {
-            CaFunctionInstanceHandler handle = (CaFunctionInstanceHandler)businessLogic.ServiceSessionManager.GetSessionRequestIdentifer(sessionID);
+            CaFunctionInstanceHandler handle = (CaFunctionInstanceHandler)businessLogic.ServiceSessionManager.GetSessionRequestIdentifier(sessionID);
             // Percent of max; a max of 0 reports 100. Example: 30 of 120 gives 25. current*100 is
             // unsigned and wraps above about 42.9 million.
             uint percProg = max == 0 ? 100 : (current * 100 / max);            
