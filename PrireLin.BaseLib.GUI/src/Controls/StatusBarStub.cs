@@ -123,7 +123,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// 
 			_ConnectionStateBarItem.Id = 1;
 			_ConnectionStateBarItem.Name = "ConnectionStateBarItem";
-			_ConnectionStateBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_ConnectionStateBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_ConnectionStateBarItem.TextAlignment = System.Drawing.StringAlignment.Near;
 			_ConnectionStateBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_ConnectionStateBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
@@ -135,7 +135,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// 
 			_CommunicationInProgressBarItem.Id = 2;
 			_CommunicationInProgressBarItem.Name = "CommunicationInProgressBarItem";
-			_CommunicationInProgressBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_CommunicationInProgressBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_CommunicationInProgressBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_CommunicationInProgressBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
 			_CommunicationInProgressBarItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.None;
@@ -144,7 +144,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// 
 			_DataSourceBarItem.Id = 3;
 			_DataSourceBarItem.Name = "DataSourceBarItem";
-			_DataSourceBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_DataSourceBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_DataSourceBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_DataSourceBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
 			_DataSourceBarItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.None;
@@ -153,7 +153,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// 
 			_SecondDataSourceBarItem.Id = 4;
 			_SecondDataSourceBarItem.Name = "SecondDataSourceBarItem";
-			_SecondDataSourceBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_SecondDataSourceBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_SecondDataSourceBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_SecondDataSourceBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
 			_SecondDataSourceBarItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.None;
@@ -162,7 +162,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// 
 			_DatasetStateBarItem.Id = 5;
 			_DatasetStateBarItem.Name = "DatasetStateBarItem";
-			_DatasetStateBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_DatasetStateBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_DatasetStateBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_DatasetStateBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
 			_DatasetStateBarItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.None;
@@ -171,7 +171,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			// 
 			_DirectEditModeBarItem.Id = 6;
 			_DirectEditModeBarItem.Name = "DeviceDirectChangesBarItem";
-			_DirectEditModeBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_DirectEditModeBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_DirectEditModeBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_DirectEditModeBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
 			_DirectEditModeBarItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.None;
@@ -180,7 +180,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			//
 			_DeviceDiagnosisStatusBarItem.Id = 7;
 			_DeviceDiagnosisStatusBarItem.Name = "DeviceDiagnosisStatusBarItem";
-			_DeviceDiagnosisStatusBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_DeviceDiagnosisStatusBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_DeviceDiagnosisStatusBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_DeviceDiagnosisStatusBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
 			_DeviceDiagnosisStatusBarItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.None;
@@ -190,7 +190,7 @@ namespace PrireLin.BaseLib.GUI.Controls {
 			_UserRoleBarItem.Id = 8;
 			_UserRoleBarItem.Caption = string.Empty;
 			_UserRoleBarItem.Name = "UserRoleBarItem";
-			_DeviceDiagnosisStatusBarItem.Glyph = GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty);
+			_DeviceDiagnosisStatusBarItem.Glyph = (Image) (GetUserInterface().UserInteractionProxy.ResourceManager.GetImage(GuiBaseImageResources.Common.Empty));
 			_UserRoleBarItem.TextAlignment = System.Drawing.StringAlignment.Near;
 			_UserRoleBarItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 			_UserRoleBarItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.Caption;

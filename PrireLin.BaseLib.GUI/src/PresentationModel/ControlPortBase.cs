@@ -1842,7 +1842,7 @@ namespace PrireLin.BaseLib.GUI.PresentationModel
                 context.Yield();
                 if (context.WaitForResponse(1))
                 {
-                    context.SequenceParameters[0] = milliSeconds;
+                    ((object[])context.SequenceParameters)[0] = milliSeconds;
                     return;
                 }
                 context.BreakAfterYield = true;

@@ -323,9 +323,9 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 }
                 // The response objects are matched by index to the request order: filter options,
                 // operation hours, hours since reset.
-                resultParameters[ParameterSPVFilterOptions] = DataAccessReadResult.DataObjects[0].Value.ToString();
-                resultParameters[ParameterSPVOperationHours] = DataAccessReadResult.DataObjects[1].Value.ToString();
-                resultParameters[ParameterSPVOperationHoursSinceReset] = DataAccessReadResult.DataObjects[2].Value.ToString();
+                resultParameters[ParameterSPVFilterOptions] = ((CoDIA.Services.Application.DataAccess.DataContainer)DataAccessReadResult.DataObjects[0]).Value.ToString();
+                resultParameters[ParameterSPVOperationHours] = ((CoDIA.Services.Application.DataAccess.DataContainer)DataAccessReadResult.DataObjects[1]).Value.ToString();
+                resultParameters[ParameterSPVOperationHoursSinceReset] = ((CoDIA.Services.Application.DataAccess.DataContainer)DataAccessReadResult.DataObjects[2]).Value.ToString();
 
                 Execute(SMCurveStateResult.SUCCESS);
             }

@@ -1220,11 +1220,11 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 // Display format and unit apply only to numeric parameters. Other types log empty
                 // text in their place.
                 String displayFormat = (param.IsInteger || param.IsFloat) ? String.Format(", {0}", param.DisplayFormat) : String.Empty;
-                String unit = (param.IsInteger || param.IsFloat) ? param.Unit.ToString() : String.Empty;
+                String unit = (param.IsInteger || param.IsFloat) ? ((CoDIA.BasicDataTypes.CoDIAValue)param.Unit).ToString() : String.Empty;
                 // Takes the fifth dot-separated segment of the type's text. Fewer segments throw,
                 // and the catch below logs the parameter as invalid.
                 String pType = param.Type.ToString().Split('.')[4];
-                string paramName = (isSnapped) ? (string)BinaryTransferRequestDataRead.SnappedParameters[param.Name] : param.Name;
+                string paramName = (isSnapped) ? (string)((CaBinaryTransferRequestData)BinaryTransferRequestDataRead).SnappedParameters[param.Name] : param.Name;
                 String paramMessage = String.Format("{0,-34} [{1, -32}, {2,-11}, {3,-10}{4}] = {5}{6}.", paramName, param.Label, param.Quality, pType, displayFormat, param.Value, unit);
 
                 Logger.WriteInfo(this, paramMessage);

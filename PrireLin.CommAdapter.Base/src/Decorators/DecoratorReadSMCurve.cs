@@ -1560,7 +1560,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
             {
                 var p = reqParameters[index];
                 var display = p.IsInteger || p.IsFloat ? String.Format(", {0}", p.DisplayFormat) : String.Empty;
-                var unit = p.IsInteger || p.IsFloat ? p.Unit.ToString() : String.Empty;
+                var unit = p.IsInteger || p.IsFloat ? ((CoDIAValue)p.Unit).ToString() : String.Empty;
                 var type = p.Type.ToString().Split('.')[4];
 
                 var path = isSnapped ? (string)BinaryTransferRequestDataRead.SnappedParameters[p.Name] : p.Name;

@@ -153,7 +153,7 @@ namespace PrireLin.CommAdapter.Base.Decorators
 
                     // Simple values are handed on as their text, which the tasks parse; an
                     // enumeration list is handed on as it is.
-                    object value = dataObject.Value is CoDIA.Extension.BasicDataTypes.BasicLists.EDDListType ? dataObject.Value : dataObject.Value.ToString();
+                    object value = dataObject.Value is CoDIA.Extension.BasicDataTypes.BasicLists.EDDListType ? (object)dataObject.Value : dataObject.Value.ToString();
                     resultParameters[reqParameterNameAlias[i]] = value;
                     Logger.WriteInfo(this, "ReadParameter response alias: {0} = {1}", reqParameterNameAlias[i], value);
                 }

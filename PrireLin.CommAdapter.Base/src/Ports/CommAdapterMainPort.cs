@@ -781,7 +781,7 @@ namespace PrireLin.CommAdapter.Base.Ports
 
                 if (context.WaitForResponse(1))
                 {
-                    context.SequenceParameters[0] = data;
+                    ((object[])context.SequenceParameters)[0] = data;
                     return;
                 }
                 context.BreakAfterYield = true;
@@ -1005,7 +1005,7 @@ namespace PrireLin.CommAdapter.Base.Ports
                     // The time span and milliseconds are stored in the context so that the resumed
                     // call at position 1 still has them.
                     context.PushObject(time);
-                    context.SequenceParameters[0] = nMilliseconds;
+                    ((object[])context.SequenceParameters)[0] = nMilliseconds;
                     return;
                 }
                 context.BreakAfterYield = true;
@@ -1024,7 +1024,7 @@ namespace PrireLin.CommAdapter.Base.Ports
         [SequenceImplementationFound(SequenceSynchronizationType.Asynchronous)]
         private void Sequence_DelayNextJobExecute_Proxy_3d8cea27(SequenceContext context)
         {
-            object[] executionParameters = context.SequenceParameters;
+            object[] executionParameters = (object[])context.SequenceParameters;
             Sequence_DelayNextJobExecute_Impl_3d8cea27(context, (UInt32)executionParameters[0]);
         }
         public void Sequence_DelayNextJobExecute(SequenceContext context, uint nMilliseconds)

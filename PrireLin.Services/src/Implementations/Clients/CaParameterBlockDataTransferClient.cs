@@ -144,7 +144,7 @@ namespace PrireLin.Services.Implementations.Clients
             
             // The array is cast to object[] through reference array covariance; this yields null
             // only when data is null, and then the sequence is resumed with null values.
-            CoRoutine.ContinueSequence(requestId, result, data);
+            CoRoutine.ContinueSequence(requestId, result, data as object[]);
         }
 
         /// <summary>

@@ -818,16 +818,16 @@ namespace PrireLin.CommAdapter.Base.Decorators
                 context.Yield();
                 if (context.WaitForResponse(1))
                 {
-                    context.PushObject(request);
-                    context.PushObject(bytes);
-                    context.PushObject(status);
-                    context.PushObject(errorMessage);
-                    context.PushObject(count);
-                    context.PushObject(stream);
-                    context.PushObject(deviceStatusCode);
+                    context.PushObject((Object) request);
+                    context.PushObject((Object) bytes);
+                    context.PushObject((Object) status);
+                    context.PushObject((Object) errorMessage);
+                    context.PushObject((Object) count);
+                    context.PushObject((Object) stream);
+                    context.PushObject((Object) deviceStatusCode);
                     // The offset is written back into the sequence parameters so that the proxy
                     // passes the same offset to Impl on resume.
-                    context.SequenceParameters[0] = readDataDeviceOffset;
+                    context.SequenceParameters[0] = (Object) readDataDeviceOffset;
                     return;
                 } // if
 
