@@ -19,16 +19,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDImageDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDImageDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject;
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject;
 			// The argument is cast with "as", so a wrong type becomes null; it is handed to
 			// CheckArgument before its Value is read.
-			calcInfo.CheckArgument(argment0);
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsParentEDInstanceNot1 started to change image path of page AdvancedDiagnosticsPage4_867268513_1451794502_2");
 			// Both checks run in sequence, so the second can overwrite the first: value 0 leaves
 			// the AD1 image, value 1 leaves the AD2 image, and any other value (e.g. 2) passes
 			// both tests and ends on AD2. Neither check is an else branch, so adding a third image
 			// needs its own exclusive test.
-			if(argment0.Value != 1)
+			if(argument0.Value != 1)
 			{
 				dataObject.Path = new LocalizedImageValue("ImageResources", "AD1_page4.gif");
 			}
@@ -36,7 +36,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsParentEDInstanceNot0 started to change image path of page AdvancedDiagnosticsPage4_867268513_1451794502_2");
 			// This test is not an else of the one above; for every value other than 0 it replaces
 			// any path set there, so the order of the two blocks decides the outcome.
-			if(argment0.Value != 0)
+			if(argument0.Value != 0)
 			{
 				dataObject.Path = new LocalizedImageValue("ImageResources", "AD2_page4.gif");
 			}
@@ -58,10 +58,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsMeasurementModeInterfaceOrInterfaceWithCapacity started to change menu item visibility from Online_MinMaxValues_882679735_2062307054_1");
-			if(argment0.Value == 32940 || argment0.Value == 32938)
+			if(argument0.Value == 32940 || argument0.Value == 32938)
 			{
 				// Validity and printability are always set to the same value, so a hidden item is
 				// also left out of printouts.
@@ -86,10 +86,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsMeasurementModeInterfaceOrInterfaceWithCapacity started to change menu item visibility from Offline_MinMaxValues_882679735_2062307054_1");
-			if(argment0.Value == 32940 || argment0.Value == 32938)
+			if(argument0.Value == 32940 || argument0.Value == 32938)
 			{
 				dataObject.SetItemValidity(1, true);
 				dataObject.SetItemPrintability(1, true);
@@ -114,10 +114,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeSphere started to change menu item visibility from Online_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33084)
+			if(argument0.Value == 33084)
 			{
 				dataObject.SetItemValidity(1, true);
 				dataObject.SetItemPrintability(1, true);
@@ -133,7 +133,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeAngledBottom started to change menu item visibility from Online_LinearizationExpert_910944468_1828870972_1");
 			// Independent of the block above, so item 2 is set even when item 1 was just made
 			// valid.
-			if(argment0.Value == 33169)
+			if(argument0.Value == 33169)
 			{
 				dataObject.SetItemValidity(2, true);
 				dataObject.SetItemPrintability(2, true);
@@ -147,7 +147,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeHorizontalCylinder started to change menu item visibility from Online_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 32929)
+			if(argument0.Value == 32929)
 			{
 				dataObject.SetItemValidity(3, true);
 				dataObject.SetItemPrintability(3, true);
@@ -162,7 +162,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeConicalOrPyramidBottom started to change menu item visibility from Online_LinearizationExpert_910944468_1828870972_1");
 			// Two values, 33170 and 33188, map to the same item 4.
-			if(argment0.Value == 33170 || argment0.Value == 33188)
+			if(argument0.Value == 33170 || argument0.Value == 33188)
 			{
 				dataObject.SetItemValidity(4, true);
 				dataObject.SetItemPrintability(4, true);
@@ -176,7 +176,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeCustomTable started to change menu item visibility from Online_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33171)
+			if(argument0.Value == 33171)
 			{
 				dataObject.SetItemValidity(5, true);
 				dataObject.SetItemPrintability(5, true);
@@ -192,7 +192,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeLinear started to change menu item visibility from Online_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33183)
+			if(argument0.Value == 33183)
 			{
 				dataObject.SetItemValidity(6, true);
 				dataObject.SetItemPrintability(6, true);
@@ -216,10 +216,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeSphere started to change menu item visibility from Offline_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33084)
+			if(argument0.Value == 33084)
 			{
 				dataObject.SetItemValidity(1, true);
 				dataObject.SetItemPrintability(1, true);
@@ -233,7 +233,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeAngledBottom started to change menu item visibility from Offline_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33169)
+			if(argument0.Value == 33169)
 			{
 				dataObject.SetItemValidity(2, true);
 				dataObject.SetItemPrintability(2, true);
@@ -247,7 +247,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeHorizontalCylinder started to change menu item visibility from Offline_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 32929)
+			if(argument0.Value == 32929)
 			{
 				dataObject.SetItemValidity(3, true);
 				dataObject.SetItemPrintability(3, true);
@@ -261,7 +261,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeConicalOrPyramidBottom started to change menu item visibility from Offline_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33170 || argment0.Value == 33188)
+			if(argument0.Value == 33170 || argument0.Value == 33188)
 			{
 				dataObject.SetItemValidity(4, true);
 				dataObject.SetItemPrintability(4, true);
@@ -275,7 +275,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeCustomTable started to change menu item visibility from Offline_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33171)
+			if(argument0.Value == 33171)
 			{
 				dataObject.SetItemValidity(5, true);
 				dataObject.SetItemPrintability(5, true);
@@ -289,7 +289,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			calcInfo.CheckAttribute(dataObject, "MenuItems");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Menu Item Visibility Dependencies of menu LinearizationExpert");
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsCstLinTypeLinear started to change menu item visibility from Offline_LinearizationExpert_910944468_1828870972_1");
-			if(argment0.Value == 33183)
+			if(argument0.Value == 33183)
 			{
 				dataObject.SetItemValidity(6, true);
 				dataObject.SetItemPrintability(6, true);
@@ -313,16 +313,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDImageDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDImageDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsParentEDInstanceNot1 started to change image path of page AdvancedDiagnosticsPage3_1049751426_1451794502_1");
-			if(argment0.Value != 1)
+			if(argument0.Value != 1)
 			{
 				dataObject.Path = new LocalizedImageValue("ImageResources", "AD1_page3.gif");
 			}
 
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsParentEDInstanceNot0 started to change image path of page AdvancedDiagnosticsPage3_1049751426_1451794502_1");
-			if(argment0.Value != 0)
+			if(argument0.Value != 0)
 			{
 				dataObject.Path = new LocalizedImageValue("ImageResources", "AD2_page3.gif");
 			}
@@ -341,16 +341,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDImageDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDImageDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU8DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsParentEDInstanceNot1 started to change image path of page AdvancedDiagnosticsPage3_1049751426_1451794502_2");
-			if(argment0.Value != 1)
+			if(argument0.Value != 1)
 			{
 				dataObject.Path = new LocalizedImageValue("ImageResources", "AD1_page3.gif");
 			}
 
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsParentEDInstanceNot0 started to change image path of page AdvancedDiagnosticsPage3_1049751426_1451794502_2");
-			if(argment0.Value != 0)
+			if(argument0.Value != 0)
 			{
 				dataObject.Path = new LocalizedImageValue("ImageResources", "AD2_page3.gif");
 			}
@@ -369,10 +369,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsPFSAvailable started to change menu item visibility from Online_SimulationExpert_1119281749_2062307054_1");
-			if(argment0.Value >= 1)
+			if(argument0.Value >= 1)
 			{
 				dataObject.SetItemValidity(2, true);
 				dataObject.SetItemPrintability(2, true);
@@ -396,10 +396,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDU32DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsPFSAvailable started to change menu item visibility from Offline_SimulationExpert_1119281749_2062307054_1");
-			if(argment0.Value >= 1)
+			if(argument0.Value >= 1)
 			{
 				dataObject.SetItemValidity(2, true);
 				dataObject.SetItemPrintability(2, true);
@@ -424,10 +424,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 		public override void DoCalculate(global::CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies.CalcInfo calcInfo)
 		{
 			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject dataObject = this.DataObject as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDMenuDataObject;
-			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argment0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
-			calcInfo.CheckArgument(argment0);
+			global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject argument0 = _arguments[0] as global::CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.EDDEnumerated16DataObject;
+			calcInfo.CheckArgument(argument0);
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsMeasurementModeLevel started to change menu item visibility from Online_Setup_1121424190_0_1");
-			if(argment0.Value == 32949)
+			if(argument0.Value == 32949)
 			{
 				dataObject.SetItemValidity(1, true);
 				dataObject.SetItemPrintability(1, true);
@@ -443,7 +443,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 			global::CoDIA.Infrastructure.Logging.Log.Debug(this, "Dependency:IsMeasurementModeInterfaceOrInterfaceWithCapacity started to change menu item visibility from Online_Setup_1121424190_0_1");
 			// Same value pair as the MinMaxValues rule, so item 2 of Setup and item 1 of
 			// MinMaxValues are shown or hidden together.
-			if(argment0.Value == 32940 || argment0.Value == 32938)
+			if(argument0.Value == 32940 || argument0.Value == 32938)
 			{
 				dataObject.SetItemValidity(2, true);
 				dataObject.SetItemPrintability(2, true);
