@@ -2,7 +2,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
 {
 	public partial class DatasetMasterOfflineMenuContainer
 	{
-		// Slot numbers of the attribute arrays that the page builders in DatasetMasterOfflineMenuContainer.5.cs
+		// Slot numbers of the attribute arrays that the page builders in DatasetMasterOfflineMenuContainer.LinPage_LinearExpert-DeviceCheckExpert.cs
 		// fill: ItemN is slot N-1 (EDD_MMI: EDD menu attribute, DOMA: data-object attribute).
 		private enum Offline_LinPage_LinearExpert_1135495254_910944468_1_ATTR_ID
 		{

@@ -3,7 +3,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.HA_5D_DF_0301_LTC5x
     /// <summary>
     /// The "strings" label table of this device model: a resource manager over the embedded
     /// strings.resources (built from strings.resx), whose entries are the label and unit texts
-    /// that DatasetParameterContainer.39.cs hands over by key together with their default texts.
+    /// that DatasetParameterContainer.SB_FillingVelocity_1-SB_HighBlockDistance_1.cs hands over by key together with their default texts.
     /// </summary>
     internal class strings
     {
