@@ -194,18 +194,16 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
             {
                 // Every point is written, including (0,0), so the written point count matches the
                 // number of Point elements.
-                {
-                    writer.WriteStartElement("Point");
-                    writer.WriteAttributeString("X", point.X.GetType().FullName);
-                    writer.WriteAttributeString("Y", point.Y.GetType().FullName);
-                    writer.WriteStartElement("X");
-                    writer.WriteElementString("X", point.X.ToString());
-                    writer.WriteEndElement();
-                    writer.WriteStartElement("Y");
-                    writer.WriteElementString("Y", point.Y.ToString());
-                    writer.WriteEndElement();
-                    writer.WriteEndElement();
-                }
+                writer.WriteStartElement("Point");
+                writer.WriteAttributeString("X", point.X.GetType().FullName);
+                writer.WriteAttributeString("Y", point.Y.GetType().FullName);
+                writer.WriteStartElement("X");
+                writer.WriteElementString("X", point.X.ToString());
+                writer.WriteEndElement();
+                writer.WriteStartElement("Y");
+                writer.WriteElementString("Y", point.Y.ToString());
+                writer.WriteEndElement();
+                writer.WriteEndElement();
             }
         }
 
