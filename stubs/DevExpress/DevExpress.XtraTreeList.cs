@@ -745,7 +745,7 @@ namespace DevExpress.XtraTreeList
 					if (CustomDrawNodeCell != null) CustomDrawNodeCell(this, args);
 					if (!args.Handled)
 					{
-						TextRenderer.DrawText(g, args.CellText, Font, bounds, focused ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+						args.Appearance.DrawString(args.Cache, args.CellText, bounds);
 					}
 					if (OptionsView.ShowVertLines) g.DrawLine(SystemPens.ControlLight, bounds.Right - 1, y, bounds.Right - 1, y + RowHeight);
 					x += bounds.Width;
