@@ -122,7 +122,8 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             //-------------------------------------------------------
             // Stage 1: print Diagram
             //-------------------------------------------------------
-            if (_RenderState == RenderState.RenderGraphic || printJobInformation.TitlePrinted == true)
+            // Also when another job printed the title, but only on this job's first page.
+            if (_RenderState == RenderState.RenderGraphic || (_RenderState == RenderState.RenderTitle && printJobInformation.TitlePrinted == true))
             {
                 // The deactivation message is passed to the diagram together with the size 700 x
                 // 200.
@@ -161,11 +162,11 @@ namespace LORVINOR.CoDIA.HistoROM.BO.Printing.Graphic
             // Stage 3: print Parameter
             //-------------------------------------------------------
 
-            if (_RenderState == RenderState.RenderGraphic || printJobInformation.TitlePrinted == true)
+            if (_RenderState == RenderState.RenderParameter)
             {
                 // The channel table is printed only once the overall table is finished; if either
-                // one needs another page, false is returned and the stages are run again on the
-                // next call.
+                // one needs another page, false is returned and this stage goes on on the next
+                // page.
                 if (this.PrintTable(context, this.tableStatistic) == true)
                 {
                     if (this.PrintTable(context, this.tableChannelStatistic) == true)
