@@ -166,13 +166,21 @@ namespace LORVINOR.CoDIA.HistoROM.Common.Data.Types.Transport
         }
 
         /// <summary>
-        /// Gets or sets the line color of the action cursor.
+        /// Gets or sets the line color of the action cursor. Kept out of the XML because
+        /// LineColorXML stores the same colour as an ARGB int.
         /// </summary>
-        [XmlElement]
+        [XmlIgnore]
         public Color LineColor
         {
             get { return lineColor; }
             set { lineColor = value; }
+        }
+
+        [XmlElement]
+        public int LineColorXML
+        {
+            get { return lineColor.ToArgb(); }
+            set { lineColor = Color.FromArgb(value); }
         }
 
         /// <summary>
