@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -223,6 +224,7 @@ namespace Tests
             Invoke("HRLoadFromFile", Request(null, new ArrayList { his }));
             Assert.Equal(40, subscriber.Last.HistoROMCurveData[0].CurvePoints.Length);
             Assert.Equal(3, subscriber.Last.HistoROMEventData.Length);
+            Assert.All(subscriber.Last.HistoROMCursors, cursor => Assert.Equal(Color.Black.ToArgb(), cursor.LineColor.ToArgb()));
 
             bytes[100] ^= 0x55;
             File.WriteAllBytes(his, bytes);
@@ -261,6 +263,20 @@ namespace Tests
             string[] pages = Host.PrintDriver.Print(Host.Program.Find("LORVINOR.CoDIA.HistoROM.BO/OcpServerPort"), directory, "HistoROM", false);
             Assert.True(pages.Length >= 2);
             Assert.All(pages, page => Assert.True(File.Exists(page)));
+        }
+
+        [Fact]
+        public void HR5_ASmallPageGoesOnWithTheStatisticsWithoutRepeatingTheChart()
+        {
+            CompleteRead();
+            string[] pages = Host.PrintDriver.Print(Host.Program.Find("LORVINOR.CoDIA.HistoROM.BO/OcpServerPort"),
+                Path.Combine(Path.GetTempPath(), "hr5small"), "HistoROM", false, new Size(500, 500));
+            // the chart's background: on the first page, not on the page that goes on with the channel statistic
+            using (Bitmap first = new Bitmap(pages[0]), second = new Bitmap(pages[1]))
+            {
+                Assert.Equal(Color.LightYellow.ToArgb(), first.GetPixel(200, 100).ToArgb());
+                Assert.NotEqual(Color.LightYellow.ToArgb(), second.GetPixel(200, 100).ToArgb());
+            }
         }
 
         /// <summary>
