@@ -104,7 +104,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
 
         /// <summary>
         /// Reads the id, then up to three curves in the fixed order Max, normal, Min; any missing
-        /// one is skipped. The diagram must already be set, because only its curves are assigned.
+        /// one is skipped. A holder without a diagram gets a new one for the curves.
         /// </summary>
         public override void ReadXml(System.Xml.XmlReader reader)
         {
@@ -113,6 +113,10 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
             {
                 referenceID = reader.GetAttribute(refID);
                 reader.Read();
+                if (boxedValue == null)
+                {
+                    boxedValue = new DiagramData();
+                }
                 if (reader.Name == "CurveDataMax")
                 {
                     boxedValue.CurveDataMax=ReadSubContainer(reader);
