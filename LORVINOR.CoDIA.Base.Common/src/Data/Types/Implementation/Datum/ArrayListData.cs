@@ -33,7 +33,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         }
 
         /// <summary>
-        /// Leaves the list null, so WriteXml throws until SetValue or ReadXml supplies one.
+        /// Leaves the list null until SetValue or ReadXml supplies one; WriteXml then writes no entry.
         /// </summary>
         public ArrayListData()
         {
@@ -110,16 +110,12 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
                         {
                             DictionaryEntry de = (DictionaryEntry)this.boxedValue[i];
                             DictionaryEntry newDe = (DictionaryEntry)newAdl.boxedValue[i];
-                            // Values are only compared when the keys at the same position match;
-                            // lists with different keys at a position still count as equal, e.g.
-                            // {1:a} and {2:b}.
-                            if (Equals(de.Key, newDe.Key))
+                            // Keys and values are compared position by position; {1:a} and {2:a}
+                            // differ.
+                            if (!Equals(de.Key, newDe.Key) || !Equals(de.Value, newDe.Value))
                             {
-                                if (!Equals(de.Value, newDe.Value))
-                                {
-                                    isAdlEqual = false;
-                                    break;
-                                }
+                                isAdlEqual = false;
+                                break;
                             }
                         }
                         if (isAdlEqual == true)
@@ -201,7 +197,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         public override void WriteXml(System.Xml.XmlWriter writer)
         {
             Log.Notice(this, "MethodEnter: WriteXml");
-            foreach (DictionaryEntry de in boxedValue)
+            foreach (DictionaryEntry de in boxedValue ?? new ArrayList())
             {
                 writer.WriteStartElement("Entity");
                 writer.WriteAttributeString(key, de.Key.GetType().FullName);

@@ -209,7 +209,7 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation.Datum
         {
             Log.Notice(this, "MethodEnter: WriteXml");
             //Value des Dictionarys
-            foreach (DictionaryEntry de in boxedValue)
+            foreach (DictionaryEntry de in boxedValue ?? new Hashtable())
             {
                 writer.WriteStartElement(entity);
                 writer.WriteAttributeString(key, de.Key.GetType().FullName);
