@@ -370,7 +370,7 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
                 LogStateChangeAndSetCurrentStateOfOneClickPrintService(serviceState);
                 if (currentOneClickPrintServiceState == OneClickPrintServiceStates.PrintingFinished)
                 {
-                    PrintingFinished(printItemId, changeServiceState);
+                    PrintingFinished(printItemId, true);
                 }
             }
             requestFunctionRelation.Remove(requestId);
@@ -480,7 +480,7 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
                     break;
             }
             // Each catalog request path ends here, so the request just queued starts at once if
-            // nothing else is waiting.
+            // nothing else is waiting or in the logic.
             CheckQueue();
         }
 
@@ -802,8 +802,8 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
             PrintStatus newState;
             if (error)
             {
-                // The error flag comes from an unintended early finish, which is why the failure
-                // is reported as PrintNotStartedException.
+                // The error flag comes from an unintended early finish or a failed request; the
+                // failure is reported as PrintNotStartedException.
                 oneClickPrintClient.PrintFinishedNotification(oneClickPrintLogicBase.GetOneClickPrintHandle(printItemId), new PrintNotStartedException());
                 Log.Notice(this, "Method: PrintingFinished() -> Print Finished With Error");
                 newState = PrintStatus.Error;
@@ -885,11 +885,12 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
 
         /// <summary>
         /// Processing starts only when the queue has exactly one entry, meaning the request just
-        /// added found it empty. Later entries wait until Success drains them one by one.
+        /// added found it empty, and no catalog request is in the logic. Later entries wait until
+        /// Success drains them one by one.
         /// </summary>
         private void CheckQueue()
         {
-            if (requestQueueCatalogServer.Count == 1)
+            if (requestQueueCatalogServer.Count == 1 && currentOneClickPrintCatalogServiceState == OneClickPrintCatalogServiceStates.WaitForRequest)
             {
                 ProcessEnqueuedSignals();
             }
