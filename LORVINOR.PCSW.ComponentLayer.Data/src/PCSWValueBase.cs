@@ -29,8 +29,8 @@ namespace LORVINOR.PCSW.ComponentLayer.Data
         }
 
         /// <summary>
-        /// Clone relies on every subclass having a public constructor that takes the stored value
-        /// as its only argument; without one, Activator throws.
+        /// Clone relies on every subclass having a public constructor that takes the reference id
+        /// and the stored value; without one, Activator throws.
         /// </summary>
         public virtual object Clone()
         {
@@ -44,9 +44,9 @@ namespace LORVINOR.PCSW.ComponentLayer.Data
                 try
                 {
                     // The cloneable value is cloned first so the copy does not share a mutable
-                    // value with the original. The new instance gets the value only, not the
-                    // reference or area id.
-                    retVal = Activator.CreateInstance(GetType(), new object[] { asCloneable.Clone() });
+                    // value with the original. The new instance gets the reference id and the
+                    // value, not the area id.
+                    retVal = Activator.CreateInstance(GetType(), new object[] { ReferenceID, asCloneable.Clone() });
                 }
                 catch
                 {
@@ -61,7 +61,7 @@ namespace LORVINOR.PCSW.ComponentLayer.Data
             {
                 // Value types and non-cloneable objects are passed as they are; a boxed struct is
                 // copied on unboxing, a reference type is shared.
-                return Activator.CreateInstance(GetType(), new object[] { BoxedValue });
+                return Activator.CreateInstance(GetType(), new object[] { ReferenceID, BoxedValue });
             }
         }
 
