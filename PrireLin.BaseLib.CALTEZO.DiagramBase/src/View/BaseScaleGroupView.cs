@@ -630,6 +630,11 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 
 			foreach (BaseScaleStripeView stripeView in GetChildViews(ViewModel.Stripes))
 			{
+				if (first)
+					first = false;
+				else
+					pos += ViewModel.SeparatorLineWidth;
+
 				if (stripeView == stripe)
 				{
 					// The offset is clamped to the group width, so a stripe laid out beyond the
@@ -637,11 +642,6 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 					Rectangle area = new Rectangle(new Point(Math.Min(pos, _Size.Width), 0), stripe.Size);
 					return (area);
 				}
-
-				if (first)
-					first = false;
-				else
-					pos += ViewModel.SeparatorLineWidth;
 
 				pos += stripeView.Size.Width;
 			}
@@ -692,17 +692,17 @@ namespace PrireLin.BaseLib.CALTEZO.DiagramBase.View
 
 			foreach (BaseScaleStripeView stripeView in GetChildViews(ViewModel.Stripes))
 			{
+				if (first)
+					first = false;
+				else
+					pos += ViewModel.SeparatorLineHeight;
+
 				if (stripeView == stripe)
 				{
 					// The offset is clamped to the group height, mirroring GetRightStripeArea.
 					Rectangle area = new Rectangle(new Point(0, Math.Min(pos, _Size.Height)), stripe.Size);
 					return (area);
 				}
-
-				if (first)
-					first = false;
-				else
-					pos += ViewModel.SeparatorLineHeight;
 
 				pos += stripeView.Size.Height;
 			}
