@@ -185,8 +185,8 @@ namespace PrireLin.DataTypes.EC.Implementations
                 if (! src._Arguments.ContainsKey(kvp.Key))
                     return false;
 
-                // Throws NullReferenceException if an argument was stored with a null value.
-                if (! kvp.Value.Equals(src._Arguments[kvp.Key]))
+                // Arguments stored with a null value are equal to each other.
+                if (! Equals(kvp.Value, src._Arguments[kvp.Key]))
                     return false;
             }
 
@@ -198,9 +198,9 @@ namespace PrireLin.DataTypes.EC.Implementations
         /// </summary>
         public override int GetHashCode()
         {
-	        // The hash is by reference while Equals compares by value, so equal incidents can land
-	        // in different hash buckets.
-	        return base.GetHashCode ();
+	        // Built from the fields Equals compares that are fixed at construction, so equal
+	        // incidents, such as an incident and its clone, share a hash code.
+	        return _Severity.GetHashCode () ^ _Kind.GetHashCode () ^ _TimeStamp.GetHashCode ();
         }
 
         /// <summary>
