@@ -1248,9 +1248,9 @@ namespace DorsaLix.BO.CurveDataServices
 		{
 			Exception error = null;
 			// Items are scanned in request order. Any pending item ends the check without a
-			// response. The first error found stops the scan and becomes the error for the whole
-			// request. Example: items [ok, pending, ok] return at the second item; items [ok,
-			// failed, failed] report only the first failure.
+			// response, even after a failed one, so the request is answered once. The first error
+			// found becomes the error for the whole request. Example: items [ok, pending, ok]
+			// return at the second item; items [ok, failed, failed] report only the first failure.
 			foreach (CurveDataRequestItem item in request.Items)
 			{
 				if (!item.IsComplete)
@@ -1261,10 +1261,9 @@ namespace DorsaLix.BO.CurveDataServices
 					return;
 				}
 
-				if (item.Error != null)
+				if (item.Error != null && error == null)
 				{
 					error = item.Error;
-					break;
 				}
 			}
 
