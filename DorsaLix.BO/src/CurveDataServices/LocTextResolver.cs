@@ -235,27 +235,36 @@ namespace DorsaLix.BO.CurveDataServices
 					_ResolveQueue.RemoveAt( 0 );
 				}
 
-				switch( entry.Kind )
+				// A failed lookup leaves the rest of its entry unresolved, and the batch goes on, so
+				// the event is still set.
+				try
 				{
-				case ResolveEntryKind.DeviceModelText:
-					for( int i = 0; i < entry.Keys.Length; i++ )
+					switch( entry.Kind )
 					{
-						if( entry.Texts[i] == null )
+					case ResolveEntryKind.DeviceModelText:
+						for( int i = 0; i < entry.Keys.Length; i++ )
 						{
-							entry.Texts[i] = ResolveDeviceModelText( entry.Keys[i] );
+							if( entry.Texts[i] == null )
+							{
+								entry.Texts[i] = ResolveDeviceModelText( entry.Keys[i] );
+							}
 						}
-					}
-					break;
+						break;
 
-				case ResolveEntryKind.CurveLabel:
-					for( int i = 0; i < entry.Keys.Length; i++ )
-					{
-						if( entry.Texts[i] == null )
+					case ResolveEntryKind.CurveLabel:
+						for( int i = 0; i < entry.Keys.Length; i++ )
 						{
-							entry.Texts[i] = ResolveCurveLabel( entry.Keys[i] );
+							if( entry.Texts[i] == null )
+							{
+								entry.Texts[i] = ResolveCurveLabel( entry.Keys[i] );
+							}
 						}
+						break;
 					}
-					break;
+				}
+				catch( Exception e )
+				{
+					PrireLin.Trace.CatchedException( this, e );
 				}
 			}
 		}
