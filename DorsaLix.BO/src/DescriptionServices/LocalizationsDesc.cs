@@ -75,10 +75,11 @@ namespace DorsaLix.BO.DescriptionServices
         DbC.Require(this, _DomNode != null, "_DomNode member variable is null.");
         DbC.Require(this, _Env != null, "_Env member variable is null.");
 
-        // Only the first Text child is wrapped. To get a specific locale, use GetLocText instead.
+        // Only the first Text of the first Localization is wrapped. To get a specific key and
+        // locale, use GetLocText instead.
         if (_Text == null)
         {
-          XmlNode childNode = _DomNode.SelectSingleNode("ec:Text", _Env.NamespaceManager);
+          XmlNode childNode = _DomNode.SelectSingleNode("ec:Localization/ec:Text", _Env.NamespaceManager);
           DbC.Assert(this, childNode != null, "Missing mandatory child element Text.");
           if (childNode == null)
             throw new CoDIAException("Missing mandatory child element Text.");
