@@ -141,10 +141,6 @@ namespace LORVINOR.CoDIA.Base.BO.Common.UserInteraction
         #region public Methods
         public bool Initialize(string instanceName, IBusinessLogicBase businessObject)
         {
-            // Every registration resets the resource manager. It has to be set through the
-            // ResourceManager property after Initialize.
-            _ResourceManager = null;
-
             // be tolerant if the businessObject has been added before
             if (!_BusinessObjects.ContainsKey(instanceName + businessObject.GetHashCode().ToString()))
             {
