@@ -86,8 +86,9 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 		}
 
 		/// <summary>
-		/// A name gets a handle only while the count is below the limit and the name is unused; on
-		/// either failure the request goes to the parent server instead.
+		/// A name gets a handle only while the count is below the limit and the name is unused, and
+		/// the client is answered with it; on either failure the request goes to the parent server
+		/// instead.
 		/// </summary>
 		public void CreateProgressRequest(int requestId, LocalizedStringValue name)
 		{
@@ -111,6 +112,8 @@ namespace PrireLin.BaseLib.CALTEZO.UserInteraction
 			//also in timeout or error case: give a result back
 			if (CoDIAException.Success != result)
 				Sequence_CreateProgressRequest(null, requestId, name);
+			else
+				_client.CreateProgressResponse(requestId, result, handle);
 		}
 
 		/// <summary>
