@@ -66,10 +66,14 @@ namespace Tests
         {
             public readonly AutoResetEvent Done = new AutoResetEvent(false);
             public ReadResponseData[] Read;
+            public CoDIAException Result;
+            public int Responses;
 
             public override void ReadDataObjectsResponse(int requestId, CoDIAException result, ReadResponseData[] dataObjects)
             {
                 Read = dataObjects;
+                Result = result;
+                Interlocked.Increment(ref Responses);
                 Done.Set();
             }
 
@@ -264,6 +268,18 @@ namespace Tests
             BoCurve envelope = (BoCurve)((BoRecord)Read(new Refs.BoSequentialRecordReferenceValue(Count()))).Curves["crvEnvelope"];
             // the device's samples lie 10/99 m apart from 0 m: the last within the range
             Assert.Equal(1.414f, envelope.XMax, 3);
+        }
+
+        [Fact]
+        public void EC1_ARecordReadBesideAnUnknownReferenceIsAnsweredOnceWithTheError()
+        {
+            SingleRead();
+            uint record = Count();
+            int responses = reader.Responses;
+            data.ReadDataObjectsRequest(CoRoutine.NewRequestIdentifier(), new[] { new DataReference(new DataObjectReferenceValue("Unknown"), 0), new DataReference(new Refs.BoSequentialRecordReferenceValue(record), 1) });
+            Assert.True(reader.Done.WaitOne(20000));
+            Assert.False(reader.Result.IsSuccessful());
+            Assert.False(SpinWait.SpinUntil(() => reader.Responses > responses + 1, 5000), "a second answer");
         }
 
         [Fact]
