@@ -314,7 +314,6 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
             OneClickPrintCatalogServiceStates catalogState = OneClickPrintCatalogServiceStates.Error; // Error is default setting, which should never be used. If it is, something goes really wrong!
             OneClickPrintServiceStates serviceState = OneClickPrintServiceStates.Error; // Error is default setting, which should never be used. If it is, something goes really wrong!
             bool changeCatalogState = false;
-            bool changeServiceState = false;
 
             switch (function)
             {
