@@ -763,17 +763,18 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation
 		{
 			get
 			{
-				// Color.Empty is written as -1, because an int element cannot hold "no colour".
+				// Color.Empty is written as 0, because an int element cannot hold "no colour"; no
+				// opaque colour has that ARGB value (opaque white is -1).
 				if (ColorMin != Color.Empty)
 					return ColorMin.ToArgb();
 				else
-					return -1;
+					return 0;
 			}
 			set
 			{
-				// The value -1 is read back as Color.Empty and every other value as ARGB. A colour
+				// The value 0 is read back as Color.Empty and every other value as ARGB. A colour
 				// loaded this way is never a named colour.
-				if (value != -1)
+				if (value != 0)
 					ColorMin = Color.FromArgb(value);
 				else
 					ColorMin = Color.Empty;
@@ -790,11 +791,11 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation
 				if (ColorMax != Color.Empty)
 					return ColorMax.ToArgb();
 				else
-					return -1;
+					return 0;
 			}
 			set
 			{
-				if (value != -1)
+				if (value != 0)
 					ColorMax = Color.FromArgb(value);
 				else
 					ColorMax = Color.Empty;
@@ -811,13 +812,13 @@ namespace LORVINOR.CoDIA.Base.Common.Data.Types.Implementation
 				if (Color != Color.Empty)
 					return Color.ToArgb();
 				else
-					return -1;
+					return 0;
 			}
 			set
 			{
 				// This goes through the Color property, so loading ColorItem from XML marks the
 				// data dirty.
-				if (value != -1)
+				if (value != 0)
 					Color = Color.FromArgb(value);
 				else
 					Color = Color.Empty;
