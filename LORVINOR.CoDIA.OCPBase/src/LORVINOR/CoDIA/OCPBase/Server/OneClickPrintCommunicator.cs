@@ -298,7 +298,8 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
 
         /// <summary>
         /// Failure counterpart of Success. It sends error responses and moves the matching state
-        /// machine.
+        /// machine; a failed close, apply configuration or reset is only logged and leaves the
+        /// catalog state as it is.
         /// </summary>
         public void Error(int requestId, PrintItemIdentifier printItemId)
         {
@@ -327,21 +328,18 @@ namespace LORVINOR.CoDIA.OCPBase.Server{
 
                 case RequestsInCommunicator.CloseCatalogRequest:
                     Log.Error(this, "This response would lead to a Errorstate, which should not occur. According to defined Statemachine no statechange will be performed.");
-                    catalogState = OneClickPrintCatalogServiceStates.Error;
-                    changeCatalogState = true;
-                    break;
+                    requestFunctionRelation.Remove(requestId);
+                    return;
 
                 case RequestsInCommunicator.ApplyConfigurationRequest:
                     Log.Error(this, "This response would lead to a Errorstate, which should not occur. According to defined Statemachine no statechange will be performed.");
-                    catalogState = OneClickPrintCatalogServiceStates.Error;
-                    changeCatalogState = true;
-                    break;
+                    requestFunctionRelation.Remove(requestId);
+                    return;
 
                 case RequestsInCommunicator.ResetStatusRequest:
                     Log.Error(this, "This response would lead to a Errorstate, which should not occur. According to defined Statemachine no statechange will be performed.");
-                    catalogState = OneClickPrintCatalogServiceStates.Error;
-                    changeCatalogState = true;
-                    break;
+                    requestFunctionRelation.Remove(requestId);
+                    return;
 
                 case RequestsInCommunicator.PreparePrintRequest:
                     DbC.RequireParameterNotNull(this, printItemId);
