@@ -168,6 +168,8 @@ namespace Tests
             events.Parameters = new[] { "paramSPVFilterOptions", "paramSPVOperationHours", "paramSPVOperationHoursSinceReset" };
             CaBinaryTransferResultDataEventList eventList = (CaBinaryTransferResultDataEventList)Run(events);
             Assert.Equal(6, eventList.EventListData.Entries.Length);
+            // the event list compares by value also where it is held as an object, as in collections
+            Assert.True(Equals(eventList.EventListData, eventList.EventListData.Clone()));
             Assert.Equal(100u, client.Progress.Max());
 
             CaBinaryTransferResultDataReadErrorDoc errorDoc = (CaBinaryTransferResultDataReadErrorDoc)Run(Request(new CaBinaryTransferPropertySetErrorDoc()));

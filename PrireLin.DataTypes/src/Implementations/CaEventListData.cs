@@ -174,7 +174,7 @@ namespace PrireLin.DataTypes.Implementations
     /// <summary>
     /// Throws NullReferenceException if errorMsg or any of the timestamp strings is null.
     /// </summary>
-    public bool Equals(object obj)
+    public override bool Equals(object obj)
     {
       CaEventListData value = obj as CaEventListData;
       if (obj == null || GetType() != obj.GetType())
